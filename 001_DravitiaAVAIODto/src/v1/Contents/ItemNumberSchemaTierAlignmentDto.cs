@@ -1,0 +1,17 @@
+using Newtonsoft.Json;
+
+namespace Dravitia.AVA.IO.Dto.v1.Contents
+{
+    [JsonConverter(typeof(DefaultValueFallbackStringEnumConverter))]
+    public enum ItemNumberSchemaTierAlignmentDto
+    {
+        /// <summary>
+        /// Undefined comes first, so it is the default value of this enum.
+        /// </summary>
+        Undefined,
+
+        Left,
+
+        Right
+    }
+}

@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+
+namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.Views.Filter;
+
+public partial class FilterProductDetailsView : UserControl
+{
+	/// <summary>
+	/// Only loads the XAML; the markup declares no content.
+	/// </summary>
+	public FilterProductDetailsView()
+	{
+		InitializeComponent();
+	}
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Dorvolia.Wpf.Dimensioning.Modules.Options.Views;
+
+public partial class ProductDocumentationConfigurationControl
+{
+  /// <summary>
+  /// Code-behind only loads the XAML; bindings and behaviour come from the view model set as data
+  /// context.
+  /// </summary>
+  public ProductDocumentationConfigurationControl ()
+  {
+    InitializeComponent ();
+  }
+}

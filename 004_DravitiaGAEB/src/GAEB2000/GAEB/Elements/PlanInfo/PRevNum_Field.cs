@@ -1,0 +1,84 @@
+using Dravitia.GAEB.GAEB2000.GAEB.Elements;
+using System.CodeDom.Compiler;
+namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.PlanInfo
+{
+    [GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
+    public class PRevNum_Field : GAEB_Field_alphanum
+    {
+        private string _Value;
+
+        public override string GetName()
+        {
+            return "PRevNum";
+        }
+
+        public override string Value
+        {
+            get
+            {
+                return _Value;
+            }
+
+            set
+            {
+                _Value = value;
+            }
+        }
+
+        public override bool Valid()
+        {
+            return _Valid(_Value);
+        }
+
+        private bool _Valid(string ValueToSet)
+        {            
+            if(ValueToSet == null)
+            {
+                return false;
+            }
+
+            if(ValueToSet.Length > 40)
+            {
+                return false;
+            }
+            
+            return true;
+
+        }
+
+        public override string ToString()
+        {
+            if (_Value !=  null)
+            {
+                return _Value;
+            }
+            
+            return "";
+        }
+
+        public override string ToString(IGaeb2000OutputTransformer gaeb2000OutputTransformer, string parentName)
+        {
+            return ToString();
+        }
+
+        public override void SetFromString(string ValueToSet)
+        {
+            string ValueToSetRestricted = ValueToSet;
+            if(ValueToSet.Length > 40)
+            {
+                ValueToSetRestricted = ValueToSet.Substring(0, 40);
+            }
+            
+            if (_Valid(ValueToSetRestricted))
+            {
+                Value = ValueToSetRestricted;
+            }
+                        
+        }
+        
+        public PRevNum_Field(int GivenOrder)
+        {
+            Order = GivenOrder;
+        }
+    }
+}

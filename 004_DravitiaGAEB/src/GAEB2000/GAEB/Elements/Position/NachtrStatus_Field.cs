@@ -1,0 +1,81 @@
+using System.CodeDom.Compiler;
+
+namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Position
+{
+    [GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
+    public class NachtrStatus_Field : GAEB_Field_alphanum
+    {
+        private string _Value;
+        public override string GetName()
+        {
+            return "NachtrStatus";
+        }
+
+        public override string Value
+        {
+            get
+            {
+                return _Value;
+            }
+
+            set
+            {
+                _Value = value;
+            }
+        }
+
+        public override bool Valid()
+        {
+            return _Valid(_Value);
+        }
+
+        private bool _Valid(string ValueToSet)
+        {
+            if (ValueToSet == null)
+            {
+                return false;
+            }
+
+            if (ValueToSet.Length > 1)
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        public override string ToString()
+        {
+            if (_Value != null)
+            {
+            return _Value;
+            }
+
+            return "";
+        }
+
+        public override string ToString(IGaeb2000OutputTransformer gaeb2000OutputTransformer, string parentName)
+        {
+            return ToString();
+        }
+
+        public override void SetFromString(string ValueToSet)
+        {
+            string InputString = ValueToSet;
+            if (ValueToSet.Length > 1)
+            {
+                InputString = ValueToSet.Substring(0, 1);
+            }
+
+            if (_Valid(InputString))
+            {
+                Value = InputString;
+            }
+        }
+
+    public NachtrStatus_Field(int GivenOrder)
+    {
+    Order = GivenOrder;
+    }
+}
+}

@@ -1,0 +1,82 @@
+using System.CodeDom.Compiler;
+using System.Text.RegularExpressions;
+
+namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Position
+{
+    [GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
+    public class OZ_Field : GAEB_Field_OZ
+    {
+        private string _Value;
+        public override string GetName()
+        {
+            return "OZ";
+        }
+
+        public override string Value
+        {
+            get
+            {
+                return _Value;
+            }
+
+            set
+            {
+            if (_Valid(value))
+                {
+                _Value = value;
+                }
+            }
+        }
+
+        public override bool Valid()
+        {
+            return _Valid(_Value);
+        }
+
+        private bool _Valid(string ValueToSet)
+        {
+            if (ValueToSet == null)
+            {
+                return false;
+            }
+
+            return _FormatOZValid(ValueToSet);
+        }
+
+        private bool _FormatOZValid(string ValueToSet)
+        {
+            // XML has max 15 character, leaves at least 1 empty space
+            if (ValueToSet.Length > 14)
+            {
+                return false;
+            }
+
+            return Regex.IsMatch(ValueToSet, @"[\d ]*[a-zA-Z]?");
+        }
+
+        public override string ToString()
+        {
+            if (_Value == null)
+            {
+                return "";
+            }
+
+            return _Value;
+        }
+
+        public override string ToString(IGaeb2000OutputTransformer gaeb2000OutputTransformer, string parentName)
+        {
+            return ToString();
+        }
+
+        public override void SetFromString(string ValueToSet)
+        {
+            _Value = ValueToSet;
+        }
+
+    public OZ_Field(int GivenOrder)
+    {
+    Order = GivenOrder;
+    }
+}
+}

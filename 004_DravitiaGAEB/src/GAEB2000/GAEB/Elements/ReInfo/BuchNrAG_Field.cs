@@ -1,0 +1,77 @@
+namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.ReInfo
+{
+    /// <summary>
+    /// Buchungs-Nr. der Zahlung beim AG
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
+    public class BuchNrAG_Field : GAEB_Field_alphanum
+    {
+        private string _Value;
+        
+        public override string GetName()
+        {
+            return "BuchNrAG";
+        }
+        
+        public override string Value
+        {
+            get
+            {
+                return this._Value;
+            }
+            set
+            {
+                this._Value = value;
+            }
+        }
+        
+        public override bool Valid()
+        {
+            return this._Valid(this._Value);
+        }
+        
+        private bool _Valid(string ValueToSet)
+        {
+            if (ValueToSet == null) return false;
+            if (ValueToSet.Length > 10) return false;
+            
+            return true;
+        }
+        
+        public override string ToString()
+        {
+            if(this._Value != null)
+            {
+                return this._Value;
+            }
+            return "";
+        }
+        
+        public override string ToString(IGaeb2000OutputTransformer gaeb2000OutputTransformer, string parentName)
+        {
+            return ToString();
+        }  
+
+        public override void SetFromString(string ValueToSet)
+        {           
+            var TransformedValue = ValueToSet;
+            if (ValueToSet.Length > 10)
+            {
+                TransformedValue = ValueToSet.Substring(0,10);
+            }
+            if (this._Valid(TransformedValue))
+            {
+                this.Value = TransformedValue;
+            }
+        }
+        
+        /// <summary>
+        /// Creates a new instance
+        /// </summary>
+        /// <param name="GivenOrder">Value for the <see cref="GAEB_Base.Order"/> property</param>
+        public BuchNrAG_Field(int GivenOrder)
+        {
+            this.Order = GivenOrder;
+        }
+    }
+}

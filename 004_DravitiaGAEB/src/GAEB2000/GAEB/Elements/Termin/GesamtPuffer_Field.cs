@@ -1,0 +1,94 @@
+using System.CodeDom.Compiler;
+
+namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Termin
+{
+	/// <summary>
+	///<BR>
+	///####################<BR>
+	///GesamtPuffer ist
+	///<BR>
+	///#####
+	/// </summary>
+	[GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
+	public class GesamtPuffer_Field : GAEB_Field_num
+	{
+		private decimal? _Value;
+
+		public override string GetName()
+		{
+			return "GesamtPuffer";
+		}
+
+		public override decimal? Value
+		{
+			get
+			{
+				return _Value;
+			}
+			set
+			{
+				if (_Valid(value))
+				{
+					_Value = value;
+				}
+			}
+		}
+
+		public override bool Valid()
+		{
+			return _Valid(_Value);
+		}
+
+		private bool _Valid(decimal? valueToSet)
+		{
+			return valueToSet.HasValue && !(ToFormatString(valueToSet).Length > 10);
+		}
+
+		public override string ToString()
+		{
+			return ToString(null, null);
+		}
+
+		public override string ToString(IGaeb2000OutputTransformer gaeb2000OutputTransformer, string parentName)
+		{
+			if (_Value.HasValue)
+			{
+				return ToFormatString(_Value, gaeb2000OutputTransformer, parentName);
+			}
+			else
+			{
+				return string.Empty;
+			}
+		}
+
+		public override void SetFromString(string valueToSet)
+		{
+			decimal parsedValue;
+			if (Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedValue))
+			{
+				_Value = parsedValue;
+			}
+		}
+
+		private string ToFormatString(decimal? numValue)
+		{
+			return ToFormatString(numValue, null, null);
+		}
+
+		private string ToFormatString(decimal? numValue, IGaeb2000OutputTransformer gaeb2000OutputTransformer, string parentName)
+		{
+			var transformedValue = gaeb2000OutputTransformer?.TransformNumericalValue(numValue, GetName(), parentName);
+			if (transformedValue != null)
+			{
+				return transformedValue;
+			}
+
+			return string.Format("{0:0}", numValue);
+		}
+
+		public GesamtPuffer_Field(int givenOrder)
+		{
+			Order = givenOrder;
+		}
+	}
+}

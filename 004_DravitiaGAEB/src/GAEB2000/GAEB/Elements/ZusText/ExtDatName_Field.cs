@@ -1,0 +1,57 @@
+using System.CodeDom.Compiler;
+namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.ZusText
+{
+	[GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
+	public class ExtDatName_Field : GAEB_Field_alphanum
+	{
+		public override string GetName()
+		{
+			return "ExtDatName";
+		}
+		private string _Value;
+		public override string Value
+		{
+			get
+			{
+				return _Value;
+			}
+			set
+			{
+				_Value = value;
+			}
+		}
+		public override bool Valid()
+		{
+			return _Valid(_Value); 
+		}
+		private bool _Valid(string ValueToSet)
+		{
+			if (ValueToSet == null) return false;
+			if (ValueToSet.Length > 256) return false;
+			return true;
+		}
+		public override string ToString()
+		{
+			if(_Value != null) return _Value;
+			return "";
+		}
+		public override string ToString(IGaeb2000OutputTransformer gaeb2000OutputTransformer, string parentName)
+		{
+			return ToString();
+		}
+		public override void SetFromString(string ValueToSet)
+		{
+			string truncatedValue = ValueToSet;
+			if(ValueToSet.Length > 256) truncatedValue = ValueToSet.Substring(0, 256);
+			if(_Valid(truncatedValue))
+			{
+				Value = truncatedValue;
+			}
+		}
+
+		public ExtDatName_Field(int GivenOrder)
+		{
+			this.Order = GivenOrder;
+		}
+	}
+}

@@ -1,0 +1,78 @@
+using System.CodeDom.Compiler;
+
+namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.ZusatzInfo
+{
+    [GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
+    public class Name_Field: GAEB_Field_alphanum
+    {
+		public override string GetName()
+		{
+			return "Name";
+		}
+
+		private string _Value;
+
+		/// <summary>
+		/// Not in attribute mode
+		/// </summary>
+		public override string Value
+		{
+			get
+			{
+				return _Value;
+			}
+			set
+			{
+				_Value = value;
+			}
+		}
+
+		public override bool Valid()
+		{
+			return _Valid(_Value);
+		}
+
+		private bool _Valid(string ValueToSet)
+		{
+			if (ValueToSet == null)
+			{
+				return false;
+			}
+			if (ValueToSet.Length > 40)
+			{
+				return false;
+			}
+			return true;
+		}
+
+        public override string ToString()
+        {
+            if (_Value != null)
+				return _Value;
+			return "";
+        }
+
+        public override string ToString(IGaeb2000OutputTransformer gaeb2000OutputTransformer, string parentName)
+        {
+            return ToString();
+        }
+
+        public override void SetFromString(string ValueToSet)
+		{
+			var stringToSet = ValueToSet;
+			if (ValueToSet.Length > 40)
+			{
+				stringToSet = ValueToSet.Substring(0, 40);
+			}
+			if (_Valid(stringToSet))
+			{
+				Value = stringToSet;
+			}
+		}
+
+		public Name_Field(int GivenOrder)
+		{
+			Order = GivenOrder;
+		}
+	}
+}

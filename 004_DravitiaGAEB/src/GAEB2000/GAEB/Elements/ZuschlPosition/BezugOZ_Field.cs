@@ -1,0 +1,58 @@
+using System.CodeDom.Compiler;
+using System.Text.RegularExpressions;
+namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.ZuschlPosition
+{
+	[GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
+	public class BezugOZ_Field : GAEB_Field_OZ
+	{
+		public override string GetName()
+		{
+			return "BezugOZ";
+		}
+		private string _Value;
+		public override string Value
+		{
+			get
+			{
+				return _Value;
+			}
+			set
+			{
+				if(_Valid(value)) _Value = value;
+			}
+		}
+		public override bool Valid()
+		{
+			return _Valid(_Value); 
+		}
+		private bool _Valid(string ValueToSet)
+		{
+			if(ValueToSet == null) return false;
+			if(!_FormatOZValid(ValueToSet)) return false;
+			return true;
+		}
+		private bool _FormatOZValid(string ValueToSet)
+		{
+			if (ValueToSet.Length > 14) return false;
+			return Regex.IsMatch(ValueToSet, @"[\d ]*[a-zA-Z]?");
+		}
+		public override string ToString()
+		{
+			if(_Value == null) return "";
+			return _Value;
+		}
+		public override string ToString(IGaeb2000OutputTransformer gaeb2000OutputTransformer, string parentName)
+		{
+			return ToString();
+		}
+		public override void SetFromString(string ValueToSet)
+		{
+			_Value = ValueToSet;
+		}
+
+		public BezugOZ_Field(int GivenOrder)
+		{
+			this.Order = GivenOrder;
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+
+namespace Dravitia.GAEB.GAEB2000.GAEB
+{
+    public abstract class GAEB_Field_Datum : GAEB_FieldStruct
+    {
+        #region Instanzen
+
+        public abstract DateTime Value { get; set; }
+
+        #endregion Instanzen
+
+        #region Implizite Typumwandlungen
+
+        /// <summary>
+        /// Liefert den Wert des Feldes aus
+        /// </summary>
+        public static implicit operator DateTime(GAEB_Field_Datum ImplicitValue)
+        {
+            return ImplicitValue.Value;
+        }
+
+        #endregion Implizite Typumwandlungen
+    }
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using Dravitia.GAEB.GAEB90.GAEB;
+using Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions;
+using Dravitia.GAEB.GAEB90.LineClasses;
+using Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines;
+using Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadLTElements;
+
+namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
+{
+    /// <summary>
+    /// Builds a BatchGroup from its header line; other lines in the element are not turned into
+    /// children.
+    /// </summary>
+    internal static class Read_BatchGroup
+    {
+        internal static BatchGroup Read(List<GAEB90_Line> elementLines, ref int currentOrder)
+        {
+            var resultBatchGroup = new BatchGroup();
+            resultBatchGroup.Order = currentOrder++;
+
+            var batchGroupHeaderRead = false;
+            var batchGroupClosingLineRead = false;
+            foreach (var currentLine in elementLines)
+            {
+                switch (currentLine.LineType)
+                {
+                    case LineTypes.lt_34_Header_of_Batch_Group_EVM:
+                        // Only the first header line is read; repeated headers are ignored.
+                        if (!batchGroupHeaderRead)
+                        {
+                            GAEB_90_LineReader.ReadLineType_34(currentLine, resultBatchGroup);
+                            batchGroupHeaderRead = true;
+                        }
+                        break;
+
+                    case LineTypes.lt_35_Call_to_Batch:
+                        // The call line is only noted, its content is not read into the group.
+                        if (!batchGroupClosingLineRead)
+                        {
+                            batchGroupClosingLineRead = true;
+                        }
+                        break;
+                }
+            }
+            return resultBatchGroup;
+        }
+
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum tgStyleType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("text/css")]
+        textcss,
+    }
+}

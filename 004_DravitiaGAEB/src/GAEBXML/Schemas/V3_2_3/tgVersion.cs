@@ -1,0 +1,9 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum tgVersion {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("3.2")]
+        Item32,
+    }
+}

@@ -1,0 +1,21 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false)]
+    public enum ItemChoiceType5 {
+        /// <remarks/>
+        DiscountAbs,
+        
+        /// <remarks/>
+        DiscountPcnt,
+        
+        /// <remarks/>
+        MarkupAbs,
+        
+        /// <remarks/>
+        MarkupPcnt,
+        
+        /// <remarks/>
+        Multiplicator,
+    }
+}

@@ -1,0 +1,18 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false)]
+    public enum ItemsChoiceType1 {
+        /// <remarks/>
+        DiscountAmt,
+        
+        /// <remarks/>
+        DiscountPcnt,
+        
+        /// <remarks/>
+        TotAfterDisc,
+        
+        /// <remarks/>
+        TotalLSUM,
+    }
+}

@@ -1,0 +1,19 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum tgAlterBidStatus {
+        
+        /// <remarks/>
+        Identical,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("N/A")]
+        NA,
+        
+        /// <remarks/>
+        Modified,
+        
+        /// <remarks/>
+        New,
+    }
+}

@@ -1,0 +1,17 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum tgAttAlign {
+        /// <remarks/>
+        left,
+        
+        /// <remarks/>
+        center,
+        
+        /// <remarks/>
+        right,
+        
+        /// <remarks/>
+        justify,
+    }
+}

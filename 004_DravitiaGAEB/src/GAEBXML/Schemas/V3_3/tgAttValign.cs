@@ -1,0 +1,14 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum tgAttValign {
+        /// <remarks/>
+        bottom,
+        
+        /// <remarks/>
+        middle,
+        
+        /// <remarks/>
+        top,
+    }
+}

@@ -1,0 +1,18 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum tgBoQBkdnType {
+        
+        /// <remarks/>
+        Lot,
+        
+        /// <remarks/>
+        BoQLevel,
+        
+        /// <remarks/>
+        Item,
+        
+        /// <remarks/>
+        Index,
+    }
+}

@@ -1,0 +1,25 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum tgBoQQDAttachmentType {
+        
+        /// <remarks/>
+        jpeg,
+        
+        /// <remarks/>
+        gif,
+        
+        /// <remarks/>
+        png,
+        
+        /// <remarks/>
+        jpg,
+        
+        /// <remarks/>
+        bmp,
+        
+        /// <remarks/>
+        pdf,
+    }
+}

@@ -1,0 +1,22 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum tgCtlgCtlgAssignType {
+        
+        /// <remarks/>
+        Unique,
+        
+        /// <remarks/>
+        Multi,
+        
+        /// <remarks/>
+        Percentaged,
+        
+        /// <remarks/>
+        Absolute,
+        
+        /// <remarks/>
+        PctAbs,
+    }
+}

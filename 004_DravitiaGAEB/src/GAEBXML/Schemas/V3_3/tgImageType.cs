@@ -1,0 +1,19 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum tgImageType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("image/jpeg")]
+        imagejpeg,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("image/gif")]
+        imagegif,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("image/png")]
+        imagepng,
+    }
+}

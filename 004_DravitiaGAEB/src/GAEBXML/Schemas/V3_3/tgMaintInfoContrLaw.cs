@@ -1,0 +1,16 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum tgMaintInfoContrLaw {
+        
+        /// <remarks/>
+        OwnForOwn,
+        
+        /// <remarks/>
+        OwnForThi,
+        
+        /// <remarks/>
+        ThiForThi,
+    }
+}

@@ -1,0 +1,33 @@
+using System.Xml.Serialization;
+
+#pragma warning disable 1591
+
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019 {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false)]
+    public enum ItemsChoiceType2 {
+        
+        Image,
+        
+        TextComplement,
+        
+        br,
+        
+        div,
+        
+        ol,
+        
+        p,
+        
+        page,
+        
+        span,
+        
+        table,
+        
+        ul,
+    }
+}

@@ -1,0 +1,22 @@
+using System.Xml.Serialization;
+
+#pragma warning disable 1591
+
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019 {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum tgCashDiscDaysTypeOfDays {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("work days")]
+        workdays,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("week days")]
+        weekdays,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("calendar days")]
+        calendardays,
+    }
+}

@@ -1,0 +1,26 @@
+using System.Xml.Serialization;
+
+#pragma warning disable 1591
+
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019 {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.SerializableAttribute()]
+    public enum tgECType {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("cost estimate")]
+        costestimate,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("cost determination")]
+        costdetermination,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("cost planning")]
+        costplanning,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("cost estimation")]
+        costestimation,
+        
+        other,
+    }
+}

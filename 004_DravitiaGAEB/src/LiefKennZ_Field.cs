@@ -1,0 +1,4 @@
+using System.CodeDom.Compiler;using System; namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.BestPosition{[GeneratedCodeAttribute("Dravitia.GAEB2000CodeGenerator", "1.0")] public class LiefKennZ_Field : GAEB_Field_enum{public enum EnumerationItems{_X, _Z}private EnumerationItems? _Value;public override string GetName(){return "LiefKennZ";}public EnumerationItems? Value{get{return _Value;} set{_Value = value;}}public override bool Valid(){return _Valid();}private bool _Valid(){return _Value.HasValue;}public override string ToString(){ if (Value == null) return ""; return Value.ToString().TrimStart('_'); }public override string ToString(IGaeb2000OutputTransformer gaeb2000OutputTransformer,string parentName){return this.ToString();}public override void SetFromString(string ValueToSet){if(ValueToSet=="X"){Value = EnumerationItems._X;}
+else if(ValueToSet=="Z"){Value = EnumerationItems._Z;}}
+ public LiefKennZ_Field(int GivenOrder){Order = GivenOrder;}}
+}

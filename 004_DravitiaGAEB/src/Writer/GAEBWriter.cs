@@ -1,0 +1,195 @@
+using Dravitia.GAEB.GAEB2000;
+using Dravitia.GAEB.GAEB2000.Writer;
+using Dravitia.GAEB.GAEB90;
+using Dravitia.GAEB.GAEB90.Writer;
+using Dravitia.GAEB.GAEBXML;
+using Dravitia.GAEB.GAEBXML.Writer;
+using Dravitia.GAEB.Properties;
+using System;
+using System.IO;
+using System.Xml.Linq;
+
+namespace Dravitia.GAEB.Writer
+{
+    /// <summary>
+    /// Options that control how GAEB files are serialized
+    /// </summary>
+    public class GaebSerializationOptions
+    {
+        /// <summary>
+        /// Specifies a custom GAEB program name. If this is set, branding will
+        /// be entirely overwritten, and if a transformer is specified this will
+        /// be included as the program name instead of e.g. 'Some product, version ...'
+        /// </summary>
+        public string CustomGaebProgName { get; set; } = null;
+        /// <summary>
+        /// Defines the default options for any serialization, which include branding
+        /// </summary>
+        public static GaebSerializationOptions DefaultOptions => new GaebSerializationOptions();
+        /// <summary>
+        /// The branding application URL displayed in file exports. Defaults to www.dravitia.example.
+        /// </summary>
+        public string BrandingUrl { get; set; } = GAEBWriter.DEFAULT_APPLICATION_PROGRAMM_URL;
+        /// <summary>
+        /// Specifies if Dravitia GAEB inserts a comment with the Dravitia GAEB URL into the GAEB file. Defaults to true.
+        /// </summary>
+        public bool IncludeBrandingComment { get; set; } = true;
+        /// <summary>
+        /// Specifies if Dravitia GAEB inserts the current UTC date/time into the creation date. The spec has the date/time as 'local', so this might
+        /// not be a helpful setting when offering a free online GAEB service and the date/time is displayed in other systems/viewers. Defaults to true.
+        /// </summary>
+        public bool SwitchCreationDate { get; set; } = true;
+        /// <summary>
+        /// When writing GAEB 90 files, numerical price components like Einheitspreis or Gesamtpreis must not include non-numerical
+        /// text elements like "Pauschal". Setting this value to true will check for such elements and throw an exception if
+        /// such a component is serialized. Defaults to false
+        /// </summary>
+        public bool Gaeb90StrictNumericalPriceComponents { get; set; } = false;
+        /// <summary>
+        /// An optional IGaeb2000OutputTransformer which allows modifying the serialized XDocument before
+        /// being written to the outputstream.
+        /// </summary>
+        public IGaeb2000OutputTransformer Gaeb2000OutputTransformer { get; set; } = null;
+    }
+
+    /// <summary>
+    /// Use this Class to convert any GAEb Object to a Stream Containing GAEB Xml data
+    /// </summary>
+    public static class GAEBWriter
+    {
+        /// <summary>
+        /// The $"default application programm url" value is "www.dravitia.example"
+        /// </summary>
+        public const string DEFAULT_APPLICATION_PROGRAMM_URL = "www.dravitia.example";
+
+        /// <summary>
+        /// Gets a Memory Stream that Contains all Xml Data of the GAEB File
+        /// </summary>
+        /// <param name="file">The file to be written out</param>
+        /// <param name="brandingUrl">The branding application URL displayed in file exports. Defaults to www.dravitia.example</param>
+        /// <param name="includeBrandingComment">Defines if the Dravitia GAEB library includes a branding comment in the file. Defaults to true</param>
+        /// <param name="switchCreationDate">Defines if the exporting library switches the creation timestamp to UTC. Defaults to true, which does mean the resulting
+        /// file will not have a date from the local timezone anymore in its creation timestamp</param>
+        /// <param name="xmlExportCallback">An optional callback that is executed after file generation and before transforming to bytes. Allows modifying the XDocument.</param>
+        /// <exception cref="System.ArgumentNullException">Gaeb File is null</exception>
+        /// <exception cref="System.ArgumentException">Gaeb File is of unknown/unparsed type</exception>
+        /// <returns>The GAEB File as XML in a MemoryStream</returns>
+        public static MemoryStream GetStream(GAEB_File file, string brandingUrl = DEFAULT_APPLICATION_PROGRAMM_URL, bool includeBrandingComment = true, bool switchCreationDate = true, Action<XDocument> xmlExportCallback = null)
+        {
+            // Passing null as the custom program name keeps the default branding.
+            return GetStream(file, null, brandingUrl, includeBrandingComment, switchCreationDate, xmlExportCallback);
+        }
+
+        /// <summary>
+        /// Gets a Memory Stream that Contains all Xml Data of the GAEB File
+        /// </summary>
+        /// <param name="file">The file to be written out</param>
+        /// <param name="customGaebProgName">Allows specifying a custom GAEB program name, overwriting Dravitia GAEB branding completely</param>
+        /// <param name="brandingUrl">The branding application URL displayed in file exports. Defaults to www.dravitia.example</param>
+        /// <param name="includeBrandingComment">Defines if the Dravitia GAEB library includes a branding comment in the file. Defaults to true</param>
+        /// <param name="switchCreationDate">Defines if the exporting library switches the creation timestamp to UTC. Defaults to true, which does mean the resulting
+        /// file will not have a date from the local timezone anymore in its creation timestamp</param>
+        /// <param name="xmlExportCallback">An optional callback that is executed after file generation and before transforming to bytes. Allows modifying the XDocument.</param>
+        /// <exception cref="System.ArgumentNullException">Gaeb File is null</exception>
+        /// <exception cref="System.ArgumentException">Gaeb File is of unknown/unparsed type</exception>
+        /// <returns>The GAEB File as XML in a MemoryStream</returns>
+        public static MemoryStream GetStream(GAEB_File file, string customGaebProgName, string brandingUrl = DEFAULT_APPLICATION_PROGRAMM_URL, bool includeBrandingComment = true, bool switchCreationDate = true, Action<XDocument> xmlExportCallback = null)
+        {
+            // These overloads copy their arguments into a GaebSerializationOptions instance.
+            // Gaeb90StrictNumericalPriceComponents and Gaeb2000OutputTransformer keep their
+            // defaults here, so only the options overload can set them.
+            return GetStream(
+                file,
+                new GaebSerializationOptions
+                {
+                    CustomGaebProgName = customGaebProgName,
+                    BrandingUrl = brandingUrl,
+                    IncludeBrandingComment = includeBrandingComment,
+                    SwitchCreationDate = switchCreationDate
+                },
+                xmlExportCallback);
+        }
+
+        /// <summary>
+        /// Gets a Memory Stream that Contains all Xml Data of the GAEB File
+        /// </summary>
+        /// <exception cref="System.ArgumentNullException">Gaeb File is null</exception>
+        /// <exception cref="System.ArgumentException">Gaeb File is of unknown/unparsed type</exception>
+        /// <returns>The GAEB File as XML in a MemoryStream</returns>
+        public static MemoryStream GetStream(GAEB_File file, GaebSerializationOptions serializationOptions, Action<XDocument> xmlExportCallback = null)
+        {
+            if (file == null)
+            {
+                throw new ArgumentNullException(nameof(file));
+            }
+            if (serializationOptions == null)
+            {
+                // DefaultOptions returns a new instance on every access, so a caller's changes
+                // never leak into later calls.
+                serializationOptions = GaebSerializationOptions.DefaultOptions;
+            }
+
+            // The concrete file type selects the writer. Each format takes a different subset of
+            // the options.
+            if (file is GAEB_File_90 gaeb90)
+            {
+                return GAEB90_Writer.GetStream(gaeb90, serializationOptions);
+            }
+
+            if (file is GAEB_File_2000 gaeb2000)
+            {
+                // The GAEB 2000 writer takes its own configuration object. BrandingUrl is passed
+                // as the URL for the comment, and the output transformer applies only to this
+                // format.
+                var configuration = new Gaeb2000WriterConfiguration
+                {
+                    BrandingUrlForComment = serializationOptions.BrandingUrl,
+                    IncludeBrandingComment = serializationOptions.IncludeBrandingComment,
+                    SwitchCreationDate = serializationOptions.SwitchCreationDate,
+                    CustomGaebProgName = serializationOptions.CustomGaebProgName,
+                    Gaeb2000OutputTransformer = serializationOptions.Gaeb2000OutputTransformer
+                };
+                return GAEB2000Writer.GetStream(gaeb2000, configuration);
+            }
+
+            if (file is GAEB_File_XML gaebXml)
+            {
+                // Only the XML writer receives xmlExportCallback. For GAEB 90 and 2000 files the
+                // callback is ignored.
+                return GAEB_XML_Writer.GetStream(gaebXml, serializationOptions.BrandingUrl, serializationOptions.IncludeBrandingComment, serializationOptions.SwitchCreationDate, xmlExportCallback, serializationOptions.CustomGaebProgName);
+            }
+
+            // Any GAEB_File subtype other than the three handled above ends here.
+            throw new ArgumentException(Resources.GAEBWriter_GetStream_The_file_is_neither_GAEB_90__2000_or_XML__Write_operation_failed);
+        }
+
+        /// <summary>
+        /// Gets the comment with <see cref="brandingUrl"/> that is included by default into the GAEB file
+        /// when exporting with a library that didn't offer the option to disable the comment.
+        /// This method can also be used to check the comment and if it was yet created/removed
+        /// by another application.</summary>
+        /// <param name="brandingUrl">The branding URL to be included into the comment, defaults to the Dravitia GAEB URL</param>
+        /// <returns></returns>
+        public static string GetBrandingCommentText(string brandingUrl = DEFAULT_APPLICATION_PROGRAMM_URL)
+        {
+            // DateTime.Now.Year is read at call time, so the comment text differs between calendar
+            // years. Code that compares existing comments with this text must produce it for the
+            // same year.
+            return string.Format(Resources.GAEBBrandingComment, DateTime.Now.Year, brandingUrl, FileVersionProvider.FileVersion, FileVersionProvider.BuildDateUtc.ToString("dd.MM.yyyy HH:mm"));
+        }
+
+        /// <summary>
+        /// Gets the default prog system text when exporting a file with a library that allows overwriting it.
+        /// This method can also be used to check the prog system and if it was yet created/removed
+        /// by another application.
+        /// </summary>
+        /// <param name="brandingUrl">The branding URL to be included into the program system, defaults to the Dravitia GAEB URL</param>
+        /// <returns></returns>
+        public static string GetProgSystemText(string brandingUrl = DEFAULT_APPLICATION_PROGRAMM_URL)
+        {
+            // Unlike the branding comment, this text has no time-dependent part, so the same URL
+            // always gives the same result.
+            return string.Format(Resources.GAEBProgSystem, brandingUrl, FileVersionProvider.FileVersion);
+        }
+    }
+}

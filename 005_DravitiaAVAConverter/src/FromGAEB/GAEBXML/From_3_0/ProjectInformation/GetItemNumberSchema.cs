@@ -1,0 +1,100 @@
+using Dravitia.AVA.Contents;
+using Dravitia.GAEB.GAEBXML.Schemas.V3_0;
+using System;
+using System.Linq;
+
+namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
+{
+    /// <summary>
+    /// Builds the item number schema from the BoQ breakdown tiers, one schema tier for each entry,
+    /// in document order.
+    /// </summary>
+    public class GetItemNumberSchema
+    {
+        private readonly GaebImportConverterOptions _importOptions;
+
+        public GetItemNumberSchema(tgBoQInfo givenGaebXmlLvInfo,
+            GaebImportConverterOptions importOptions)
+        {
+            if (givenGaebXmlLvInfo == null)
+            {
+                throw new ArgumentNullException();
+            }
+            GaebXmlLvInfo = givenGaebXmlLvInfo;
+            _importOptions = importOptions;
+        }
+
+        private tgBoQInfo GaebXmlLvInfo { get; }
+
+        public ItemNumberSchema Get()
+        {
+            // If no options are given, skipped tiers are allowed and upper-case lettering and the
+            // transformations stay off.
+            var itemNumberSchema = new ItemNumberSchema()
+            {
+                SkipNonExistingLevelsInPositionItemNumbers = _importOptions?.SupportSkippedTiersInItemNumber ?? true,
+                AllowUpperCaseLettering = _importOptions?.AllowUpperCaseItemNumbers ?? false,
+                DisableItemNumberIdentifierTransformations = _importOptions?.DisableItemNumberIdentifierTransformations ?? false,
+                DisableItemNumberIdentifierTransformationsOnlyForAlphanumericTiers = _importOptions?.DisableItemNumberIdentifierTransformations ?? false
+            };
+
+            foreach (var tier in GaebXmlLvInfo.BoQBkdn)
+            {
+                // A missing or non-numeric length falls back to a single digit.
+                if (!int.TryParse(tier.Length, out var armDigits))
+                {
+                    // This fallback might be a bit flawed, but most services will deliver an ItemNumberSchema
+                    armDigits = 1;
+                }
+
+                var numberType = tier.Num == tgYesNo.Yes ? ItemNumberType.Numeric : ItemNumberType.Alphanumeric;
+                var tierType = ItemNumberSchemaTierType.ItemNumber;
+                if (tier.ShouldSerializeType())
+                {
+                    switch (tier.Type)
+                    {
+                        case tgBoQBkdnType.bt_Dating:
+                            // Types not listed in this switch keep the ItemNumber tier type.
+                            tierType = ItemNumberSchemaTierType.Ignored;
+                            break;
+                        case tgBoQBkdnType.bt_Comment:
+                            tierType = ItemNumberSchemaTierType.Remark;
+                            break;
+                        case tgBoQBkdnType.bt_SubHeading:
+                            tierType = ItemNumberSchemaTierType.Subtitle;
+                            break;
+                        case tgBoQBkdnType.bt_BoQCtgy:
+                            tierType = ItemNumberSchemaTierType.Title;
+                            break;
+                    }
+                }
+                else if (tier.ShouldSerializeLblBoQBkdn())
+                {
+                    // Without an explicit Type, a label reading "Titel" in any casing marks the
+                    // tier as a title.
+                    if (tier.LblBoQBkdn?.ToUpperInvariant() == "Titel".ToUpperInvariant())
+                    {
+                        tierType = ItemNumberSchemaTierType.Title;
+                    }
+                }
+
+                itemNumberSchema.Tiers.Add(new ItemNumberSchemaTier(armDigits, numberType, tierType));
+                if (tier.ShouldSerializeAlignment()
+                    && tier.AlignmentSpecified)
+                {
+                    // Without a specified alignment the tier keeps whatever the
+                    // ItemNumberSchemaTier constructor sets by default.
+                    itemNumberSchema.Tiers.Last().Alignment = tier.Alignment == tgLeftRight.Right
+                        ? ItemNumberSchemaTierAlignment.Right
+                        : ItemNumberSchemaTierAlignment.Left;
+                }
+                if (tier.ShouldSerializeLblBoQBkdn()
+                    && !string.IsNullOrWhiteSpace(tier.LblBoQBkdn))
+                {
+                    itemNumberSchema.Tiers.Last().TierName = tier.LblBoQBkdn?.Trim();
+                }
+            }
+            return itemNumberSchema;
+        }
+    }
+}

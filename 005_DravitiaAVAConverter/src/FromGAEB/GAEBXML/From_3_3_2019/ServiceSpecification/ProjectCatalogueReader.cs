@@ -1,0 +1,93 @@
+using Dravitia.AVA.Contents;
+using Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecification
+{
+    public static class ProjectCatalogueReader
+    {
+        /// <summary>
+        /// Converts each GAEB catalogue into a project catalogue. The list keeps the input order,
+        /// and an empty input gives an empty list.
+        /// </summary>
+        public static List<Catalogue> GetProjectCatalogues(
+            List<tgCtlg> gaebCatalogues)
+        {
+            if (gaebCatalogues == null)
+            {
+                throw new System.ArgumentNullException(nameof(gaebCatalogues));
+            }
+
+            var allCatalogues = gaebCatalogues.Select(gaebCatalogue =>
+            {
+                var avaCatalogue = new Contents.Catalogue
+                {
+                    GaebXmlId = gaebCatalogue.CtlgID
+                };
+
+                if (!string.IsNullOrWhiteSpace(gaebCatalogue.CtlgName))
+                {
+                    avaCatalogue.Name = gaebCatalogue.CtlgName;
+                }
+
+                // The raw type name is always kept, even when the mapped type is Unknown.
+                avaCatalogue.CatalogueTypeDetail = gaebCatalogue.CtlgType.ToString();
+                switch (gaebCatalogue.CtlgType)
+                {
+                    case tgCtlgType.CM:
+                    case tgCtlgType.IN:
+                    case tgCtlgType.LV:
+                    case tgCtlgType.SV:
+                    case tgCtlgType.UV:
+                        avaCatalogue.CatalogueType = CatalogueType.OrderCatalogue;
+                        break;
+                    case tgCtlgType.SR:
+                        avaCatalogue.CatalogueType = CatalogueType.ClassificationCatalogue;
+                        break;
+                    case tgCtlgType.PZ:
+                        avaCatalogue.CatalogueType = CatalogueType.CostCenterCatalogue;
+                        break;
+                    case tgCtlgType.SL:
+                        avaCatalogue.CatalogueType = CatalogueType.SurchargeCatalogue;
+                        break;
+                    default:
+                        avaCatalogue.CatalogueType = CatalogueType.Unknown;
+                        break;
+                }
+
+                return avaCatalogue;
+            });
+
+            return allCatalogues.ToList();
+        }
+
+        /// <summary>
+        /// One reference is created per assignment, even when no project catalogue matches the
+        /// catalogue id. In that case CatalogueReferenceId keeps its default while the code is
+        /// still copied. When several catalogues share the same id, the first one wins. A null
+        /// assignment list throws.
+        /// </summary>
+        public static List<ServiceSpecificationContents.CatalogueReference> ReadCatalogueReferences(
+            List<tgCtlgAssign> gaebCatalogues,
+            IList<Catalogue> projectCatalogues)
+        {
+            var assignments = new List<ServiceSpecificationContents.CatalogueReference>();
+            foreach (var ctlAssign in gaebCatalogues)
+            {
+                var assignment = new ServiceSpecificationContents.CatalogueReference();
+                var projectCatalogue = projectCatalogues.FirstOrDefault(c => c.GaebXmlId == ctlAssign.CtlgID);
+                if (projectCatalogue != null)
+                {
+                    assignment.CatalogueReferenceId = projectCatalogue.Id;
+                }
+
+                assignment.CatalogueReferenceKey = ctlAssign.CtlgCode;
+
+                assignments.Add(assignment);
+            }
+
+            return assignments;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dravitia.TextConverter.Rtf
+{
+    public abstract class RtfSegment
+    {
+        protected RtfSegment()
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Dravitia.ProductData.Datanorm.Common;
+using Dravitia.ProductData.Datanorm.Common.Extensions;
+using Dravitia.ProductData.Datanorm.Models;
+using Dravitia.ProductData.Shared;
+using Dravitia.ProductData.Shared.Attributes;
+using Dravitia.ProductData.Shared.Exceptions;
+using System;
+
+namespace Dravitia.ProductData.Datanorm.Attributes
+{
+    /// <summary>
+    /// Can be used on fields of a model that is derived from <see cref="EntityBase"/>.
+    /// Indicates where a field of a numeric value starts and where it ends.
+    /// </summary>
+    [AttributeUsage(System.AttributeTargets.Property)]
+    public sealed class DatanormVariableLengthDecimalValueAttribute : FieldBaseAttribute
+    {
+    }
+}

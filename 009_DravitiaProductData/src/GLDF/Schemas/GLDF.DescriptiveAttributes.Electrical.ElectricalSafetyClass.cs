@@ -1,0 +1,18 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace Dravitia.ProductData.GLDF.Schemas
+{
+    [GeneratedCode("Xsd2Code", "4.4.0.7")]
+    [XmlType(AnonymousType = true)]
+    public enum DescriptiveAttributesElectricalElectricalSafetyClass
+    {
+        [XmlEnum("0")]
+        Item0,
+        I,
+        [XmlEnum("0I")]
+        Item0I,
+        II,
+        III,
+    }
+}

@@ -1,0 +1,21 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace Dravitia.ProductData.GLDF.Schemas
+{
+    [GeneratedCode("Xsd2Code", "4.4.0.7")]
+    [XmlType(AnonymousType = true)]
+    public enum DescriptiveAttributesMechanicalProductForm
+    {
+        Round,
+        Rounded,
+        Square,
+        Linear,
+        Areal,
+        Sphere,
+        Cuboid,
+        Cylinder,
+        Cone,
+        Special,
+    }
+}

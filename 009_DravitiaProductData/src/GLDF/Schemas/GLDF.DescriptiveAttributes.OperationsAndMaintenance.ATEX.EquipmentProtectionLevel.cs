@@ -1,0 +1,19 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace Dravitia.ProductData.GLDF.Schemas
+{
+    [GeneratedCode("Xsd2Code", "4.4.0.7")]
+    [XmlType(AnonymousType = true)]
+    public enum DescriptiveAttributesOperationsAndMaintenanceATEXEquipmentProtectionLevel
+    {
+        Ga,
+        Gb,
+        Gc,
+        Da,
+        Db,
+        Dc,
+        Ma,
+        Mb,
+    }
+}

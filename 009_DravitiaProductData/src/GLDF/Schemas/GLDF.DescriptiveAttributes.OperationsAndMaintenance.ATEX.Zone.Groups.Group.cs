@@ -1,0 +1,16 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace Dravitia.ProductData.GLDF.Schemas
+{
+    [GeneratedCode("Xsd2Code", "4.4.0.7")]
+    [XmlType(AnonymousType = true)]
+    public enum DescriptiveAttributesOperationsAndMaintenanceATEXZoneGroupsGroup
+    {
+        IIC,
+        [XmlEnum("IIB + H2")]
+        IIBH2,
+        IIB,
+        IIA,
+    }
+}

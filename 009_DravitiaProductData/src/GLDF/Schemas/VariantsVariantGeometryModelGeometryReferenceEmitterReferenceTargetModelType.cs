@@ -1,0 +1,20 @@
+namespace Dravitia.ProductData.GLDF.Schemas {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum VariantsVariantGeometryModelGeometryReferenceEmitterReferenceTargetModelType {
+        
+        /// <remarks/>
+        l3d,
+        
+        /// <remarks/>
+        m3d,
+        
+        /// <remarks/>
+        r3d,
+    }
+}

@@ -1,0 +1,15 @@
+namespace Dravitia.ProductData.IdsConnect.Schemas.V2_5.ShoppingBasket {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.itek.de/Shop-Anbindung/Warenkorb/")]
+    public enum typeWarenkorbInfoVersion {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("2.5")]
+        Item25,
+    }
+}

@@ -1,0 +1,14 @@
+using Dravitia.ProductData.Shared.Attributes;
+using System;
+
+namespace Dravitia.ProductData.UGL.Attributes
+{
+    /// <summary>
+    /// Marks a property as a text field of a UGL record.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class UglStringValueAttribute : UglPropertyAttributeBase
+    {
+
+    }
+}
