@@ -1,0 +1,46 @@
+using System;
+using System.Globalization;
+
+namespace Example
+{
+    /// <summary>
+    /// The start of the libraries: one verb per job, each calling the library's own entry point.
+    /// </summary>
+    public static partial class Program
+    {
+        private const string Usage = "usage: Example <verb> <args>; verbs: calc \"<expression>\"";
+
+        public static int Main(string[] args)
+        {
+            if (args.Length == 0)
+            {
+                return Fail(Usage);
+            }
+            switch (args[0])
+            {
+                case "calc" when args.Length == 2:
+                    return Calc(args[1]);
+                default:
+                    return Fail(Usage);
+            }
+        }
+
+        private static int Fail(string message)
+        {
+            Console.Error.WriteLine(message);
+            return 2;
+        }
+
+        private static int Calc(string expression)
+        {
+            var result = Dravitia.Calculator.Calculator.Calculate(expression);
+            if (!result.IsValid)
+            {
+                Console.WriteLine($"invalid at position {result.ErrorPosition}");
+                return 1;
+            }
+            Console.WriteLine(result.Result.ToString(CultureInfo.InvariantCulture));
+            return 0;
+        }
+    }
+}
