@@ -135,7 +135,7 @@ namespace Dravitia.AVA.Utilities.HtmlTextAdditions
                         }
                         else if (isJpg || isJpeg)
                         {
-                            imageSegment.ImageType = ImageType.Jpeg;
+                            imageSegment.ImageType = ImageType.Jpg;
                             encodedData = isJpg
                                 ? imageSource.Value.Substring("data:image/jpg;base64,".Length)
                                 : imageSource.Value.Substring("data:image/jpeg;base64,".Length);
