@@ -8,7 +8,7 @@ namespace Example
     /// </summary>
     public static partial class Program
     {
-        private const string Usage = "usage: Example <verb> <args>; verbs: calc \"<expression>\"";
+        private const string Usage = "usage: Example <verb> <args>; verbs: calc \"<expression>\", rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>";
 
         public static int Main(string[] args)
         {
@@ -20,6 +20,14 @@ namespace Example
             {
                 case "calc" when args.Length == 2:
                     return Calc(args[1]);
+                case "rtf2text" when args.Length == 2 || (args.Length == 3 && args[2] == "segments"):
+                    return RtfToPlainText(args[1], args.Length == 3);
+                case "text2rtf" when args.Length == 2:
+                    return PlainTextToRtf(args[1]);
+                case "html2text" when args.Length == 2:
+                    return HtmlToPlainText(args[1]);
+                case "text2html" when args.Length == 2:
+                    return PlainTextToHtml(args[1]);
                 default:
                     return Fail(Usage);
             }

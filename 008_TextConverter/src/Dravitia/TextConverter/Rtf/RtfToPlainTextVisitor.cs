@@ -184,7 +184,7 @@ namespace Dravitia.TextConverter.Rtf
                     lastAddedBookmarkEnd = false;
                     // This can potentially crash, so let's use the fault-tolerant TryParse
                     // rather than Convert.ToByte.
-                    if (Int32.TryParse(rtfTextComponent.decimalEscaped.Text.Substring(2).TrimEnd(';', ' '), out int decimalByteValue))
+                    if (Int32.TryParse(Regex.Match(rtfTextComponent.decimalEscaped.Text, @"-?\d+").Value, out int decimalByteValue))
                     {
                         // Explicit cast
                         if (decimalByteValue <= 255 && decimalByteValue >= 0)
@@ -198,6 +198,11 @@ namespace Dravitia.TextConverter.Rtf
                                     stringBuilder.Append(decimalString);
                                 }
                             }
+                        }
+                        else
+                        {
+                            // Beyond a byte, \uN is a Unicode character; RTF writes those above 32767 as negative numbers
+                            stringBuilder.Append((char)(decimalByteValue & 0xFFFF));
                         }
                     }
                 }

@@ -26,7 +26,7 @@ namespace Dravitia.TextConverter.Rtf
             {
                 return new SegmentedRtf();
             }
-            return ConvertRtfTextToSegmented(rtfInput.NormalizeLineStarts(normalizeParagraphStarts: false), imageConverter);
+            return ConvertRtfTextToSegmented(rtfInput.NormalizeLineStarts(trimLineEnds: false), imageConverter);
         }
 
         private static string ConvertRtfText(string rtfInput)
