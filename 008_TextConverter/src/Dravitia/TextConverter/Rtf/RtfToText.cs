@@ -6,7 +6,7 @@ namespace Dravitia.TextConverter.Rtf
 {
     public static class RtfToText
     {
-        public static string ConvertRtfToText(string rtfInput)
+        public static string ConvertRtfToText(this string rtfInput)
         {
             if (string.IsNullOrWhiteSpace(rtfInput))
             {
