@@ -1,3 +1,4 @@
+using Dravitia.AVA.Abstracts;
 using System.Runtime.CompilerServices;
 
 namespace Dravitia.AVA

@@ -833,12 +833,12 @@ namespace Dravitia.AVA.Contents
                     }
                     var thisRegexPattern = string.Empty;
                     var curTierType = ItemNumberSchema.Tiers[i].Type;
-                    // Tier types other than Number and Alphanumeric get an empty pattern. An empty
+                    // Tier types other than Numeric and Alphanumeric get an empty pattern. An empty
                     // pattern matches an empty string, so such a tier passes only if the trim
                     // below leaves it empty.
                     switch (curTierType)
                     {
-                        case ItemNumberType.Number:
+                        case ItemNumberType.Numeric:
                             thisRegexPattern = "[0-9]+";
                             break;
                         case ItemNumberType.Alphanumeric:

@@ -1,3 +1,4 @@
+using Dravitia.AVA.Abstracts;
 using System;
 
 namespace Dravitia.AVA.Extensions

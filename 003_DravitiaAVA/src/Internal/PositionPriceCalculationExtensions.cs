@@ -1,3 +1,4 @@
+using Dravitia.AVA.Abstracts;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Extensions;
 using System.Linq;

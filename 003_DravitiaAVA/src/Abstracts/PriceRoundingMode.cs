@@ -1,0 +1,9 @@
+namespace Dravitia.AVA.Abstracts
+{
+    public enum PriceRoundingMode
+    {
+        Normal,
+        Floor,
+        Ceiling
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dravitia.AVA.Contents
+{
+    public enum CommerceInquiryType
+    {
+        Unknown,
+        Project,
+        Immediate,
+        Exhibition
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dravitia.AVA.Contents
+{
+    public enum ItemNumberSchemaTierAlignment
+    {
+        Undefined,
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dravitia.AVA.Contents
+{
+    public enum ItemNumberSchemaTierType
+    {
+        Undefined,
+        Index,
+        Position,
+        Group,
+        Lot
+    }
+}

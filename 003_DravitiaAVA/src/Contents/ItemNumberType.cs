@@ -1,0 +1,8 @@
+namespace Dravitia.AVA.Contents
+{
+    public enum ItemNumberType
+    {
+        Numeric,
+        Alphanumeric
+    }
+}

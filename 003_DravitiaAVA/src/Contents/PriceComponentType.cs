@@ -1,0 +1,11 @@
+namespace Dravitia.AVA.Contents
+{
+    public enum PriceComponentType
+    {
+        Unknown,
+        Wages,
+        Materials,
+        Plant,
+        Miscellaneous
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dravitia.AVA.Contents.ServiceSpecificationContents
+{
+    public enum AdditionType
+    {
+        None,
+        ByBuyer,
+        ByBidder
+    }
+}

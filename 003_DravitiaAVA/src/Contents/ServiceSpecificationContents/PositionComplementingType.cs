@@ -1,0 +1,10 @@
+namespace Dravitia.AVA.Contents.ServiceSpecificationContents
+{
+    public enum PositionComplementingType
+    {
+        Undefined,
+        AllPreviousMarkedPositions,
+        AllPreviousPositions,
+        ReferencedPositions
+    }
+}

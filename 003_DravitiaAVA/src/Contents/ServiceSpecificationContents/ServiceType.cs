@@ -1,0 +1,8 @@
+namespace Dravitia.AVA.Contents.ServiceSpecificationContents
+{
+    public enum ServiceType
+    {
+        Regular,
+        HourlyPaidWork
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dravitia.AVA.Contents
+{
+    public enum SpecialAwardKind
+    {
+        Unspecified,
+        MaintenanceContract,
+        OutlineContract,
+        OutlineForMaintenanceContract
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dravitia.AVA.Contents
+{
+    public enum StandardReferenceType
+    {
+        Unknown,
+        StLB,
+        StLK,
+        STLBBauZ
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dravitia.AVA.Interfaces
+{
+    public enum PositionType
+    {
+        Regular,
+        Optional,
+        Alternative
+    }
+}

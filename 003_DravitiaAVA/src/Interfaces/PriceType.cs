@@ -1,0 +1,8 @@
+namespace Dravitia.AVA.Interfaces
+{
+    public enum PriceType
+    {
+        WithTotal,
+        WithoutTotal
+    }
+}

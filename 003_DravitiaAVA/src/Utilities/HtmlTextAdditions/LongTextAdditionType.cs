@@ -1,0 +1,8 @@
+namespace Dravitia.AVA.Utilities.HtmlTextAdditions
+{
+    public enum LongTextAdditionType
+    {
+        ByBuyer,
+        ByBidder
+    }
+}
