@@ -21,12 +21,12 @@ namespace Dorvolia.Dimensioning.Entities
         private string silencerSplitterSurfaceKey;
         private int silencerLength;
         /// <summary>
-        /// Size comparisons default to EqualOrLessThan. With no other setting, width, height and
+        /// Size comparisons default to LessThanOrEqual. With no other setting, width, height and
         /// length act as upper bounds.
         /// </summary>
-        private ComparisonOperator widthComparisonOperator = ComparisonOperator.EqualOrLessThan;
-        private ComparisonOperator heightComparisonOperator = ComparisonOperator.EqualOrLessThan;
-        private ComparisonOperator lengthComparisonOperator = ComparisonOperator.EqualOrLessThan;
+        private ComparisonOperator widthComparisonOperator = ComparisonOperator.LessThanOrEqual;
+        private ComparisonOperator heightComparisonOperator = ComparisonOperator.LessThanOrEqual;
+        private ComparisonOperator lengthComparisonOperator = ComparisonOperator.LessThanOrEqual;
         private int? pMin;
         private int? pMax;
         private int? width;

@@ -1,3 +1,4 @@
+using Dorvolia.Literals;
 using System.Linq;
 
 namespace Dorvolia.Dimensioning.Entities
@@ -62,7 +63,7 @@ namespace Dorvolia.Dimensioning.Entities
         }
 
         private EnvironmentInfoAirOutlet environmentInfo;
-        private Dorvolia.Literals.FrontplateShape frontplateShape = Dorvolia.Literals.FrontplateShape.Round;
+        private Dorvolia.Literals.FrontplateShape frontplateShape = Dorvolia.Literals.FrontplateShape.Rund;
         
         /// <summary>
         /// (Round/Rectangular)

@@ -18,7 +18,7 @@ namespace Dorvolia.Dimensioning.Entities
         private int                           mMinCountPerRoom;
         private int                           mMaxCountPerRoom;
         private bool                          mIgnoreRange;
-        private ComparisonOperator            mMaxCountPerRoomOperator = ComparisonOperator.UpTo;
+        private ComparisonOperator            mMaxCountPerRoomOperator = ComparisonOperator.LessThanOrEqual;
         private decimal?                      coolingCapability;
         private decimal?                      mTemperatureDeltaKelvin;
         private float?                        damperFlapAngle;
@@ -139,7 +139,7 @@ namespace Dorvolia.Dimensioning.Entities
                 mMaxCountPerRoomOperator = value;
                 OnPropertyChanged();
 
-                // The count is fixed only under IsEqual; changing the operator must also refresh
+                // The count is fixed only under Equal; changing the operator must also refresh
                 // the count and the range flag.
                 CheckFixCount();
                 CheckIgnoreRange();
@@ -147,7 +147,7 @@ namespace Dorvolia.Dimensioning.Entities
         }
 
         /// <summary>
-        /// Under IsEqual the preset count becomes MaxCountPerRoom, floored at 1 (0 or -3 give 1);
+        /// Under Equal the preset count becomes MaxCountPerRoom, floored at 1 (0 or -3 give 1);
         /// under any other operator it resets to 1. Does nothing without a preset.
         /// </summary>
         private void CheckFixCount()
@@ -156,7 +156,7 @@ namespace Dorvolia.Dimensioning.Entities
                 return;
 
             ArrangementPreset.Count =
-                (MaxCountPerRoomOperator == ComparisonOperator.IsEqual)
+                (MaxCountPerRoomOperator == ComparisonOperator.Equal)
                     ? Math.Max(MaxCountPerRoom, 1)
                     : 1;
         }

@@ -108,9 +108,9 @@ namespace Dorvolia.Dimensioning.Entities
         }
 
         /// <summary>
-        /// Operators default to UpTo, so a dimension value acts as an upper limit unless changed.
+        /// Operators default to LessThanOrEqual, so a dimension value acts as an upper limit unless changed.
         /// </summary>
-        private ComparisonOperator widthComparisonOperator = ComparisonOperator.UpTo;
+        private ComparisonOperator widthComparisonOperator = ComparisonOperator.LessThanOrEqual;
         public ComparisonOperator WidthComparisonOperator
         {
             get => widthComparisonOperator;
@@ -137,7 +137,7 @@ namespace Dorvolia.Dimensioning.Entities
             }
         }
 
-        private ComparisonOperator heightComparisonOperator = ComparisonOperator.UpTo;
+        private ComparisonOperator heightComparisonOperator = ComparisonOperator.LessThanOrEqual;
         public ComparisonOperator HeightComparisonOperator
         {
             get => heightComparisonOperator;
@@ -164,7 +164,7 @@ namespace Dorvolia.Dimensioning.Entities
             }
         }
 
-        private ComparisonOperator lengthComparisonOperator = ComparisonOperator.UpTo;
+        private ComparisonOperator lengthComparisonOperator = ComparisonOperator.LessThanOrEqual;
         public ComparisonOperator LengthComparisonOperator
         {
             get => lengthComparisonOperator;
@@ -220,7 +220,7 @@ namespace Dorvolia.Dimensioning.Entities
             }
         }
 
-        private ComparisonOperator weightComparisonOperator = ComparisonOperator.UpTo;
+        private ComparisonOperator weightComparisonOperator = ComparisonOperator.LessThanOrEqual;
         public ComparisonOperator WeightComparisonOperator
         {
             get => weightComparisonOperator;

@@ -1,0 +1,13 @@
+// Stand-in for the host program's Dorvolia.Literals.CalculationMode (not served by any registry): how the silencer search computes the acoustic demand.
+namespace Dorvolia.Literals
+{
+    public enum CalculationMode
+    {
+        None,
+        Attenuation,
+        OverallAttenuation,
+        Calculate,
+        RemainingSoundInput,
+        TriangularDiagram
+    }
+}

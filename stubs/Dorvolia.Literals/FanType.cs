@@ -1,0 +1,8 @@
+// Stand-in for the host program's Dorvolia.Literals.FanType (not served by any registry): the fan a sound source is computed from.
+namespace Dorvolia.Literals
+{
+    public enum FanType
+    {
+        None
+    }
+}
