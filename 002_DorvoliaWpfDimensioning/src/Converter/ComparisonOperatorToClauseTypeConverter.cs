@@ -51,7 +51,7 @@ namespace Dorvolia.Wpf.Dimensioning.Converter
         {
             if (v == null)
             {
-                return ComparisonOperator.Undefined;
+                return ComparisonOperator.None;
             }
 
             if (v != null)
@@ -63,13 +63,13 @@ namespace Dorvolia.Wpf.Dimensioning.Converter
                     case ClauseType.DoesNotEqual:
                         return ComparisonOperator.NotEqual;
                     case ClauseType.LessOrEqual:
-                        return ComparisonOperator.LessEqual;
+                        return ComparisonOperator.LessThanOrEqual;
                     case ClauseType.GreaterOrEqual:
-                        return ComparisonOperator.GreaterEqual;
+                        return ComparisonOperator.GreaterThanOrEqual;
                     case ClauseType.Less:
-                        return ComparisonOperator.Less;
+                        return ComparisonOperator.LessThan;
                     case ClauseType.Greater:
-                        return ComparisonOperator.Greater;
+                        return ComparisonOperator.GreaterThan;
                 }
             }
 
@@ -83,7 +83,7 @@ namespace Dorvolia.Wpf.Dimensioning.Converter
         {
             switch (comp)
             {
-                case ComparisonOperator.Undefined:
+                case ComparisonOperator.None:
                 {
                     return null;
                 }
@@ -95,19 +95,19 @@ namespace Dorvolia.Wpf.Dimensioning.Converter
                 {
                     return ClauseType.DoesNotEqual;
                 }
-                case ComparisonOperator.Less:
+                case ComparisonOperator.LessThan:
                 {
                     return ClauseType.Less;
                 }
-                case ComparisonOperator.Greater:
+                case ComparisonOperator.GreaterThan:
                 {
                     return ClauseType.Greater;
                 }
-                case ComparisonOperator.LessEqual:
+                case ComparisonOperator.LessThanOrEqual:
                 {
                     return ClauseType.LessOrEqual;
                 }
-                case ComparisonOperator.GreaterEqual:
+                case ComparisonOperator.GreaterThanOrEqual:
                 {
                     return ClauseType.GreaterOrEqual;
                 }

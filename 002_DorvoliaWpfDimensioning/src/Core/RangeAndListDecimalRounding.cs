@@ -156,7 +156,7 @@ namespace Dorvolia.Wpf.Dimensioning.Core
         {
             switch( oper )
             {
-                case ComparisonOperator.Equals :
+                case ComparisonOperator.Equal :
                     // Zero counts as no hit, since FirstOrDefault yields 0 when the value is
                     // missing.
                     if( boundaries.identity.HasValue && boundaries.identity != decimal.Zero )
@@ -178,7 +178,7 @@ namespace Dorvolia.Wpf.Dimensioning.Core
                         return NearestValue( value, boundaries.lower, boundaries.upper );
                     }
 
-                case ComparisonOperator.GreaterThanEquals:
+                case ComparisonOperator.GreaterThanOrEqual:
                     // Largest list value not above the input; below the list it is the smallest
                     // entry.
                     return boundaries.lower;
@@ -190,7 +190,7 @@ namespace Dorvolia.Wpf.Dimensioning.Core
                     }
                     return boundaries.lower;
 
-                case ComparisonOperator.LessThanEquals:
+                case ComparisonOperator.LessThanOrEqual:
                     // Smallest list value not below the input; above the list this yields 0.
                     return boundaries.upper;
                 

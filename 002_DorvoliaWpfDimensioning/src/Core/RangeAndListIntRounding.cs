@@ -26,7 +26,7 @@ namespace Dorvolia.Wpf.Dimensioning.Core
 
         /// <summary>
         /// A value that is null, already in the list or already on a range step is returned
-        /// unchanged. For LessEqual, any value at or above the smallest allowed value is kept as
+        /// unchanged. For LessThanOrEqual, any value at or above the smallest allowed value is kept as
         /// well.
         /// </summary>
         public int? Round(ComparisonOperator compOperator, IRange range, IValue[] values, int? value)
@@ -49,7 +49,7 @@ namespace Dorvolia.Wpf.Dimensioning.Core
                 return value;
             }
 
-            if (compOperator == ComparisonOperator.LessEqual && value.Value >= MinValue(range, values))
+            if (compOperator == ComparisonOperator.LessThanOrEqual && value.Value >= MinValue(range, values))
             {
                 return value;
             }
@@ -59,7 +59,7 @@ namespace Dorvolia.Wpf.Dimensioning.Core
 
         /// <summary>
         /// Smallest bound across range minimum and list. With neither present it returns
-        /// int.MinValue, so the LessEqual check always passes.
+        /// int.MinValue, so the LessThanOrEqual check always passes.
         /// </summary>
         private int MinValue(IRange range, IValue[] values)
         {
@@ -178,10 +178,10 @@ namespace Dorvolia.Wpf.Dimensioning.Core
                     // the greater.
                     return NearestValue(value, boundaries.lesser, boundaries.greater);
 
-                case ComparisonOperator.Less:
+                case ComparisonOperator.LessThan:
                     return boundaries.lesser;
 
-                case ComparisonOperator.LessEqual:
+                case ComparisonOperator.LessThanOrEqual:
                     if (boundaries.equal != null && boundaries.equal != 0)
                     {
                         return boundaries.equal;
@@ -189,10 +189,10 @@ namespace Dorvolia.Wpf.Dimensioning.Core
 
                     return boundaries.lesser;
 
-                case ComparisonOperator.Greater:
+                case ComparisonOperator.GreaterThan:
                     return boundaries.greater;
 
-                case ComparisonOperator.GreaterEqual:
+                case ComparisonOperator.GreaterThanOrEqual:
                     if (boundaries.equal == 0)
                     {
                         return boundaries.greater;
@@ -201,7 +201,7 @@ namespace Dorvolia.Wpf.Dimensioning.Core
                     return boundaries.equal;
             }
 
-            // Operators not listed here, such as NotEqual or Undefined, give null, so the caller
+            // Operators not listed here, such as NotEqual or None, give null, so the caller
             // falls back to the range result or the raw value.
             return null;
         }

@@ -159,9 +159,9 @@ public class SilencerFilterViewModel : DimensioningFilterViewModel<SilencerInsta
         // bounds equal to the selected product's size.
         if (SelectedListItem == null) return;
         var filter = SharedPropertyProvider.SilencerFilter;
-        filter.WidthComparisonOperator = ComparisonOperator.EqualOrLesser;
+        filter.WidthComparisonOperator = ComparisonOperator.LessThanOrEqual;
         filter.Width = SelectedListItem.Width;
-        filter.HeightComparisonOperator = ComparisonOperator.EqualOrLesser;
+        filter.HeightComparisonOperator = ComparisonOperator.LessThanOrEqual;
         filter.Height = SelectedListItem.Height;
     }
 

@@ -138,8 +138,8 @@ public class FilterGeometryViewModel : BaseFilterViewModel, Filtering.IFilterPar
     /// </summary>
     public static ComparisonOperator[] LengthComparisonOperators => 
     [
-        ComparisonOperator.GreaterOrEqual,
-        ComparisonOperator.LessOrEqual
+        ComparisonOperator.GreaterThanOrEqual,
+        ComparisonOperator.LessThanOrEqual
     ];
 
     #endregion

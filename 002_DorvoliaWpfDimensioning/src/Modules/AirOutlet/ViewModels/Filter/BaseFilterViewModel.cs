@@ -5,7 +5,7 @@ using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.AirOutlet;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 using Dorvolia.Wpf.Dimensioning.Filtering;
-using TorteDor.Contracts;
+using WiParts.Contracts;
 
 namespace Dorvolia.Wpf.Dimensioning.Modules.AirOutlet.ViewModels.Filter;
 

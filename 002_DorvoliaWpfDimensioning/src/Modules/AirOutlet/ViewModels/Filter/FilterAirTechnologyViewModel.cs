@@ -2,7 +2,7 @@ using System.ComponentModel;
 using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.AirOutlet;
 using Dorvolia.Wpf.Dimensioning.Filtering;
-using TorteDor.Contracts;
+using WiParts.Contracts;
 
 namespace Dorvolia.Wpf.Dimensioning.Modules.AirOutlet.ViewModels.Filter;
 

@@ -126,9 +126,9 @@ public class FilterDictancesViewModel(IUniversalUnitConverter unitConverter) : B
             var countMax = info.ArrangementPreset.Rows * info.ArrangementPreset.Columns;
 
             // Raises the maximum to rows times columns when it is below that product, or when the
-            // operator is SmallerThen. Example: 3 rows and 4 columns with a maximum of 8 set it to
+            // operator is LessThanOrEqual. Example: 3 rows and 4 columns with a maximum of 8 set it to
             // 12. The maximum is never lowered here.
-            if (info.MaxCountPerRoom < countMax || info.MaxCountPerRoomOperator == ComparisonOperator.SmallerThen) info.MaxCountPerRoom = countMax;
+            if (info.MaxCountPerRoom < countMax || info.MaxCountPerRoomOperator == ComparisonOperator.LessThanOrEqual) info.MaxCountPerRoom = countMax;
         }
         
     }

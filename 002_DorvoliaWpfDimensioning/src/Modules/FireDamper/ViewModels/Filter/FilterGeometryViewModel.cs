@@ -38,7 +38,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
         public static ComparisonOperator[] LengthComparisonOperators => 
             [
                 ComparisonOperator.Equal,
-                ComparisonOperator.Smaller,
+                ComparisonOperator.LessThanOrEqual,
             ];
 
         #region DataSource

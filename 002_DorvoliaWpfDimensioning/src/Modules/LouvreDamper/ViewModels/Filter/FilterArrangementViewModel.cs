@@ -21,8 +21,8 @@ public class FilterArrangementViewModel : BaseFilterViewModel, IFilterPartViewMo
 {
     #region static objects
 
-    public static ComparisonOperator[] LengthComparisonOperators => [ComparisonOperator.Equals,
-        ComparisonOperator.LessThanOrEquals];
+    public static ComparisonOperator[] LengthComparisonOperators => [ComparisonOperator.Equal,
+        ComparisonOperator.LessThanOrEqual];
 
     #endregion
 
@@ -425,7 +425,7 @@ public class FilterArrangementViewModel : BaseFilterViewModel, IFilterPartViewMo
         isSizeChanging = true;
         // The computed size is an exact value, so the comparison is switched to Equals before the
         // width is assigned.
-        LouvreDamperFilter.WidthComparisonOperator = ComparisonOperator.Equals;
+        LouvreDamperFilter.WidthComparisonOperator = ComparisonOperator.Equal;
         LouvreDamperFilter.Width = CalculateSingleSize(LouvreDamperFilter.EnvironmentInfo.ArrangementPreset.Columns, WallOpeningWidth);
         isSizeChanging = false;
     }
@@ -436,7 +436,7 @@ public class FilterArrangementViewModel : BaseFilterViewModel, IFilterPartViewMo
             return;
 
         isSizeChanging = true;
-        LouvreDamperFilter.HeightComparisonOperator = ComparisonOperator.Equals;
+        LouvreDamperFilter.HeightComparisonOperator = ComparisonOperator.Equal;
         LouvreDamperFilter.Height = CalculateSingleSize(LouvreDamperFilter.EnvironmentInfo.ArrangementPreset.Rows, WallOpeningHeight);
         isSizeChanging = false;
     }

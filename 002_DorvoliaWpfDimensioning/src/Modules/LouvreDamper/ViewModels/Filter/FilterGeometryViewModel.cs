@@ -22,7 +22,7 @@ public class FilterGeometryViewModel : BaseFilterViewModel, IFilterPartViewModel
 {
     #region static objects
 
-    public static ComparisonOperator[] LengthComparisonOperators => [ComparisonOperator.Equals, ComparisonOperator.LessThanOrEquals];
+    public static ComparisonOperator[] LengthComparisonOperators => [ComparisonOperator.Equal, ComparisonOperator.LessThanOrEqual];
 
     #endregion
 

@@ -5,7 +5,7 @@ using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 using Dorvolia.Logic.Dimensioning.Contracts.LouvreDamper;
 using Dorvolia.Wpf.Dimensioning.Filtering;
-using TorteDor.Contracts;
+using WiParts.Contracts;
 
 namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter;
 

@@ -9,7 +9,7 @@ using Dorvolia.Logic.Dimensioning.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 using Dorvolia.Logic.Dimensioning.Contracts.LouvreDamper;
 using Dorvolia.Wpf.Dimensioning.Filtering;
-using TorteDor.Contracts;
+using WiParts.Contracts;
 
 namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter;
 

@@ -40,11 +40,11 @@ public class FilterGeometryViewModel : BaseFilterViewModel, IFilterPartViewModel
                 if (overrideExistingValue)
                 {
                     SilencerFilter.SplitterCount = null;
-                    SilencerFilter.SplitterCountComparisonOperator = ComparisonOperator.Equals;
+                    SilencerFilter.SplitterCountComparisonOperator = ComparisonOperator.Equal;
                     SilencerFilter.MinGapWidth = null;
-                    SilencerFilter.GapWidthComparisonOperator = ComparisonOperator.GreaterThanOrEquals;
+                    SilencerFilter.GapWidthComparisonOperator = ComparisonOperator.GreaterThanOrEqual;
                     SilencerFilter.Weight = null;
-                    SilencerFilter.WeightComparisonOperator = ComparisonOperator.Equals;
+                    SilencerFilter.WeightComparisonOperator = ComparisonOperator.Equal;
                 }
 
                 break;
@@ -53,7 +53,7 @@ public class FilterGeometryViewModel : BaseFilterViewModel, IFilterPartViewModel
                 if (overrideExistingValue || SilencerFilter.Width == 0)
                 {
                     SilencerFilter.Width = null;
-                    SilencerFilter.WidthComparisonOperator = ComparisonOperator.Equals;
+                    SilencerFilter.WidthComparisonOperator = ComparisonOperator.Equal;
                 }
 
                 break;
@@ -67,7 +67,7 @@ public class FilterGeometryViewModel : BaseFilterViewModel, IFilterPartViewModel
                     (decimal)(HeightRange?.MaxValue ?? 0) < SilencerFilter.Height)
                 {
                     SilencerFilter.Height = null;
-                    SilencerFilter.HeightComparisonOperator = ComparisonOperator.Equals;
+                    SilencerFilter.HeightComparisonOperator = ComparisonOperator.Equal;
                 }
 
                 break;
@@ -75,7 +75,7 @@ public class FilterGeometryViewModel : BaseFilterViewModel, IFilterPartViewModel
                 if (overrideExistingValue || SilencerFilter.Length == 0)
                 {
                     SilencerFilter.Length = null;
-                    SilencerFilter.LengthComparisonOperator = ComparisonOperator.Equals;
+                    SilencerFilter.LengthComparisonOperator = ComparisonOperator.Equal;
                 }
 
                 break;
@@ -85,7 +85,7 @@ public class FilterGeometryViewModel : BaseFilterViewModel, IFilterPartViewModel
                 if (overrideExistingValue || SilencerFilter.SplitterCount == 0)
                 {
                     SilencerFilter.SplitterCount = null;
-                    SilencerFilter.SplitterCountComparisonOperator = ComparisonOperator.Equals;
+                    SilencerFilter.SplitterCountComparisonOperator = ComparisonOperator.Equal;
                 }
 
                 break;
@@ -264,5 +264,5 @@ public class FilterGeometryViewModel : BaseFilterViewModel, IFilterPartViewModel
     /// Length offers only the not-equals and equals operators.
     /// </summary>
     public static ComparisonOperator[] LengthComparisonOperators =>
-                                new[] { ComparisonOperator.NotEquals, ComparisonOperator.Equals };
+                                new[] { ComparisonOperator.NotEqual, ComparisonOperator.Equal };
 }

@@ -1,0 +1,9 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.IRangeWithStepsFloatingPoint (compile-only, not served by any registry): a decimal range of allowed values with an optional step.
+namespace Dorvolia.Logic.Dimensioning.Contracts;
+
+public interface IRangeWithStepsFloatingPoint
+{
+    decimal MinValue { get; }
+    decimal MaxValue { get; }
+    decimal Step { get; }
+}
