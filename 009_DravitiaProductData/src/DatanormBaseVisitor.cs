@@ -2,7 +2,6 @@ using Antlr4.Runtime.Misc;
 using Antlr4.Runtime.Tree;
 using System;
 using System.Diagnostics;
-using System.Diagnostics.CodeAnalysis;
 
 /// <remarks>
 /// This class provides an empty implementation of <see cref="IDatanormVisitor{Result}"/>,

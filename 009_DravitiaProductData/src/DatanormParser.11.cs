@@ -4,8 +4,6 @@ using Antlr4.Runtime.Atn;
 using Antlr4.Runtime.Misc;
 using DFA = Antlr4.Runtime.Dfa.DFA;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser {
 
 	[RuleVersion(0)]
@@ -20,7 +18,7 @@ public partial class DatanormParser : Parser {
 			State = 2417;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Letter) {
+			if (_la==LETTER) {
 				{
 				State = 2416;
 				_localctx._letter = letter();
@@ -29,7 +27,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2419;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2425;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -54,7 +52,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2427;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2433;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -79,7 +77,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2435;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2441;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,572,Context) ) {
@@ -110,7 +108,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2443;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2449;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,574,Context) ) {
@@ -141,7 +139,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2451;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2457;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,576,Context) ) {
@@ -172,11 +170,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2459;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2465;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2461;
 				ErrorHandler.Sync(this);
@@ -192,16 +190,16 @@ public partial class DatanormParser : Parser {
 					State = 2463;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2467;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2473;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2469;
 				ErrorHandler.Sync(this);
@@ -217,16 +215,16 @@ public partial class DatanormParser : Parser {
 					State = 2471;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2475;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2481;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2477;
 				ErrorHandler.Sync(this);
@@ -242,12 +240,12 @@ public partial class DatanormParser : Parser {
 					State = 2479;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2483;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2489;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,584,Context) ) {
@@ -278,7 +276,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2491;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2497;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,586,Context) ) {
@@ -309,7 +307,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2499;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2505;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,588,Context) ) {
@@ -340,7 +338,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2507;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2513;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,590,Context) ) {
@@ -371,7 +369,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2515;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2521;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,592,Context) ) {
@@ -402,7 +400,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2523;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2529;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,594,Context) ) {
@@ -433,7 +431,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2531;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2537;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,596,Context) ) {
@@ -464,7 +462,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2539;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2545;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,598,Context) ) {
@@ -495,7 +493,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2547;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2553;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,600,Context) ) {
@@ -526,11 +524,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2555;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2561;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2557;
 				ErrorHandler.Sync(this);
@@ -546,12 +544,12 @@ public partial class DatanormParser : Parser {
 					State = 2559;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2563;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2569;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,604,Context) ) {
@@ -582,11 +580,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2571;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2577;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2573;
 				ErrorHandler.Sync(this);
@@ -602,12 +600,12 @@ public partial class DatanormParser : Parser {
 					State = 2575;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2579;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2585;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,608,Context) ) {
@@ -638,11 +636,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2587;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2593;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2589;
 				ErrorHandler.Sync(this);
@@ -658,12 +656,12 @@ public partial class DatanormParser : Parser {
 					State = 2591;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2595;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2601;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,612,Context) ) {
@@ -694,11 +692,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2603;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2609;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2605;
 				ErrorHandler.Sync(this);
@@ -714,16 +712,16 @@ public partial class DatanormParser : Parser {
 					State = 2607;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2611;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2617;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2613;
 				ErrorHandler.Sync(this);
@@ -739,12 +737,12 @@ public partial class DatanormParser : Parser {
 					State = 2615;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2619;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2625;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,618,Context) ) {
@@ -775,7 +773,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2627;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2633;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,620,Context) ) {
@@ -806,11 +804,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2635;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2641;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2637;
 				ErrorHandler.Sync(this);
@@ -826,7 +824,7 @@ public partial class DatanormParser : Parser {
 					State = 2639;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 

@@ -43,7 +43,7 @@ public partial class DatanormParser : Parser {
 			// Every field is closed by exactly one NUMBERVALUESEPARATOR, even when the field is
 			// empty. A missing separator shifts all later fields, so the count of Match calls
 			// fixes the record layout.
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2654;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -73,7 +73,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2656;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2662;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -96,7 +96,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2664;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2670;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -119,14 +119,14 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2672;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2678;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			// Numeric fields accept only WHITESPACE or PLUS tokens here. Any other token leaves
 			// _field05 empty and must then be the separator, or Match below raises a recognition
 			// error.
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2674;
 				ErrorHandler.Sync(this);
@@ -140,16 +140,16 @@ public partial class DatanormParser : Parser {
 					State = 2676;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2680;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2686;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2682;
 				ErrorHandler.Sync(this);
@@ -163,16 +163,16 @@ public partial class DatanormParser : Parser {
 					State = 2684;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2688;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2694;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2690;
 				ErrorHandler.Sync(this);
@@ -186,12 +186,12 @@ public partial class DatanormParser : Parser {
 					State = 2692;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2696;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2702;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -214,11 +214,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2704;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2710;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2706;
 				ErrorHandler.Sync(this);
@@ -232,12 +232,12 @@ public partial class DatanormParser : Parser {
 					State = 2708;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2712;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2718;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -260,7 +260,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2720;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2726;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -283,11 +283,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2728;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2734;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2730;
 				ErrorHandler.Sync(this);
@@ -301,16 +301,16 @@ public partial class DatanormParser : Parser {
 					State = 2732;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2736;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2742;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2738;
 				ErrorHandler.Sync(this);
@@ -324,16 +324,16 @@ public partial class DatanormParser : Parser {
 					State = 2740;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2744;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2750;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2746;
 				ErrorHandler.Sync(this);
@@ -347,16 +347,16 @@ public partial class DatanormParser : Parser {
 					State = 2748;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2752;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2758;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2754;
 				ErrorHandler.Sync(this);
@@ -370,16 +370,16 @@ public partial class DatanormParser : Parser {
 					State = 2756;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2760;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2766;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2762;
 				ErrorHandler.Sync(this);
@@ -393,16 +393,16 @@ public partial class DatanormParser : Parser {
 					State = 2764;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2768;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2774;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2770;
 				ErrorHandler.Sync(this);
@@ -416,12 +416,12 @@ public partial class DatanormParser : Parser {
 					State = 2772;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2776;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2782;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -444,11 +444,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2784;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2790;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2786;
 				ErrorHandler.Sync(this);
@@ -462,16 +462,16 @@ public partial class DatanormParser : Parser {
 					State = 2788;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2792;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2798;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2794;
 				ErrorHandler.Sync(this);
@@ -485,16 +485,16 @@ public partial class DatanormParser : Parser {
 					State = 2796;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2800;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2806;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2802;
 				ErrorHandler.Sync(this);
@@ -508,12 +508,12 @@ public partial class DatanormParser : Parser {
 					State = 2804;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 2808;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2814;
 			ErrorHandler.Sync(this);
 			// Unlike the earlier fields, whether field 22 holds any text is decided by full ATN
@@ -551,7 +551,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2816;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2822;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,667,Context) ) {
@@ -580,7 +580,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2824;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2830;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,669,Context) ) {
@@ -609,7 +609,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2832;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2838;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,671,Context) ) {
@@ -638,11 +638,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2840;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2846;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==WHITESPACE || _la==PLUS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2842;
 				ErrorHandler.Sync(this);
@@ -656,7 +656,7 @@ public partial class DatanormParser : Parser {
 					State = 2844;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==WHITESPACE || _la==PLUS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
@@ -703,7 +703,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2853;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2859;
 			ErrorHandler.Sync(this);
 			// Fields 2 to 8 of this record use adaptive prediction to decide whether the field has
@@ -734,7 +734,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2861;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2867;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,678,Context) ) {
@@ -763,7 +763,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2869;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2875;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,680,Context) ) {
@@ -792,7 +792,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2877;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2883;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,682,Context) ) {
@@ -821,7 +821,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2885;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2891;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,684,Context) ) {
@@ -850,7 +850,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2893;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2899;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,686,Context) ) {
@@ -879,7 +879,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2901;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2907;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,688,Context) ) {
@@ -908,7 +908,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2909;
-			Match(NUMBERVALUESEPARATOR);
+			Match(SEMICOLON);
 			State = 2915;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);

@@ -5,12 +5,7 @@ using Antlr4.Runtime.Atn;
 using Antlr4.Runtime.Misc;
 using DFA = Antlr4.Runtime.Dfa.DFA;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser {
-	public const int
-		RULE_v5_CustomsTariffServiceRecord = 33, RULE_v5_DangerousGgvsServiceRecord = 34,
-		RULE_v5_DangerousVbfServiceRecord = 35;
 	[RuleVersion(0)]
 	public V5_CustomsTariffServiceRecordContext v5_CustomsTariffServiceRecord() {
 		V5_CustomsTariffServiceRecordContext _localctx = new V5_CustomsTariffServiceRecordContext(Context, State);
@@ -22,7 +17,7 @@ public partial class DatanormParser : Parser {
 			State = 2920;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__4) {
+			if (_la==LETTER) {
 				{
 				State = 2919;
 				_localctx._letter = letter();
@@ -31,7 +26,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2922;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2928;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -56,7 +51,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2930;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2936;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -81,7 +76,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2938;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2944;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -106,7 +101,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2946;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2952;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -157,7 +152,7 @@ public partial class DatanormParser : Parser {
 			State = 2957;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__4) {
+			if (_la==LETTER) {
 				{
 				State = 2956;
 				_localctx._letter = letter();
@@ -166,7 +161,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2959;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2965;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -191,7 +186,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2967;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2973;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -216,7 +211,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2975;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2981;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -241,7 +236,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2983;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2989;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,708,Context) ) {
@@ -272,7 +267,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2991;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2997;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,710,Context) ) {
@@ -303,7 +298,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 2999;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3005;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,712,Context) ) {
@@ -334,7 +329,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3007;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3013;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,714,Context) ) {
@@ -365,11 +360,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3015;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3021;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3017;
 				ErrorHandler.Sync(this);
@@ -385,16 +380,16 @@ public partial class DatanormParser : Parser {
 					State = 3019;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3023;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3029;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3025;
 				ErrorHandler.Sync(this);
@@ -410,12 +405,12 @@ public partial class DatanormParser : Parser {
 					State = 3027;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3031;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3037;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,720,Context) ) {
@@ -446,11 +441,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3039;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3045;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3041;
 				ErrorHandler.Sync(this);
@@ -466,12 +461,12 @@ public partial class DatanormParser : Parser {
 					State = 3043;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3047;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3053;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -522,7 +517,7 @@ public partial class DatanormParser : Parser {
 			State = 3058;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__4) {
+			if (_la==LETTER) {
 				{
 				State = 3057;
 				_localctx._letter = letter();
@@ -531,7 +526,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3060;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3066;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -556,7 +551,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3068;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3074;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -581,7 +576,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3076;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3082;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -606,7 +601,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3084;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3090;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,733,Context) ) {
@@ -637,11 +632,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3092;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3098;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3094;
 				ErrorHandler.Sync(this);
@@ -657,12 +652,12 @@ public partial class DatanormParser : Parser {
 					State = 3096;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3100;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3106;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,737,Context) ) {
@@ -693,7 +688,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3108;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3114;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,739,Context) ) {
@@ -724,11 +719,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3116;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3122;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3118;
 				ErrorHandler.Sync(this);
@@ -744,16 +739,16 @@ public partial class DatanormParser : Parser {
 					State = 3120;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3124;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3130;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3126;
 				ErrorHandler.Sync(this);
@@ -769,16 +764,16 @@ public partial class DatanormParser : Parser {
 					State = 3128;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3132;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 3138;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3134;
 				ErrorHandler.Sync(this);
@@ -794,7 +789,7 @@ public partial class DatanormParser : Parser {
 					State = 3136;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 

@@ -4,13 +4,8 @@ using Antlr4.Runtime.Atn;
 using Antlr4.Runtime.Misc;
 using DFA = Antlr4.Runtime.Dfa.DFA;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser
 {
-    public const int
-        RULE_v5_DateBasedManualSelectionSurchargeRecord = 36, RULE_v5_DeletionOrArticleNumberChangeRecord = 37,
-RULE_v5_DimensionRecord = 38;
     [RuleVersion(0)]
     public V5_DateBasedManualSelectionSurchargeRecordContext v5_DateBasedManualSelectionSurchargeRecord()
     {

@@ -6,10 +6,7 @@ using Antlr4.Runtime.Atn;
 using Antlr4.Runtime.Misc;
 using Antlr4.Runtime.Tree;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser {
-	public const int RULE_v5_Din4000ServiceRecord = 39, RULE_v5_DiscountGroupRecord = 40;
 
 	[RuleVersion(0)]
 	public V5_Din4000ServiceRecordContext v5_Din4000ServiceRecord() {
@@ -23,7 +20,7 @@ public partial class DatanormParser : Parser {
 			State = 3358;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Letter) {
+			if (_la==LETTER) {
 				{
 				State = 3357;
 				_localctx._letter = letter();
@@ -32,7 +29,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3360;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3366;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -57,7 +54,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3368;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3374;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -82,7 +79,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3376;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3382;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -107,11 +104,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3384;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3390;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Digit || _la==Spaces) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3386;
 				ErrorHandler.Sync(this);
@@ -127,12 +124,12 @@ public partial class DatanormParser : Parser {
 					State = 3388;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==Digit || _la==Spaces );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3392;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3398;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,809,Context) ) {
@@ -163,7 +160,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3400;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3406;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,811,Context) ) {
@@ -194,11 +191,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3408;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3414;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Digit || _la==Spaces) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3410;
 				ErrorHandler.Sync(this);
@@ -214,12 +211,12 @@ public partial class DatanormParser : Parser {
 					State = 3412;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==Digit || _la==Spaces );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3416;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3422;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,815,Context) ) {
@@ -250,7 +247,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3424;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3430;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,817,Context) ) {
@@ -281,7 +278,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3432;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3438;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,819,Context) ) {
@@ -312,7 +309,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3440;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3446;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,821,Context) ) {
@@ -343,7 +340,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3448;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3454;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,823,Context) ) {
@@ -374,7 +371,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3456;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3462;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,825,Context) ) {
@@ -405,7 +402,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3464;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3470;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,827,Context) ) {
@@ -436,7 +433,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3472;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3478;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,829,Context) ) {
@@ -467,7 +464,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3480;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3486;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,831,Context) ) {
@@ -498,7 +495,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3488;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3494;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,833,Context) ) {
@@ -529,7 +526,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3496;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3502;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,835,Context) ) {
@@ -560,7 +557,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3504;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3510;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,837,Context) ) {
@@ -591,7 +588,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3512;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3518;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,839,Context) ) {
@@ -622,7 +619,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3520;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3526;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,841,Context) ) {
@@ -653,7 +650,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3528;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3534;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,843,Context) ) {
@@ -684,7 +681,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3536;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3542;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,845,Context) ) {
@@ -715,7 +712,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3544;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3550;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,847,Context) ) {
@@ -746,7 +743,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3552;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3558;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,849,Context) ) {
@@ -777,7 +774,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3560;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3566;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,851,Context) ) {
@@ -808,7 +805,7 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3568;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3574;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -859,7 +856,7 @@ public partial class DatanormParser : Parser {
 			State = 3579;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Letter) {
+			if (_la==LETTER) {
 				{
 				State = 3578;
 				_localctx._letter = letter();
@@ -868,7 +865,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3581;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3587;
 			ErrorHandler.Sync(this);
 			switch ( Interpreter.AdaptivePredict(TokenStream,856,Context) ) {
@@ -899,11 +896,11 @@ public partial class DatanormParser : Parser {
 				break;
 			}
 			State = 3589;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3595;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Digit || _la==Spaces) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3591;
 				ErrorHandler.Sync(this);
@@ -919,16 +916,16 @@ public partial class DatanormParser : Parser {
 					State = 3593;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==Digit || _la==Spaces );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3597;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3603;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Digit || _la==Spaces) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3599;
 				ErrorHandler.Sync(this);
@@ -944,12 +941,12 @@ public partial class DatanormParser : Parser {
 					State = 3601;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==Digit || _la==Spaces );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3605;
-			Match(Newline);
+			Match(SEMICOLON);
 			State = 3611;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);

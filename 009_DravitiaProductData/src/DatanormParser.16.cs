@@ -4,12 +4,7 @@ using Antlr4.Runtime.Atn;
 using Antlr4.Runtime.Misc;
 using DFA = Antlr4.Runtime.Dfa.DFA;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser {
-	public const int
-		RULE_v5_RawMaterialGermanySurchargeRecord = 47, RULE_v5_RawMaterialSurchargeRecord = 48, 
-		RULE_v5_TextRecord = 49;
 	[RuleVersion(0)]
 	public V5_RawMaterialGermanySurchargeRecordContext v5_RawMaterialGermanySurchargeRecord() {
 		V5_RawMaterialGermanySurchargeRecordContext _localctx = new V5_RawMaterialGermanySurchargeRecordContext(Context, State);

@@ -10,8 +10,6 @@ using Antlr4.Runtime.Misc;
 using Antlr4.Runtime.Tree;
 using DFA = Antlr4.Runtime.Dfa.DFA;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser {
 	public partial class V4_MaterialServiceRecordContext : ParserRuleContext {
 		public IList<LetterContext> _field01 = new List<LetterContext>();

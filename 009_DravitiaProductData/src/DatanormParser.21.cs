@@ -23,8 +23,6 @@ using Antlr4.Runtime.Sharpen;
 using Antlr4.Runtime;
 using Antlr4.Runtime.Tree;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser {
 	public partial class V5_ArticleRecordContext : ParserRuleContext {
 		public IList<LetterContext> _field01 = new List<LetterContext>();

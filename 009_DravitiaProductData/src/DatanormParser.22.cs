@@ -7,8 +7,6 @@ using Antlr4.Runtime.Misc;
 using Antlr4.Runtime.Tree;
 using DFA = Antlr4.Runtime.Dfa.DFA;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser {
 	public partial class V5_FooterRecordContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]

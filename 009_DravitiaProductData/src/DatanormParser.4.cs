@@ -5,12 +5,7 @@ using Antlr4.Runtime.Atn;
 using Antlr4.Runtime.Misc;
 using DFA = Antlr4.Runtime.Dfa.DFA;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser {
-	public const int
-		RULE_v4_LongTextReferenceDimensionRecord = 11, RULE_v4_MaterialServiceRecord = 12, 
-		RULE_v4_TextRecord = 22, RULE_v4_VatServiceRecord = 24;
 	[RuleVersion(0)]
 	public V4_LongTextReferenceDimensionRecordContext v4_LongTextReferenceDimensionRecord() {
 		V4_LongTextReferenceDimensionRecordContext _localctx = new V4_LongTextReferenceDimensionRecordContext(Context, State);

@@ -4,13 +4,7 @@ using Antlr4.Runtime.Atn;
 using Antlr4.Runtime.Misc;
 using DFA = Antlr4.Runtime.Dfa.DFA;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser {
-	public const int RULE_v4_PriceChangeRecord = 13;
-	public const int RULE_v4_ProductGroupRecord = 14;
-	public const int RULE_v5_ArbaServiceRecord = 26;
-	public const int RULE_v5_ArticlePartlist123SetRecord = 28;
 	[RuleVersion(0)]
 	public V4_PriceChangeRecordContext v4_PriceChangeRecord() {
 		V4_PriceChangeRecordContext _localctx = new V4_PriceChangeRecordContext(Context, State);

@@ -7,8 +7,6 @@ using DFA = Antlr4.Runtime.Dfa.DFA;
 using Antlr4.Runtime.Misc;
 using IToken = Antlr4.Runtime.IToken;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser {
 	[RuleVersion(0)]
 	public V4_StringBasedScaledPricesSurchargeRecordContext v4_StringBasedScaledPricesSurchargeRecord() {
@@ -31,7 +29,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 1898;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1904;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -56,7 +54,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 1906;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1912;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -81,11 +79,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 1914;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1920;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 1916;
 				ErrorHandler.Sync(this);
@@ -101,12 +99,12 @@ public partial class DatanormParser : Parser {
 					State = 1918;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 1922;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1928;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -131,11 +129,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 1930;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1936;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 1932;
 				ErrorHandler.Sync(this);
@@ -151,12 +149,12 @@ public partial class DatanormParser : Parser {
 					State = 1934;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 1938;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1944;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,451,Context);
@@ -187,11 +185,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 1946;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1952;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 1948;
 				ErrorHandler.Sync(this);
@@ -207,16 +205,16 @@ public partial class DatanormParser : Parser {
 					State = 1950;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 1954;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1960;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 1956;
 				ErrorHandler.Sync(this);
@@ -232,12 +230,12 @@ public partial class DatanormParser : Parser {
 					State = 1958;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 1962;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1968;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,457,Context);
@@ -268,7 +266,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 1970;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1976;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -328,7 +326,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 1983;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1989;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -353,7 +351,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 1991;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 1997;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -378,7 +376,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 1999;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2005;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -403,7 +401,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2007;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2009;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -418,9 +416,9 @@ public partial class DatanormParser : Parser {
 				State = 2011;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
-			} while ( _la==T__0 || _la==T__3 );
+			} while ( _la==DIGIT || _la==SPACE );
 			State = 2013;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2019;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -445,7 +443,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2021;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2027;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,471,Context);
@@ -476,7 +474,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2029;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2031;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -491,9 +489,9 @@ public partial class DatanormParser : Parser {
 				State = 2033;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
-			} while ( _la==T__0 || _la==T__3 );
+			} while ( _la==DIGIT || _la==SPACE );
 			State = 2035;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2041;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -518,7 +516,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2043;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2049;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -577,7 +575,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2056;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2062;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -602,7 +600,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2064;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2070;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -627,11 +625,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2072;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2078;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2074;
 				ErrorHandler.Sync(this);
@@ -647,7 +645,7 @@ public partial class DatanormParser : Parser {
 					State = 2076;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
@@ -686,7 +684,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2085;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2091;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -711,7 +709,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2093;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2099;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -736,11 +734,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 2101;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 2107;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 2103;
 				ErrorHandler.Sync(this);
@@ -756,7 +754,7 @@ public partial class DatanormParser : Parser {
 					State = 2105;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 

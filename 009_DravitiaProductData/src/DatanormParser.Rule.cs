@@ -33,7 +33,7 @@ public partial class DatanormParser : Parser {
 			_la = TokenStream.LA(1);
 			// The leading letter is optional and taken at most once. Its list therefore holds zero
 			// or one element.
-			if (_la==T__4) {
+			if (_la==LETTER) {
 				{
 				State = 535;
 				_localctx._letter = letter();
@@ -46,7 +46,7 @@ public partial class DatanormParser : Parser {
 			State = 538;
 			// Every field boundary is a hard match of the separator token. A missing separator
 			// raises or recovers here, even when the field before it was empty.
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 544;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -75,7 +75,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 546;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 552;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -100,13 +100,13 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 554;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 560;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			// A digit-or-space field starts only with one of these two token types. Any other
 			// token leaves the field empty and goes on to the separator match.
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 556;
 				ErrorHandler.Sync(this);
@@ -122,12 +122,12 @@ public partial class DatanormParser : Parser {
 					State = 558;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 562;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 568;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -152,11 +152,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 570;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 576;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 572;
 				ErrorHandler.Sync(this);
@@ -172,12 +172,12 @@ public partial class DatanormParser : Parser {
 					State = 574;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 578;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 584;
 			ErrorHandler.Sync(this);
 			// This field may itself contain the separator. One token of lookahead cannot tell a
@@ -215,11 +215,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 586;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 592;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 588;
 				ErrorHandler.Sync(this);
@@ -235,16 +235,16 @@ public partial class DatanormParser : Parser {
 					State = 590;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 594;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 600;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 596;
 				ErrorHandler.Sync(this);
@@ -260,16 +260,16 @@ public partial class DatanormParser : Parser {
 					State = 598;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 602;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 608;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 604;
 				ErrorHandler.Sync(this);
@@ -285,16 +285,16 @@ public partial class DatanormParser : Parser {
 					State = 606;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 610;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 616;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 612;
 				ErrorHandler.Sync(this);
@@ -310,7 +310,7 @@ public partial class DatanormParser : Parser {
 					State = 614;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
@@ -354,7 +354,7 @@ public partial class DatanormParser : Parser {
 			State = 621;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__4) {
+			if (_la==LETTER) {
 				{
 				State = 620;
 				_localctx._letter = letter();
@@ -363,7 +363,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 623;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 629;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -388,7 +388,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 631;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 637;
 			ErrorHandler.Sync(this);
 			// The start of this field overlaps with the separator that follows it, so presence and
@@ -420,11 +420,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 639;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 645;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 641;
 				ErrorHandler.Sync(this);
@@ -440,16 +440,16 @@ public partial class DatanormParser : Parser {
 					State = 643;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 647;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 653;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 649;
 				ErrorHandler.Sync(this);
@@ -465,12 +465,12 @@ public partial class DatanormParser : Parser {
 					State = 651;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 655;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 661;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -532,7 +532,7 @@ public partial class DatanormParser : Parser {
 			State = 666;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__4) {
+			if (_la==LETTER) {
 				{
 				State = 665;
 				_localctx._letter = letter();
@@ -541,7 +541,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 668;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 674;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -566,7 +566,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 676;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 682;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -591,11 +591,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 684;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 690;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 686;
 				ErrorHandler.Sync(this);
@@ -611,12 +611,12 @@ public partial class DatanormParser : Parser {
 					State = 688;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 692;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 698;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -641,7 +641,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 700;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 706;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -666,7 +666,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 708;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 714;
 			ErrorHandler.Sync(this);
 			// As in the other records, a field that can contain the separator needs full
@@ -698,11 +698,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 716;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 722;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==T__0 || _la==T__3) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 718;
 				ErrorHandler.Sync(this);
@@ -718,12 +718,12 @@ public partial class DatanormParser : Parser {
 					State = 720;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==T__0 || _la==T__3 );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 724;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 730;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -748,7 +748,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 732;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 738;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -773,7 +773,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 740;
-			Match(T__1);
+			Match(SEMICOLON);
 			State = 746;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);

@@ -120,7 +120,7 @@ public partial class DatanormParser : Parser {
 			// An empty numeric field, with the separator right after the previous one, is
 			// accepted. `_field04` then stays empty, so consumers must not assume at least one
 			// element.
-			if (_la==NUMBER_INT || _la==WS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 139;
 				ErrorHandler.Sync(this);
@@ -136,7 +136,7 @@ public partial class DatanormParser : Parser {
 					State = 141;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==NUMBER_INT || _la==WS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
@@ -235,7 +235,7 @@ public partial class DatanormParser : Parser {
 			State = 175;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==NUMBER_INT || _la==WS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 171;
 				ErrorHandler.Sync(this);
@@ -251,7 +251,7 @@ public partial class DatanormParser : Parser {
 					State = 173;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==NUMBER_INT || _la==WS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
@@ -291,7 +291,7 @@ public partial class DatanormParser : Parser {
 			State = 191;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==NUMBER_INT || _la==WS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 187;
 				ErrorHandler.Sync(this);
@@ -307,7 +307,7 @@ public partial class DatanormParser : Parser {
 					State = 189;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==NUMBER_INT || _la==WS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
@@ -407,7 +407,7 @@ public partial class DatanormParser : Parser {
 			_la = TokenStream.LA(1);
 			// As in the other digit fields, `NUMBER_INT` and `WS` may mix in any order and count.
 			// For example "0 12" yields three elements: `NUMBER_INT`, `WS`, `NUMBER_INT`.
-			if (_la==NUMBER_INT || _la==WS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 216;
 				ErrorHandler.Sync(this);
@@ -423,7 +423,7 @@ public partial class DatanormParser : Parser {
 					State = 218;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==NUMBER_INT || _la==WS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
@@ -494,7 +494,7 @@ public partial class DatanormParser : Parser {
 			State = 244;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==NUMBER_INT || _la==WS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 240;
 				ErrorHandler.Sync(this);
@@ -510,7 +510,7 @@ public partial class DatanormParser : Parser {
 					State = 242;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==NUMBER_INT || _la==WS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
@@ -519,7 +519,7 @@ public partial class DatanormParser : Parser {
 			State = 252;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==NUMBER_INT || _la==WS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 248;
 				ErrorHandler.Sync(this);
@@ -535,7 +535,7 @@ public partial class DatanormParser : Parser {
 					State = 250;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==NUMBER_INT || _la==WS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
@@ -575,7 +575,7 @@ public partial class DatanormParser : Parser {
 			State = 268;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==NUMBER_INT || _la==WS) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 264;
 				ErrorHandler.Sync(this);
@@ -591,7 +591,7 @@ public partial class DatanormParser : Parser {
 					State = 266;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==NUMBER_INT || _la==WS );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 

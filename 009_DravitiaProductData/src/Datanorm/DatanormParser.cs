@@ -1,5 +1,4 @@
 #pragma warning disable antlr
-namespace Dravitia.ProductData.Datanorm {
 using System.Diagnostics;
 using System.Collections.Generic;
 using Antlr4.Runtime;
@@ -547,5 +546,4 @@ public partial class DatanormParser : Parser {
 		public override int RuleIndex { get { return RULE_stringWithSemicolon; } }
 	}
 }
-} // namespace Dravitia.ProductData.Datanorm
 #pragma warning restore antlr

@@ -1,14 +1,10 @@
-namespace Dravitia.ProductData.Grammar {
 using System;
 using Antlr4.Runtime;
 using Antlr4.Runtime.Atn;
 using Antlr4.Runtime.Misc;
 using DFA = Antlr4.Runtime.Dfa.DFA;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class DatanormParser : Parser {
-	public const int RULE_v5_FooterRecord = 41, RULE_v5_GraphicsRecord = 42, RULE_v5_HeaderRecord = 43;
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This method is complex as it contains multiple alternatives. This is appropriate and inherent to the grammar")]
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This method has many dependencies as it contains many alternatives, which is appropriate and inherent to the grammar")]
 	[RuleVersion(0)]
@@ -22,7 +18,7 @@ public partial class DatanormParser : Parser {
 			State = 3616;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Letter) {
+			if (_la==LETTER) {
 				{
 				State = 3615;
 				_localctx._letter = letter();
@@ -31,11 +27,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3618;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3624;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Space || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3620;
 				ErrorHandler.Sync(this);
@@ -49,12 +45,12 @@ public partial class DatanormParser : Parser {
 					State = 3622;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==Space || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3626;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3632;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -105,7 +101,7 @@ public partial class DatanormParser : Parser {
 			State = 3637;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Letter) {
+			if (_la==LETTER) {
 				{
 				State = 3636;
 				_localctx._letter = letter();
@@ -114,7 +110,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3639;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3645;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -137,7 +133,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3647;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3653;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,872,Context);
@@ -161,16 +157,16 @@ public partial class DatanormParser : Parser {
 					State = 3651;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,871,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3655;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3661;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Space || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3657;
 				ErrorHandler.Sync(this);
@@ -184,12 +180,12 @@ public partial class DatanormParser : Parser {
 					State = 3659;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==Space || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3663;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3669;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,876,Context);
@@ -213,12 +209,12 @@ public partial class DatanormParser : Parser {
 					State = 3667;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,875,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3671;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3677;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,878,Context);
@@ -242,12 +238,12 @@ public partial class DatanormParser : Parser {
 					State = 3675;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,877,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3679;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3685;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,880,Context);
@@ -271,12 +267,12 @@ public partial class DatanormParser : Parser {
 					State = 3683;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,879,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3687;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3693;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -327,7 +323,7 @@ public partial class DatanormParser : Parser {
 			State = 3698;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Letter) {
+			if (_la==LETTER) {
 				{
 				State = 3697;
 				_localctx._letter = letter();
@@ -336,7 +332,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3700;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3706;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -359,7 +355,7 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3708;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3714;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -382,11 +378,11 @@ public partial class DatanormParser : Parser {
 			}
 
 			State = 3716;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3722;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			if (_la==Space || _la==Digit) {
+			if (_la==DIGIT || _la==SPACE) {
 				{
 				State = 3718;
 				ErrorHandler.Sync(this);
@@ -400,12 +396,12 @@ public partial class DatanormParser : Parser {
 					State = 3720;
 					ErrorHandler.Sync(this);
 					_la = TokenStream.LA(1);
-				} while ( _la==Space || _la==Digit );
+				} while ( _la==DIGIT || _la==SPACE );
 				}
 			}
 
 			State = 3724;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3730;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,891,Context);
@@ -429,12 +425,12 @@ public partial class DatanormParser : Parser {
 					State = 3728;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,890,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3732;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3738;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,893,Context);
@@ -458,12 +454,12 @@ public partial class DatanormParser : Parser {
 					State = 3736;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,892,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3740;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3746;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,895,Context);
@@ -487,12 +483,12 @@ public partial class DatanormParser : Parser {
 					State = 3744;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,894,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3748;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3754;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,897,Context);
@@ -516,12 +512,12 @@ public partial class DatanormParser : Parser {
 					State = 3752;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,896,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3756;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3762;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,899,Context);
@@ -545,12 +541,12 @@ public partial class DatanormParser : Parser {
 					State = 3760;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,898,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3764;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3770;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,901,Context);
@@ -574,12 +570,12 @@ public partial class DatanormParser : Parser {
 					State = 3768;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,900,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3772;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3778;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,903,Context);
@@ -603,12 +599,12 @@ public partial class DatanormParser : Parser {
 					State = 3776;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,902,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3780;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3786;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,905,Context);
@@ -632,12 +628,12 @@ public partial class DatanormParser : Parser {
 					State = 3784;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,904,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3788;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3794;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,907,Context);
@@ -661,12 +657,12 @@ public partial class DatanormParser : Parser {
 					State = 3792;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,906,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3796;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3802;
 			ErrorHandler.Sync(this);
 			_alt = Interpreter.AdaptivePredict(TokenStream,909,Context);
@@ -690,12 +686,12 @@ public partial class DatanormParser : Parser {
 					State = 3800;
 					ErrorHandler.Sync(this);
 					_alt = Interpreter.AdaptivePredict(TokenStream,908,Context);
-				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.InvalidAltNumber );
+				} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
 				}
 			}
 
 			State = 3804;
-			Match(Semicolon);
+			Match(SEMICOLON);
 			State = 3810;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -732,4 +728,3 @@ public partial class DatanormParser : Parser {
 		return _localctx;
 	}
 }
-} // namespace Dravitia.ProductData.Grammar

@@ -1,4 +1,3 @@
-namespace Dravitia.ProductData.Parsing {
 using System.Diagnostics;
 using System.Collections.Generic;
 using Antlr4.Runtime;
@@ -329,6 +328,7 @@ public partial class DatanormParser : Parser {
 		public IList<StringContext> _field04 = new List<StringContext>();
 		public DigitorspaceContext _digitorspace;
 		public IList<DigitorspaceContext> _field05 = new List<DigitorspaceContext>();
+		public StringWithSemicolonContext _stringWithSemicolon;
 		public IList<StringWithSemicolonContext> _field06 = new List<StringWithSemicolonContext>();
 		public IList<StringWithSemicolonContext> _field07 = new List<StringWithSemicolonContext>();
 		public IList<DigitorspaceContext> _field08 = new List<DigitorspaceContext>();
@@ -490,5 +490,4 @@ public partial class DatanormParser : Parser {
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode[] SEMICOLON() { return GetTokens(DatanormParser.SEMICOLON); }
 	}
-}
 }

@@ -1,7 +1,6 @@
 // Generated from ..\DatanormV5.g4 by ANTLR 4.13.1
 
 #pragma warning disable 1591
-namespace Dravitia.ProductData.V5.Parsing {
 using Antlr4.Runtime;
 using Antlr4.Runtime.Atn;
 using Antlr4.Runtime.Misc;
@@ -938,4 +937,3 @@ public partial class DatanormParser : Parser {
 		return _localctx;
 	}
 }
-} // namespace Dravitia.ProductData.V5.Parsing
