@@ -1,6 +1,7 @@
 using Dravitia.GAEB.GAEB90.GAEB;
 using Dravitia.GAEB.GAEB90.Reader.ReadElements;
 using Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions;
+using Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadLTElements;
 using Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines;
 using Dravitia.GAEB.GAEB90.LineClasses;
 using System;

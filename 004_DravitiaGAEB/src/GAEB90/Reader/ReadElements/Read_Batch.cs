@@ -28,7 +28,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
             {
                 switch (currentLine.LineType)
                 {
-                    case LineTypes.lt_10_BatchHeader:
+                    case LineTypeDefinitions.LineType_10:
                         // Only the outermost header is read into this batch: equal counts mean no
                         // batch is open yet; a nested header is kept as child content.
                         if (batchHeaderCount == batchPositionCount)
@@ -42,7 +42,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         batchHeaderCount++;
                         break;
 
-                    case LineTypes.lt_33_End_of_Batch:
+                    case LineTypeDefinitions.LineType_33:
                         // A closing line belongs to this batch only when exactly one header is
                         // still open; closings of nested batches stay with the child lines.
                         if (batchHeaderCount == batchPositionCount + 1)

@@ -24,7 +24,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
             {
                 switch (currentLine.LineType)
                 {
-                    case LineTypes.lt_34_Header_of_Batch_Group_EVM:
+                    case LineTypeDefinitions.LineType_34:
                         // Only the first header line is read; repeated headers are ignored.
                         if (!batchGroupHeaderRead)
                         {
@@ -33,7 +33,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         }
                         break;
 
-                    case LineTypes.lt_35_Call_to_Batch:
+                    case LineTypeDefinitions.LineType_35:
                         // The call line is only noted, its content is not read into the group.
                         if (!batchGroupClosingLineRead)
                         {

@@ -21,17 +21,17 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                 switch (currentLine.LineType)
                 {
                     // Start of longtext
-                    case LineTypes.lt_T0:
+                    case LineTypeDefinitions.LineType_T0:
                         // Do nothing, just for readability
                         break;
 
                     // Regular longtext line
-                    case LineTypes.lt_T1:
+                    case LineTypeDefinitions.LineType_T1:
                         GAEB_90_LineReader.ReadLineType_T1(currentLine, longTextBuilder);
                         break;
                     
                     // End of longtext
-                    case LineTypes.lt_T9:
+                    case LineTypeDefinitions.LineType_T9:
                         // Do nothing, only for readability
                         break;
                 }

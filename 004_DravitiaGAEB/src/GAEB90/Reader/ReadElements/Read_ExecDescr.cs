@@ -28,7 +28,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
             {
                 switch (currentLine.LineType)
                 {
-                    case LineTypes.lt_25_Short_Text:
+                    case LineTypeDefinitions.LineType_25:
                         // Text lines that come before the first block line have nothing to attach
                         // to and are dropped.
                         if (resultExecDescr.Blocks == null)
@@ -38,7 +38,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         GAEB_90_LineReader.ReadLineType_25(currentLine, resultExecDescr.Blocks.Last().ShortText);
                         break;
 
-                    case LineTypes.lt_26_Long_Text:
+                    case LineTypeDefinitions.LineType_26:
                         if (resultExecDescr.Blocks == null)
                         {
                             break;
@@ -48,7 +48,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         GAEB_90_LineReader.ReadLineType_26(currentLine, resultExecDescr.Blocks.Last().LongTexts, longTexts.Last());
                         break;
 
-                    case LineTypes.lt_41_ExecDescr_Header:
+                    case LineTypeDefinitions.LineType_41:
                         // Only the first header line is read; later ones are ignored.
                         if (!execRefRead)
                         {
@@ -57,7 +57,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         }
                         break;
 
-                    case LineTypes.lt_42_ExecDescr_Name_Tax_Info:
+                    case LineTypeDefinitions.LineType_42:
                         if (resultExecDescr.Blocks == null)
                         {
                             resultExecDescr.Blocks = new List<ExecDescriptionBlock>();

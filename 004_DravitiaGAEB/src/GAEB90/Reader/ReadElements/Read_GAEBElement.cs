@@ -21,38 +21,38 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
             switch (firstLineType)
             {
                 // Contract Rule
-                case LineTypes.lt_T0:
+                case LineTypeDefinitions.LineType_T0:
                     return Read_ContractRule.Read(elementLines, ref currentOrder);
 
                 // Batch
-                case LineTypes.lt_10_BatchHeader:
+                case LineTypeDefinitions.LineType_10:
                     return Read_Batch.Read(elementLines, ref currentOrder);
 
                 // ServiceSpecGroup
-                case LineTypes.lt_11_Open_Subpart:
+                case LineTypeDefinitions.LineType_11:
                     return Read_ServiceSpecGroup.Read(elementLines, ref currentOrder, out additionalSameLevelElements);
 
                 // NoteText
-                case LineTypes.lt_20_Open_Remark:
+                case LineTypeDefinitions.LineType_20:
                     return Read_NoteText.Read(elementLines, ref currentOrder);
 
                 // Position
-                case LineTypes.lt_21_Position_Running_Item:
-                case LineTypes.lt_23_Position:
+                case LineTypeDefinitions.LineType_21:
+                case LineTypeDefinitions.LineType_23:
                     return Read_Position.Read(elementLines,  ref currentOrder);
                  
                 // ServiceSpecGroup, again
-                case LineTypes.lt_32_End_of_Subsection:
+                case LineTypeDefinitions.LineType_32:
                     // An element starting with an end-of-subsection line is read as a section too;
                     // a single such line becomes a section holding only its closing data.
                     return Read_ServiceSpecGroup.Read(elementLines, ref currentOrder, out additionalSameLevelElements);
 
                 // BatchGroup
-                case LineTypes.lt_34_Header_of_Batch_Group_EVM:
+                case LineTypeDefinitions.LineType_34:
                     return Read_BatchGroup.Read(elementLines, ref currentOrder);
 
                 // ExecDescr
-                case LineTypes.lt_41_ExecDescr_Header:
+                case LineTypeDefinitions.LineType_41:
                     return Read_ExecDescr.Read(elementLines, ref currentOrder);
 
                 default:

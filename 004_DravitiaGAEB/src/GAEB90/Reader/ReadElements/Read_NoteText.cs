@@ -26,10 +26,10 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
             {
                 switch (currentLine.LineType)
                 {
-                    case LineTypes.lt_20_Open_Remark:
+                    case LineTypeDefinitions.LineType_20:
                         GAEB_90_LineReader.ReadLineType_20(currentLine, resultNoteText);
                         break;
-                    case LineTypes.lt_26_Long_Text:
+                    case LineTypeDefinitions.LineType_26:
                         // LongTexts stays null when the note has no long text line.
                         if (resultNoteText.LongTexts == null)
                         {

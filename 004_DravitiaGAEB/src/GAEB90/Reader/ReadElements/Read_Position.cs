@@ -36,7 +36,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                 switch (currentLine.LineType)
                 {
                     // Start of Position
-                    case LineTypes.lt_21_Position_Running_Item:
+                    case LineTypeDefinitions.LineType_21:
                         if (!positionHeaderRead)
                         {
                             positionHeaderRead = true;
@@ -52,7 +52,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         break;
 
                     // Second part of position header
-                    case LineTypes.lt_22_Position_Number_Cont:
+                    case LineTypeDefinitions.LineType_22:
                         if (!mainPosTextRead)
                         {
                             mainPosTextRead = true;
@@ -66,7 +66,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         break;
 
                     // Second part of static part of position header
-                    case LineTypes.lt_23_Position:
+                    case LineTypeDefinitions.LineType_23:
                         if (!statTextRead)
                         {
                             statTextRead = true;
@@ -80,7 +80,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         break;
 
                     // Sub Description for Position, triggers a next
-                    case LineTypes.lt_24_Position_Part_Item_Cont:
+                    case LineTypeDefinitions.LineType_24:
                         if (resultPosition.SubDescriptions == null)
                         {
                             resultPosition.SubDescriptions = new List<SubDescription>();
@@ -93,7 +93,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         break;
 
                     // Short Text
-                    case LineTypes.lt_25_Short_Text:
+                    case LineTypeDefinitions.LineType_25:
                         // Before any sub description, short text lines collect on the position;
                         // after one, they collect on the most recent sub description.
                         if (resultPosition.SubDescriptions == null)
@@ -115,7 +115,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         break;
 
                     // Long Text
-                    case LineTypes.lt_26_Long_Text:
+                    case LineTypeDefinitions.LineType_26:
                         if (resultPosition.SubDescriptions == null)
                         {
                             if (resultPosition.LongTexts == null)
@@ -137,7 +137,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         break;
 
                     // Quantity Assignment
-                    case LineTypes.lt_27_Quantity_Assignment:
+                    case LineTypeDefinitions.LineType_27:
                         // Quantity lines that come after a sub description are dropped.
                         if (resultPosition.SubDescriptions != null)
                         {
@@ -159,7 +159,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         break;
 
                     // Execution Description
-                    case LineTypes.lt_28_Exec_Description:
+                    case LineTypeDefinitions.LineType_28:
                         if (resultPosition.SubDescriptions == null)
                         {
                             // Only the first execution line counts for a position with no sub
@@ -185,7 +185,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         break;
 
                     // External reference
-                    case LineTypes.lt_30_External_Reference:
+                    case LineTypeDefinitions.LineType_30:
                         if (resultPosition.SubDescriptions == null)
                         {
                             // Only the first external reference is read, and only while no sub

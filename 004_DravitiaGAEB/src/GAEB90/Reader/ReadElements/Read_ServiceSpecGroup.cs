@@ -22,7 +22,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
             resultServiceSpec.Order = currentOrder++;
             // A lone end-of-subsection line carries only closing data and has no children to read.
             if (elementLines.Count == 1 
-                && elementLines[0].LineType == LineTypes.lt_32_End_of_Subsection)
+                && elementLines[0].LineType == LineTypeDefinitions.LineType_32)
             {
                 GAEB_90_LineReader.ReadLineType_32(elementLines[0], resultServiceSpec);
                 return resultServiceSpec;
@@ -35,7 +35,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
             {
                 switch (currentLine.LineType)
                 {
-                    case LineTypes.lt_11_Open_Subpart:
+                    case LineTypeDefinitions.LineType_11:
                         // Only the first open line belongs to this section; nested open lines go
                         // to the child lines.
                         if (subsectionStartCount == 0)
@@ -49,7 +49,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         subsectionStartCount++;
                         break;
 
-                    case LineTypes.lt_12_Subtitle_Current_Item:
+                    case LineTypeDefinitions.LineType_12:
                         // The subtitle belongs to this section only while just its own open line
                         // has been seen; later subtitles go to the child lines.
                         if (subsectionStartCount == 1)
@@ -62,7 +62,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         }
                         break;
 
-                    case LineTypes.lt_31_Close_Subsection:
+                    case LineTypeDefinitions.LineType_31:
                         // The close line whose count leaves one section open is this section's
                         // own, since nested sections close first. For example, after 2 opens and 1
                         // close, the next close line is this section's.
@@ -77,7 +77,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         subsectionCloseCount++;
                         break;
 
-                    case LineTypes.lt_32_End_of_Subsection:
+                    case LineTypeDefinitions.LineType_32:
                         // The end line is this section's only when every open line has been
                         // matched by a close line.
                         if (subsectionCloseCount == subsectionStartCount)

@@ -3,6 +3,7 @@ using Dravitia.GAEB.GAEB90.GAEB.ExecDescription;
 using Dravitia.GAEB.GAEB90.GAEB.PositionComponents;
 using Dravitia.GAEB.GAEB90.LineClasses;
 using Dravitia.GAEB.Properties;
+using ElementNames = Dravitia.GAEB.GAEB90.LineClasses.GAEB90Strings;
 using System;
 using System.Collections.Generic;
 using System.Linq;
