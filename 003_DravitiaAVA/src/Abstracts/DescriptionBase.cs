@@ -1,6 +1,5 @@
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.AVA.Contents.Shared;
 using Dravitia.AVA.Interfaces;
 using Dravitia.AVA.Internal;
 

@@ -1,6 +1,7 @@
 using Dravitia.AVA.Abstracts;
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
+using Dravitia.AVA.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;

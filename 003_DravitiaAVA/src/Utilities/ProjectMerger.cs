@@ -224,7 +224,7 @@ namespace Dravitia.AVA.Utilities
             {
                 // Labour components are appended rather than replaced, so the target keeps any it
                 // already had.
-                targetPosition.LabourComponents.Values.AddRange(sourcePosition.LabourComponents.Values.Select(v => v.Copy(includeAllRowInformation: false)));
+                targetPosition.LabourComponents.Values.AddRange(sourcePosition.LabourComponents.Values.Select(v => v.Copy(keepId: false, rebuildCatalogueReferenceIds: false)));
             }
 
             // Price components are copied by index only when the source has at least as many as

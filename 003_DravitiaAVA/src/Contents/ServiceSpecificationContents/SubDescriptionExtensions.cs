@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using Dravitia.AVA.Contents.CreativeChoiceContents;
 
 namespace Dravitia.AVA.Contents.ServiceSpecificationContents
 {
