@@ -45,8 +45,9 @@ namespace Dravitia.AVA.Internal
             returnValue.SubmissionLocation = servSpec.SubmissionLocation;
             returnValue.Origin = Contents.ServiceSpecificationContents.Origin.Self;
             // Null entries in the source are dropped, so the copy can have fewer elements than the
-            // source.
-            returnValue.Elements = new ObservableCollection<IElement>(servSpec.Elements.Where(e => e != null).Select(currentElement => currentElement.Copy(keepId)));
+            // source. The elements keep their catalogue reference ids; they are relinked below for
+            // the whole tree at once.
+            returnValue.Elements = new ObservableCollection<IElement>(servSpec.Elements.Where(e => e != null).Select(currentElement => currentElement.Copy(keepId, false)));
             returnValue.ProjectLabourTimeLabel = servSpec.ProjectLabourTimeLabel;
             returnValue.PriceInformation = servSpec.PriceInformation?.Copy(keepId);
             returnValue.ProjectInformation = servSpec.ProjectInformation?.Copy(keepId);

@@ -59,7 +59,7 @@ namespace Dravitia.AVA.Internal
                 .Select(currentElement =>
                 {
                     // Nested groups go through this method so they share referenceCounter;
-                    // rebuildCatalogueReferenceIds is false for them because the relinking done at
+                    // rebuildCatalogueReferenceIds is false for them and the other elements because the relinking done at
                     // the outer level covers the whole subtree.
                     if (currentElement is ServiceSpecificationGroup serviceSpecificationGroup)
                     {
@@ -70,7 +70,7 @@ namespace Dravitia.AVA.Internal
                             referenceCounter);
                     }
 
-                    return currentElement.Copy(keepId);
+                    return currentElement.Copy(keepId, false);
                 })
                 .Where(e => e != null);
             returnValue.Elements = new ObservableCollection<IElement>(elements);

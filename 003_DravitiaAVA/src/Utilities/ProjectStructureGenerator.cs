@@ -201,16 +201,16 @@ namespace Dravitia.AVA.Utilities
                                 continue;
                             }
 
-                            container.Elements.Add(
-                                new Position
-                                {
-                                    ShortText = element?.ShortText,
-                                    ItemNumber = new ItemNumber { StringRepresentation = element?.ItemNumber },
-                                    Quantity = element.Quantity ?? 0,
-                                    UnitPrice = element.UnitPrice ?? 0,
-                                    UnitTag = element.UnitTag,
-                                    LongText = element.LongText
-                                });
+                            var newPosition = new Position
+                            {
+                                ShortText = element?.ShortText,
+                                ItemNumber = new ItemNumber { StringRepresentation = element?.ItemNumber },
+                                UnitTag = element.UnitTag,
+                                LongText = element.LongText
+                            };
+                            newPosition.SetQuantity(element.Quantity ?? 0);
+                            newPosition.SetUnitPrice(element.UnitPrice ?? 0);
+                            container.Elements.Add(newPosition);
                             continue;
                         }
                     }
