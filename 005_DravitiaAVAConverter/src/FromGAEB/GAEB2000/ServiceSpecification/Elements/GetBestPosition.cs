@@ -2,7 +2,7 @@ using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Interfaces;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
-using Dravitia.StringExtensions;
+using static Dravitia.StringExtensions;
 using System;
 using System.Globalization;
 using System.Linq;

@@ -6,7 +6,7 @@ using Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Components;
 using Dravitia.GAEB.GAEB2000.GAEB;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements.LVBereich;
-using Dravitia.StringExtensions;
+using static Dravitia.StringExtensions;
 using Dravitia.TextConverter;
 using System;
 using System.Collections.Generic;
