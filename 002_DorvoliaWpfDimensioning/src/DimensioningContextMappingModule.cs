@@ -25,24 +25,24 @@ namespace Dorvolia.Wpf.Dimensioning;
     {
       // The context enum value's ToString is the binding name, so renaming an enum member changes
       // the lookup key.
-      RegisterModule<SoundSourceModule>(ModuleContext.DimensioningSoundSource);
-      RegisterModule<SilencerModule>(ModuleContext.DimensioningSilencer);
-      RegisterModule<ProjectTreeModule>(ModuleContext.DimensioningProjectTree);
-      RegisterModule<ProjectModule>(ModuleContext.DimensioningProject);
-      RegisterModule<AirOutletModule>(ModuleContext.DimensioningAirOutlet);
-      RegisterModule<FireDamperModule>(ModuleContext.DimensioningFireDamper);
-      RegisterModule<SmokeExtractionModule>(ModuleContext.DimensioningSmokeExtraction);
-      RegisterModule<FireProtectionValveModule>(ModuleContext.DimensioningFireProtectionValve);
-      RegisterModule<SmokeProtectionDamperModule>(ModuleContext.DimensioningSmokeProtectionDamper);
-      RegisterModule<AirFlowControllerModule>(ModuleContext.DimensioningAirFlowController);
-      RegisterModule<WeatherResistantLouvreModule>(ModuleContext.DimensioningWeatherResistantLouvre);
-      RegisterModule<WeatherResistCombiModule>(ModuleContext.DimensioningWeatherResistCombi);
-      RegisterModule<MultileafDamperModule>(ModuleContext.DimensioningMultileafDamper);
-      RegisterModule<PressureReliefDamperModule>(ModuleContext.DimensioningPressureReliefDamper);
-      RegisterModule<ProductDocumentationModule>(ModuleContext.DimensioningProductDocumentation);
-      RegisterModule<DorvoliaNetModule>(ModuleContext.DimensioningNetDocumentation);
-      RegisterModule<ContactModule>(ModuleContext.DimensioningContact);
-      RegisterModule<OptionsModule>(ModuleContext.DimensioningOptions);
+      RegisterModule<SoundSourceModule>(ModuleContext.SoundSource);
+      RegisterModule<SilencerModule>(ModuleContext.Silencer);
+      RegisterModule<ProjectTreeModule>(ModuleContext.ProjectTree);
+      RegisterModule<ProjectModule>(ModuleContext.Project);
+      RegisterModule<AirOutletModule>(ModuleContext.AirOutlet);
+      RegisterModule<FireDamperModule>(ModuleContext.FireDamper);
+      RegisterModule<SmokeExtractionModule>(ModuleContext.SmokeExtractionDamper);
+      RegisterModule<FireProtectionValveModule>(ModuleContext.FireProtectionValve);
+      RegisterModule<SmokeProtectionDamperModule>(ModuleContext.SmokeProtectionDamper);
+      RegisterModule<AirFlowControllerModule>(ModuleContext.AirFlowController);
+      RegisterModule<WeatherResistantLouvreModule>(ModuleContext.WeatherResistantLouvre);
+      RegisterModule<WeatherResistCombiModule>(ModuleContext.WeatherResistCombi);
+      RegisterModule<MultileafDamperModule>(ModuleContext.MultiLeafDamper);
+      RegisterModule<PressureReliefDamperModule>(ModuleContext.PressureReliefDamper);
+      RegisterModule<ProductDocumentationModule>(ModuleContext.ProductDocumentation);
+      RegisterModule<DorvoliaNetModule>(ModuleContext.DorvoliaNet);
+      RegisterModule<ContactModule>(ModuleContext.Contact);
+      RegisterModule<OptionsModule>(ModuleContext.Options);
     }
 
     /// <summary>

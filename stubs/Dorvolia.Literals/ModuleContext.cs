@@ -1,8 +1,25 @@
-// Stand-in for the host program's Dorvolia.Literals.ModuleContext (not served by any registry): the screen or product group a module, filter or position belongs to.
-namespace Dorvolia.Literals
+// Stand-in for the host program's Dorvolia.Literals.ModuleContext (compile-only, not served by any registry): the module (screen or product group) a module, filter, search or position belongs to; its name is the module's binding name.
+namespace Dorvolia.Literals;
+
+public enum ModuleContext
 {
-    public enum ModuleContext
-    {
-        None
-    }
+    None,
+    SoundSource,
+    Silencer,
+    ProjectTree,
+    Project,
+    AirOutlet,
+    FireDamper,
+    SmokeExtractionDamper,
+    FireProtectionValve,
+    SmokeProtectionDamper,
+    AirFlowController,
+    WeatherResistantLouvre,
+    WeatherResistCombi,
+    MultiLeafDamper,
+    PressureReliefDamper,
+    ProductDocumentation,
+    DorvoliaNet,
+    Contact,
+    Options
 }

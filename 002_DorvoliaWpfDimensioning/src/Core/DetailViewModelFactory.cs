@@ -78,23 +78,23 @@ namespace Dorvolia.Wpf.Dimensioning.Core
         {
             switch (posInfo.SearchModuleContext)
             {
-                case ModuleContext.BearbeitungSchalldaempferDetail:
+                case ModuleContext.Silencer:
                     return dependencyInjection.Get<SilencerDetailViewModel>();
-                case ModuleContext.BearbeitungAuslassDetail:
+                case ModuleContext.AirOutlet:
                     return dependencyInjection.Get<AirOutletDetailViewModel>();
-                case ModuleContext.BearbeitungBrandschutzklappeDetail:
-                case ModuleContext.BearbeitungFireDamperCirconflexeDetail:
-                case ModuleContext.BearbeitungFireDamperCirconflex400Detail:
-                case ModuleContext.BearbeitungBrLkDetail:
+                case ModuleContext.FireDamper:
+                case ModuleContext.SmokeExtractionDamper:
+                case ModuleContext.FireProtectionValve:
+                case ModuleContext.SmokeProtectionDamper:
                     return dependencyInjection.Get<FireDamperDetailViewModel>();
-                case ModuleContext.BearbeitungMassVolumenstromreglerDetail:
+                case ModuleContext.AirFlowController:
                     return dependencyInjection.Get<AirFlowControllerDetailViewModel>();
-                case ModuleContext.BearbeitungLouvreDamperDetail:
-                case ModuleContext.BearbeitungLouvreDamperCirconflex300Detail:
-                case ModuleContext.BearbeitungLouvreDamperCirconflex400Detail:
-                case ModuleContext.BearbeitungLkBrLkDetail:
+                case ModuleContext.WeatherResistantLouvre:
+                case ModuleContext.MultiLeafDamper:
+                case ModuleContext.PressureReliefDamper:
+                case ModuleContext.WeatherResistCombi:
                     return dependencyInjection.Get<LouvreDamperDetailViewModel>();
-                case ModuleContext.BearbeitungDorvoliaNetDetail:
+                case ModuleContext.DorvoliaNet:
                     return dependencyInjection.Get<DorvoliaNetDetailViewModel>();
             }
             // Returns null for any unlisted module context, so callers must handle a missing

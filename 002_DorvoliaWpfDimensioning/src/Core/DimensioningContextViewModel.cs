@@ -145,7 +145,7 @@ namespace Dorvolia.Wpf.Dimensioning.Core
 
         private void SelectPositionInProjectTree(ProjectPositionEntity posInfo)
         {
-            var param = Navigator.CreateNavigationParameter(ModuleContext.ProjektBaum, posInfo.ProjectId, ModuleContext, Region.Detail, default(Region), NavigationAction.Select, posInfo);
+            var param = Navigator.CreateNavigationParameter(ModuleContext.ProjectTree, posInfo.ProjectId, ModuleContext, Region.Detail, default(Region), NavigationAction.Select, posInfo);
             // Fire-and-forget: the tree navigation is not awaited, and any error from it is not
             // observed here.
             Navigator.NavigateToAsync(param).ConfigureAwait(false);

@@ -223,7 +223,7 @@ public class DimensioningDetailViewModel<TResultItem> : BaseDetailEntityViewMode
         }
 
         var projectPosition = CreateProjectPositionEntity();
-        var navParamter = Navigator.CreateNavigationParameter(ModuleContext.S20Project, null, ModuleContext, Region.PropertyMain, Region, NavigationAction.GotoDetail, projectPosition);
+        var navParamter = Navigator.CreateNavigationParameter(ModuleContext.Project, null, ModuleContext, Region.PropertyMain, Region, NavigationAction.GotoDetail, projectPosition);
         Navigator.NavigateToAsync(navParamter);
     }
 
@@ -238,7 +238,7 @@ public class DimensioningDetailViewModel<TResultItem> : BaseDetailEntityViewMode
     private void ExportGaebCommandExecute()
     {
         var projectPosition = CreateProjectPositionEntity();
-        var navParamter = Navigator.CreateNavigationParameter(ModuleContext.S20Project, null, ModuleContext, Region.PropertyMain, Region, NavigationAction.ShowDialog, projectPosition);
+        var navParamter = Navigator.CreateNavigationParameter(ModuleContext.Project, null, ModuleContext, Region.PropertyMain, Region, NavigationAction.ShowDialog, projectPosition);
         // The project dialog is opened hidden without a wait cursor, so only its tender export
         // takes effect.
         navParamter.Hidden = true;
@@ -276,7 +276,7 @@ public class DimensioningDetailViewModel<TResultItem> : BaseDetailEntityViewMode
 
     private void OpenDocumentationCommandExecute()
     {
-        var navParamter = Navigator.CreateNavigationParameter(ModuleContext.DocumentManagement, null, ModuleContext, Region.ActiveWindow, Region, NavigationAction.GotoMain, SelectedItem);
+        var navParamter = Navigator.CreateNavigationParameter(ModuleContext.ProductDocumentation, null, ModuleContext, Region.ActiveWindow, Region, NavigationAction.GotoMain, SelectedItem);
         Navigator.NavigateToAsync(navParamter);
     }
 

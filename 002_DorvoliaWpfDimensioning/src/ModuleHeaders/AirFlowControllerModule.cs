@@ -20,7 +20,7 @@ namespace Dorvolia.Wpf.Dimensioning.ModuleHeaders
         public AirFlowControllerModule(IKernel kernel)
             : base(kernel)
         {
-            this.ModuleContext = ModuleContext.AirFlowControllerModule;
+            this.ModuleContext = ModuleContext.AirFlowController;
             this.Caption = Glossary.Dimensioning.VolumeFlowController;
             this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Volumenstromregler.svg");
         }

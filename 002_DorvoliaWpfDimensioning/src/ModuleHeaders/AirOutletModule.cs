@@ -19,7 +19,7 @@ namespace Dorvolia.Wpf.Dimensioning.ModuleHeaders
         public AirOutletModule(IKernel kernel)
             : base(kernel)
         {
-            this.ModuleContext = ModuleContext.AirOutletModule;
+            this.ModuleContext = ModuleContext.AirOutlet;
             this.Caption = Glossary.Dimensioning.AirOutlets;
             this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/luftdurchlass.svg");
         }

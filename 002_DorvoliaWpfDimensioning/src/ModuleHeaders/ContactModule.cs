@@ -14,12 +14,12 @@ namespace Dorvolia.Wpf.Dimensioning.ModuleHeaders
     public class ContactModule : DocumentModuleBase<ContactContextView, ContactContextViewModel>
     {
         /// <summary>
-        /// Menu entry that opens the contacts document, identified by ModuleContext.ContactModule.
+        /// Menu entry that opens the contacts document, identified by ModuleContext.Contact.
         /// </summary>
         public ContactModule(IKernel kernel)
             : base(kernel)
         {
-            this.ModuleContext = ModuleContext.ContactModule;
+            this.ModuleContext = ModuleContext.Contact;
             this.Caption = Glossary.Dimensioning.Contacts;
             this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/kontakte.svg");
         }

@@ -20,7 +20,7 @@ namespace Dorvolia.Wpf.Dimensioning.ModuleHeaders
         public FireDamperModule(IKernel kernel)
             : base(kernel)
         {
-            this.ModuleContext = ModuleContext.FireDamperModule;
+            this.ModuleContext = ModuleContext.FireDamper;
             this.Caption = Glossary.Dimensioning.FireDamper;
             this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/brandschutzklappe.svg");
         }

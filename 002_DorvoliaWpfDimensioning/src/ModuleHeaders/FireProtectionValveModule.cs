@@ -14,13 +14,13 @@ namespace Dorvolia.Wpf.Dimensioning.ModuleHeaders
     public class FireProtectionValveModule : DocumentModuleBase<FireDamperContextView, FireDamperContextViewModel>
     {
         /// <summary>
-        /// Reuses the fire damper view and view model; ModuleContext.FireProtectionValveModule is
+        /// Reuses the fire damper view and view model; ModuleContext.FireProtectionValve is
         /// what tells the two modules apart.
         /// </summary>
         public FireProtectionValveModule(IKernel kernel)
             : base(kernel)
         {
-            this.ModuleContext = ModuleContext.FireProtectionValveModule;
+            this.ModuleContext = ModuleContext.FireProtectionValve;
             this.Caption = Glossary.Dimensioning.FireProtectionValves;
             this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/brandschutzventil.svg");
         }

@@ -15,12 +15,12 @@ namespace Dorvolia.Wpf.Dimensioning.ModuleHeaders
     {
         /// <summary>
         /// Reuses the louvre damper view and view model; the module is told apart only by
-        /// ModuleContext.MultileafDamperModule.
+        /// ModuleContext.MultiLeafDamper.
         /// </summary>
         public MultileafDamperModule(IKernel kernel)
             : base(kernel)
         {
-            this.ModuleContext = ModuleContext.MultileafDamperModule;
+            this.ModuleContext = ModuleContext.MultiLeafDamper;
             this.Caption = Glossary.Dimensioning.MultieafDamper;
             this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Jalousieklappe.svg");
         }

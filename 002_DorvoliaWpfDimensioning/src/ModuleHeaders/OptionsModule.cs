@@ -20,7 +20,7 @@ namespace Dorvolia.Wpf.Dimensioning.ModuleHeaders
         public OptionsModule(IKernel kernel)
             : base(kernel)
         {
-            this.ModuleContext = ModuleContext.OptionsModule;
+            this.ModuleContext = ModuleContext.Options;
             this.Caption = Glossary.WiSel.Menu_Options;
             this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/einstellungen.svg");
         }

@@ -14,13 +14,13 @@ namespace Dorvolia.Wpf.Dimensioning.ModuleHeaders;
 public class PressureReliefDamperModule : DocumentModuleBase<LouvreDamperContextView, LouvreDamperContextViewModel>
 {
     /// <summary>
-    /// Reuses the louvre damper view and view model; ModuleContext.PressureReliefDamperModule sets
+    /// Reuses the louvre damper view and view model; ModuleContext.PressureReliefDamper sets
     /// it apart from the other louvre modules.
     /// </summary>
     public PressureReliefDamperModule(IKernel kernel)
         : base(kernel)
     {
-        this.ModuleContext = ModuleContext.PressureReliefDamperModule;
+        this.ModuleContext = ModuleContext.PressureReliefDamper;
         this.Caption = Glossary.Dimensioning.PressureReliefDamper;
         this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/ueberdruckjalousie.svg");
     }

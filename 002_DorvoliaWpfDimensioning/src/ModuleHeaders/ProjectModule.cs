@@ -20,7 +20,7 @@ namespace Dorvolia.Wpf.Dimensioning.ModuleHeaders
         public ProjectModule(IKernel kernel)
             : base(kernel)
         {
-                this.ModuleContext = ModuleContext.ProjectModule;
+                this.ModuleContext = ModuleContext.Project;
                 this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/projekte.svg");
                 this.Caption = Glossary.Dimensioning.DimensioningProject;
         }

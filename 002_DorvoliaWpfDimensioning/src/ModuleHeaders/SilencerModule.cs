@@ -20,7 +20,7 @@ public class SilencerModule : DocumentModuleBase<SilencerContextView, SilencerCo
 	public SilencerModule(IKernel kernel)
 		: base(kernel)
 	{
-        this.ModuleContext = ModuleContext.SilencerModule;
+        this.ModuleContext = ModuleContext.Silencer;
         this.Caption = Glossary.Dimensioning.Silencer;
         this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/schalldaempfer.svg");
     }

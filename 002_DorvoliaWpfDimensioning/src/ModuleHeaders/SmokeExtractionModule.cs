@@ -14,13 +14,13 @@ namespace Dorvolia.Wpf.Dimensioning.ModuleHeaders;
 public class SmokeExtractionModule : DocumentModuleBase<FireDamperContextView, FireDamperContextViewModel>
 {
     /// <summary>
-    /// Reuses the fire damper view and view model; ModuleContext.SmokeExtractorModule is what sets
+    /// Reuses the fire damper view and view model; ModuleContext.SmokeExtractionDamper is what sets
     /// this module apart.
     /// </summary>
     public SmokeExtractionModule(IKernel kernel)
         : base(kernel)
     {
-        this.ModuleContext = ModuleContext.SmokeExtractorModule;
+        this.ModuleContext = ModuleContext.SmokeExtractionDamper;
         this.Caption = Glossary.Dimensioning.SmokeExtractor;
         this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/entrauchungsklappe.svg");
     }

@@ -16,7 +16,7 @@ public class SmokeProtectionDamperModule : DocumentModuleBase<FireDamperContextV
 	public SmokeProtectionDamperModule(IKernel kernel)
 		: base(kernel)
 	{
-		this.ModuleContext = ModuleContext.SmokeProtectionDamperModule;
+		this.ModuleContext = ModuleContext.SmokeProtectionDamper;
 		this.Caption = Glossary.WiSel.Menu_SmokeProtectionDamper;
 		this.ImageUri =WiImageHelper.GetImageUri("Svg/Menu/Neu/rauchschutzklappe.svg");
 	}

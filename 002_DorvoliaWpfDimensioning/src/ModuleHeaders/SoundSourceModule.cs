@@ -14,13 +14,13 @@ namespace Dorvolia.Wpf.Dimensioning.ModuleHeaders
     public class SoundSourceModule : DocumentModuleBase<SoundSourcesContextView, SoundSourcesContextViewModel>
     {
         /// <summary>
-        /// Sound sources are registered under ModuleContext.VentilatingSystemModule, not a context
+        /// Sound sources are registered under ModuleContext.SoundSource, not a context
         /// named after sound sources.
         /// </summary>
         public SoundSourceModule(IKernel kernel)
             : base(kernel)
         {
-                this.ModuleContext = ModuleContext.VentilatingSystemModule;
+                this.ModuleContext = ModuleContext.SoundSource;
                 this.Caption = Glossary.Dimensioning.SoundSource;
                 this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/schallquellen.svg");
         }

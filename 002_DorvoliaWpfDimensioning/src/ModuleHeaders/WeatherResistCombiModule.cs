@@ -17,7 +17,7 @@ public class WeatherResistCombiModule : DocumentModuleBase<LouvreDamperContextVi
     public WeatherResistCombiModule(IKernel kernel)
         : base(kernel)
     {
-        this.ModuleContext = ModuleContext.WeatherResistCombiModule;
+        this.ModuleContext = ModuleContext.WeatherResistCombi;
         this.Caption = Glossary.WiSel.Menu_WeatherResistCombi;
         this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/wsg.svg");
     }

@@ -17,7 +17,7 @@ public class WeatherResistantLouvreModule : DocumentModuleBase<LouvreDamperConte
     public WeatherResistantLouvreModule(IKernel kernel)
         : base(kernel)
     {
-        this.ModuleContext = ModuleContext.WeatherResistantLouvreModule;
+        this.ModuleContext = ModuleContext.WeatherResistantLouvre;
         this.Caption = Glossary.Dimensioning.WeatherResistantLouvre;
         this.ImageUri = WiImageHelper.GetImageUri("Svg/Menu/Neu/wsg.svg");
     }

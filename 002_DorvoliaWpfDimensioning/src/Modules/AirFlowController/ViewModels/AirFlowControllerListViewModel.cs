@@ -112,11 +112,11 @@ public class AirFlowControllerListViewModel
     }
 
     /// <summary>
-    /// Outside the Volth context this returns 0, so only the filter value sets the reference.
+    /// Outside the air flow controller context this returns 0, so only the filter value sets the reference.
     /// </summary>
     private decimal UsualInflowValue(ModuleContext context, IProductClass product)
     {
-        if (context == ModuleContext.Volth)
+        if (context == ModuleContext.AirFlowController)
         {
             return product.Name.StartsWith("VRL1") ? 3 : 5;
         }

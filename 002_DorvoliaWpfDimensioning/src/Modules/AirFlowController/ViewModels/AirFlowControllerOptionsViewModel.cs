@@ -159,13 +159,13 @@ public class AirFlowControllerOptionsViewModel : BaseViewModel, IConfigurationVi
     }
 
     /// <summary>
-    /// Always resets the Volth layout whatever module is active. Saving is suppressed until the
+    /// Always resets the air flow controller layout whatever module is active. Saving is suppressed until the
     /// next reload so the current layout is not written back on close; the message asks for a
     /// restart for the effect to show.
     /// </summary>
     private void ResetLayoutCommandExecute()
     {
-        const ModuleContext context = ModuleContext.Volth;
+        const ModuleContext context = ModuleContext.AirFlowController;
 
         var store = GetService<IContextLayoutStore>();
         var name = ContextLayoutBehavior.DefaultLayoutName(context);

@@ -205,7 +205,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.AirOutlet.ViewModels {
     private void ResetLayoutCommandExecute() {
       IContextLayoutStore store = this.GetService<IContextLayoutStore>();
       // Only the default layout of the filter result context is reset.
-      string layoutName = ContextLayoutBehavior.DefaultLayoutName(ModuleContext.FilterResult);
+      string layoutName = ContextLayoutBehavior.DefaultLayoutName(ModuleContext.AirOutlet);
       // The layout is deleted and saving is held until the next reload, so the current layout is
       // not written back again before the restart.
       store.DeleteContextLayout(layoutName);

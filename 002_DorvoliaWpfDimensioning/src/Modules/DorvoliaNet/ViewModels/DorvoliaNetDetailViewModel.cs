@@ -157,7 +157,7 @@ public class DorvoliaNetDetailViewModel(Dorvolia.Wpf.Dimensioning.Modules.Dorvol
             // image folder.
             var uri = Dorvolia.Wpf.Images.WiImageHelper.GetImageUri($@"DorvoliaNet\{path}");
 
-            PictureDrawing = new PictureItemViewModel(Dorvolia.Literals.ModuleContext.DimensioningDorvoliaNet, uri);
+            PictureDrawing = new PictureItemViewModel(Dorvolia.Literals.ModuleContext.DorvoliaNet, uri);
         }
         catch (System.IO.IOException exception)
         {
@@ -219,7 +219,7 @@ public class DorvoliaNetDetailViewModel(Dorvolia.Wpf.Dimensioning.Modules.Dorvol
             Caption = "Dorvolia-Net",
             Count = 1,
             PositionType = ProjectPositionType.Parent,
-            SearchModuleContext = Dorvolia.Literals.ModuleContext.DimensioningDorvoliaNet,
+            SearchModuleContext = Dorvolia.Literals.ModuleContext.DorvoliaNet,
             SearchParametersJson = JsonConvert.SerializeObject(filter),
         };
         positionEntity.ChildPositions.AddRange(parentPositions);

@@ -106,9 +106,9 @@ public class FireDamperListViewModel : BaseListEntityViewModel<FireDamperInstanc
     {
         return context switch
         {
-            ModuleContext.ProductGroupFireDamper => 5m,
-            ModuleContext.ProductGroupSmokeExtractionDamper => 10,
-            ModuleContext.ProductGroupFireProtectionValve => 3,
+            ModuleContext.FireDamper => 5m,
+            ModuleContext.SmokeExtractionDamper => 10,
+            ModuleContext.FireProtectionValve => 3,
             _ => 0
         };
     }

@@ -159,10 +159,10 @@ internal class FireDamperOptionsViewModel : BaseViewModel, IConfigurationViewMod
         // context.
         return value switch
         {
-            ProductGroups.Fku => ModuleContext.ProductGroupFireDamper,
-            ProductGroups.Rwa => ModuleContext.ProductGroupSmokeExtractionDamper,
-            ProductGroups.Fp => ModuleContext.ProductGroupFireProtectionValve,
-            ProductGroups.Sku => ModuleContext.ProductGroupSmokeProtectionDamper,
+            ProductGroups.Fku => ModuleContext.FireDamper,
+            ProductGroups.Rwa => ModuleContext.SmokeExtractionDamper,
+            ProductGroups.Fp => ModuleContext.FireProtectionValve,
+            ProductGroups.Sku => ModuleContext.SmokeProtectionDamper,
             _ => default
         };
     }

@@ -246,7 +246,7 @@ public class PositionTreeViewModel : BaseDetailEntityViewModel<ProjectPositionEn
             return;
         }
 
-        var navPar = navigationParameterFactory.Create(proPos.SearchModuleContext, null, ModuleContext.SelectProject, Region.MainRegion, Region.MainRegion, NavigationAction.Select, null);
+        var navPar = navigationParameterFactory.Create(proPos.SearchModuleContext, null, ModuleContext.Project, Region.MainRegion, Region.MainRegion, NavigationAction.Select, null);
         if (proPos.ParentPosition == null)
         {
             // The root stands for the project itself, so it navigates by project id. A negative id

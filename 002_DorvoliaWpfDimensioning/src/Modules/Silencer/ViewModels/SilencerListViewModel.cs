@@ -69,7 +69,7 @@ public class SilencerListViewModel : WiSel.Base.ViewModels.BaseListEntityViewMod
     /// </summary>
     private PivotColor ColorFunction(SilencerInstance arg)
     {
-        // For any context other than SilencerCalculation the usual value is 0, so the band is
+        // For any context other than Silencer the usual value is 0, so the band is
         // empty and every cell is orange.
         decimal usualInflowValue = UsualInflowValue(arg.ModuleContext, arg.ProductClass);
         decimal result = (decimal)arg.MetaProperties.InflowVelocity;
@@ -84,7 +84,7 @@ public class SilencerListViewModel : WiSel.Base.ViewModels.BaseListEntityViewMod
     {
         switch (context)
         {
-            case ModuleContext.SilencerCalculation: return 5;
+            case ModuleContext.Silencer: return 5;
             default: return 0;
         }
     }

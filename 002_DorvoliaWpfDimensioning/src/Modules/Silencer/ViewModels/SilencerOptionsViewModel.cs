@@ -221,7 +221,7 @@ public class SilencerOptionsViewModel : Dorvolia.Wpf.WiSel.Base.ViewModels.BaseV
     private void ResetLayoutCommandExecute()
     {
         var contextLayoutStore = GetService<IContextLayoutStore>();
-        var layoutName = ContextLayoutBehavior.DefaultLayoutName(ModuleContext.SilencerCalculation);
+        var layoutName = ContextLayoutBehavior.DefaultLayoutName(ModuleContext.Silencer);
         contextLayoutStore.DeleteContextLayout(layoutName);
         // The layout is deleted and saving is suspended, so the current layout is not written back
         // before the restart that the message asks for.

@@ -51,7 +51,7 @@ public class FilterProductViewModel :
 
         ProductsDataSource = SharedPropertyProvider
             .ProductClassLocator
-            .GetProductClassesByModule(ModuleContext.AirOutletFilter)
+            .GetProductClassesByModule(ModuleContext.AirOutlet)
             .ToArray();
 
         SelectAllProducts();
@@ -94,7 +94,7 @@ public class FilterProductViewModel :
                 // The product locator is queried again because RestrictProduct depends on the
                 // shape, so the visible list has to be rebuilt whenever the shape changes.
                 ProductsDataSource = SharedPropertyProvider.ProductClassLocator
-                    .GetProductClassesByModule(ModuleContext.AirOutletFilter)
+                    .GetProductClassesByModule(ModuleContext.AirOutlet)
                     .ToArray();
 
                 SelectAllProducts();

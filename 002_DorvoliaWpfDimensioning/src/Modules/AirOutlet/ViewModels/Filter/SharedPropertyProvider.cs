@@ -113,7 +113,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.AirOutlet.ViewModels.Filter
             get
             {
                 IEnumerable<IProductClass> products = ProductClassLocator.GetProductClassesByModule(
-                    ModuleContext.AirOutlets);
+                    ModuleContext.AirOutlet);
                 return ValidProductsByProperty
                     .ToDictionary(
                         kvp => kvp.Key,

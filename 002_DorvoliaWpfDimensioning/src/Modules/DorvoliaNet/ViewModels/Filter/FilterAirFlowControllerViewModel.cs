@@ -45,7 +45,7 @@ public class FilterAirFlowControllerViewModel : BaseFilterViewModel, IFilterPart
     {
         // The view model's own name is passed so the project selection can report back to this
         // panel; SelectOnly means the user only picks a project there.
-        var navParam = Navigator.CreateNavigationParameter(ModuleContext.ProjectSelection, null, ModuleContext, Region.ModuleDetailRegion, Region, NavigationAction.SelectOnly, nameof(FilterAirFlowControllerViewModel));
+        var navParam = Navigator.CreateNavigationParameter(ModuleContext.Project, null, ModuleContext, Region.ModuleDetailRegion, Region, NavigationAction.SelectOnly, nameof(FilterAirFlowControllerViewModel));
         Navigator.NavigateToAsync(navParam);
     }
 

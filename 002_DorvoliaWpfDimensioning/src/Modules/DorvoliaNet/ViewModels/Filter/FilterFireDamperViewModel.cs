@@ -44,7 +44,7 @@ public class FilterFireDamperViewModel : BaseFilterViewModel, IFilterPartViewMod
     {
         // The view model's own name is passed so the project selection can report back to this
         // panel.
-        var navParam = Navigator.CreateNavigationParameter(ModuleContext.ProjectSelection, null, ModuleContext, Region.ModuleDetailRegion, Region, NavigationAction.SelectOnly, nameof(FilterFireDamperViewModel));
+        var navParam = Navigator.CreateNavigationParameter(ModuleContext.Project, null, ModuleContext, Region.ModuleDetailRegion, Region, NavigationAction.SelectOnly, nameof(FilterFireDamperViewModel));
         Navigator.NavigateToAsync(navParam);
     }
 

@@ -138,7 +138,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter
     {
       get
       {
-        // Desmoking dampers share the weather-resistant louvre options. Any other context yields
+        // The combi shares the weather-resistant louvre options. Any other context yields
         // null, and callers that dereference it then throw.
         switch (this.ModuleContext)
         {
@@ -147,7 +147,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter
           case Literals.ModuleContext.PressureReliefDamper:
             return this.AppConfiguration.PressureReliefDamperOptions;
           case Literals.ModuleContext.WeatherResistantLouvre:
-          case Literals.ModuleContext.DesmokingDamper:
+          case Literals.ModuleContext.WeatherResistCombi:
             return this.AppConfiguration.WeatherResistantLouvreOptions;
           default:
             return null;

@@ -204,7 +204,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter
           rangeMax = 60;
           break;
         case Literals.ModuleContext.WeatherResistantLouvre:
-        case Literals.ModuleContext.DesmokingDamper:
+        case Literals.ModuleContext.WeatherResistCombi:
           rangeMax = 125;
           break;
       }

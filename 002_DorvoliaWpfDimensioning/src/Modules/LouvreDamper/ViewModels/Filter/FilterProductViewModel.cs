@@ -250,13 +250,13 @@ public class FilterProductViewModel : BaseFilterViewModel, IFilterPartViewModel<
     {
         get
         {
-            // Heat recovery shares the louvre group; products are then split by RestrictProduct.
+            // The combi shares the louvre group; products are then split by RestrictProduct.
             // Unknown contexts give null.
             return ModuleContext switch
             {
-                ModuleContext.LouvreDamper or ModuleContext.LouvreDamperHeatRecovery => ProductGroup.Louvre.ToString(),
-                ModuleContext.GravityDamper => ProductGroup.GravityDamper.ToString(),
-                ModuleContext.ShutterDamper => ProductGroup.ShutterDamper.ToString(),
+                ModuleContext.WeatherResistantLouvre or ModuleContext.WeatherResistCombi => ProductGroup.Louvre.ToString(),
+                ModuleContext.PressureReliefDamper => ProductGroup.GravityDamper.ToString(),
+                ModuleContext.MultiLeafDamper => ProductGroup.ShutterDamper.ToString(),
                 _ => null
             };
         }
@@ -329,16 +329,16 @@ public class FilterProductViewModel : BaseFilterViewModel, IFilterPartViewModel<
         }
 
         bool isKombi = product.Name == "KOMBI";
-        // The product named KOMBI is shown only in the heat recovery context and hidden in all
+        // The product named KOMBI is shown only in the combi context and hidden in all
         // others.
-        return ModuleContext == ModuleContext.LouvreDamperHeatRecovery ? isKombi : !isKombi;
+        return ModuleContext == ModuleContext.WeatherResistCombi ? isKombi : !isKombi;
     }
 
     /// <summary>
-    /// Shutter and gravity dampers always allow one product; other contexts do so only when exactly
+    /// Multileaf and pressure relief dampers always allow one product; other contexts do so only when exactly
     /// one product is listed.
     /// </summary>
-    public bool ExclusiveProductSelection => ProductsDataSource.Length == 1 || ModuleContext == ModuleContext.ShutterDamper || ModuleContext == ModuleContext.GravityDamper;
+    public bool ExclusiveProductSelection => ProductsDataSource.Length == 1 || ModuleContext == ModuleContext.MultiLeafDamper || ModuleContext == ModuleContext.PressureReliefDamper;
 
     public IValue<string>[] ProductGroupDataSource
     {
