@@ -94,7 +94,7 @@ namespace Dorvolia.Dimensioning.Entities
                 // Filter-relevant keys raise FilterPropertyChanged with their id as well as
                 // PropertyChanged, so the search can react; UI-only settings below raise only
                 // PropertyChanged.
-                OnFilterPropertyChanged((int)FilterPropertyIds.AirDirection);
+                OnFilterPropertyChanged(PropertyIDs.AirDirection);
             }
         }
 
@@ -110,7 +110,7 @@ namespace Dorvolia.Dimensioning.Entities
             {
                 if (value == frontplateKey) return;
                 frontplateKey = value;
-                OnFilterPropertyChanged((int)FilterPropertyIds.Frontplate);
+                OnFilterPropertyChanged(PropertyIDs.Frontplate);
             }
         }
 
@@ -139,7 +139,7 @@ namespace Dorvolia.Dimensioning.Entities
 
                 // Duplicates are kept; [125, 125] stays a two-item list.
                 holeSizeList = newSizes;
-                OnFilterPropertyChanged((int)FilterPropertyIds.HoleSizeList);
+                OnFilterPropertyChanged(PropertyIDs.HoleSize);
             }
         }
 
@@ -155,7 +155,7 @@ namespace Dorvolia.Dimensioning.Entities
             {
                 if (value == bladeTypeKey) return;
                 bladeTypeKey = value;
-                OnFilterPropertyChanged((int)FilterPropertyIds.BladeType);
+                OnFilterPropertyChanged(PropertyIDs.BladeType);
             }
         }
         
@@ -172,7 +172,7 @@ namespace Dorvolia.Dimensioning.Entities
                 if (value == numberOfBlades) return;
                 
                 numberOfBlades = value;
-                OnFilterPropertyChanged((int)FilterPropertyIds.NumberOfBlades);
+                OnFilterPropertyChanged(PropertyIDs.NumberOfBlades);
             }
         }
 
@@ -197,7 +197,7 @@ namespace Dorvolia.Dimensioning.Entities
                     return;
                 
                 plenumBoxKeyList = value;
-                OnFilterPropertyChanged((int)FilterPropertyIds.PlenumBoxKeyList);
+                OnFilterPropertyChanged(PropertyIDs.PlenumBox);
             }
         }
 
@@ -213,7 +213,7 @@ namespace Dorvolia.Dimensioning.Entities
             {
                 if (value == airDeflectorPlateKey) return;
                 airDeflectorPlateKey = value;
-                OnFilterPropertyChanged((int) FilterPropertyIds.AirDeflectorPlate);
+                OnFilterPropertyChanged(PropertyIDs.AirDeflectorPlate);
             }
         }
 
@@ -229,7 +229,7 @@ namespace Dorvolia.Dimensioning.Entities
             {
                 if (value == damperKey) return;
                 damperKey = value;
-                OnFilterPropertyChanged((int) FilterPropertyIds.Damper);
+                OnFilterPropertyChanged(PropertyIDs.Damper);
             }
         }
 
@@ -246,7 +246,7 @@ namespace Dorvolia.Dimensioning.Entities
             {
                 if (value == connectionSize) return;
                 connectionSize = value;
-                OnFilterPropertyChanged((int)FilterPropertyIds.ConnectionSize);
+                OnFilterPropertyChanged(PropertyIDs.ConnectionSize);
             }
         }
 
@@ -336,7 +336,7 @@ namespace Dorvolia.Dimensioning.Entities
             {
                 if (value == frontplateSize) return;
                 frontplateSize = value;
-                OnFilterPropertyChanged((int)FilterPropertyIds.FrontplateSize);
+                OnFilterPropertyChanged(PropertyIDs.FrontplateSize);
             }
         }
 
@@ -352,7 +352,7 @@ namespace Dorvolia.Dimensioning.Entities
             {
                 if (value == lipSealKey) return;
                 lipSealKey = value;
-                OnFilterPropertyChanged((int)FilterPropertyIds.LipSeal);
+                OnFilterPropertyChanged(PropertyIDs.LipSeal);
             }
         }
 
@@ -364,7 +364,7 @@ namespace Dorvolia.Dimensioning.Entities
             {
                 if (value == plenumBoxColoringKey) return;
                 plenumBoxColoringKey = value;
-                OnFilterPropertyChanged((int) FilterPropertyIds.PlenumBoxColoringKey);
+                OnFilterPropertyChanged(PropertyIDs.PlenumBoxColoring);
             }
         }
         
@@ -402,7 +402,7 @@ namespace Dorvolia.Dimensioning.Entities
             {
                 if (value == plenumBoxTintKey) return;
                 plenumBoxTintKey = value;
-                OnFilterPropertyChanged((int) FilterPropertyIds.PlenumBoxTintKeyId);
+                OnFilterPropertyChanged(PropertyIDs.PlenumBoxTint);
             }
         }
 
@@ -414,7 +414,7 @@ namespace Dorvolia.Dimensioning.Entities
             {
                 if (value == frontplateColoringKey) return;
                 frontplateColoringKey = value;
-                OnFilterPropertyChanged((int) FilterPropertyIds.FrontplateColoringKey);
+                OnFilterPropertyChanged(PropertyIDs.FrontplateColoring);
             }
         }
         
@@ -450,7 +450,7 @@ namespace Dorvolia.Dimensioning.Entities
             {
                 if (value == frontplateTintKey) return;
                 frontplateTintKey = value;
-                OnFilterPropertyChanged((int) FilterPropertyIds.FrontplateTintKeyId);
+                OnFilterPropertyChanged(PropertyIDs.FrontplateTint);
             }
         }
 

@@ -1,14 +1,13 @@
-// Stand-in for the host program's Dorvolia.Literals.ComparisonOperator (not served by any registry): the operator a size or count limit of a filter is compared with.
-namespace Dorvolia.Literals
+// Stand-in for the host program's Dorvolia.Literals.ComparisonOperator (compile-only, not served by any registry): the operator a size or count limit of a filter is compared with.
+namespace Dorvolia.Literals;
+
+public enum ComparisonOperator
 {
-    public enum ComparisonOperator
-    {
-        None,
-        Equal,
-        NotEqual,
-        LessThan,
-        LessThanOrEqual,
-        GreaterThan,
-        GreaterThanOrEqual
-    }
+    None,
+    Equal,
+    NotEqual,
+    LessThan,
+    LessThanOrEqual,
+    GreaterThan,
+    GreaterThanOrEqual
 }

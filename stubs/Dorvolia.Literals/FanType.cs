@@ -1,8 +1,7 @@
-// Stand-in for the host program's Dorvolia.Literals.FanType (not served by any registry): the fan a sound source is computed from.
-namespace Dorvolia.Literals
+// Stand-in for the host program's Dorvolia.Literals.FanType (compile-only, not served by any registry): the fan a sound source is computed from.
+namespace Dorvolia.Literals;
+
+public enum FanType
 {
-    public enum FanType
-    {
-        None
-    }
+    None
 }

@@ -1,9 +1,8 @@
-// Stand-in for the host program's Dorvolia.Literals.ProjectContactType (not served by any registry): the function a contact has in a project.
-namespace Dorvolia.Literals
+// Stand-in for the host program's Dorvolia.Literals.ProjectContactType (compile-only, not served by any registry): the function a contact has in a project.
+namespace Dorvolia.Literals;
+
+public enum ProjectContactType
 {
-    public enum ProjectContactType
-    {
-        Responsible,
-        ProjectApprover
-    }
+    Responsible,
+    ProjectApprover
 }

@@ -1,8 +1,7 @@
-// Stand-in for the host program's Dorvolia.Literals.ProjectProductPositionType (not served by any registry): the kind of product a project position holds.
-namespace Dorvolia.Literals
+// Stand-in for the host program's Dorvolia.Literals.ProjectProductPositionType (compile-only, not served by any registry): the kind of product a project position holds.
+namespace Dorvolia.Literals;
+
+public enum ProjectProductPositionType
 {
-    public enum ProjectProductPositionType
-    {
-        None
-    }
+    None
 }

@@ -35,7 +35,7 @@ namespace Dorvolia.Dimensioning.Entities.Tests
 
             filter.AirDirectionKey = "AB";
 
-            Assert.Equal(new[] { (int)FilterPropertyIds.AirDirection }, ids);
+            Assert.Equal(new[] { PropertyIDs.AirDirection }, ids);
         }
 
         [Fact]

@@ -234,9 +234,9 @@ public class ValueWithUnitRoundingBehavior : Behavior<PopupCalcEdit>
         }
         var defaultUnit = (Unit)GetDataContextPropertyValue(DefaultUnitPropertyName);
         var unit = (Unit)GetDataContextPropertyValue(CurrentUnitPropertyName);
-        // A current unit of KeinUnit is treated as the default unit, so no conversion happens in
+        // A current unit of Undefined is treated as the default unit, so no conversion happens in
         // either direction.
-        if (unit == Unit.KeinUnit)
+        if (unit == Unit.Undefined)
         {
             unit = defaultUnit;
         }

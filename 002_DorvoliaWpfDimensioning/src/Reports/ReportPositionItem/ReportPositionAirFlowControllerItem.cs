@@ -62,15 +62,15 @@ namespace Dorvolia.Wpf.Dimensioning.Reports.ReportPositionItem
             // diameter (Ø) instead of as separate width and height rows.
             if (AirFlowController.Height == 0)
             {
-                tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Size, "Ø", AirFlowController.Width, GlossaryResources.GetResourceByEnum(Unit.Milimeter), "");
+                tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Size, "Ø", AirFlowController.Width, GlossaryResources.GetResourceByEnum(Unit.Millimeter), "");
             }
             else
             {
-                tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Width, "B", AirFlowController.Width, GlossaryResources.GetResourceByEnum(Unit.Milimeter), "");
-                tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Height, "H", AirFlowController.Height, GlossaryResources.GetResourceByEnum(Unit.Milimeter), "");
+                tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Width, "B", AirFlowController.Width, GlossaryResources.GetResourceByEnum(Unit.Millimeter), "");
+                tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Height, "H", AirFlowController.Height, GlossaryResources.GetResourceByEnum(Unit.Millimeter), "");
             }
 
-            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Length, "L", AirFlowController.Length, GlossaryResources.GetResourceByEnum(Unit.Milimeter), "");
+            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Length, "L", AirFlowController.Length, GlossaryResources.GetResourceByEnum(Unit.Millimeter), "");
             // Weight is the only dimension formatted here, with two decimals; the other values are
             // passed through unformatted.
             tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Weight, "m", AirFlowController.MetaProperties.Weight.ToString("n2"), GlossaryResources.GetResourceByEnum(Unit.Kilogram), "");

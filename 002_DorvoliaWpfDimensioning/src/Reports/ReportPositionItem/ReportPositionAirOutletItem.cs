@@ -51,11 +51,11 @@ namespace Dorvolia.Wpf.Dimensioning.Reports.ReportPositionItem
         public override void FillDimensions(TechnicalDataTableGenerator tableGenerator)
         {
             tableGenerator.AddCaption(Logic_Base.XDataSheet_Dimension);
-            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Size, "", AirOutlet.FrontplateSize, GlossaryResources.GetResourceByEnum(Unit.Milimeter), "");
-            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_HoleSize, "", AirOutlet.HoleSize, GlossaryResources.GetResourceByEnum(Unit.Milimeter), "");
+            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Size, "", AirOutlet.FrontplateSize, GlossaryResources.GetResourceByEnum(Unit.Millimeter), "");
+            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_HoleSize, "", AirOutlet.HoleSize, GlossaryResources.GetResourceByEnum(Unit.Millimeter), "");
             // Plenum box height and connection size share subscript "1".
-            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_PlenumBoxHeight, "H", AirOutlet.MetaProperties.PlenumBoxHeight, GlossaryResources.GetResourceByEnum(Unit.Milimeter), "1");
-            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_ConnectionSize, "DN", AirOutlet.ConnectionSize, GlossaryResources.GetResourceByEnum(Unit.Milimeter), "1");
+            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_PlenumBoxHeight, "H", AirOutlet.MetaProperties.PlenumBoxHeight, GlossaryResources.GetResourceByEnum(Unit.Millimeter), "1");
+            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_ConnectionSize, "DN", AirOutlet.ConnectionSize, GlossaryResources.GetResourceByEnum(Unit.Millimeter), "1");
         }
 
         public override void FillAirTechnology(TechnicalDataTableGenerator tableGenerator)

@@ -74,7 +74,7 @@ namespace Dorvolia.Wpf.Dimensioning.Reports.ReportPositionItem
                 Logic_Base.XDataSheet_AcousticPowerLevel, 
                 "L", 
                 LouvreDamper.MetaProperties.SoundPowerSumAWeighted < 20 ? "≤ 20" : LouvreDamper.MetaProperties.SoundPowerSumAWeighted.ToString("n1"), 
-                GlossaryResources.GetResourceByEnum(Literals.Unit.DecibelAwighted), "W(A)");
+                GlossaryResources.GetResourceByEnum(Literals.Unit.DecibelA), "W(A)");
 
             // The overall sound level only makes sense for several units, so it is shown only when
             // the count is above one.
@@ -84,7 +84,7 @@ namespace Dorvolia.Wpf.Dimensioning.Reports.ReportPositionItem
                     Logic_Base.XDataSheet_AcousticPowerLevelOverall,
                     "L",
                     LouvreDamper.MetaProperties.SoundPowerSumAWeightedOverall < 20 ? "≤ 20" : LouvreDamper.MetaProperties.SoundPowerSumAWeightedOverall.ToString("n1"),
-                    GlossaryResources.GetResourceByEnum(Literals.Unit.DecibelAwighted), "W(A),ges");
+                    GlossaryResources.GetResourceByEnum(Literals.Unit.DecibelA), "W(A),ges");
             }
 
             // The free-area velocity row is dropped when the value is zero or negative.

@@ -83,7 +83,7 @@ namespace Dorvolia.Wpf.Dimensioning.Reports.ReportPositionItem
             tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_VelocityAFree, "v", Silencer.MetaProperties.VelocityAFree.ToString("n3"), GlossaryResources.GetResourceByEnum(Literals.Unit.MeterPerSecond), "0");
             tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_InflowVelocity, "v", Silencer.MetaProperties.InflowVelocity.ToString("n3"), GlossaryResources.GetResourceByEnum(Literals.Unit.MeterPerSecond), "A");
             tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_VolumeFlow, "⩒", Silencer.EnvironmentInfo.DerivedVolumeFlow.ToString("n0"), GlossaryResources.GetResourceByEnum(Literals.Unit.CubicMeterPerHour));
-            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_AcousticPowerLevel, "L", Silencer.MetaProperties.SoundPowerSumAWeighted < 20? "≤ 20": Silencer.MetaProperties.SoundPowerSumAWeighted.ToString("n1"), GlossaryResources.GetResourceByEnum(Literals.Unit.DecibelAwighted), "W(A)");
+            tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_AcousticPowerLevel, "L", Silencer.MetaProperties.SoundPowerSumAWeighted < 20? "≤ 20": Silencer.MetaProperties.SoundPowerSumAWeighted.ToString("n1"), GlossaryResources.GetResourceByEnum(Literals.Unit.DecibelA), "W(A)");
             // Uses OverallWeight, labelled "ges", instead of the meta weight.
             tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Weight, "m", Silencer.OverallWeight.ToString("n2"), GlossaryResources.GetResourceByEnum(Literals.Unit.Kilogram), "ges");
         }

@@ -105,7 +105,7 @@ public class AirFlowControllerListViewModel
 
         if (maxInflowVelocity > displayInflowVelocity || currentInflowVelocity <= displayInflowVelocity / 2)
         {
-            return PivotColor.Bad;
+            return PivotColor.Warning;
         }
 
         return PivotColor.Good;

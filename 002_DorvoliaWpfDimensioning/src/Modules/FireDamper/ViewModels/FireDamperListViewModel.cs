@@ -95,7 +95,7 @@ public class FireDamperListViewModel : BaseListEntityViewModel<FireDamperInstanc
             return PivotColor.Warning;
         }
 
-        return PivotColor.Standard;
+        return PivotColor.Default;
     }
 
     /// <summary>

@@ -53,10 +53,10 @@ internal class FireDamperOptionsViewModel : BaseViewModel, IConfigurationViewMod
     /// </summary>
     private Configuration.DataClasses.ProductBaseConfiguration ProductGroupConfiguration => productGroup switch
     {
-        ProductGroups.Fku => Configuration.FireDamperOptions,
-        ProductGroups.Rwa => Configuration.SmokeExtractionDamperOptions,
-        ProductGroups.Fp => Configuration.FireProtectionValveOptions,
-        ProductGroups.Sku => Configuration.SmokeProtectionDamperOptions,
+        ProductGroups.FireDamper => Configuration.FireDamperOptions,
+        ProductGroups.SmokeExtractionDamper => Configuration.SmokeExtractionDamperOptions,
+        ProductGroups.FireProtectionValve => Configuration.FireProtectionValveOptions,
+        ProductGroups.SmokeProtectionDamper => Configuration.SmokeProtectionDamperOptions,
         _ => null
     };
 
@@ -115,22 +115,22 @@ internal class FireDamperOptionsViewModel : BaseViewModel, IConfigurationViewMod
     {
         switch (productGroup)
         {
-            case ProductGroups.Fku:
+            case ProductGroups.FireDamper:
                 MaxInflowVelocity = 5;
                 MaxPressureLoss = 30;
                 MaxNoise = 45;
                 break;
-            case ProductGroups.Rwa:
+            case ProductGroups.SmokeExtractionDamper:
                 MaxInflowVelocity = 15;
                 MaxPressureLoss = 80;
                 MaxNoise = 65;
                 break;
-            case ProductGroups.Fp:
+            case ProductGroups.FireProtectionValve:
                 MaxInflowVelocity = 3;
                 MaxPressureLoss = 25;
                 MaxNoise = 35;
                 break;
-            case ProductGroups.Sku:
+            case ProductGroups.SmokeProtectionDamper:
                 MaxInflowVelocity = 5;
                 MaxPressureLoss = 35;
                 MaxNoise = 35;
@@ -159,10 +159,10 @@ internal class FireDamperOptionsViewModel : BaseViewModel, IConfigurationViewMod
         // context.
         return value switch
         {
-            ProductGroups.Fku => ModuleContext.FireDamper,
-            ProductGroups.Rwa => ModuleContext.SmokeExtractionDamper,
-            ProductGroups.Fp => ModuleContext.FireProtectionValve,
-            ProductGroups.Sku => ModuleContext.SmokeProtectionDamper,
+            ProductGroups.FireDamper => ModuleContext.FireDamper,
+            ProductGroups.SmokeExtractionDamper => ModuleContext.SmokeExtractionDamper,
+            ProductGroups.FireProtectionValve => ModuleContext.FireProtectionValve,
+            ProductGroups.SmokeProtectionDamper => ModuleContext.SmokeProtectionDamper,
             _ => default
         };
     }

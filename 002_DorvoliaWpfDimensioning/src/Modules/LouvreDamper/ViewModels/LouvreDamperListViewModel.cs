@@ -90,9 +90,9 @@ public class LouvreDamperListViewModel : BaseListEntityViewModel<LouvreDamperIns
         var inflowVelocity = (decimal) arg.MetaProperties.InflowVelocity;
         if (inflowVelocity > usualInflowValue || inflowVelocity <= usualInflowValue / 2)
         {
-            return PivotColor.POutsideRecommendedRange;
+            return PivotColor.Warning;
         }
-        return PivotColor.PInsideRecommendedRange;
+        return PivotColor.Good;
     }
 
     /// <summary>

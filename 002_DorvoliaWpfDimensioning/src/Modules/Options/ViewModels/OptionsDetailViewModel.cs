@@ -65,7 +65,7 @@ public class OptionsDetailViewModel : BaseDetailEntityViewModel<AppConfiguration
             new OptionGroup(2, Glossary.Dimensioning.OptionGroup_Silencer, Kernel.Get<SilencerOptionsViewModel>(ca)),
             new OptionGroup(2, Glossary.Dimensioning.OptionGroup_AirFlowController, Kernel.Get<AirFlowControllerOptionsViewModel>(ca)),
             new OptionGroup(2, Glossary.Dimensioning.OptionGroup_WeatherResistantLouvre, Kernel.Get<LouvreDamperOptionsProductGroupViewModel>(ca, new ConstructorArgument("productGroup", ProductGroups.WeatherResistantLouvre))),
-            new OptionGroup(2, Glossary.Dimensioning.OptionGroup_MultileafDamper, Kernel.Get<LouvreDamperOptionsProductGroupViewModel>(ca, new ConstructorArgument("productGroup", ProductGroups.MultileafDamper))),
+            new OptionGroup(2, Glossary.Dimensioning.OptionGroup_MultileafDamper, Kernel.Get<LouvreDamperOptionsProductGroupViewModel>(ca, new ConstructorArgument("productGroup", ProductGroups.MultiLeafDamper))),
             new OptionGroup(2, Glossary.Dimensioning.OptionGroup_PressureReliefDamper, Kernel.Get<LouvreDamperOptionsProductGroupViewModel>(ca, new ConstructorArgument("productGroup", ProductGroups.PressureReliefDamper))),
             new OptionGroup(2, Glossary.Dimensioning.OptionGroup_FireDamper, Kernel.Get<FireDamperOptionsViewModel>(ca, new ConstructorArgument("productGroup", ProductGroups.FireDamper))),
             new OptionGroup(2, Glossary.Dimensioning.OptionGroup_SmokeExtractionDamper, Kernel.Get<FireDamperOptionsViewModel>(ca, new ConstructorArgument("productGroup", ProductGroups.SmokeExtractionDamper))),

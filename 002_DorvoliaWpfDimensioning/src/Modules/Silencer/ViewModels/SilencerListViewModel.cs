@@ -74,7 +74,7 @@ public class SilencerListViewModel : WiSel.Base.ViewModels.BaseListEntityViewMod
         decimal usualInflowValue = UsualInflowValue(arg.ModuleContext, arg.ProductClass);
         decimal result = (decimal)arg.MetaProperties.InflowVelocity;
 
-        return result <= usualInflowValue && result > usualInflowValue / 2 ? PivotColor.Green : PivotColor.Orange;
+        return result <= usualInflowValue && result > usualInflowValue / 2 ? PivotColor.Good : PivotColor.Warning;
     }
 
     /// <summary>

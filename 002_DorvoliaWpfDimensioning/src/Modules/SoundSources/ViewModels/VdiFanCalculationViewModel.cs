@@ -43,7 +43,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.SoundSources.ViewModels
         /// <summary>
         /// Starts at NoFan until the detail screen copies the item's fan type in.
         /// </summary>
-        private FanType fanType = FanType.NoFan;
+        private FanType fanType = FanType.None;
 
         public FanType FanType
         {
