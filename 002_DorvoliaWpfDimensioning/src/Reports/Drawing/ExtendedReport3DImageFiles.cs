@@ -87,12 +87,12 @@ namespace Dorvolia.Wpf.Dimensioning.Reports.Drawing
         }
 
         /// <summary>
-        /// Adds at most one image path per position. A position that is not UpdateOK gets no entry,
+        /// Adds at most one image path per position. A position that is not None (unchanged) gets no entry,
         /// and a second call for the same position would throw on the duplicate key.
         /// </summary>
         private void AddImageMapping(DrawingModelProxyWindow proxyWindow, ProjectPositionEntity position, IPositionInfo positionInfo)
         {
-            if (position.PositionUpdateType != PositionUpdateType.UpdateOK)
+            if (position.PositionUpdateType != PositionUpdateType.None)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Misc
         public override ImageSource Select(TreeListRowData rowData)
         {
             ProjectPositionType type = ProjectPositionType.None;
-            PositionUpdateType positionUpdateType = PositionUpdateType.Unchecked;
+            PositionUpdateType positionUpdateType = PositionUpdateType.None;
             if (rowData.Row is ProjectPositionEntity positionEntity)
             {
                 type = positionEntity.PositionType;
@@ -37,7 +37,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Misc
         }
 
         /// <summary>
-        /// The type chooses the icon. Any update state other than Unchecked replaces it with a
+        /// The type chooses the icon. Any update state other than None replaces it with a
         /// warning, but only for the types that have an icon at all.
         /// </summary>
         private ImageSource GetImageByFileItemType(ProjectPositionType type, PositionUpdateType positionUpdateType)
@@ -55,7 +55,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Misc
                 default: return null;
             }
 
-            if (positionUpdateType != PositionUpdateType.Unchecked)
+            if (positionUpdateType != PositionUpdateType.None)
             {
                 uri = WiImageHelper.GetImageUri("Svg/Actions/Warning.svg");
             }

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress's DevExpress.Mvvm.IDialogService (compile-only, not served by any registry): shows a view as a dialog.
+using System.ComponentModel;
+using System.Windows.Input;
+
+namespace DevExpress.Mvvm;
+
+public interface IDialogService
+{
+    MessageResult ShowDialog(MessageButton dialogButtons, string title, string documentType, object viewModel, object parameter, object parentViewModel);
+}

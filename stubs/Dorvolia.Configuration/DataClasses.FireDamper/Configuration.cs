@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Configuration.DataClasses.FireDamper.Configuration (compile-only, not served by any registry): the fire damper settings.
+namespace Dorvolia.Configuration.DataClasses.FireDamper;
+
+public class Configuration : Dorvolia.Configuration.DataClasses.ProductBaseConfiguration
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Configuration.Services.IConfigurationProvider (compile-only, not served by any registry): provides the configuration.
+namespace Dorvolia.Configuration.Services;
+
+public interface IConfigurationProvider
+{
+}

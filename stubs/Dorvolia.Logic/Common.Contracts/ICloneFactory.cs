@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Common.Contracts.ICloneFactory (compile-only, not served by any registry): clones objects.
+namespace Dorvolia.Logic.Common.Contracts;
+
+public interface ICloneFactory
+{
+}

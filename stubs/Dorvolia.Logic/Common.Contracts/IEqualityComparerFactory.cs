@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Common.Contracts.IEqualityComparerFactory (compile-only, not served by any registry): creates equality comparers by key.
+namespace Dorvolia.Logic.Common.Contracts;
+
+public interface IEqualityComparerFactory
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.AirFlowController.ICalculatorFlowController (compile-only, not served by any registry): calculates air flow controller values.
+namespace Dorvolia.Logic.Dimensioning.Contracts.AirFlowController;
+
+public interface ICalculatorFlowController
+{
+}

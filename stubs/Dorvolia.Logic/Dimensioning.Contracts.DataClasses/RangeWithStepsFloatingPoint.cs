@@ -1,0 +1,10 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.DataClasses.RangeWithStepsFloatingPoint (compile-only, not served by any registry): a decimal range with a step.
+namespace Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
+
+public class RangeWithStepsFloatingPoint : IRangeWithStepsFloatingPoint
+{
+    public RangeWithStepsFloatingPoint(decimal minValue, decimal maxValue, decimal step) { MinValue = minValue; MaxValue = maxValue; Step = step; }
+    public decimal MinValue { get; }
+    public decimal MaxValue { get; }
+    public decimal Step { get; }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet.IWiNetSelectionInfo (compile-only, not served by any registry): the selection of a DorvoliaNet system.
+namespace Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet;
+
+public interface IWiNetSelectionInfo
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.Events.FoundItemEventArgs (compile-only, not served by any registry): a product the search found.
+namespace Dorvolia.Logic.Dimensioning.Contracts.Events;
+
+public class FoundItemEventArgs : EventArgs
+{
+}

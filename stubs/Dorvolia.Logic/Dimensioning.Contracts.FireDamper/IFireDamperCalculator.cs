@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.FireDamper.IFireDamperCalculator (compile-only, not served by any registry): calculates fire dampers.
+namespace Dorvolia.Logic.Dimensioning.Contracts.FireDamper;
+
+public interface IFireDamperCalculator
+{
+}

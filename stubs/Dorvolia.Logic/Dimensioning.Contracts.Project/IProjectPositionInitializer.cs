@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.Project.IProjectPositionInitializer (compile-only, not served by any registry): initialises new project positions.
+namespace Dorvolia.Logic.Dimensioning.Contracts.Project;
+
+public interface IProjectPositionInitializer
+{
+}

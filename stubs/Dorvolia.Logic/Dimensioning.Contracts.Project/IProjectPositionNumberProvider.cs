@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.Project.IProjectPositionNumberProvider (compile-only, not served by any registry): numbers project positions.
+namespace Dorvolia.Logic.Dimensioning.Contracts.Project;
+
+public interface IProjectPositionNumberProvider
+{
+}

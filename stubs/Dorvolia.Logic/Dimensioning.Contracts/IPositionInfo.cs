@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.IPositionInfo (compile-only, not served by any registry): a product as a project position sees it.
+namespace Dorvolia.Logic.Dimensioning.Contracts;
+
+public interface IPositionInfo
+{
+}

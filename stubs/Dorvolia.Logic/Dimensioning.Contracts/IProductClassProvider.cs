@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.IProductClassProvider (compile-only, not served by any registry): provides product classes.
+namespace Dorvolia.Logic.Dimensioning.Contracts;
+
+public interface IProductClassProvider
+{
+}

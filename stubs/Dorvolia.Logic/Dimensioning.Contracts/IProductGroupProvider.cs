@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.IProductGroupProvider (compile-only, not served by any registry): provides the product groups.
+namespace Dorvolia.Logic.Dimensioning.Contracts;
+
+public interface IProductGroupProvider
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Export.Contracts.IDataSheetInfoProvider (compile-only, not served by any registry): provides data sheet information.
+namespace Dorvolia.Logic.Export.Contracts;
+
+public interface IDataSheetInfoProvider
+{
+}

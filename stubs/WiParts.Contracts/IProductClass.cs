@@ -1,0 +1,6 @@
+// Stand-in for the product-data library's WiParts.Contracts.IProductClass (compile-only, not served by any registry): a product (class) of the product data.
+namespace WiParts.Contracts;
+
+public interface IProductClass
+{
+}

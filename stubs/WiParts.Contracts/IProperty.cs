@@ -1,0 +1,6 @@
+// Stand-in for the product-data library's WiParts.Contracts.IProperty (compile-only, not served by any registry): a property of a product class.
+namespace WiParts.Contracts;
+
+public interface IProperty
+{
+}
