@@ -1,4 +1,3 @@
-using Dravitia.ProductData.Datanorm.Models;
 using Dravitia.ProductData.Shared.Attributes;
 
 namespace Dravitia.ProductData.Datanorm.Attributes

@@ -1,8 +1,6 @@
 using Dravitia.ProductData.Datanorm.Common;
-using Dravitia.ProductData.Datanorm.Models;
 using Dravitia.ProductData.Shared;
 using Dravitia.ProductData.Shared.Attributes;
-using Dravitia.ProductData.Shared.Exceptions;
 using System;
 
 namespace Dravitia.ProductData.Datanorm.Attributes

@@ -151,10 +151,10 @@ namespace Dravitia.ProductData.Datanorm.V5
                 TextFlag = TextFlag.AddLongText,
                 LongTextBlockNumber = _productIndex.ToString()
             };
-            // The EAN is set only when the text parses as an int; otherwise it stays unset.
-            if (int.TryParse(position.CommerceProperties?.EanGtinArticleNumber, out var intEanGtinNumber))
+            // The EAN is set only when there is one; otherwise it stays unset.
+            if (!string.IsNullOrWhiteSpace(position.CommerceProperties?.EanGtinArticleNumber))
             {
-                articleRecord.Ean = intEanGtinNumber;
+                articleRecord.Ean = position.CommerceProperties.EanGtinArticleNumber;
             }
             // A zero price is treated as no price and is not written.
             if (position.UnitPrice != 0.0m)

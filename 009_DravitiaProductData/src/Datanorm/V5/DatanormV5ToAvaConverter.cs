@@ -192,11 +192,11 @@ namespace Dravitia.ProductData.Datanorm.V5
                         ArticleNumber = articleRecord.ArticleNumber
                     });
                 }
-                // An EAN of 0 counts as absent.
-                if (articleRecord.Ean != 0)
+                // An empty EAN counts as absent.
+                if (!string.IsNullOrWhiteSpace(articleRecord.Ean))
                 {
                     position.CommerceProperties ??= new CommerceProperties();
-                    position.CommerceProperties.EanGtinArticleNumber = articleRecord.Ean.ToString();
+                    position.CommerceProperties.EanGtinArticleNumber = articleRecord.Ean;
                 }
                 if (!string.IsNullOrWhiteSpace(articleRecord.ShortText01)
                     || !string.IsNullOrWhiteSpace(articleRecord.ShortText02))

@@ -87,7 +87,7 @@ namespace Dravitia.ProductData.UGL.Extensions
         /// </summary>
         /// <param name="uglValues"></param>
         /// <returns></returns>
-        public static string MergeUglString(params string[] uglValues)
+        public static string MergeUglString(this string[] uglValues)
         {
             // Blank parts are dropped before joining; DefaultIfEmpty keeps Aggregate from throwing
             // when nothing is left, so all-blank input ends up as null.
@@ -113,7 +113,7 @@ namespace Dravitia.ProductData.UGL.Extensions
         /// </summary>
         /// <param name="uglValues"></param>
         /// <returns></returns>
-        public static string MergeUglStringWithNewlines(params string[] uglValues)
+        public static string MergeUglStringWithNewlines(this string[] uglValues)
         {
             // Same as MergeUglString but joins with the platform newline; Trim also removes
             // leading and trailing whitespace of the first and last part.

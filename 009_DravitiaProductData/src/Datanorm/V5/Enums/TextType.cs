@@ -29,6 +29,21 @@ namespace Dravitia.ProductData.Datanorm.V5.Enums
         /// Media kind einzufuegender Text mit Platzhalter
         /// </summary>
         [EnumMapping(Value = "2")]
-        InsertTextWithPlaceholder = 3
+        InsertTextWithPlaceholder = 3,
+        /// <summary>
+        /// Text of the first or second segment, written with at most 40 characters a line
+        /// </summary>
+        [EnumMapping(Value = "3")]
+        FirstOrSecondSegment = 4,
+        /// <summary>
+        /// Text of the third or fourth segment, written with at most 40 characters a line
+        /// </summary>
+        [EnumMapping(Value = "4")]
+        ThirdOrFourthSegment = 5,
+        /// <summary>
+        /// Text of the fifth segment, written with at most 40 characters a line
+        /// </summary>
+        [EnumMapping(Value = "5")]
+        FifthSegment = 6
     }
 }

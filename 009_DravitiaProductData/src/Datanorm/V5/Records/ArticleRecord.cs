@@ -245,11 +245,10 @@ namespace Dravitia.ProductData.Datanorm.V5.Records
         private string _ManufacturerType;
 
         /// <summary>
-        /// An int holds at most 2147483647, so longer article codes of this kind cannot be stored
-        /// in this property even though the field allows 99 characters.
+        /// The EAN / GTIN, kept as text so that 13 digits and leading zeros fit; the field allows 99 characters.
         /// </summary>
-        [DatanormIntegerValue(Order = 18, MaxLength = 99)]
-        public int Ean
+        [DatanormStringValue(Order = 18, MaxLength = 99)]
+        public string Ean
         {
             get => _Ean;
             set
@@ -260,7 +259,7 @@ namespace Dravitia.ProductData.Datanorm.V5.Records
         }
 
         public bool ShouldSerializeEan { get; set; }
-        private int _Ean;
+        private string _Ean;
 
         [DatanormStringValue(Order = 19, MaxLength = 15)]
         public string GraphicsReference
