@@ -6,7 +6,7 @@ namespace Dravitia.TextConverter.Rtf
 {
     public static class RtfToText
     {
-        public static string ConvertRtfToText(string rtfInput)
+        public static string ConvertRtfToText(this string rtfInput)
         {
             if (string.IsNullOrWhiteSpace(rtfInput))
             {
@@ -26,7 +26,7 @@ namespace Dravitia.TextConverter.Rtf
             {
                 return new SegmentedRtf();
             }
-            return ConvertRtfTextToSegmented(rtfInput.NormalizeLineStarts(normalizeParagraphStarts: false), imageConverter);
+            return ConvertRtfTextToSegmented(rtfInput.NormalizeLineStarts(trimLineEnds: false), imageConverter);
         }
 
         private static string ConvertRtfText(string rtfInput)
