@@ -73,9 +73,9 @@ namespace Dravitia.ProductData.UGL.Conversion
                 CreationDate = creationDate,
                 InquiryType = ServSpec.ExchangePhase switch
                 {
-                    Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.PriceQuotation => UglInquiryType.PriceOffer,
-                    Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.OrderConfirmation => UglInquiryType.OrderConfirmation,
-                    Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.PriceEnquiry => UglInquiryType.PriceInquiry,
+                    Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Offer => UglInquiryType.PriceOffer,
+                    Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Grant => UglInquiryType.OrderConfirmation,
+                    Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest => UglInquiryType.PriceInquiry,
                     _ => UglInquiryType.Unknown
                 },
                 CurrencyIdentifier = _project.ProjectInformation.CurrencyShort ?? _project.ProjectInformation.CurrencyLong,
@@ -160,7 +160,7 @@ namespace Dravitia.ProductData.UGL.Conversion
                         ArticleNumber = pos.CommerceProperties?.ArticleNumber ?? pos.ProductData?.Articles.FirstOrDefault(a => !string.IsNullOrWhiteSpace(a.ArticleNumber))?.ArticleNumber,
                         ItemNumberClient = itemNumber,
                         ItemNumberVendor = itemNumber,
-                        IsAlternativePosition = pos.PositionType == AVA.Interfaces.PositionType.AlternativePosition || pos.PositionType == AVA.Interfaces.PositionType.EventualPosition || pos.PriceType == AVA.Interfaces.PriceType.Alternative,
+                        IsAlternativePosition = pos.PositionType == AVA.Interfaces.PositionType.Alternative || pos.PositionType == AVA.Interfaces.PositionType.Optional || pos.PriceType == AVA.Interfaces.PriceType.WithoutTotal,
                         Quantity = pos.Quantity,
                         ItemNumber = pos.ItemNumber.StringRepresentation,
                         GrossUnitPrice = pos.UnitPrice,

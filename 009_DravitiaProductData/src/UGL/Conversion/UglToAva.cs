@@ -99,10 +99,10 @@ namespace Dravitia.ProductData.UGL.Conversion
 
             ServSpec.ExchangePhase = headerInfo.InquiryType switch
             {
-                UglInquiryType.PriceOffer => Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.PriceQuotation,
-                UglInquiryType.OrderConfirmation => Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.OrderConfirmation,
-                UglInquiryType.PriceInquiry => Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.PriceEnquiry,
-                _ => Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Unknown
+                UglInquiryType.PriceOffer => Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Offer,
+                UglInquiryType.OrderConfirmation => Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Grant,
+                UglInquiryType.PriceInquiry => Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest,
+                _ => Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined
             };
             _project.ProjectInformation.CurrencyShort = headerInfo.CurrencyIdentifier;
             ServSpec.CreationDate = headerInfo.CreationDate;
@@ -158,8 +158,8 @@ namespace Dravitia.ProductData.UGL.Conversion
 
                     if (uglPos.IsAlternativePosition == true)
                     {
-                        avaPosition.PositionType = AVA.Interfaces.PositionType.AlternativePosition;
-                        avaPosition.PriceType = AVA.Interfaces.PriceType.Alternative;
+                        avaPosition.PositionType = AVA.Interfaces.PositionType.Alternative;
+                        avaPosition.PriceType = AVA.Interfaces.PriceType.WithoutTotal;
                     }
 
                     avaPosition.SetQuantity(uglPos.Quantity);
