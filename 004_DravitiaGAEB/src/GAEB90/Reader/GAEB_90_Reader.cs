@@ -225,6 +225,11 @@ namespace Dravitia.GAEB.GAEB90.Reader
                     foreach (List<GAEB90_File_Element> singleHierarchy in seperatedHierarchies)
                     {
                         var highestLevelContainer = singleHierarchy.First() as Batch;
+                        if (singleHierarchy.Count == 1)
+                        {
+                            // A batch without groups after it keeps the elements it was read with
+                            continue;
+                        }
                         for (int i = singleHierarchy.Count - 1; i > 0; i--)
                         {
                             // Every ServSpecGroup takes over the elements of the container before it

@@ -172,7 +172,7 @@ namespace Dravitia.GAEB.GAEB90.Reader
 
         private List<GAEB90_Line> ParseLines(IList<string> rawLines, Action<string, int> nonParsedLinesByIndexCallback)
         {
-            var seperator = @"";
+            var seperator = "\u00A0";
 
             var parsedLines = new List<GAEB90_Line>();
             var invalidLinesCount = 0;

@@ -8,8 +8,8 @@ using Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadLTElements;
 namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
 {
     /// <summary>
-    /// Builds a BatchGroup from its header line; other lines in the element are not turned into
-    /// children.
+    /// Builds a BatchGroup from its header line and the batch numbers of its call lines; other
+    /// lines in the element are not turned into children.
     /// </summary>
     internal static class Read_BatchGroup
     {
@@ -34,11 +34,12 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         break;
 
                     case LineTypeDefinitions.LineType_35:
-                        // The call line is only noted, its content is not read into the group.
+                        // Every call line adds its batch numbers to the group.
                         if (!batchGroupClosingLineRead)
                         {
                             batchGroupClosingLineRead = true;
                         }
+                        GAEB_90_LineReader.ReadLineType_35(currentLine, resultBatchGroup);
                         break;
                 }
             }

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Dravitia.GAEB.GAEB90;
+using Dravitia.GAEB.GAEB90.GAEB;
+using Dravitia.GAEB.GAEB90.Reader;
+using Xunit;
+
+namespace Dravitia.GAEB.Tests
+{
+    public class Gaeb90Tests
+    {
+        private static byte[] ReadData(string name)
+        {
+            return File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "Data", "Gaeb90", name));
+        }
+
+        [Fact]
+        public void HandWrittenD83IsRead()
+        {
+            var original = ReadData("Kindergarten.D83");
+
+            var file = GAEB_90_Reader.ReadGaeb90(new MemoryStream(original));
+            AssertKindergarten(file);
+
+        }
+
+        private static void AssertKindergarten(GAEB_File_90 file)
+        {
+            Assert.Equal(GaebExchangePhase.Phase83, file.ExchangePhase);
+            var information = file.ProjectInformation.Information;
+            Assert.True(file.ProjectInformation.IsLongVersion);
+            Assert.Equal("V-2024-001", information.OpeningOfferIdBuyer);
+            Assert.Equal(2, information.ItemNumberSchema.FirstTierLength);
+            Assert.Equal(4, information.ItemNumberSchema.PositionIdLength);
+            Assert.Equal("Rohbauarbeiten", information.ServiceSpecDescription);
+            Assert.Equal(new DateTime(2024, 3, 15), information.ServiceSpecDate);
+            Assert.Equal(new DateTime(2024, 4, 2, 10, 30, 0), information.ServiceSpecOfferDate);
+            Assert.Equal("Neubau Kindergarten Sonnenweg", information.LabelingProject);
+            Assert.Equal("Gemeinde Musterstadt", information.LabelingBuyer.TrimEnd());
+            Assert.Equal("EUR", information.PriceInformation.CurrencyShort);
+            Assert.Equal("Euro", information.PriceInformation.CurrencyLong);
+            Assert.Equal(2m, file.ProjectInformation.FinishingDescription.CountOfPositions);
+
+            var group = Assert.IsType<ServiceSpecGroup>(Assert.Single(file.Elements));
+            Assert.Equal("01", group.ItemNumber);
+            Assert.Equal("Erdarbeiten", group.Label.TrimEnd());
+            var positions = group.Elements.Cast<Position>().ToList();
+            Assert.Equal(new[] { "010010", "010020" }, positions.Select(p => p.ItemNumber));
+            Assert.Equal(new decimal?[] { 125.5m, 48m }, positions.Select(p => p.Amount));
+            Assert.Equal(new[] { "m3", "m2" }, positions.Select(p => p.UnitTag));
+            Assert.Equal(new[] { "Oberboden abtragen", "Planum herstellen" }, positions.Select(p => p.ShortTexts.Single().Text));
+            Assert.Equal(new[]
+            {
+                "Oberboden im Baufeld abtragen und seitlich lagern." + Environment.NewLine + "Abtragstärke 30 cm.",
+                "Planum für die Bodenplatte herstellen."
+            }, positions.Select(p => p.LongTexts.Single().Text));
+        }
+
+        [Fact]
+        public void LineWithUnknownRecordTypeIsReportedAndSkipped()
+        {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+            var lines = Encoding.GetEncoding(850).GetString(ReadData("Kindergarten.D83")).Split("\r\n").ToList();
+            var wrongLine = "13" + lines[8].Substring(2);
+            lines[8] = wrongLine;
+            var reported = new List<(string Line, int Index)>();
+
+            var parser = new Gaeb90LineParser(new MemoryStream(Encoding.GetEncoding(850).GetBytes(string.Join("\r\n", lines))));
+            var parsed = parser.ParseLines((line, index) => reported.Add((line, index)));
+
+            Assert.Equal((wrongLine, 8), Assert.Single(reported));
+            Assert.Equal(15, parsed.Count);
+            Assert.DoesNotContain(parsed, line => line.LineType == "13");
+        }
+    }
+}
