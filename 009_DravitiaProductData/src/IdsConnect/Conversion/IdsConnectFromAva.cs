@@ -364,11 +364,11 @@ namespace Dravitia.ProductData.IdsConnect.Conversion
 
             SetPositionCatalogueData(orderItem, position);
 
-            if (position.PositionType == PositionType.AlternativeTender)
+            if (position.PositionType == PositionType.Alternative)
             {
                 orderItem.ItemChara = typeOrderItemItemChara.alternate;
             }
-            else if (position.PositionType == PositionType.OptionalPosition)
+            else if (position.PositionType == PositionType.Optional)
             {
                 orderItem.ItemChara = typeOrderItemItemChara.provis;
             }

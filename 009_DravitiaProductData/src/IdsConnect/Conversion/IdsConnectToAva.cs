@@ -50,31 +50,31 @@ namespace Dravitia.ProductData.IdsConnect.Conversion
         {
             var confType = new Catalogue
             {
-                CatalogueType = CatalogueType.TextFieldKey,
+                CatalogueType = CatalogueType.Unknown,
                 Name = "IDSConnect_ConfirmationType"
             };
             _servSpec.ProjectCatalogues.Add(confType);
             var custPosNr = new Catalogue
             {
-                CatalogueType = CatalogueType.TextFieldKey,
+                CatalogueType = CatalogueType.Unknown,
                 Name = "IDSConnect_CustomerPosNr"
             };
             _servSpec.ProjectCatalogues.Add(custPosNr);
             var custSubPosNr = new Catalogue
             {
-                CatalogueType = CatalogueType.TextFieldKey,
+                CatalogueType = CatalogueType.Unknown,
                 Name = "IDSConnect_CustomerSubPosNr"
             };
             _servSpec.ProjectCatalogues.Add(custSubPosNr);
             var suppPosNr = new Catalogue
             {
-                CatalogueType = CatalogueType.TextFieldKey,
+                CatalogueType = CatalogueType.Unknown,
                 Name = "IDSConnect_SupplierPosNr"
             };
             _servSpec.ProjectCatalogues.Add(suppPosNr);
             var suppSubPosNr = new Catalogue
             {
-                CatalogueType = CatalogueType.TextFieldKey,
+                CatalogueType = CatalogueType.Unknown,
                 Name = "IDSConnect_SupplierSubPosNr"
             };
             _servSpec.ProjectCatalogues.Add(suppSubPosNr);
@@ -378,11 +378,11 @@ namespace Dravitia.ProductData.IdsConnect.Conversion
                 {
                     case typeOrderItemItemChara.alternate:
                         position.PositionType = PositionType.Alternative;
-                        position.PriceType = PriceType.WithoutPrice;
+                        position.PriceType = PriceType.WithoutTotal;
                         break;
                     case typeOrderItemItemChara.provis:
-                        position.PositionType = PositionType.Provisional;
-                        position.PriceType = PriceType.WithoutPrice;
+                        position.PositionType = PositionType.Optional;
+                        position.PriceType = PriceType.WithoutTotal;
                         break;
                 }
             }
