@@ -339,7 +339,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019 {
                 if (ShouldSerializeGAEBInfo() && GAEBInfo.ShouldSerializeVersDate())
                 {
                     // Version 3.3_Y2019-05 is based on V3.3_Y2018-11 with minor changes
-                    if (GAEBInfo.VersDate == tgGAEBVersDate.Item20190528)
+                    if (GAEBInfo.VersDate == tgGAEBVersDate.Item201905)
                     {
                         version += "_Y2019-05";
                     }

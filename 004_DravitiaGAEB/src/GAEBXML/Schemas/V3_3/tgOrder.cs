@@ -1,0 +1,315 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3
+{
+    using System;
+    using System.Xml.Serialization;
+    using System.IO;
+    using System.Xml;
+    using System.ComponentModel.DataAnnotations;
+    using System.Collections.Generic;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public class tgOrder {
+
+        public tgOrderDP DP {
+            get {
+                return this._dp;
+            }
+            set {
+                this._dp = value;
+                this._shouldSerializeDP = true;
+            }
+        }
+
+        public tgOrderInfo OrderInfo {
+            get {
+                if ((this._orderInfo == null)) {
+                    this._orderInfo = new tgOrderInfo();
+                }
+                return this._orderInfo;
+            }
+            set {
+                this._orderInfo = value;
+            }
+        }
+
+        public tgSupplierInfo SupplierInfo {
+            get {
+                if ((this._supplierInfo == null)) {
+                    this._supplierInfo = new tgSupplierInfo();
+                }
+                return this._supplierInfo;
+            }
+            set {
+                this._supplierInfo = value;
+            }
+        }
+
+        public tgCustomerInfo CustomerInfo {
+            get {
+                if ((this._customerInfo == null)) {
+                    this._customerInfo = new tgCustomerInfo();
+                }
+                return this._customerInfo;
+            }
+            set {
+                this._customerInfo = value;
+            }
+        }
+
+        public tgDeliveryPlaceInfo DeliveryPlaceInfo {
+            get {
+                if ((this._deliveryPlaceInfo == null)) {
+                    this._deliveryPlaceInfo = new tgDeliveryPlaceInfo();
+                }
+                return this._deliveryPlaceInfo;
+            }
+            set {
+                this._deliveryPlaceInfo = value;
+            }
+        }
+
+        public tgPlannerInfo PlannerInfo {
+            get {
+                if ((this._plannerInfo == null)) {
+                    this._plannerInfo = new tgPlannerInfo();
+                }
+                return this._plannerInfo;
+            }
+            set {
+                this._plannerInfo = value;
+            }
+        }
+
+        public tgInvoiceInfo InvoiceInfo {
+            get {
+                if ((this._invoiceInfo == null)) {
+                    this._invoiceInfo = new tgInvoiceInfo();
+                }
+                return this._invoiceInfo;
+            }
+            set {
+                this._invoiceInfo = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("OrderItem")]
+        public System.Collections.Generic.List<tgOrderItem> OrderItem {
+            get {
+                if ((this._orderItem == null)) {
+                    this._orderItem = new System.Collections.Generic.List<tgOrderItem>();
+                }
+                return this._orderItem;
+            }
+            set {
+                this._orderItem = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="normalizedString")]
+        [System.ComponentModel.DataAnnotations.StringLengthAttribute(36)]
+        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}")]
+        public string GUID {
+            get {
+                return this._gUID;
+            }
+            set {
+                this._gUID = value;
+            }
+        }
+
+        private bool _shouldSerializeDP;
+
+        private tgOrderDP _dp;
+
+        private tgOrderInfo _orderInfo;
+
+        private tgSupplierInfo _supplierInfo;
+
+        private tgCustomerInfo _customerInfo;
+
+        private tgDeliveryPlaceInfo _deliveryPlaceInfo;
+
+        private tgPlannerInfo _plannerInfo;
+
+        private tgInvoiceInfo _invoiceInfo;
+
+        private List<tgOrderItem> _orderItem;
+
+        private string _gUID;
+
+        public virtual bool ShouldSerializeOrderItem() {
+            return this.OrderItem?.Count > 0;
+        }
+
+        public virtual bool ShouldSerializeDP() {
+            return (this._shouldSerializeDP || (this._dp != default(tgOrderDP)));
+        }
+
+        public virtual bool ShouldSerializeOrderInfo() {
+            return (this._orderInfo != null);
+        }
+
+        public virtual bool ShouldSerializeSupplierInfo() {
+            return (this._supplierInfo != null);
+        }
+
+        public virtual bool ShouldSerializeCustomerInfo() {
+            return (this._customerInfo != null);
+        }
+
+        public virtual bool ShouldSerializeDeliveryPlaceInfo() {
+            return (this._deliveryPlaceInfo != null);
+        }
+
+        public virtual bool ShouldSerializePlannerInfo() {
+            return (this._plannerInfo != null);
+        }
+
+        public virtual bool ShouldSerializeInvoiceInfo() {
+            return (this._invoiceInfo != null);
+        }
+
+        public virtual bool ShouldSerializeGUID() {
+            return !string.IsNullOrEmpty(this.GUID);
+        }
+
+        public virtual string Serialize() {
+            System.IO.StreamReader streamReader = null;
+            System.IO.MemoryStream memoryStream = null;
+            try {
+                memoryStream = new System.IO.MemoryStream();
+                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
+                xmlWriterSettings.Indent = true;
+                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
+                tgOrder.Serializer.Serialize(xmlWriter, this);
+                memoryStream.Seek(0, SeekOrigin.Begin);
+                streamReader = new System.IO.StreamReader(memoryStream);
+                return streamReader.ReadToEnd();
+            }
+            finally {
+                if ((streamReader != null)) {
+                    streamReader.Dispose();
+                }
+                if ((memoryStream != null)) {
+                    memoryStream.Dispose();
+                }
+            }
+        }
+
+        public static bool Deserialize(string input, out tgOrder obj, out System.Exception exception) {
+            exception = null;
+            obj = null;
+            try {
+                obj = Deserialize(input);
+                return true;
+            }
+            catch (System.Exception ex) {
+                exception = ex;
+                return false;
+            }
+        }
+
+        public static bool Deserialize(string input, out tgOrder obj) {
+            System.Exception exception = null;
+            return Deserialize(input, out obj, out exception);
+        }
+
+        public static tgOrder Deserialize(string input) {
+            System.IO.StringReader stringReader = null;
+            try {
+                stringReader = new System.IO.StringReader(input);
+                return ((tgOrder)(tgOrder.Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
+            }
+            finally {
+                if ((stringReader != null)) {
+                    stringReader.Dispose();
+                }
+            }
+        }
+
+        public static tgOrder Deserialize(System.IO.Stream s) {
+            return ((tgOrder)(tgOrder.Serializer.Deserialize(s)));
+        }
+
+        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
+            exception = null;
+            try {
+                this.SaveToFile(fileName);
+                return true;
+            }
+            catch (System.Exception e) {
+                exception = e;
+                return false;
+            }
+        }
+
+        public virtual void SaveToFile(string fileName) {
+            System.IO.StreamWriter streamWriter = null;
+            try {
+                string xmlString = this.Serialize();
+                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
+                streamWriter = xmlFile.CreateText();
+                streamWriter.WriteLine(xmlString);
+                streamWriter.Close();
+            }
+            finally {
+                if ((streamWriter != null)) {
+                    streamWriter.Dispose();
+                }
+            }
+        }
+
+        public static bool LoadFromFile(string fileName, out tgOrder obj, out System.Exception exception) {
+            exception = null;
+            obj = null;
+            try {
+                obj = LoadFromFile(fileName);
+                return true;
+            }
+            catch (System.Exception ex) {
+                exception = ex;
+                return false;
+            }
+        }
+
+        public static bool LoadFromFile(string fileName, out tgOrder obj) {
+            System.Exception exception = null;
+            return LoadFromFile(fileName, out obj, out exception);
+        }
+
+        public static tgOrder LoadFromFile(string fileName) {
+            System.IO.FileStream file = null;
+            System.IO.StreamReader sr = null;
+            try {
+                file = new System.IO.FileStream(fileName, FileMode.Open, FileAccess.Read);
+                sr = new System.IO.StreamReader(file);
+                string xmlString = sr.ReadToEnd();
+                sr.Close();
+                file.Close();
+                return tgOrder.Deserialize(xmlString);
+            }
+            finally {
+                if ((file != null)) {
+                    file.Dispose();
+                }
+                if ((sr != null)) {
+                    sr.Dispose();
+                }
+            }
+        }
+
+        private static System.Xml.Serialization.XmlSerializer _serializer;
+
+        private static System.Xml.Serialization.XmlSerializer Serializer
+        {
+            get
+            {
+                if ((tgOrder._serializer == null))
+                {
+                    tgOrder._serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgOrder));
+                }
+                return tgOrder._serializer;
+            }
+        }
+    }
+}

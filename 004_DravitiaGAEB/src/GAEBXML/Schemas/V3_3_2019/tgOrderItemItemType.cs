@@ -1,0 +1,21 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum tgOrderItemItemType {
+
+        [System.Xml.Serialization.XmlEnumAttribute("jumbo-main")]
+        jumbomain,
+
+        [System.Xml.Serialization.XmlEnumAttribute("jumbo-sub")]
+        jumbosub,
+
+        [System.Xml.Serialization.XmlEnumAttribute("articel-main")]
+        articelmain,
+
+        lump,
+    }
+}
