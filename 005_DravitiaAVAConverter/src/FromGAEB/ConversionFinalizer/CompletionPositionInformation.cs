@@ -55,12 +55,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
         public CompletionPositionInformation(GAEB.GAEBXML.Schemas.V2_1.tgMarkupItem givenGaebXml21CompletionPosition,
           Position givenPosition)
         {
-            // This V2_1 constructor sets FileTypeToConvert to GAEBXML_3_0, so a switch on the file
-            // type reaches the 3.0 branch while GaebXml30CompletionPosition stays null.
             if (givenGaebXml21CompletionPosition == null || givenPosition == null) { throw new ArgumentNullException(); }
             GaebXml21CompletionPosition = givenGaebXml21CompletionPosition;
             Position = givenPosition;
-            FileTypeToConvert = GAEBFileType.GAEBXML_3_0;
+            FileTypeToConvert = GAEBFileType.GAEBXML_2_1;
         }
 
         public CompletionPositionInformation(GAEB.GAEBXML.Schemas.V3_2.Y2013.tgMarkupItem givenGaebXml322013CompletionPosition,
