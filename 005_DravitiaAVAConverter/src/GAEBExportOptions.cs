@@ -109,7 +109,7 @@ namespace Dravitia.AVA.Converter
             IncludePrices = true;
             IncludeCurrencyInformation = true;
             IncludeDescription = true;
-            TargetExchangePhase = ExchangePhase.Daten;
+            TargetExchangePhase = ExchangePhase.Base;
             IncludePriceComponentNamesAndCount = true;
             // Each preset replaces the whole GAEBXML 3.2 options object. Any property not listed
             // here falls back to its declared default and not to an earlier value, so listing all
@@ -149,7 +149,7 @@ namespace Dravitia.AVA.Converter
             IncludePrices = false;
             IncludeCurrencyInformation = true;
             IncludeDescription = true;
-            TargetExchangePhase = ExchangePhase.Angebotsaufforderung;
+            TargetExchangePhase = ExchangePhase.OfferRequest;
             IncludePriceComponentNamesAndCount = true;
             GaebxmlV32Options = new GAEBXML_V3_2_ExportOptions
             {
@@ -188,7 +188,7 @@ namespace Dravitia.AVA.Converter
             IncludePrices = true;
             IncludeCurrencyInformation = false;
             IncludeDescription = false;
-            TargetExchangePhase = ExchangePhase.Angebot;
+            TargetExchangePhase = ExchangePhase.Offer;
             IncludePriceComponentNamesAndCount = false;
             GaebxmlV32Options = new GAEBXML_V3_2_ExportOptions
             {
@@ -239,7 +239,7 @@ namespace Dravitia.AVA.Converter
             IncludePrices = true;
             IncludeCurrencyInformation = true;
             IncludeDescription = true;
-            TargetExchangePhase = ExchangePhase.Vergabe;
+            TargetExchangePhase = ExchangePhase.Grant;
             IncludePriceComponentNamesAndCount = true;
             GaebxmlV32Options = new GAEBXML_V3_2_ExportOptions
             {
@@ -275,7 +275,7 @@ namespace Dravitia.AVA.Converter
             // the flags listed below. A change to InitializeForGrant therefore also changes side
             // offers.
             InitializeForGrant();
-            TargetExchangePhase = ExchangePhase.Nebenangebot;
+            TargetExchangePhase = ExchangePhase.SideOffer;
             GaebxmlV32Options.IncludeAmountToBeEnteredByBidder = false;
             GaebxmlV32Options.IncludeOwner = false;
             GaebxmlV32Options.IncludeContractData = false;
@@ -296,7 +296,7 @@ namespace Dravitia.AVA.Converter
             // The cost estimate is also built on the grant preset. It differs only in the phase,
             // in leaving out the site and in exporting the position price catalogue data.
             InitializeForGrant();
-            TargetExchangePhase = ExchangePhase.Kostenanschlag;
+            TargetExchangePhase = ExchangePhase.CostEstimate;
             GaebxmlV32Options.IncludeSite = false;
             GaebxmlV32Options.ExportPositionPriceCatalogueData = true;
         }

@@ -216,18 +216,18 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
 					if (additionKind.Value.Equals("Owner", StringComparison.OrdinalIgnoreCase))
 					{
 						textComplementNode.AddClass("text-addition-buyer");
-						detectedType = AdditionType.Buyer;
+						detectedType = AdditionType.ByBuyer;
 					}
 					else
 					{
-						detectedType = AdditionType.Bidder;
+						detectedType = AdditionType.ByBidder;
 						textComplementNode.AddClass("text-addition-bidder");
 					}
 					additionKind.Remove();
 				}
 				else
 				{
-					detectedType = AdditionType.Bidder;
+					detectedType = AdditionType.ByBidder;
 					textComplementNode.AddClass("text-addition-bidder");
 				}
 				var label = textComplementNode.Attributes["MarkLbl"];
@@ -438,14 +438,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
 			{
 				if (htmlDocument.DocumentNode.Descendants().Any(node => string.Equals(node.Name, "ComplTSB", StringComparison.OrdinalIgnoreCase) && string.Equals(node.InnerText, "yes", StringComparison.OrdinalIgnoreCase)))
 				{
-					return AdditionType.Bidder;
+					return AdditionType.ByBidder;
 				}
 				if (htmlDocument.DocumentNode.Descendants().Any(node =>
 				 (string.Equals(node.Name, "ComplTSA", StringComparison.OrdinalIgnoreCase) ||
 				 string.Equals(node.Name, "OutlTSA", StringComparison.OrdinalIgnoreCase)) &&
 				 string.Equals(node.InnerText, "yes", StringComparison.OrdinalIgnoreCase)))
 				{
-					return AdditionType.Buyer;
+					return AdditionType.ByBuyer;
 				}
 			}
 			return AdditionType.None;

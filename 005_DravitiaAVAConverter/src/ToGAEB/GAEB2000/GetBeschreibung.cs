@@ -43,11 +43,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                     // Type2, both are written as false.
                     elem.LangtextTA = new LangtextTA_Field(beschreibungOrder++)
                     {
-                        Value = input.AdditionType == AdditionType.Type1
+                        Value = input.AdditionType == AdditionType.ByBuyer
                     };
                     elem.LangtextTB = new LangtextTB_Field(beschreibungOrder++)
                     {
-                        Value = input.AdditionType == AdditionType.Type2
+                        Value = input.AdditionType == AdditionType.ByBidder
                     };
                 }
                 else
@@ -56,7 +56,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                     // with both kinds of addition sets TA and TB together.
                     var containsType1Additions = splitHtmlComponents
                         .OfType<TextAdditionSegment>()
-                        .Any(s => s.LongTextAdditionType == LongTextAdditionType.Type1);
+                        .Any(s => s.LongTextAdditionType == LongTextAdditionType.ByBuyer);
                     elem.LangtextTA = new LangtextTA_Field(beschreibungOrder++)
                     {
                         Value = containsType1Additions
@@ -64,7 +64,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 
                     var containsType2Additions = splitHtmlComponents
                         .OfType<TextAdditionSegment>()
-                        .Any(s => s.LongTextAdditionType == LongTextAdditionType.Type2);
+                        .Any(s => s.LongTextAdditionType == LongTextAdditionType.ByBidder);
                     elem.LangtextTB = new LangtextTB_Field(beschreibungOrder++)
                     {
                         Value = containsType2Additions
@@ -87,11 +87,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             {
                 // Only a Type1 addition marks the short text. There is no TB counterpart for the
                 // short text.
-                if (input.AdditionType == AdditionType.Type1)
+                if (input.AdditionType == AdditionType.ByBuyer)
                 {
                     elem.KurztextTA = new KurztextTA_Field(beschreibungOrder++)
                     {
-                        Value = input.AdditionType == AdditionType.Type1
+                        Value = input.AdditionType == AdditionType.ByBuyer
                     };
                 }
                 var gaebShortText = GetGaeb2000RtfText(input.HtmlShortText, imageConverter, out var splitAdditions);
@@ -110,11 +110,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                 // Export Additions as dummy if there's no other text available
                 elem.LangtextTA = new LangtextTA_Field(beschreibungOrder++)
                 {
-                    Value = input.AdditionType == AdditionType.Type1
+                    Value = input.AdditionType == AdditionType.ByBuyer
                 };
                 elem.LangtextTB = new LangtextTB_Field(beschreibungOrder++)
                 {
-                    Value = input.AdditionType == AdditionType.Type2
+                    Value = input.AdditionType == AdditionType.ByBidder
                 };
             }
 
@@ -264,7 +264,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                     // editable body.
                     case TextAdditionSegment textAdditionSegment:
                         // Bookmarks need to be unique, combining value and label should be it
-                        var textAdditionPrefix = textAdditionSegment.LongTextAdditionType == LongTextAdditionType.Type1 ? "TA" : "TB";
+                        var textAdditionPrefix = textAdditionSegment.LongTextAdditionType == LongTextAdditionType.ByBuyer ? "TA" : "TB";
                         // For a Type2 addition labelled "1", this gives "TB1", and the inner
                         // bookmark becomes "Feld1".
                         var textAdditionIdentifier = $"{textAdditionPrefix}{textAdditionSegment.Label}";

@@ -98,9 +98,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                 // Price component labels are written only when some item requires a price
                 // breakdown or the exchange phase is 81, 82 or 83.
                 if (input.RecursiveElements().OfType<Contents.ServiceSpecificationContents.Position>().Any(curr => curr.PriceCompositionRequired) ||
-                    input.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Phase81 ||
-                    input.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Phase82 ||
-                    input.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Phase83)
+                    input.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Base ||
+                    input.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.CostEstimate ||
+                    input.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest)
                 {
                     var priceComPonentCount = input.ProjectInformation.PriceComponents.Count;
                     // At most six components fit the header; with eight components the count is 6

@@ -48,12 +48,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             // leaves the field out.
             result.Beauftragt = input.ComissionStatus switch
             {
-                var x when x == ComissionStatus.Comissioned => new LVBereich.Beauftragt_Field(currentOrder++) { Value = LVBereich.Beauftragt_Field.EnumerationItems.V },
-                var x when x == ComissionStatus.Alternative => new LVBereich.Beauftragt_Field(currentOrder++) { Value = LVBereich.Beauftragt_Field.EnumerationItems.A },
+                var x when x == ComissionStatus.Commissioned => new LVBereich.Beauftragt_Field(currentOrder++) { Value = LVBereich.Beauftragt_Field.EnumerationItems.V },
+                var x when x == ComissionStatus.Postponed => new LVBereich.Beauftragt_Field(currentOrder++) { Value = LVBereich.Beauftragt_Field.EnumerationItems.A },
                 _ => null,
             };
 
-            result.Entf = input.ComissionStatus == ComissionStatus.Deleted ? new LVBereich.Entf_Field(currentOrder++) { Value = true } : null;
+            result.Entf = input.ComissionStatus == ComissionStatus.Removed ? new LVBereich.Entf_Field(currentOrder++) { Value = true } : null;
 
             // Add all sub-elements
             var sortedElements = GetElements.Get(servSpec, input, ref currentOrder, elementCacheHelper, exportPlugin, gaebExportOptions, imageConverter);

@@ -64,16 +64,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             SetPositionOptionalType(retVal, servSpec, input, ref currentOrder, elementCacheHelper);
 
             // Handle commission status
-            retVal.Beauftragt = input.ComissionStatus == ComissionStatus.Comissioned ? new GAEB2000_Position.Beauftragt_Field(currentOrder++)
+            retVal.Beauftragt = input.ComissionStatus == ComissionStatus.Commissioned ? new GAEB2000_Position.Beauftragt_Field(currentOrder++)
             {
                 Value = GAEB2000_Position.Beauftragt_Field.EnumerationItems.JaZumAbrechnen
-            } : input.ComissionStatus == ComissionStatus.ComissionedForInformationOnly ?
+            } : input.ComissionStatus == ComissionStatus.Postponed ?
                 new GAEB2000_Position.Beauftragt_Field(currentOrder++)
                 {
                     Value = GAEB2000_Position.Beauftragt_Field.EnumerationItems.JaInformationOhneAbrechnung
                 } : null;
 
-            retVal.Entf = input.ComissionStatus == ComissionStatus.NonComissioned ? new GAEB2000_Position.Entf_Field(currentOrder++)
+            retVal.Entf = input.ComissionStatus == ComissionStatus.Removed ? new GAEB2000_Position.Entf_Field(currentOrder++)
             {
                 Value = true
             } : null;
@@ -107,7 +107,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 
             // GAEB 2000 is stricter regarding the nachtrstatus than GAEB 2006. Having the field will not
             // break anything as long as it's not set
-            if (input.AddendumStatus != null && input.AddendumStatus != AddendumStatus.NoStatus)
+            if (input.AddendumStatus != null && input.AddendumStatus != AddendumStatus.Unknown)
             {
                 // The statuses map to the codes 1 through 8. Any other value produces an empty
                 // string, which is still written as a field.
@@ -151,7 +151,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             var includeUnitPrice = input.PriceComponents.Any(comp => comp.Values.Any()) ||
                 input.LabourComponents.Values.Any();
 
-            if (input.ServiceType == ServiceType.Supplementary)
+            if (input.ServiceType == ServiceType.HourlyPaidWork)
             {
                 retVal.StPos = new GAEB2000_Position.StPos_Field(currentOrder++)
                 {

@@ -37,7 +37,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             var internOrder = 0;
 
             // Without a target exchange phase in the export options, the one of the document is used
-            var exchangePhase = gaebExportOptions.TargetExchangePhase == ExchangePhase.Default
+            var exchangePhase = gaebExportOptions.TargetExchangePhase == ExchangePhase.Undefined
                 ? servSpec.ExchangePhase
                 : gaebExportOptions.TargetExchangePhase;
 
@@ -104,22 +104,22 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             var result = new Vergabe.DP_Field(order);
             switch (input)
             {
-                case ExchangePhase.SubmissionQuantitiesOrBenchmark:
+                case ExchangePhase.Base:
                     result.Value = Vergabe.DP_Field.EnumerationItems.VVBAA;
                     break;
-                case ExchangePhase.FinalTenderOrBenchmarkBid:
+                case ExchangePhase.CostEstimate:
                     result.Value = Vergabe.DP_Field.EnumerationItems.AVBAA;
                     break;
-                case ExchangePhase.Rationalization:
+                case ExchangePhase.OfferRequest:
                     result.Value = Vergabe.DP_Field.EnumerationItems.RPOS;
                     break;
-                case ExchangePhase.Acceptance:
+                case ExchangePhase.Offer:
                     result.Value = Vergabe.DP_Field.EnumerationItems.ABR;
                     break;
-                case ExchangePhase.FinalBill:
+                case ExchangePhase.SideOffer:
                     result.Value = Vergabe.DP_Field.EnumerationItems.ENDABR;
                     break;
-                case ExchangePhase.LOI:
+                case ExchangePhase.Grant:
                     result.Value = Vergabe.DP_Field.EnumerationItems.ADV;
                     break;
                 default:

@@ -40,7 +40,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             // Only for exchange phase 83: stamps the bid date with the local time of export. A
             // non-default BidDate set later in SetAwardInfoProperties replaces this field, and the
             // replacement takes a new, higher order number.
-            if (gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Phase83)
+            if (gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest)
             {
                 vergabeInfo.AngebDatum = new VergabeInfo.AngebDatum_Field(currOrder++) { Value = DateTime.Now };
             }

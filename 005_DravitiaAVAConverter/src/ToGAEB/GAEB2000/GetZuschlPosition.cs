@@ -42,9 +42,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 
             // Only Confirmed and Unconfirmed produce a Beauftragt field. Removed is written
             // through Entf instead.
-            returnObject.Beauftragt = input.ComissionStatus == ComissionStatus.Confirmed
+            returnObject.Beauftragt = input.ComissionStatus == ComissionStatus.Commissioned
                 ? new Beauftragt_Field(fieldOrder++) { Value = Beauftragt_Field.EnumerationItems.mit }
-                : input.ComissionStatus == ComissionStatus.Unconfirmed
+                : input.ComissionStatus == ComissionStatus.Postponed
                     ? new Beauftragt_Field(fieldOrder++) { Value = Beauftragt_Field.EnumerationItems.ohne }
                     : null;
             returnObject.Entf = input.ComissionStatus == ComissionStatus.Removed ? new Entf_Field(fieldOrder++) { Value = true } : null;
@@ -99,7 +99,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                 returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems.Item2 };
             }
 
-            if (input.ServiceType == ServiceType.OfferingPosition)
+            if (input.ServiceType == ServiceType.HourlyPaidWork)
             {
                 returnObject.StPos = new ZuschlPosition.StPos_Field(fieldOrder++) { Value = true };
             }
@@ -108,7 +108,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             {
                 // Lump-sum positions count toward the base only when confirmed; every other price
                 // type always counts.
-                var complementedTotalPrice = complementedPositions.Where(cp => cp.PriceType != Interfaces.PriceType.Lumpsum || cp.ComissionStatus == ComissionStatus.Confirmed).Sum(p => p.DeductedPrice);
+                var complementedTotalPrice = complementedPositions.Where(cp => cp.PriceType != Interfaces.PriceType.WithoutTotal || cp.ComissionStatus == ComissionStatus.Commissioned).Sum(p => p.DeductedPrice);
                 // The base and percentage are written only when the position has price or labour
                 // values of its own.
                 if (input.PriceComponents.Any(comp => comp.Values.Any()) || input.LabourComponents.Values.Any())
@@ -245,7 +245,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             ref int currentOrder, ElementCacheHelper elementCacheHelper)
         {
             // tBedarf : Always 0 for Lumpsum
-            if (input.PositionType == Interfaces.PositionType.Complement)
+            if (input.PositionType == Interfaces.PositionType.Optional)
             {
                 // Complement positions are classified by price type. WithTotal maps to Item1 and
                 // every other price type to Item0.

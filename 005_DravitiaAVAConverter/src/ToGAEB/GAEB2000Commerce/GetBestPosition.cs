@@ -98,23 +98,23 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
 
 
             // PosKennZ determines what the type of Pos is (Normal, Alternative, Finance...)
-            if (input.PositionType == Interfaces.PositionType.Normal && input.PriceType == Interfaces.PriceType.Option)
+            if (input.PositionType == Interfaces.PositionType.Regular && input.PriceType == Interfaces.PriceType.WithoutTotal)
             {
                 // This should never happen, but if it does, preserve at least the Price type from the selected value
                 element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems.Optional };
             }
-            else if (input.PositionType == Interfaces.PositionType.Alternative && input.PriceType == Interfaces.PriceType.Option)
+            else if (input.PositionType == Interfaces.PositionType.Alternative && input.PriceType == Interfaces.PriceType.WithoutTotal)
             {
                 // Bedarfsposition (= Alternative)
                 element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems.Alternative };
             }
-            else if (input.PositionType == Interfaces.PositionType.AlternativeSelected && input.PriceType == Interfaces.PriceType.Option)
+            else if (input.PositionType == Interfaces.PositionType.Optional && input.PriceType == Interfaces.PriceType.WithoutTotal)
             {
                 // This should never happen, but if it does, preserve at least the Price type from the selected value
                 element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems.Optional };
             }
             // There is no normal or group type for options in GAEB, this is the closest
-            else if (input.PriceType == Interfaces.PriceType.Option)
+            else if (input.PriceType == Interfaces.PriceType.WithoutTotal)
             {
                 // This should never happen, but if it does, preserve at least the Price type from the selected value
                 element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems.Optional };

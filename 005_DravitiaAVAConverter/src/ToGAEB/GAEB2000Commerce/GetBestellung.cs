@@ -33,7 +33,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
             int order = 0;
             // An explicit target phase in the options overrides the specification's own phase.
             // NotDefined in the options means keep the specification's phase.
-            var exPhase = gaebExportOptions.TargetExchangePhase == AVA.Contents.ServiceSpecificationContents.ExchangePhase.NotDefined
+            var exPhase = gaebExportOptions.TargetExchangePhase == AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined
                 ? servSpec.ExchangePhase
                 : gaebExportOptions.TargetExchangePhase;
             result.DP = GetDp(order++, exPhase);
@@ -86,17 +86,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
             var result = new Bestellung.DP_Field(order);
             switch (input)
             {
-                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.NotDefined:
-                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.OfferInvitation:
-                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.InitialOffer:
-                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.FinalOffer:
+                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined:
+                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.Base:
+                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.CostEstimate:
+                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest:
                     result.Value = Bestellung.DP_Field.EnumerationItems._14;
                     break;
-                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.Order:
-                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.OrderConfirmation:
+                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.Offer:
+                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.SideOffer:
                     result.Value = Bestellung.DP_Field.EnumerationItems._15;
                     break;
-                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.DeliveryNote:
+                case AVA.Contents.ServiceSpecificationContents.ExchangePhase.Grant:
                     result.Value = Bestellung.DP_Field.EnumerationItems._16;
                     break;
                 default:

@@ -63,11 +63,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                     // skipped; a description with any other block is still written.
                     if (!gaebExportOptions.IncludeDescription)
                     {
-                        if (element is NoteText nt && nt.AdditionType == AdditionType.Tailoring)
+                        if (element is NoteText nt && nt.AdditionType == AdditionType.None)
                         {
                             continue;
                         }
-                        if (element is ExecutionDescription es && es.Blocks.All(block => block.AdditionType == AdditionType.Tailoring))
+                        if (element is ExecutionDescription es && es.Blocks.All(block => block.AdditionType == AdditionType.None))
                         {
                             continue;
                         }

@@ -32,11 +32,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
         /// </summary>
         public List<LongText> GetLongText(ref int textAdditionMarker)
         {
-            if (_gaebExportOptions.IncludeDescription || _description.AdditionType != Contents.ServiceSpecificationContents.AdditionType.User)
+            if (_gaebExportOptions.IncludeDescription || _description.AdditionType != Contents.ServiceSpecificationContents.AdditionType.None)
             {
                 // Text that is not a user addition is always converted, even when its HTML is
                 // blank.
-                if (!string.IsNullOrWhiteSpace(_description.HtmlLongText) || _description.AdditionType != Contents.ServiceSpecificationContents.AdditionType.User)
+                if (!string.IsNullOrWhiteSpace(_description.HtmlLongText) || _description.AdditionType != Contents.ServiceSpecificationContents.AdditionType.None)
                 {
                     var parts = HtmlLongTextUtility.FromHtmlLongText(_description.HtmlLongText);
 
@@ -91,11 +91,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
 
                                     // Additions that are neither Extra nor Alternative keep no
                                     // addition type, so the offer filter below drops them.
-                                    if (tas.LongTextAdditionType == LongTextAdditionType.Extra)
+                                    if (tas.LongTextAdditionType == LongTextAdditionType.ByBidder)
                                     {
                                         longtext.LongTextAdditionType = LongTextAdditionTypes.BIETERZUSATZ;
                                     }
-                                    else if (tas.LongTextAdditionType == LongTextAdditionType.Alternative)
+                                    else if (tas.LongTextAdditionType == LongTextAdditionType.ByBuyer)
                                     {
                                         longtext.LongTextAdditionType = LongTextAdditionTypes.BIETERALTERNATIV;
                                     }
@@ -129,9 +129,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
 
                     // Phase 83 is always trimmed; phase 81 is trimmed only when the caller marks
                     // this as an offer.
-                    if (_gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.GAEB90_83_P91ID
+                    if (_gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest
                         || (_isOfferExchangePhase
-                        && _gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.GAEB90_81_P81ID))
+                        && _gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Base))
                     {
                         if (_gaebExportOptions.GaebxmlV32Options.TransformLongTextsToOfferRepresentation)
                         {
@@ -153,7 +153,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
         /// </summary>
         public List<ShortText> GetShortTexts()
         {
-            if (_gaebExportOptions.IncludeDescription || _description.AdditionType != Contents.ServiceSpecificationContents.AdditionType.User)
+            if (_gaebExportOptions.IncludeDescription || _description.AdditionType != Contents.ServiceSpecificationContents.AdditionType.None)
             {
                 if (!string.IsNullOrWhiteSpace(_description.HtmlShortText))
                 {

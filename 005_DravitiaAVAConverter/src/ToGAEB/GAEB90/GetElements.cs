@@ -41,14 +41,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                 {
                     //  NoteText and LongDescriptions can be omitted
                     if (element is Contents.ServiceSpecificationContents.NoteText nt
-                        && nt.AdditionType == Contents.ServiceSpecificationContents.AdditionType.User)
+                        && nt.AdditionType == Contents.ServiceSpecificationContents.AdditionType.None)
                     {
                         continue;
                     }
 
                     // ExecutionDescriptions that only contain NoteTexts and LongDescriptions can be omitted
                     if (element is Contents.ServiceSpecificationContents.ExecutionDescription ed
-                        && ed.Blocks.All(block => block.AdditionType == Contents.ServiceSpecificationContents.AdditionType.User))
+                        && ed.Blocks.All(block => block.AdditionType == Contents.ServiceSpecificationContents.AdditionType.None))
                     {
                         continue;
                     }
@@ -87,7 +87,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                 case Contents.ServiceSpecificationContents.NoteText noteText:
                     // The offer flag is taken from the source specification's phase, not from the
                     // target phase in the options.
-                    return GetNoteText.Get(noteText, gaebExportOptions, ref textAdditionMarker, baseServSpec.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.GAEB90_83_P91ID, exportPlugin);
+                    return GetNoteText.Get(noteText, gaebExportOptions, ref textAdditionMarker, baseServSpec.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest, exportPlugin);
                 case Contents.ServiceSpecificationContents.ExecutionDescription exDesc:
                     return GetExecutionDescription.Get(exDesc, exportPlugin);
                 default:

@@ -21,8 +21,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             {
                 var item = new GAEB.GAEB90.GAEB.ExecDescription.ExecDescriptionBlock()
                 {
-                    IsBidderText = block.AdditionType == Contents.ServiceSpecificationContents.AdditionType.Bidder,
-                    IsBuyerText = block.AdditionType == Contents.ServiceSpecificationContents.AdditionType.Buyer,
+                    IsBidderText = block.AdditionType == Contents.ServiceSpecificationContents.AdditionType.ByBidder,
+                    IsBuyerText = block.AdditionType == Contents.ServiceSpecificationContents.AdditionType.ByBuyer,
                     LongTexts = string.IsNullOrWhiteSpace(block.LongText) ? null : new System.Collections.Generic.List<GAEB.GAEB90.GAEB.LongText>()
                     {
                         new GAEB.GAEB90.GAEB.LongText()

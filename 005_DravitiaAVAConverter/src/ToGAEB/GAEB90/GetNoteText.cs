@@ -21,7 +21,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
 
             exportPlugin?.HandleNoteTextStart(input, newNoteText);
 
-            newNoteText.IsBuyerText = input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.Buyer;
+            newNoteText.IsBuyerText = input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.ByBuyer;
             var longText = new GetDescription(input, gaebExportOptions, isOfferExchangePhase);
             // May return null, so the list is only created when a short text has to be inserted.
             newNoteText.LongTexts = longText.GetLongText(ref textAdditionMarker);

@@ -129,7 +129,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             SetPositionClassification(input, returnObject, gaebExportOptions, elementCacheHelper);
 
             // Postion Obsolete
-            returnObject.PositionObsolete = input.ComissionStatus == ComissionStatus.Stornierung;
+            returnObject.PositionObsolete = input.ComissionStatus == ComissionStatus.Removed;
 
             // A complemented position is marked as base data, which takes precedence over any
             // complementing role it might also have.
@@ -161,7 +161,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         // base.
                         var priceSum = complementedPositions
                             .Where(cp => cp.PriceType != PriceType.WithoutTotal
-                                || cp.ComissionStatus == ComissionStatus.Beauftragt)
+                                || cp.ComissionStatus == ComissionStatus.Commissioned)
                             .Sum(p => p.DeductedPrice);
 
                         if (input.PriceComponents.Any(comp => comp.Values.Any()) || ((PriceComponent)input.LabourComponents).Values.Any())
@@ -218,8 +218,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                     {
                         Amount = curr.QuantityComponents.Any() ? curr.Quantity.WithMaxAbsoluteValue(99999999.999M) : (decimal?)null,
                         AmountToBeEnteredByBidder = curr.AmountToBeEnteredByBidder,
-                        HasBidderText = curr.AdditionType == AdditionType.Bidder,
-                        HasBuyerText = curr.AdditionType == AdditionType.Buyer,
+                        HasBidderText = curr.AdditionType == AdditionType.ByBidder,
+                        HasBuyerText = curr.AdditionType == AdditionType.ByBuyer,
                         LongTexts = !string.IsNullOrWhiteSpace(curr.LongText)
                             ? new List<LongText> { new LongText { Text = curr.LongText } }
                             : null,

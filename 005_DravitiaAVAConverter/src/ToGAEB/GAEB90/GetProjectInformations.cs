@@ -199,17 +199,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             {
                 case ExchangePhase.Undefined:
                     return DataExchangePhase.Undefined;
-                case ExchangePhase.DA11:
+                case ExchangePhase.Base:
                     return DataExchangePhase.DA11;
-                case ExchangePhase.DP21:
+                case ExchangePhase.CostEstimate:
                     return DataExchangePhase.DP21;
-                case ExchangePhase.DA31:
+                case ExchangePhase.OfferRequest:
                     return DataExchangePhase.DA31;
-                case ExchangePhase.DP31:
+                case ExchangePhase.Offer:
                     return DataExchangePhase.DP31;
-                case ExchangePhase.DA81:
+                case ExchangePhase.SideOffer:
                     return DataExchangePhase.DA81;
-                case ExchangePhase.DP83:
+                case ExchangePhase.Grant:
                     return DataExchangePhase.DP83;
                 default:
                     return DataExchangePhase.Undefined;

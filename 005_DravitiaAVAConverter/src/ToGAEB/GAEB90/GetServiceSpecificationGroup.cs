@@ -73,7 +73,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                   .TierName?.WithMaxLength(14)
               : null;
             returnObject.Label = input.ShortText;
-            returnObject.Type = input.PriceType == AVA.Interfaces.PriceType.NotPriced
+            returnObject.Type = input.PriceType == AVA.Interfaces.PriceType.WithoutTotal
                 ? ServSepcGroupType.NormalGroupNotPriced
                 : ServSepcGroupType.EvenGroupPriced;
             // The list is created only when the source has elements, so an empty group leaves
@@ -93,12 +93,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         // Without descriptions, pure text notes are dropped, and so are execution
                         // descriptions made only of text blocks; mixed ones stay.
                         if (element is ServiceSpecificationContents.NoteText textxAdditionalText
-                            && textxAdditionalText.AdditionType == ServiceSpecificationContents.AdditionType.Text)
+                            && textxAdditionalText.AdditionType == ServiceSpecificationContents.AdditionType.None)
                         {
                             continue;
                         }
                         if (element is ServiceSpecificationContents.ExecutionDescription execDescription
-                            && execDescription.Blocks.All(block => block.AdditionType == ServiceSpecificationContents.AdditionType.Text))
+                            && execDescription.Blocks.All(block => block.AdditionType == ServiceSpecificationContents.AdditionType.None))
                         {
                             continue;
                         }                        

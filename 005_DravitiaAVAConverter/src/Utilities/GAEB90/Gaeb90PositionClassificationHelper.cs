@@ -39,25 +39,25 @@ namespace Dravitia.AVA.Converter.Utilities.GAEB90
             }
 
             // Check if we're an E (custom) or M position
-            if (position.PriceType == PriceType.Necessary
-                && (position.PositionType == PositionType.OptionalNormal
-                    || (position.PositionType != PositionType.OptionalAlternative && position.AlternativeTo == null)))
+            if (position.PriceType == PriceType.WithoutTotal
+                && (position.PositionType == PositionType.Optional
+                    || (position.PositionType != PositionType.Alternative && position.AlternativeTo == null)))
             {
                 gapPositionIdentifierTwo = "E";
             }
-            else if (position.PositionType == PositionType.OptionalNormal)
+            else if (position.PositionType == PositionType.Optional)
             {
                 gapPositionIdentifierTwo = "M";
             }
 
             // Check if we're an alternative
-            if (position.PositionType == PositionType.OptionalAlternative || position.AlternativeTo != null)
+            if (position.PositionType == PositionType.Alternative || position.AlternativeTo != null)
             {
                 gapPositionIdentifierOne = "A";
             }
 
             // Check if we're an S ("Service") position
-            if (position.ServiceType == ServiceType.Service)
+            if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
                 gapPositionIdentifierOne = "S";
             }
@@ -85,11 +85,11 @@ namespace Dravitia.AVA.Converter.Utilities.GAEB90
             switch (positionKindOne.ToLower())
             {
                 case "a":
-                    position.PositionType = PositionType.OptionalAlternative;
-                    position.PriceType = PriceType.Necessary;
+                    position.PositionType = PositionType.Alternative;
+                    position.PriceType = PriceType.WithoutTotal;
                     break;
                 case "s":
-                    position.ServiceType = ServiceType.Service;
+                    position.ServiceType = ServiceType.HourlyPaidWork;
                     break;
                 case "n": // Normal is the default type
                     break;
@@ -102,12 +102,12 @@ namespace Dravitia.AVA.Converter.Utilities.GAEB90
             switch (positionKindTwo.ToLower())
             {
                 case "e":
-                    position.PositionType = PositionType.OptionalNormal;
-                    position.PriceType = PriceType.Necessary;
+                    position.PositionType = PositionType.Optional;
+                    position.PriceType = PriceType.WithoutTotal;
                     break;
                 case "m":
-                    position.PositionType = PositionType.OptionalNormal;
-                    position.PriceType = PriceType.Recommended;
+                    position.PositionType = PositionType.Optional;
+                    position.PriceType = PriceType.WithTotal;
                     break;
                 case "n":
                     // Normal is the default type

@@ -63,12 +63,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ReadSpecificGAEB2000Element
             // when both are set.
             if (_gaeb2000Beschreibung?.LangtextTB?.Value == true)
             {
-                avaDescription.AdditionType = AdditionType.Option;
+                avaDescription.AdditionType = AdditionType.ByBidder;
             }
             else if (_gaeb2000Beschreibung?.KurztextTA?.Value == true
                 || _gaeb2000Beschreibung?.LangtextTA?.Value == true)
             {
-                avaDescription.AdditionType = AdditionType.Alternative;
+                avaDescription.AdditionType = AdditionType.ByBuyer;
             }
 
             // This only runs when the element is flagged as an addition and the RTF long text gave
@@ -224,9 +224,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ReadSpecificGAEB2000Element
 
             encounteredTextAdditionType = groupedSegments
                 .OfType<TextAdditionSegment>()
-                .Select(t => t.LongTextAdditionType == LongTextAdditionType.Option
-                    ? AdditionType.Option
-                    : AdditionType.Alternative)
+                .Select(t => t.LongTextAdditionType == LongTextAdditionType.ByBidder
+                    ? AdditionType.ByBidder
+                    : AdditionType.ByBuyer)
                 .DefaultIfEmpty()
                 .FirstOrDefault();
 
@@ -319,8 +319,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ReadSpecificGAEB2000Element
                         {
                             Label = encounteredAdditionLabel,
                             LongTextAdditionType = encounteredAdditionType
-                                ? LongTextAdditionType.Alternative
-                                : LongTextAdditionType.Option
+                                ? LongTextAdditionType.ByBuyer
+                                : LongTextAdditionType.ByBidder
                         };
                         // The segment is added before its caption, body and tail are set. This
                         // works because it is filled by reference.
@@ -393,8 +393,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ReadSpecificGAEB2000Element
                 {
                     Label = encounteredAdditionLabel,
                     LongTextAdditionType = encounteredAdditionType
-                        ? LongTextAdditionType.Alternative
-                        : LongTextAdditionType.Option
+                        ? LongTextAdditionType.ByBuyer
+                        : LongTextAdditionType.ByBidder
                 };
                 segments.Add(textAdditionSegment);
 

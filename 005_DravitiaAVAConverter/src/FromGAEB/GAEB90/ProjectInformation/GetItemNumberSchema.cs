@@ -75,7 +75,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ProjectInformation
                 // number.
                 returnObject.Tiers.Add(new ItemNumberSchemaTier(
                     gaeb90ToReadFrom.ProjectInformation.Information.ItemNumberSchema.IndexLength,
-                    ItemNumberType.Alphabetic,
+                    ItemNumberType.Alphanumeric,
                     ItemNumberSchemaTierType.Details));
             }
 

@@ -21,7 +21,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification
             }
             if (givenExchangePhase == DataExchangePhase.Awarding)
             {
-                return ExchangePhase.Vergabe;
+                return ExchangePhase.Grant;
             }
             if (givenExchangePhase == DataExchangePhase.Execution)
             {

@@ -27,9 +27,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification
         internal static void Set(GAEB_File_90 gaeb90File, Project parentProject, Contents.ServiceSpecification serviceSpecification, GaebImportConverterOptions importOptions = null, IConverterPlugin importPlugin = null)
         {
             importOptions = importOptions ?? new GaebImportConverterOptions();
-            serviceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.D90;
+            serviceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.Gaeb90;
             serviceSpecification.ExchangePhase = gaeb90File.ProjectInformation == null
-                ? Contents.ServiceSpecificationContents.ExchangePhase.LV_Vergabe
+                ? Contents.ServiceSpecificationContents.ExchangePhase.Undefined
                 : GetExchangePhase.Get(gaeb90File.ProjectInformation.ExchangePhase);
 
             // Add the opening text
@@ -97,9 +97,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification
                 // A file value of 19 becomes a tax rate of 0.19.
                 serviceSpecification.PriceInformation.TaxRate = (gaeb90File.ProjectInformation.FinishingDescription.Tax.Value * 0.01m);
             }
-            else if (serviceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Angebotsabgabe_Auftragnehmer
-                     || serviceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Auftrag_Uebermittlung_AN
-                     || serviceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Angebotsabgabe_Nachunternehmer)
+            else if (serviceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Offer
+                     || serviceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.SideOffer
+                     || serviceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Grant)
             {
                 // Only in these bidder-side phases is a missing tax rate flagged as unset; in
                 // other phases it is left without a flag.

@@ -30,7 +30,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0
                 case tgCOStatus.Item7:
                     return Contents.AddendumStatus.Settled;
                 default:
-                    return Contents.AddendumStatus.None;
+                    return Contents.AddendumStatus.Unknown;
             }
         }
     }

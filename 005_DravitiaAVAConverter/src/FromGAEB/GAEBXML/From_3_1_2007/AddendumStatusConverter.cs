@@ -31,7 +31,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007
                 case tgCOStatus.Item7:
                     return AddendumStatus.Commitment;
                 default:
-                    return AddendumStatus.Undefined;
+                    return AddendumStatus.Unknown;
             }
         }
     }

@@ -27,7 +27,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009
                     return Contents.AddendumStatus.Requested;
                 // Any state not listed maps to Undefined instead of throwing.
                 default:
-                    return Contents.AddendumStatus.Undefined;
+                    return Contents.AddendumStatus.Unknown;
             }
         }
     }

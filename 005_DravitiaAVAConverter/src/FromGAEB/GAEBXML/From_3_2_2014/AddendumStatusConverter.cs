@@ -32,7 +32,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014
                     return AddendumStatus.Deleted;
                 default:
                     // Any value outside the eight known codes maps here instead of throwing.
-                    return AddendumStatus.Undefined;
+                    return AddendumStatus.Unknown;
             }
         }
     }

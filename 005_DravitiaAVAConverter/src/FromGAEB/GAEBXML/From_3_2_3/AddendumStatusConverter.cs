@@ -38,7 +38,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3
                 // Unmapped or newly added schema values fall back to None instead of throwing, so
                 // unknown statuses still import.
                 default:
-                    return AddendumStatus.None;
+                    return AddendumStatus.Unknown;
             }
         }
     }

@@ -35,7 +35,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019
                 // Any value not listed, including future additions, becomes NotDefined instead of
                 // throwing.
                 default:
-                    return Contents.AddendumStatus.NotDefined;
+                    return Contents.AddendumStatus.Unknown;
             }
         }
     }

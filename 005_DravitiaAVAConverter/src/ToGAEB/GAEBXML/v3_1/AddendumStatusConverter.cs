@@ -28,7 +28,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     return tgCOStatus.PaymentGranted;
                 case AddendumStatus.TechnicalExecutable:
                     return tgCOStatus.TechnicalExecutable;
-                case AddendumStatus.Undefined:
+                case AddendumStatus.Unknown:
                     return tgCOStatus.Undefined;
                 // Any status not listed above falls back to Applicable, not Undefined, so a new
                 // model member is exported as applicable until it gets its own case.

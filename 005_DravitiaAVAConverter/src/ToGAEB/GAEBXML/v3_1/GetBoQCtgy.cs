@@ -47,13 +47,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1 {
             if (input.AlternativeTo != null || elementCacheHelper.IsBaseGroup(input.Id)) {
                 // In this case unaccepted base groups are set to "not applicable"
                 // as their alternatives might be accepted instead
-                if (input.ComissionStatus == ComissionStatus.TakenOver) {
+                if (input.ComissionStatus == ComissionStatus.Commissioned) {
                     returnObject.Accepted = tgAccepted.Item0;
-                } else if (input.ComissionStatus == ComissionStatus.NotApplicable) {
+                } else if (input.ComissionStatus == ComissionStatus.Removed) {
                     returnObject.Accepted = tgAccepted.Item1;
                 }
             } else {
-                if (input.ComissionStatus == ComissionStatus.NotApplicable) {
+                if (input.ComissionStatus == ComissionStatus.Removed) {
                     returnObject.NotApplBoQ = tgYesNo.Item0;
                 }
             }
@@ -61,7 +61,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1 {
             if (!String.IsNullOrWhiteSpace(input.AddendumNumber)) {
                 returnObject.CONo = input.AddendumNumber;
             }
-            if (input.AddendumStatus != null && input.AddendumStatus != AddendumStatus.NoAddendum) {
+            if (input.AddendumStatus != null && input.AddendumStatus != AddendumStatus.Unknown) {
                 returnObject.COStatus = input.AddendumStatus.Value.ToGaebCOStatus();
             }
             returnObject.ID = input.GetGaebXmlId();

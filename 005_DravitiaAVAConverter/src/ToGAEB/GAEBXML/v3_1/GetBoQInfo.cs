@@ -36,7 +36,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1 {
                 returnObject.CONo = serviceSpecification.AddendumNumber;
             }
             // Settings COStatus
-            if (serviceSpecification.AddendumStatus != null && serviceSpecification.AddendumStatus != AddendumStatus.NoAddendum) {
+            if (serviceSpecification.AddendumStatus != null && serviceSpecification.AddendumStatus != AddendumStatus.Unknown) {
                 returnObject.COStatus = serviceSpecification.AddendumStatus.Value.ToGaebCOStatus();
             }
             // Hierarchical Structures

@@ -59,14 +59,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             // No descriptions returns a null-result
             if (string.IsNullOrWhiteSpace(input?.ShortText)
                 && string.IsNullOrWhiteSpace(input?.HtmlLongText)
-                && input?.AdditionType != AdditionType.TitleType
-                && input?.AdditionType != AdditionType.LeadTextType)
+                && input?.AdditionType != AdditionType.ByBidder
+                && input?.AdditionType != AdditionType.ByBuyer)
             {
                 return null;
             }
 
             // An addition without further text is a lead addition
-            if (string.IsNullOrWhiteSpace(input.HtmlLongText) && input.AdditionType != AdditionType.TitleType)
+            if (string.IsNullOrWhiteSpace(input.HtmlLongText) && input.AdditionType != AdditionType.ByBidder)
             {
                 return OutlineTextFromShortText(input, exportOptions);
             }
@@ -152,11 +152,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             // ComplTSA is Item0 when at least one buyer text addition was written, or when the
             // item is a lead text. Otherwise it is Item1. The flag has to be set after the loop
             // because it depends on every element.
-            result.ComplTSA = isBuyerCommentContained || input.AdditionType == AdditionType.LeadTextType ? tgYesNo.Item0 : tgYesNo.Item1;
+            result.ComplTSA = isBuyerCommentContained || input.AdditionType == AdditionType.ByBuyer ? tgYesNo.Item0 : tgYesNo.Item1;
             // ComplTSB follows the same rule for bidder text additions and title items.
-            result.ComplTSB = isBidderCommentContained || input.AdditionType == AdditionType.TitleType ? tgYesNo.Item0 : tgYesNo.Item1;
+            result.ComplTSB = isBidderCommentContained || input.AdditionType == AdditionType.ByBidder ? tgYesNo.Item0 : tgYesNo.Item1;
             //Adding the outline text, but no detail text makes no sense, we then only return the outline text, or null
-            if (!result.ShouldSerializeOutlineText() && result.DetailTxt.Count == 0 && input.AdditionType == AdditionType.NotMarked)
+            if (!result.ShouldSerializeOutlineText() && result.DetailTxt.Count == 0 && input.AdditionType == AdditionType.None)
             {
                 return null;
             }
@@ -1349,7 +1349,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
 
             // An unmarked item without a short text has no outline text. Marked items continue, so
             // their flags can still be set.
-            if (string.IsNullOrWhiteSpace(input.ShortText) && input.AdditionType == AdditionType.NotMarked)
+            if (string.IsNullOrWhiteSpace(input.ShortText) && input.AdditionType == AdditionType.None)
             {
                 return null;
             }
@@ -1418,7 +1418,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             }
 
             // Only lead texts set OutlTSA. For all other items it is left unset.
-            if (input.AdditionType == AdditionType.LeadTextType)
+            if (input.AdditionType == AdditionType.ByBuyer)
             {
                 outlineResult.OutlTSA = tgYesNo.Item0;
             }

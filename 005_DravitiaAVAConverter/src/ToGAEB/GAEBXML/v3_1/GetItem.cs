@@ -71,7 +71,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             }
 
             // None is treated like a missing status, so no COStatus element is written for it.
-            if (position.AddendumStatus.HasValue && position.AddendumStatus != AddendumStatus.None)
+            if (position.AddendumStatus.HasValue && position.AddendumStatus != AddendumStatus.Unknown)
             {
                 returnObject.COStatus = AddendumStatusConverter.ToGaebCOStatus(position.AddendumStatus.Value);
             }
@@ -90,11 +90,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 if (position.AlternativeTo.HasValue || position.PositionType == Interfaces.PositionType.Optional || elementCacheHelper.IsBasePosition(position.Id))
                 {
                     // Position is alternative, optional or a base position
-                    if (position.ComissionStatus == ComissionStatus.Accept)
+                    if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
                         returnObject.Accepted = tgAccepted.Items1;
                     }
-                    else if (position.ComissionStatus == ComissionStatus.Reject)
+                    else if (position.ComissionStatus == ComissionStatus.Removed)
                     {
                         returnObject.Accepted = tgAccepted.Items0;
                     }
@@ -102,7 +102,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 else
                 {
                     // Position is none of the above
-                    if (position.ComissionStatus == ComissionStatus.Accept)
+                    if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
                         returnObject.NotAppl = tgYesNo.Items0;
                     }
@@ -142,7 +142,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 }
             }
 
-            if (position.ServiceType == ServiceType.Hour)
+            if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
                 returnObject.HourIt = tgYesNo.Items0;
             }
@@ -601,7 +601,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
         private static void SetPositionClassification(tgItem returnObject, Position input, GAEBExportOptions gaebExportOptions, ElementCacheHelper elementCacheHelper)
         {
             // Provisional Positions
-            if (input.PositionType == Interfaces.PositionType.Provisional)
+            if (input.PositionType == Interfaces.PositionType.Optional)
             {
                 if (input.PriceType == Interfaces.PriceType.WithTotal)
                 {

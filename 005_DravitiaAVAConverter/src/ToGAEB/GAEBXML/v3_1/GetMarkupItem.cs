@@ -80,12 +80,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             {
                 // Ordered writes Accepted plus NotAppl; Cancelled writes only Accepted; any other
                 // status writes neither.
-                if (position.ComissionStatus == ComissionStatus.Ordered)
+                if (position.ComissionStatus == ComissionStatus.Commissioned)
                 {
                     returnObject.Accepted = tgAccepted.Item1;
                     returnObject.NotAppl = tgYesNo.Item0;
                 }
-                else if (position.ComissionStatus == ComissionStatus.Cancelled)
+                else if (position.ComissionStatus == ComissionStatus.Removed)
                 {
                     returnObject.Accepted = tgAccepted.Item0;
                 }
@@ -112,7 +112,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 }
             }
 
-            if (position.ServiceType == ServiceType.Service)
+            if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
                 returnObject.HourIt = tgYesNo.Item0;
             }
@@ -143,7 +143,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     {
                         // Positions with PriceType.WithoutTotal count toward ITMarkup only when
                         // cancelled.
-                        var itMarkup = complementedPositions.Where(p => p.PriceType != PriceType.WithoutTotal || p.ComissionStatus == ComissionStatus.Cancelled).Sum(curr => curr.DeductedPrice);
+                        var itMarkup = complementedPositions.Where(p => p.PriceType != PriceType.WithoutTotal || p.ComissionStatus == ComissionStatus.Removed).Sum(curr => curr.DeductedPrice);
                         returnObject.ITMarkup = itMarkup;
                         // Markup is the percentage of TotalPrice over the complemented sum,
                         // rounded to 6 places: 50 over 1000 gives 5. A zero sum gives 0 instead of
@@ -275,7 +275,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
 
         private static void SetPositionClassification(tgMarkupItem returnObject, Position input, ElementCacheHelper elementCacheHelper, GAEBExportOptions gaebExportOptions)
         {
-            if (input.PositionType == PositionType.Option)
+            if (input.PositionType == PositionType.Optional)
             {
                 // An option position with PriceType 0 is written with Provis Item1; any other
                 // price type gets Item0.
@@ -305,7 +305,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     returnObject.ALNGroupNo = string.Format("{0:0}", nBasePosIndex);
                 }
             }
-            else if (input.PositionType == PositionType.AlternativeBasePosition)
+            else if (input.PositionType == PositionType.Alternative)
             {
                 // An alternative base position always gets serial number 1 in group 0.
                 returnObject.ALNSerNo = "1";

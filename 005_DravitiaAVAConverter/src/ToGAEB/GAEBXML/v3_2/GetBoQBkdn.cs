@@ -65,7 +65,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 			var result = new tgBoQBkdn
 			{
 				Length = input.Length.ToString(),
-				Num = input.Type == ItemNumberType.Numerical ? tgYesNo.Yes : tgYesNo.No,
+				Num = input.Type == ItemNumberType.Numeric ? tgYesNo.Yes : tgYesNo.No,
 				Type = ToGaebXmlTierType(input.TierType)
 			};
 

@@ -57,11 +57,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             if (input.AlternativeTo != null || elementCacheHelper.IsBaseGroup(input.Id))
             {
                 // Any other commission status leaves Accepted unset, so no attribute is written.
-                if (input.ComissionStatus == ComissionStatus.Accepted)
+                if (input.ComissionStatus == ComissionStatus.Commissioned)
                 {
                     groupToReturn.Accepted = tgAccepted.Yes;
                 }
-                else if (input.ComissionStatus == ComissionStatus.NotAccepted)
+                else if (input.ComissionStatus == ComissionStatus.Removed)
                 {
                     groupToReturn.Accepted = tgAccepted.No;
                 }
@@ -69,7 +69,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             else
             {
                 // Doesn't apply to the default group
-                if (input.ComissionStatus == ComissionStatus.NotAccepted)
+                if (input.ComissionStatus == ComissionStatus.Removed)
                 {
                     groupToReturn.NotApplBoQ = tgYesNo.Yes;
                 }

@@ -58,14 +58,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             // type is OnlyLongText or Supplement, since those flags must reach the output. A null
             // input fails every condition here and returns null, so the dereferences below never
             // see null.
-            if (string.IsNullOrWhiteSpace(input?.ShortText) && string.IsNullOrWhiteSpace(input?.HtmlLongText) && input?.AdditionType != AdditionType.OnlyLongText && input?.AdditionType != AdditionType.Supplement)
+            if (string.IsNullOrWhiteSpace(input?.ShortText) && string.IsNullOrWhiteSpace(input?.HtmlLongText) && input?.AdditionType != AdditionType.ByBuyer && input?.AdditionType != AdditionType.ByBidder)
             {
                 return null;
             }
 
             // Without a long text only the outline is produced, unless the type is Supplement. A
             // Supplement needs the complete-text wrapper so that ComplTSB can be set.
-            if (string.IsNullOrWhiteSpace(input.HtmlLongText) && input.AdditionType != AdditionType.Supplement)
+            if (string.IsNullOrWhiteSpace(input.HtmlLongText) && input.AdditionType != AdditionType.ByBidder)
             {
                 return OutlineTextFromShortText(input, exportOptions);
             }
@@ -92,8 +92,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
             // ComplTSA and ComplTSB are set to YES either when a buyer or bidder text addition
             // appears in the long text, or when the addition type itself demands it.
-            output.ComplTSA = hasBuyerTextAddition || input.AdditionType == AdditionType.OnlyLongText ? tgYesNo.YES : tgYesNo.NO;
-            output.ComplTSB = hasBidderTextAddition || input.AdditionType == AdditionType.Supplement ? tgYesNo.YES : tgYesNo.NO;
+            output.ComplTSA = hasBuyerTextAddition || input.AdditionType == AdditionType.ByBuyer ? tgYesNo.YES : tgYesNo.NO;
+            output.ComplTSB = hasBidderTextAddition || input.AdditionType == AdditionType.ByBidder ? tgYesNo.YES : tgYesNo.NO;
 
             // Both text parts may turn out empty after conversion, for example when the long text
             // is only whitespace nodes. An element with no text and no addition type is then
@@ -1658,7 +1658,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
             // OutlTSA is set only for OnlyLongText. Other addition types leave the outline flag
             // unset.
-            if (input.AdditionType == AdditionType.OnlyLongText)
+            if (input.AdditionType == AdditionType.ByBuyer)
             {
                 output.OutlTSA = tgYesNo.YES;
             }

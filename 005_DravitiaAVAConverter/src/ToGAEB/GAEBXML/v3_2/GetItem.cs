@@ -55,7 +55,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 returnObject.CONo = position.AddendumNumber;
             }
 
-            if (position.AddendumStatus.HasValue && position.AddendumStatus != AddendumStatus.Unspecified)
+            if (position.AddendumStatus.HasValue && position.AddendumStatus != AddendumStatus.Unknown)
             {
                 returnObject.COStatus = position.AddendumStatus.Value.ToGaebCOStatus();
             }
@@ -75,7 +75,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                     {
                         returnObject.Accepted = tgAccepted.Yes;
                     }
-                    else if (position.ComissionStatus == ComissionStatus.Rejected)
+                    else if (position.ComissionStatus == ComissionStatus.Removed)
                     {
                         returnObject.Accepted = tgAccepted.No;
                     }
@@ -83,7 +83,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 else
                 {
                     // All other positions need tracking if they're not valid for comission
-                    if (position.ComissionStatus == ComissionStatus.Rejected)
+                    if (position.ComissionStatus == ComissionStatus.Removed)
                     {
                         returnObject.NotAppl = tgYesNo.Yes;
                     }
@@ -134,7 +134,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
             if (gaebExportOptions.GaebxmlV32Options.IncludeServiceType)
             {
-                if (position.ServiceType == ServiceType.Provided)
+                if (position.ServiceType == ServiceType.HourlyPaidWork)
                 {
                     returnObject.HourIt = tgYesNo.Yes;
                 }
@@ -464,7 +464,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 return;
             }
 
-            if (position.HoldOutProperties.HoldOutType != HoldOutType.None)
+            if (position.HoldOutProperties.HoldOutType != HoldOutType.Unknown)
             {
                 // Any hold-out type not listed falls back to HeldOut.
                 gaebPosition.HoldOutType = position.HoldOutProperties.HoldOutType == HoldOutType.HeldOut ? tgHoldOutType.HeldOut
@@ -475,7 +475,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
             // The duration is copied even when no unit is set.
             gaebPosition.UseDur = position.HoldOutProperties.HoldOutDuration;
-            if (position.HoldOutProperties.HoldOutDurationUnit != HoldOutDurationUnit.None)
+            if (position.HoldOutProperties.HoldOutDurationUnit != HoldOutDurationUnit.Unknown)
             {
                 // Any unit not matched, other than None, is written as days.
                 gaebPosition.UseDurLblTime = position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Minutes ? tgUseDurLblTime.Minutes
@@ -652,7 +652,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
         private static void SetPositionClassification(tgItem returnObject, Position input, GAEBExportOptions gaebExportOptions, ElementCacheHelper elementCacheHelper)
         {
-            if (input.PositionType == PositionType.Additional)
+            if (input.PositionType == PositionType.Optional)
             {
                 if (input.PriceType == PriceType.WithTotal)
                 {

@@ -83,12 +83,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             {
                 // Excluded positions are written as not accepted and not applicable; an unknown
                 // status writes neither flag.
-                if (position.ComissionStatus == ComissionStatus.Excluded)
+                if (position.ComissionStatus == ComissionStatus.Removed)
                 {
                     returnObject.Accepted = tgAccepted.No;
                     returnObject.NotAppl = tgYesNo.Yes;
                 }
-                else if (position.ComissionStatus == ComissionStatus.Included)
+                else if (position.ComissionStatus == ComissionStatus.Commissioned)
                 {
                     returnObject.Accepted = tgAccepted.Yes;
                 }
@@ -118,7 +118,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 }
             }
 
-            if (position.ServiceType == ServiceType.HourlyWork)
+            if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
                 returnObject.HourIt = tgYesNo.Yes;
             }
@@ -151,7 +151,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                     {
                         // Info-priced positions add to the base only if they are commissioned.
                         // Example: base 2000 and total 100 give a markup of 5 percent.
-                        var markupSum = complementedPositions.Where(p => p.PriceType != PriceType.Info || p.ComissionStatus == ComissionStatus.Included).Sum(curr => curr.DeductedPrice);
+                        var markupSum = complementedPositions.Where(p => p.PriceType != PriceType.WithoutTotal || p.ComissionStatus == ComissionStatus.Commissioned).Sum(curr => curr.DeductedPrice);
                         returnObject.ITMarkup = markupSum;
                         // A zero base writes a markup of 0 to avoid dividing by zero.
                         returnObject.Markup = markupSum == 0 ? 0 : Math.Round((position.TotalPrice / markupSum) * 100, 6); //GAEB does not separate weighted and unweighted markup, so it always has to be filled
@@ -280,9 +280,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         private static void SetPositionClassification(tgMarkupItem returnObject, Position input, ElementCacheHelper elementCacheHelper, GAEBExportOptions gaebExportOptions)
         {
             // Only tariff positions carry Provis; fixed-price ones are marked Yes, all others No.
-            if (input.PositionType == PositionType.TariffPosition)
+            if (input.PositionType == PositionType.Optional)
             {
-                if (input.PriceType == PriceType.Fixed)
+                if (input.PriceType == PriceType.WithoutTotal)
                 {
                     returnObject.Provis = tgProvis.Yes;
                 }
@@ -313,7 +313,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             else
             {
                 // An alternative position whose base is not set gets serial number 1 in group 0.
-                if (input.PositionType == PositionType.AlternativePosition)
+                if (input.PositionType == PositionType.Alternative)
                 {
                     returnObject.ALNSerNo = "1";
                     returnObject.ALNGroupNo = "0";

@@ -46,7 +46,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
             // Constructing...
             var commerceProject = new tgOrder();
             // Set the DP
-            var exchangePhase = gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.NotSet
+            var exchangePhase = gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Undefined
                 ? serviceSpecification.ExchangePhase
                 : gaebExportOptions.TargetExchangePhase;
             // An explicit target phase in the options wins over the phase stored on the service

@@ -20,7 +20,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
             // phase still produces a document.
             switch (input)
             {
-                case ExchangePhase.NotSet:
+                case ExchangePhase.Undefined:
                 case ExchangePhase.Base:
                 case ExchangePhase.CostEstimate:
                 case ExchangePhase.OfferRequest:

@@ -90,7 +90,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
                     orderItem.ArtNo = notNullArticleNumberArticles.ArticleNumber;
                 }
             }
-            if (position.ServiceType == ServiceType.Service)
+            if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
                 orderItem.Service = tgYesNo.Yes;
             }
@@ -205,22 +205,22 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
                 }
             }
             // Setting the paragraph type and the position mode
-            if (position.PositionType == PositionType.Normal)
+            if (position.PositionType == PositionType.Regular)
             {
                 orderItem.ItemChara = tgOrderItemItemChara.Item0;
             }
             else if (position.PositionType == PositionType.Alternative
-                     && position.PriceType == PriceType.NoRebate)
+                     && position.PriceType == PriceType.WithoutTotal)
             {
                 orderItem.ItemChara = tgOrderItemItemChara.Item1;
             }
             else if (position.PositionType == PositionType.Optional
-                     && position.PriceType == PriceType.NoRebate)
+                     && position.PriceType == PriceType.WithoutTotal)
             {
                 orderItem.ItemChara = tgOrderItemItemChara.Item2;
             }
             // A normal item without rebate is exported with the optional item characteristic
-            if (position.PriceType == PriceType.NoRebate
+            if (position.PriceType == PriceType.WithoutTotal
                 && orderItem.ItemChara == tgOrderItemItemChara.Item0)
             {
                 orderItem.ItemChara = tgOrderItemItemChara.Item2;

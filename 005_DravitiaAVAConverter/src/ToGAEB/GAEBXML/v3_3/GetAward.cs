@@ -80,7 +80,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
 
             // An explicit target phase overrides the phase stored on the specification; Unknown
             // means keep the stored one.
-            var exchangePhase = gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Unknown ? serviceSpecification.ExchangePhase : gaebExportOptions.TargetExchangePhase;
+            var exchangePhase = gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Undefined ? serviceSpecification.ExchangePhase : gaebExportOptions.TargetExchangePhase;
             outputAward.DP = GetDP.Get(exchangePhase);
 
             if (gaebExportOptions.GaebxmlV32Options.IncludeOwner)

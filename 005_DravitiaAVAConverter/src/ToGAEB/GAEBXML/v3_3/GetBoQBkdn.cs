@@ -74,7 +74,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 outputBkdn.LblBoQBkdn = input.TierName;
             }
             // Alignment is emitted only when known; anything other than Right maps to left.
-            if (input.Alignment != ItemNumberSchemaTierAlignment.Unknown)
+            if (input.Alignment != ItemNumberSchemaTierAlignment.Undefined)
             {
                 outputBkdn.Alignment = input.Alignment == ItemNumberSchemaTierAlignment.Right ? tgLeftRight.ri : tgLeftRight.le;
             }

@@ -62,7 +62,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // mark removal as not applicable.
             if (input.AlternativeTo != null || elementCacheHelper.IsBaseGroup(input.Id))
             {
-                if (input.ComissionStatus == ComissionStatus.Added)
+                if (input.ComissionStatus == ComissionStatus.Commissioned)
                 {
                     returnObject.Accepted = tgAccepted.NotAccepted;
                 }
@@ -86,7 +86,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
 
             // Addendum status
             if (input.AddendumStatus != null
-                && input.AddendumStatus != AddendumStatus.Undefined)
+                && input.AddendumStatus != AddendumStatus.Unknown)
             {
                 returnObject.COStatus = input.AddendumStatus.Value.ToGaebCOStatus();
             }

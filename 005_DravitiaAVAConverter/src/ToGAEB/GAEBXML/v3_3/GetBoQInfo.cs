@@ -33,8 +33,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 output.CONo = serviceSpecification.AddendumNumber;
             }
 
-            // A null status and AddendumStatus.None both leave COStatus unset.
-            if (serviceSpecification.AddendumStatus != null && serviceSpecification.AddendumStatus != AddendumStatus.None)
+            // A null status and AddendumStatus.Unknown both leave COStatus unset.
+            if (serviceSpecification.AddendumStatus != null && serviceSpecification.AddendumStatus != AddendumStatus.Unknown)
             {
                 output.COStatus = AddendumStatusConverter.ToGaebCOStatus(serviceSpecification.AddendumStatus.Value);
             }

@@ -56,8 +56,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         {
             if (string.IsNullOrWhiteSpace(input?.ShortText)
                 && string.IsNullOrWhiteSpace(input?.HtmlLongText)
-                && input?.AdditionType != Contents.ServiceSpecificationContents.AdditionType.DescriptionPart
-                && input?.AdditionType != Contents.ServiceSpecificationContents.AdditionType.FreeText)
+                && input?.AdditionType != Contents.ServiceSpecificationContents.AdditionType.ByBidder
+                && input?.AdditionType != Contents.ServiceSpecificationContents.AdditionType.ByBuyer)
             {
                 return null;
             }
@@ -65,7 +65,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // With an empty long text, only the outline is produced. The exception is
             // DescriptionPart, which still needs a tgCompleteText so that ComplTSB can be set.
             if (string.IsNullOrWhiteSpace(input.HtmlLongText)
-                && input.AdditionType != Contents.ServiceSpecificationContents.AdditionType.DescriptionPart)
+                && input.AdditionType != Contents.ServiceSpecificationContents.AdditionType.ByBidder)
             {
                 return OutlineTextFromShortText(input, exportOptions);
             }
@@ -84,17 +84,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             {
                 OutlineText = OutlineTextFromShortText(input, exportOptions),
                 DetailTxt = BoQTextFromLongText(input, out var hasBuyerTextAddition, out bool hasBidderTextAddition, exportOptions),
-                ComplTSA = hasBuyerTextAddition || input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.FreeText
+                ComplTSA = hasBuyerTextAddition || input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.ByBuyer
                     ? tgYesNo.Yes
                     : tgYesNo.No,
-                ComplTSB = hasBidderTextAddition || input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.DescriptionPart
+                ComplTSB = hasBidderTextAddition || input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.ByBidder
                     ? tgYesNo.Yes
                     : tgYesNo.No
             };
             // Omit this if there's no content
             if (!result.ShouldSerializeOutlineText()
                 && !result.ShouldSerializeDetailTxt()
-                && input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.Normal)
+                && input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.None)
             {
                 return null;
             }
@@ -1625,7 +1625,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 return null;
             }
 
-            if (string.IsNullOrWhiteSpace(input.ShortText) && input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.Normal)
+            if (string.IsNullOrWhiteSpace(input.ShortText) && input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.None)
                 return null;
 
             tgOutlineText result;
@@ -1683,7 +1683,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
 
             // FreeText outlines are marked as containing a buyer text addition, matching ComplTSA
             // in Get.
-            if (input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.FreeText)
+            if (input.AdditionType == Contents.ServiceSpecificationContents.AdditionType.ByBuyer)
             {
                 result.OutlTSA = tgYesNo.Yes;
             }

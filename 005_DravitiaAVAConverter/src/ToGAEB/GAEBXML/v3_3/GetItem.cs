@@ -85,12 +85,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
 
             if (gaebExportOptions.GaebxmlV32Options.IncludeCommissionStatus)
             {
-                // The accepted state is only written for alternatives, EV positions and base
-                // positions. For any other position, "directly commissioned" is expressed as not
-                // applicable instead.
-                if (position.AlternativeTo.HasValue || position.PositionType == Interfaces.PositionType.EVPosition || elementCacheHelper.IsBasePosition(position.Id))
+                // The accepted state is only written for alternatives and base positions. For any
+                // other position, a removed position is expressed as not applicable instead.
+                if (position.AlternativeTo.HasValue || position.PositionType == Interfaces.PositionType.Alternative || elementCacheHelper.IsBasePosition(position.Id))
                 {
-                    if (position.ComissionStatus == Contents.ServiceSpecificationContents.ComissionStatus.DirectlyCommissioned)
+                    if (position.ComissionStatus == Contents.ServiceSpecificationContents.ComissionStatus.Removed)
                     {
                         returnObject.Accepted = tgAccepted.DirectlyCommissioned;
                     }
@@ -99,7 +98,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                         returnObject.Accepted = tgAccepted.Commissioned;
                     }
                 }
-                else if (position.ComissionStatus == Contents.ServiceSpecificationContents.ComissionStatus.DirectlyCommissioned)
+                else if (position.ComissionStatus == Contents.ServiceSpecificationContents.ComissionStatus.Removed)
                 {
                     returnObject.NotAppl = tgYesNo.YES;
                 }
@@ -115,7 +114,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             }
 
             // EItemData
-            if (gaebExportOptions.IncludeDescription || position.AdditionType != Contents.ServiceSpecificationContents.AdditionType.DoesNotExist)
+            if (gaebExportOptions.IncludeDescription || position.AdditionType != Contents.ServiceSpecificationContents.AdditionType.None)
             {
                 var description = GetDescription.Get(position, gaebExportOptions);
                 if (description != null)
@@ -156,7 +155,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 }
             }
 
-            if (gaebExportOptions.GaebxmlV32Options.IncludeServiceType && position.ServiceType == Contents.ServiceSpecificationContents.ServiceType.WorkingTime)
+            if (gaebExportOptions.GaebxmlV32Options.IncludeServiceType && position.ServiceType == Contents.ServiceSpecificationContents.ServiceType.HourlyPaidWork)
             {
                 returnObject.HourIt = tgYesNo.YES;
             }
@@ -178,7 +177,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
 
             // A total is only written for non-precise price types that have both quantities and at
             // least one valued price or labour component.
-            if (position.PriceType != Interfaces.PriceType.Precise &&
+            if (position.PriceType != Interfaces.PriceType.WithoutTotal &&
                 (position.QuantityComponents.Any() &&
                 (position.PriceComponents.Any(curr => curr.Values.Any()) ||
                 ((PriceComponent)position.LabourComponents).Values.Any())))
@@ -354,7 +353,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                     }
 
                     // EItemData
-                    if(gaebExportOptions.IncludeDescription || position.AdditionType != Contents.ServiceSpecificationContents.AdditionType.DoesNotExist)
+                    if(gaebExportOptions.IncludeDescription || position.AdditionType != Contents.ServiceSpecificationContents.AdditionType.None)
                     {
                         var description = GetDescription.Get(curr, gaebExportOptions);
                         if (description != null)
@@ -530,7 +529,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 return;
             }
 
-            if (position.HoldOutProperties.HoldOutType != HoldOutType.NotSet)
+            if (position.HoldOutProperties.HoldOutType != HoldOutType.Unknown)
             {
                 // Any hold-out type other than Normal, HoldOut or RelatedToDate is exported as
                 // Normal.
@@ -546,7 +545,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // The duration is assigned whenever hold-out properties exist, even when no unit is
             // set.
             gaebPosition.UseDur = position.HoldOutProperties.HoldOutDuration;
-            if (position.HoldOutProperties.HoldOutDurationUnit != HoldOutDurationUnit.NotSet)
+            if (position.HoldOutProperties.HoldOutDurationUnit != HoldOutDurationUnit.Unknown)
             {
                 // Unrecognized units fall back to months.
                 gaebPosition.UseDurLblTime = position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Days
@@ -749,11 +748,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         private static void SetPositionClassification(tgItem returnObject, Position input, GAEBExportOptions gaebExportOptions, ElementCacheHelper elementCacheHelper)
         {
             // Set AdhocIt
-            if (input.PositionType == Interfaces.PositionType.Provisional)
+            if (input.PositionType == Interfaces.PositionType.Optional)
             {
                 // A provisional position with a text price type is a fixed-rate provision. Every
                 // other price type is price based.
-                if (input.PriceType == Interfaces.PriceType.Text)
+                if (input.PriceType == Interfaces.PriceType.WithoutTotal)
                 {
                     returnObject.Provis = tgProvis.FixedRate;
                 }
@@ -787,7 +786,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             {
                 // If the position is an alternative position, it needs to have the alternative identifier and alternative group identifier exported,
                 // so we'll output 1/0 by default.
-                if (input.PositionType == Interfaces.PositionType.EVPosition)
+                if (input.PositionType == Interfaces.PositionType.Alternative)
                 {
                     // When the identifiers are missing, EV positions default to serial 1 and group
                     // 0.

@@ -80,7 +80,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 markupItem.CONo = coForPosition;
             }
 
-            if (position.AddendumStatus != null && position.AddendumStatus != AddendumStatus.None)
+            if (position.AddendumStatus != null && position.AddendumStatus != AddendumStatus.Unknown)
             {
                 markupItem.COStatus = position.AddendumStatus.Value.ToGaebCOStatus();
             }
@@ -99,12 +99,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             {
                 // Approved positions are marked accepted and explicitly applicable; not-accepted
                 // ones only get Accepted set, and other statuses write neither field.
-                if (position.ComissionStatus == ComissionStatus.ApprovedForExecution)
+                if (position.ComissionStatus == ComissionStatus.Commissioned)
                 {
                     markupItem.Accepted = tgAccepted.Item1;
                     markupItem.NotAppl = tgYesNo.Item0;
                 }
-                else if (position.ComissionStatus == ComissionStatus.NotAcceptedForExecution)
+                else if (position.ComissionStatus == ComissionStatus.Removed)
                 {
                     markupItem.Accepted = tgAccepted.Item0;
                 }
@@ -113,7 +113,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // The description is written whenever the position has an addition type, even if
             // descriptions are switched off in the options.
             if (gaebExportOptions.IncludeDescription ||
-                position.AdditionType != AdditionType.NotAvailable)
+                position.AdditionType != AdditionType.None)
             {
                 var basicText = GetDescription.Get(position, gaebExportOptions);
                 if (basicText != null)
@@ -147,7 +147,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 }
             }
 
-            if (position.ServiceType == ServiceType.Hour)
+            if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
                 // This must be set to false in order for the position
                 // to be interpreted correctly as appendix hour index
@@ -187,7 +187,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                             // Lump sum positions count toward the base only when they were not
                             // accepted for execution.
                             var markupSum = positionsComplemented
-                                .Where(p => p.PriceType != PriceType.Lumpsum || p.ComissionStatus == ComissionStatus.NotAcceptedForExecution)
+                                .Where(p => p.PriceType != PriceType.WithoutTotal || p.ComissionStatus == ComissionStatus.Removed)
                                 .Sum(curr => curr.DeductedPrice);
 
                             markupItem.ITMarkup = markupSum;
@@ -327,9 +327,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         {
             // Provis is set only for complement blocks: 1 for unit price, 0 for any other price
             // type.
-            if (input.PositionType == PositionType.ComplementBlock)
+            if (input.PositionType == PositionType.Optional)
             {
-                if (input.PriceType == PriceType.UnitPrice)
+                if (input.PriceType == PriceType.WithoutTotal)
                 {
                     returnObject.Provis = tgProvis.Item1;
                 }
@@ -359,7 +359,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             else
             {
                 // A base position without an alternative reference gets serial 1 in group 0.
-                if (input.PositionType == PositionType.Base)
+                if (input.PositionType == PositionType.Alternative)
                 {
                     returnObject.ALNSerNo = "1";
                     returnObject.ALNGroupNo = "0";

@@ -51,11 +51,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // Ignore the comission status for alternative items, the GAEB format doesn't know that state
                 // and users might have set their ComissionStatus to 'not considered', which should affect
                 // the alternative items nevertheless
-                if (input.ComissionStatus == ComissionStatus.Comissioned)
+                if (input.ComissionStatus == ComissionStatus.Commissioned)
                 {
                     returnObject.Accepted = tgAccepted.Item0;
                 }
-                else if (input.ComissionStatus == ComissionStatus.NotCommissioned)
+                else if (input.ComissionStatus == ComissionStatus.Removed)
                 {
                     returnObject.Accepted = tgAccepted.Item1;
                 }
@@ -64,7 +64,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             {
                 // Add informational tag whether this group should be considered at all,
                 // when exporting a leistungsverzeichnis as angebot
-                if (input.ComissionStatus == ComissionStatus.NotCommissioned)
+                if (input.ComissionStatus == ComissionStatus.Removed)
                 {
                     // Other groups receive only this not-applicable flag, and only when they are
                     // not commissioned.
@@ -76,7 +76,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 returnObject.CONo = input.AddendumNumber;
             }
             if (input.AddendumStatus != null &&
-                input.AddendumStatus != AddendumStatus.NotSet)
+                input.AddendumStatus != AddendumStatus.Unknown)
             {
                 returnObject.COStatus = AddendumStatusConverter.ToGaebCOStatus(input.AddendumStatus.Value);
             }

@@ -49,8 +49,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             {
                 if (string.IsNullOrWhiteSpace(input?.HtmlLongText))
                 {
-                    if (input?.AdditionType != AdditionType.FreeHandAdditionToEnd &&
-                        input?.AdditionType != AdditionType.FreeHandAdditionToStart)
+                    if (input?.AdditionType != AdditionType.ByBidder &&
+                        input?.AdditionType != AdditionType.ByBuyer)
                     {
                         return null;
                     }
@@ -58,7 +58,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             }
 
             // If there's short text but no long text, we just export an outline text
-            if (string.IsNullOrWhiteSpace(input.HtmlLongText) && input.AdditionType != AdditionType.FreeHandAdditionToEnd)
+            if (string.IsNullOrWhiteSpace(input.HtmlLongText) && input.AdditionType != AdditionType.ByBidder)
             {
                 return OutlineTextFromShortText(input, exportOptions);
             }
@@ -81,14 +81,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             // ComplTSA is No when a buyer text addition was found in the long text or when the
             // item is a free-hand addition to the start. ComplTSB is No for a bidder text addition
             // or a free-hand addition to the end. In every other case both are Yes.
-            doc.ComplTSA = hasBuyerTextAddition || input.AdditionType == AdditionType.FreeHandAdditionToStart ? tgYesNo.No : tgYesNo.Yes;
-            doc.ComplTSB = hasBidderTextAddition || input.AdditionType == AdditionType.FreeHandAdditionToEnd ? tgYesNo.No : tgYesNo.Yes;
+            doc.ComplTSA = hasBuyerTextAddition || input.AdditionType == AdditionType.ByBuyer ? tgYesNo.No : tgYesNo.Yes;
+            doc.ComplTSB = hasBidderTextAddition || input.AdditionType == AdditionType.ByBidder ? tgYesNo.No : tgYesNo.Yes;
 
             // With no outline text, no detail text and no addition, there is nothing to write, so
             // null is returned instead of an empty complete text.
             if (!doc.ShouldSerializeOutlineText() &&
                 !doc.ShouldSerializeDetailTxt() &&
-                input.AdditionType == AdditionType.NoAddition)
+                input.AdditionType == AdditionType.None)
             {
                 return null;
             }
@@ -1598,7 +1598,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
 
             // A blank short text still yields an outline text when the item is any kind of text
             // addition.
-            if (string.IsNullOrWhiteSpace(input.ShortText) && input.AdditionType == AdditionType.NoAddition)
+            if (string.IsNullOrWhiteSpace(input.ShortText) && input.AdditionType == AdditionType.None)
             {
                 return null;
             }
@@ -1672,7 +1672,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
 
             // Only OutlTSA is set here. A free-hand addition to the end leaves the outline flags
             // at their defaults.
-            if (input.AdditionType == AdditionType.FreeHandAdditionToStart)
+            if (input.AdditionType == AdditionType.ByBuyer)
             {
                 outlineText.OutlTSA = tgYesNo.No;
             }

@@ -92,15 +92,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // Base and alternative positions report the commission status through Accepted.
                 // All other positions use NotAppl and set it only for Included.
                 if (position.AlternativeTo != null ||
-                    position.PositionType == PositionType.BasePosition ||
+                    position.PositionType == PositionType.Alternative ||
                     elementCacheHelper.IsBasePosition(position.Id))
                 {
                     // Base and alternative positions use "accepted", as they may also be part of a QTO
-                    if (position.ComissionStatus == ComissionStatus.Included)
+                    if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
                         returnObject.Accepted = tgAccepted.Item1;
                     }
-                    else if (position.ComissionStatus == ComissionStatus.AppliedWithWarning)
+                    else if (position.ComissionStatus == ComissionStatus.Removed)
                     {
                         returnObject.Accepted = tgAccepted.Item0;
                     }
@@ -108,7 +108,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 else
                 {
                     // "Normal" positions use the NotAppl value
-                    if (position.ComissionStatus == ComissionStatus.Included)
+                    if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
                         returnObject.NotAppl = tgYesNo.Item0;
                     }
@@ -126,7 +126,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             }
 
             // Description
-            if (gaebExportOptions.IncludeDescription || position.AdditionType != AdditionType.Normal)
+            if (gaebExportOptions.IncludeDescription || position.AdditionType != AdditionType.None)
             {
                 var description = GetDescription.Get(position, gaebExportOptions);
                 if (description != null)
@@ -172,7 +172,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
 
             // Maintenance tasks are hour items
             if (gaebExportOptions.GaebxmlV32Options.IncludeServiceType &&
-                position.ServiceType == ServiceType.MaintenanceJob)
+                position.ServiceType == ServiceType.HourlyPaidWork)
             {
                 returnObject.HourIt = tgYesNo.Item0;
             }
@@ -196,7 +196,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             returnObject.GUID = position.Id.ToString();
 
             // Prices
-            if (position.PriceType != PriceType.Position &&
+            if (position.PriceType != PriceType.WithoutTotal &&
                 position.QuantityComponents.Any())
             {
                 if (position.PriceComponents.Any(curr => curr.Values.Any()) ||
@@ -381,7 +381,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                         // The same rule as for the position applies here: texts are forced for
                         // non-Normal addition types.
                         if (gaebExportOptions.IncludeDescription ||
-                            position.AdditionType != AdditionType.Normal)
+                            position.AdditionType != AdditionType.None)
                         {
                             var subDescriptionText = GetDescription.Get(subDescription, gaebExportOptions);
                             if (subDescriptionText != null)
@@ -790,9 +790,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
         {
             // A provisional position is marked differently depending on whether it has a normal
             // price type.
-            if (input.PositionType == PositionType.ProvisionalPosition)
+            if (input.PositionType == PositionType.Optional)
             {
-                if (input.PriceType == PriceType.Price)
+                if (input.PriceType == PriceType.WithoutTotal)
                 {
                     returnObject.Provis = tgProvis.Item1;
                 }
@@ -822,7 +822,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             } // Base position
             else
             {
-                if (input.PositionType == PositionType.BasePosition)
+                if (input.PositionType == PositionType.Alternative)
                 {
                     // A base position without identifiers defaults to serial "1" in group "0".
                     returnObject.ALNSerNo = input.AlternativeIdentifier != null

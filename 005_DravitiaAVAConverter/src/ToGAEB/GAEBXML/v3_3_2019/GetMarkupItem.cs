@@ -64,7 +64,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 returnValue.CONo = position.AddendumNumber;
             }
 
-            if (position.AddendumStatus != null && position.AddendumStatus != AddendumStatus.Unspecified)
+            if (position.AddendumStatus != null && position.AddendumStatus != AddendumStatus.Unknown)
             {
                 returnValue.COStatus = AddendumStatusConverter.ToGaebCOStatus(position.AddendumStatus.Value);
             }
@@ -92,7 +92,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     // NOTAPPL - client didn't to commission check
                     returnValue.NotAppl = tgYesNo.NO;
                 }
-                else if (position.ComissionStatus == ComissionStatus.NotCommissioned)
+                else if (position.ComissionStatus == ComissionStatus.Removed)
                 {
                     returnValue.Accepted = tgAccepted.NO;
                 }
@@ -100,7 +100,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
 
             // The description is written when options ask for it, or always when the position has
             // an addition type.
-            if (gaebExportOptions.IncludeDescription || position.AdditionType != AdditionType.Unspecified)
+            if (gaebExportOptions.IncludeDescription || position.AdditionType != AdditionType.None)
             {
                 // Text
                 //
@@ -137,7 +137,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             }
 
             // Service Type
-            if (position.ServiceType == ServiceType.Hourly)
+            if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
                 // An hourly service still writes HourIt as NO. This is kept as the code has it.
                 returnValue.HourIt = tgYesNo.NO;
@@ -174,7 +174,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     )
                     {
                         // Calculate the sum of all complemented positions' prices and write it to the total markup
-                        var sum = complementedPositions.Where(p => (p.PriceType != PriceType.Alternative || p.ComissionStatus == ComissionStatus.NotCommissioned)).Sum(curr => curr.DeductedPrice);
+                        var sum = complementedPositions.Where(p => (p.PriceType != PriceType.WithoutTotal || p.ComissionStatus == ComissionStatus.Removed)).Sum(curr => curr.DeductedPrice);
                         returnValue.ITMarkup = sum;
                         // Calculate the difference between this new MarkupItem and the real price and write it to the markup percentual
                         returnValue.Markup = sum == decimal.Zero ? decimal.Zero : Math.Round((position.TotalPrice / sum) * 100, 6);
@@ -302,7 +302,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
 
         private static void SetPositionClassification(tgMarkupItem returnObject, Position input, ElementCacheHelper elementCacheHelper, GAEBExportOptions gaebExportOptions)
         {
-            if (input.PositionType == PositionType.OpenTextPositionWithAlternatives)
+            if (input.PositionType == PositionType.Optional)
             {
                 if (input.PriceType == PriceType.WithTotal)
                 {
@@ -337,7 +337,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             else
             {
                 // Main position: supply main index if it's an alternative position
-                if (input.PositionType == PositionType.SinglePosition)
+                if (input.PositionType == PositionType.Alternative)
                 {
                     // Some clients might reject this
                     returnObject.ALNSerNo = "1";

@@ -33,7 +33,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
             order.GUID = serviceSpecification.Id.ToString();
             // An explicit target phase in the options wins; NotSet falls back to the phase stored
             // on the specification itself.
-            var targetExchangePhase = gaebExportOptions.TargetExchangePhase == ExchangePhase.NotSet
+            var targetExchangePhase = gaebExportOptions.TargetExchangePhase == ExchangePhase.Undefined
                 ? serviceSpecification.ExchangePhase
                 : gaebExportOptions.TargetExchangePhase;
             order.DP = GetOrderDP.Get(targetExchangePhase);

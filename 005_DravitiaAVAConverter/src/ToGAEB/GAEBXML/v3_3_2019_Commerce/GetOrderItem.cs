@@ -71,7 +71,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
                     orderItem.ArtNo = firstArticleWithOrderNumber.ArticleNumber;
                 }
             }
-            if (position.ServiceType == ServiceType.Service)
+            if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
                 orderItem.Service = tgYesNo.Yes;
             }
@@ -160,20 +160,20 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
                     orderItem.Qty = position.Quantity;
                 }
             }
-            if (position.PositionType == PositionType.NormalPosition)
+            if (position.PositionType == PositionType.Regular)
             {
                 orderItem.ItemChara = tgOrderItemItemChara.Item0; // Normal Position
             }
-            else if (position.PositionType == PositionType.Alternative && position.PriceType == PriceType.Lumpsum)
+            else if (position.PositionType == PositionType.Alternative && position.PriceType == PriceType.WithoutTotal)
             {
                 orderItem.ItemChara = tgOrderItemItemChara.Item1;
             }
-            else if (position.PositionType == PositionType.AlternativeWithParticipation && position.PriceType == PriceType.Lumpsum)
+            else if (position.PositionType == PositionType.Optional && position.PriceType == PriceType.WithoutTotal)
             {
                 orderItem.ItemChara = tgOrderItemItemChara.Item2;
             }
             // A lump sum position still marked normal is raised to the lump sum code.
-            if (position.PriceType == PriceType.Lumpsum && orderItem.ItemChara == tgOrderItemItemChara.Item0)
+            if (position.PriceType == PriceType.WithoutTotal && orderItem.ItemChara == tgOrderItemItemChara.Item0)
             {
                 orderItem.ItemChara = tgOrderItemItemChara.Item2;
             }

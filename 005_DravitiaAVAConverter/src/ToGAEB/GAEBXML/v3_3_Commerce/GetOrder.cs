@@ -33,9 +33,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
             var serviceSpec = parentProject.ServiceSpecifications[0];
             var result = new Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgOrder();
 
-            // ExchangePhase.None in the options means the specification's own phase is used. Any
+            // ExchangePhase.Undefined in the options means the specification's own phase is used. Any
             // other value overrides it.
-            var exchangePhase = gaebExportOptions.TargetExchangePhase == AVA.Contents.ServiceSpecificationContents.ExchangePhase.None ? serviceSpec.ExchangePhase : gaebExportOptions.TargetExchangePhase;
+            var exchangePhase = gaebExportOptions.TargetExchangePhase == AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined ? serviceSpec.ExchangePhase : gaebExportOptions.TargetExchangePhase;
             result.DP = GetOrderDP.Get(exchangePhase);
 
             result.OrderInfo = GetOrderInfo.Get(parentProject, gaebExportOptions);

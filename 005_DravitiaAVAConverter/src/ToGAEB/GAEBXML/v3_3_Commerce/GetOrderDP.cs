@@ -15,7 +15,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
         {
             switch (input)
             {
-                case ExchangePhase.None:
+                case ExchangePhase.Undefined:
                 case ExchangePhase.X82:
                 case ExchangePhase.X84:
                 case ExchangePhase.X86:

@@ -85,7 +85,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
                 }
             }
 
-            if (position.ServiceType == ServiceType.Working)
+            if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
                 // This is a service position
                 result.Service = tgYesNo.Item0;
@@ -210,25 +210,25 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
                 }
             }
 
-            if (position.PositionType == PositionType.Normal)
+            if (position.PositionType == PositionType.Regular)
             {
                 // Commerce order
                 result.ItemChara = tgOrderItemItemChara.order;
             }
             // For Regiepositions, check that we have a quantity
-            else if (position.PositionType == PositionType.EstimatedCostsPosition &&
-                position.PriceType == PriceType.Quantity)
+            else if (position.PositionType == PositionType.Alternative &&
+                position.PriceType == PriceType.WithoutTotal)
             {
                 result.ItemChara = tgOrderItemItemChara.guiding;
             }
-            else if (position.PositionType == PositionType.EfficiencyOrAvailabilityPosition &&
-                position.PriceType == PriceType.Quantity)
+            else if (position.PositionType == PositionType.Optional &&
+                position.PriceType == PriceType.WithoutTotal)
             {
                 result.ItemChara = tgOrderItemItemChara.@uncounted;
             }
 
             // The ItemChara is a must in commerce, as order and projection are not easily differentiable otherwise
-            if (position.PriceType == PriceType.Quantity &&
+            if (position.PriceType == PriceType.WithoutTotal &&
                 result.ItemChara == tgOrderItemItemChara.order)
             {
                 result.ItemChara = tgOrderItemItemChara.@uncounted;

@@ -14,16 +14,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Componen
             if (givenGaeb2000LvBereichField == null)
             {
                 // A missing field means no order information, not an error.
-                return ComissionStatus.Nothing;
+                return ComissionStatus.Undefined;
             }
             if (givenGaeb2000LvBereichField.Value != null)
             {
                 switch (givenGaeb2000LvBereichField.Value.Value)
                 {
                     case Beauftragt_Field.EnumerationItems._0:
-                        return ComissionStatus.Ordered;
+                        return ComissionStatus.Commissioned;
                     case Beauftragt_Field.EnumerationItems._1:
-                        return ComissionStatus.Canceled;
+                        return ComissionStatus.Postponed;
                     default:
                         break;
                 }

@@ -134,7 +134,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
 
             // In the offer phase a priced position must carry a price value, so an item with no
             // price read gets a "0" formula.
-            if (_returnPosition.PriceType != PriceType.WithoutPrice
+            if (_returnPosition.PriceType != PriceType.WithoutTotal
                 && _servSpec.ExchangePhase == ExchangePhase.Offer)
             {
                 if (!_returnPosition.PriceComponents.SelectMany(pc => pc.Values).Any())
@@ -204,12 +204,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
             // position; any other value leaves type and price type as they are.
             if (_gaeb2000Position.PosKennZ?.Value == Dravitia.GAEB.GAEB2000.GAEB.Elements.BestPosition.PosKennZ_Field.EnumerationItems.Event1)
             {
-                _returnPosition.PriceType = PriceType.WithoutPrice;
+                _returnPosition.PriceType = PriceType.WithoutTotal;
                 _returnPosition.PositionType = PositionType.Optional;
             }
             else if (_gaeb2000Position.PosKennZ?.Value == Dravitia.GAEB.GAEB2000.GAEB.Elements.BestPosition.PosKennZ_Field.EnumerationItems.Event2)
             {
-                _returnPosition.PriceType = PriceType.WithoutPrice;
+                _returnPosition.PriceType = PriceType.WithoutTotal;
                 _returnPosition.PositionType = PositionType.Alternative;
             }
         }

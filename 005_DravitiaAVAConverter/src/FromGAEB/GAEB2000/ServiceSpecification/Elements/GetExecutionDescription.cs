@@ -48,7 +48,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                         // positions may not match the source indexes.
                         if (!string.IsNullOrWhiteSpace(description.ShortText)
                             || !string.IsNullOrWhiteSpace(description.LongText)
-                            || description.AdditionType != Contents.ServiceSpecificationContents.AdditionType.Indifferent)
+                            || description.AdditionType != Contents.ServiceSpecificationContents.AdditionType.None)
                         {
                             returnExecutionDescription.Blocks.Add(description);
                         }

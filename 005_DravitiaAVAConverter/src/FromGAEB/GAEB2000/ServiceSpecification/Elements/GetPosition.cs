@@ -454,7 +454,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
             // Commission status
             if (_gaeb2000Position.Entf == true)
             {
-                _returnPosition.ComissionStatus = Contents.ServiceSpecificationContents.ComissionStatus.OnlyPartiallyCommissioned;
+                _returnPosition.ComissionStatus = Contents.ServiceSpecificationContents.ComissionStatus.Postponed;
             }
 
             // Quantity assignments
@@ -831,31 +831,31 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
             // over the unit-price-only exchange phase rule.
             if (_gaeb2000Position.StPos == true)
             {
-                _returnPosition.ServiceType = Contents.ServiceSpecificationContents.ServiceType.Provisional_Sum;
+                _returnPosition.ServiceType = Contents.ServiceSpecificationContents.ServiceType.HourlyPaidWork;
             }
             if (_gaeb2000Position.Bedarf?.Value == Position.Bedarf_Field.EnumerationItems.ja)
             {
-                _returnPosition.PriceType = Interfaces.PriceType.Obligatory_Position;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
             }
             else if (_gaeb2000Position.ZZLfdNr?.Value > 0)
             {
-                _returnPosition.PriceType = Interfaces.PriceType.Obligatory_Position;
-                _returnPosition.PositionType = Interfaces.PositionType.Alternative_Position;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
+                _returnPosition.PositionType = Interfaces.PositionType.Alternative;
             }
-            else if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.LV_with_unit_prices_or_times
+            else if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest
                 && _gaeb2000Position.GB == null)
             {
                 // If the position only has an unit price in GB2000-X83, declare price as Obligatory if it's not a complementing position
                 if (_gaeb2000AddPosition?.GBZuschl == null)
                 {
-                    _returnPosition.PriceType = Interfaces.PriceType.Obligatory_Position;
+                    _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                 }
             }
             // Any Bedarf field, even "nein" or one with no value, marks the position as offered.
             // This can override Alternative_Position set above.
             if (_gaeb2000Position.Bedarf != null)
             {
-                _returnPosition.PositionType = Interfaces.PositionType.Offered_Position;
+                _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
 
             if (_gaeb2000Position.ZZGruppeNr?.Value != null)

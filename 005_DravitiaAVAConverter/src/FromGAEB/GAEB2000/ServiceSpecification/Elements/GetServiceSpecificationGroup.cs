@@ -78,7 +78,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
             // Runs after the commission status so a deleted flag always overrides it.
             if (Gaeb2000ServSpecGroup.Entf)
             {
-                ReturnObject.ComissionStatus = ComissionStatus.Deleted;
+                ReturnObject.ComissionStatus = ComissionStatus.Removed;
             }
 
             // Normal Stuff
@@ -130,7 +130,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
             if (Gaeb2000ServSpecGroup.ZZVLfdNr?.Value > 0)
             {
                 // Is Alternative LV
-                ReturnObject.PriceType = PriceType.AlternativePrices;
+                ReturnObject.PriceType = PriceType.WithoutTotal;
             }
 
             if (Gaeb2000ServSpecGroup.ZZVGruppeNr?.Value != null)

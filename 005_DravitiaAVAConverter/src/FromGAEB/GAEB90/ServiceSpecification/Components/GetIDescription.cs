@@ -64,11 +64,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
                 // Bidder text wins over buyer text when both flags are set.
                 if (Gaeb90ExecDescrBlock.IsBidderText)
                 {
-                    Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.AlternativeText;
+                    Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBidder;
                 }
                 else if (Gaeb90ExecDescrBlock.IsBuyerText)
                 {
-                    Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.BuyerText;
+                    Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBuyer;
                 }
                 else
                 {
@@ -87,11 +87,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
                 // rather than resetting it to None.
                 if (Gaeb90SubDescription.HasBidderText)
                 {
-                    Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.AlternativeText;
+                    Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBidder;
                 }
                 else if (Gaeb90SubDescription.HasBuyerText)
                 {
-                    Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.BuyerText;
+                    Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBuyer;
                 }
 
                 GetLongTexts(Gaeb90SubDescription.LongTexts);
@@ -123,13 +123,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
                             {
                                 Body = st.Text.Sanitize(),
                                 Label = st.Identifier,
-                                LongTextAdditionType = LongTextAdditionType.Buyer
+                                LongTextAdditionType = LongTextAdditionType.ByBuyer
                             } as LongTextSegment;
                         }).ToList();
                         Description.HtmlShortText = HtmlLongTextUtility.ToHtmlLongText(longTextSegments, false, false, null);
                         if (Gaeb90Position.ShortTexts.Any(curr => !string.IsNullOrWhiteSpace(curr.Identifier)))
                         {
-                            Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.BuyerText;
+                            Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBuyer;
                         }
                     }
                 }
@@ -142,11 +142,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
                     // AdditionType; bidder beats buyer.
                     if (Gaeb90Position.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.Bidder))
                     {
-                        Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.AlternativeText;
+                        Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBidder;
                     }
                     else if (Gaeb90Position.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.Buyer))
                     {
-                        Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.BuyerText;
+                        Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBuyer;
                     }
                 }
             }
@@ -155,18 +155,18 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
                 GetLongTexts(Gaeb90NoteText.LongTexts);
                 if (Gaeb90NoteText.IsBuyerText)
                 {
-                    Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.BuyerText;
+                    Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBuyer;
                 }
                 // Long-text additions override the IsBuyerText flag set just above.
                 if (Gaeb90NoteText.LongTexts != null)
                 {
                     if (Gaeb90NoteText.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.Bidder))
                     {
-                        Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.AlternativeText;
+                        Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBidder;
                     }
                     else if (Gaeb90NoteText.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.Buyer))
                     {
-                        Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.BuyerText;
+                        Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBuyer;
                     }
                 }
             }
@@ -208,7 +208,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
                         {
                             Label = gaebLongText.Identifier,
                             Body = gaebLongText.Text,
-                            LongTextAdditionType = LongTextAdditionType.Buyer
+                            LongTextAdditionType = LongTextAdditionType.ByBuyer
                         });
                         break;
                     case LongTextAdditionTypes.Bidder:
@@ -216,7 +216,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
                         {
                             Label = gaebLongText.Identifier,
                             Body = gaebLongText.Text,
-                            LongTextAdditionType = LongTextAdditionType.Bidder
+                            LongTextAdditionType = LongTextAdditionType.ByBidder
                         });
                         break;
                     default:

@@ -47,7 +47,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
             // and false leave the default.
             if (gaeb90Position.PositionObsolete != null && (bool)gaeb90Position.PositionObsolete)
             {
-                tempPosition.ComissionStatus = ComissionStatus.NotCommissioned;
+                tempPosition.ComissionStatus = ComissionStatus.Removed;
             }
 
             // If the data exchange phase is G82, the GAEB file only has 'OfferedData'
@@ -350,7 +350,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
         {
             if (gaeb90Position.PositionKind1 == PositionKindOneEnum.NonMaterialBasedService)
             {
-                tempPosition.ServiceType = ServiceType.CompleteBasedService;
+                tempPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
             /*
                 Position Kind One will always describe the position type (normal,
@@ -362,7 +362,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
             if (gaeb90Position.PositionKind1 == PositionKindOneEnum.LumpSumService
                 || gaeb90Position.PositionKind2 == PositionKindTwoEnum.LumpSumVoiceDraft)
             {
-                tempPosition.PriceType = PriceType.Lump;
+                tempPosition.PriceType = PriceType.WithoutTotal;
             }
             else if (gaeb90File.ProjectInformation?.ExchangePhase == DataExchangePhase.G82
                 && gaeb90Position.OfferedPrice != null
@@ -370,19 +370,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
             {
                 // Some G82 Gaeb90 Files just don't set the Lump sum values correctly
                 // If the project phase is G82 and there is only the price but no total price, it's considered a lump sum
-                tempPosition.PositionType = PositionType.FreeEntry;
-                tempPosition.PriceType = PriceType.Lump;
+                tempPosition.PositionType = PositionType.Optional;
+                tempPosition.PriceType = PriceType.WithoutTotal;
             }
 
             // An alternative group overrides the FreeEntry set by the G82 lump-sum fallback above.
             if (gaeb90Position.PositionKind1 == PositionKindOneEnum.AlternativeServiceGroup)
             {
-                tempPosition.PositionType = PositionType.AlternativeGroup;
+                tempPosition.PositionType = PositionType.Alternative;
             }
             else if (gaeb90Position.PositionKind2 == PositionKindTwoEnum.OfferEntry
                 || gaeb90Position.PositionKind2 == PositionKindTwoEnum.LumpSumVoiceDraft)
             {
-                tempPosition.PositionType = PositionType.FreeEntry;
+                tempPosition.PositionType = PositionType.Optional;
             }
 
             if (gaeb90Position.AlternativeDescriptorPosition?.BasicAlternativeGroup != null)
@@ -437,7 +437,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
             else
             {
                 // A group header without a descriptor becomes alternative 1 of group 0.
-                if (tempPosition.PositionType == PositionType.AlternativeGroup)
+                if (tempPosition.PositionType == PositionType.Alternative)
                 {
                     tempPosition.AlternativeIdentifier = 1;
                     tempPosition.AlternativeGroupIdentifier = 0;

@@ -173,7 +173,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                 {
                     ReturnObject.AlternativeTo = _baseGroupIdsByGroupIdentifier[Gaeb90ServSpecGroup.AlternativeDescriptorServSpecGroup.BasicAlternativeGroup];
                     ReturnObject.AlternativeIdentifier = Gaeb90ServSpecGroup.AlternativeDescriptorServSpecGroup.IDofAlternative;
-                    ReturnObject.PriceType = Interfaces.PriceType.AlternativePosition;
+                    ReturnObject.PriceType = Interfaces.PriceType.WithoutTotal;
                 }
                 else if (Gaeb90ServSpecGroup.AlternativeDescriptorServSpecGroup.IDofAlternative == null
                     && !_baseGroupIdsByGroupIdentifier.ContainsKey(Gaeb90ServSpecGroup.AlternativeDescriptorServSpecGroup.BasicAlternativeGroup))

@@ -41,7 +41,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ProjectInformation
                 }
 
                 // Any Num value other than Yes makes the tier alphanumerical.
-                var tierNumberType = tgBoQBkdn.Num == tgYesNo.Yes ? ItemNumberType.Numerical : ItemNumberType.Alphanumerical;
+                var tierNumberType = tgBoQBkdn.Num == tgYesNo.Yes ? ItemNumberType.Numeric : ItemNumberType.Alphanumeric;
 
                 var tierType = AVA.Contents.ItemNumberSchemaTierType.Default;
 

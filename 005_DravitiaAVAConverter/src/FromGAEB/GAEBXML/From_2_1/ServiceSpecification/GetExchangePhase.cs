@@ -27,7 +27,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                 // Any phase not listed, including ones defined later in the schema, becomes Unset
                 // instead of failing the import.
                 default:
-                    return ServiceSpecificationContents.ExchangePhase.Unset;
+                    return ServiceSpecificationContents.ExchangePhase.Undefined;
             }
         }
     }

@@ -50,7 +50,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                 return;
             }
             SetBeginingAddTexts(givenServiceSpecification);
-            givenServiceSpecification.Origin = ServiceSpecificationContents.Origin.Gaeb;
+            givenServiceSpecification.Origin = ServiceSpecificationContents.Origin.GaebXml;
             if (!string.IsNullOrWhiteSpace(GaebFileXml.Item?.BoQ?.BoQInfo?.CONo))
             {
                 givenServiceSpecification.AddendumNumber = GaebFileXml.Item.BoQ.BoQInfo.CONo;
@@ -74,15 +74,15 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                 givenServiceSpecification.GaebXmlId = GaebFileXml.Item.BoQ.ID;
             }
             // Without a DP element the phase is Unset, which the tax rate branch below relies on.
-            givenServiceSpecification.ExchangePhase = GaebFileXml?.Item?.ShouldSerializeDP() ?? false ? GetExchangePhase.Get(GaebFileXml.Item.DP) : ServiceSpecificationContents.ExchangePhase.Unset;
+            givenServiceSpecification.ExchangePhase = GaebFileXml?.Item?.ShouldSerializeDP() ?? false ? GetExchangePhase.Get(GaebFileXml.Item.DP) : ServiceSpecificationContents.ExchangePhase.Undefined;
             if ((GaebFileXml?.Item?.BoQ?.BoQInfo?.ShouldSerializeTotals() ?? false) && GaebFileXml.Item.BoQ.BoQInfo.Totals.VATSpecified)
             {
                 // GAEB gives VAT as a percentage, stored here as a fraction, e.g. 19 becomes 0.19.
                 givenServiceSpecification.PriceInformation.TaxRate = GaebFileXml.Item.BoQ.BoQInfo.Totals.VAT * 0.01M;
             }
-            else if (givenServiceSpecification.ExchangePhase == ExchangePhase.EStatement ||
-                     givenServiceSpecification.ExchangePhase == ExchangePhase.EAccounting ||
-                     givenServiceSpecification.ExchangePhase == ExchangePhase.EFinalAccounting)
+            else if (givenServiceSpecification.ExchangePhase == ExchangePhase.Offer ||
+                     givenServiceSpecification.ExchangePhase == ExchangePhase.SideOffer ||
+                     givenServiceSpecification.ExchangePhase == ExchangePhase.Grant)
             {
                 // Only in statement and accounting phases is a missing VAT flagged as unset; in
                 // the other phases the tax rate keeps its default.

@@ -49,7 +49,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification
                 return;
             }
             SetBeginingAddTexts(givenServiceSpecification);
-            givenServiceSpecification.Origin = Origin.GaebXmlFile;
+            givenServiceSpecification.Origin = Origin.GaebXml;
             if (!string.IsNullOrWhiteSpace(GaebFileXml.Award?.BoQ?.BoQInfo?.CONo))
             {
                 givenServiceSpecification.AddendumNumber = GaebFileXml.Award.BoQ.BoQInfo.CONo;
@@ -83,9 +83,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification
             {
                 givenServiceSpecification.PriceInformation.TaxRate = GaebFileXml.Award.BoQ.BoQInfo.Totals.VAT / 100;
             }
-            else if (givenServiceSpecification.ExchangePhase == ExchangePhase.Phase84 ||
-                     givenServiceSpecification.ExchangePhase == ExchangePhase.Phase85 ||
-                     givenServiceSpecification.ExchangePhase == ExchangePhase.Phase86)
+            else if (givenServiceSpecification.ExchangePhase == ExchangePhase.Offer ||
+                     givenServiceSpecification.ExchangePhase == ExchangePhase.SideOffer ||
+                     givenServiceSpecification.ExchangePhase == ExchangePhase.Grant)
             {
                 givenServiceSpecification.PriceInformation.HasUnsetTaxRate = true;
             }

@@ -40,7 +40,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ProjectInformati
                 }
 
                 // Any value other than Yes, including an absent Num, makes the tier alphabetic.
-                var numType = gaebBkdn.Num == tgYesNo.Yes ? ItemNumberType.Number : ItemNumberType.Letter;
+                var numType = gaebBkdn.Num == tgYesNo.Yes ? ItemNumberType.Numeric : ItemNumberType.Alphanumeric;
 
                 var tierType = ItemNumberSchemaTierType.NotClassified;
                 if (gaebBkdn.ShouldSerializeType())

@@ -33,7 +33,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 // Any phase without its own case becomes NotImplemented instead of failing the
                 // import.
                 default:
-                    return Contents.ServiceSpecificationContents.ExchangePhase.NotImplemented;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
             }
         }
     }

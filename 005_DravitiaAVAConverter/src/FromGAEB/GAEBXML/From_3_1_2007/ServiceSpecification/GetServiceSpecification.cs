@@ -79,7 +79,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             }
             // Die Ursprungsentitäten bleiben Textdatei und LV-Datei.
             // Solange Unklar, ob Textdatei nach TRAV konvertiert wird, gehen wir von LV-Datei-Herkunft aus.
-            givenServiceSpecification.Origin = Origin.Gaeb;
+            givenServiceSpecification.Origin = Origin.GaebXml;
             // Die Datei kann einen Anzeigenamen für den Datenaustausch beinhalten
             if (!string.IsNullOrWhiteSpace(GaebFileXml.Award?.BoQ?.BoQInfo?.Name))
             {
@@ -96,7 +96,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             // Enthalten z.B. nur die Mengen, andere nur Positionen und Mengen.
             givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() ?? false
                                                       ? GetExchangePhase.Get(GaebFileXml.Award.DP)
-                                                      : ExchangePhase.NotImplemented;
+                                                      : ExchangePhase.Undefined;
             if ((GaebFileXml?.Award?.BoQ?.BoQInfo?.ShouldSerializeTotals() ?? false)
                 && GaebFileXml.Award.BoQ.BoQInfo.Totals.VATSpecified)
             {
@@ -104,9 +104,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 givenServiceSpecification.PriceInformation.TaxRate = GaebFileXml.Award.BoQ.BoQInfo.Totals.VAT * 0.01M;
             }
             // Tax rate shouldn't be missing in specifications that define expected prices
-            else if (givenServiceSpecification.ExchangePhase == ExchangePhase.X84
-                     || givenServiceSpecification.ExchangePhase == ExchangePhase.X85
-                     || givenServiceSpecification.ExchangePhase == ExchangePhase.X86)
+            else if (givenServiceSpecification.ExchangePhase == ExchangePhase.Offer
+                     || givenServiceSpecification.ExchangePhase == ExchangePhase.SideOffer
+                     || givenServiceSpecification.ExchangePhase == ExchangePhase.Grant)
             {
                 // Only phases 84 to 86 flag a missing rate; other phases leave the tax rate unset
                 // silently.

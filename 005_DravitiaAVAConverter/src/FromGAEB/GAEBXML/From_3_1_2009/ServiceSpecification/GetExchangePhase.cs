@@ -25,7 +25,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 // Phase 84 is not the only case that matters here: 94 is accepted by the import
                 // check but maps to Unknown, as does any unlisted phase.
                 default:
-                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.Unknown;
+                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
             }
         }
     }

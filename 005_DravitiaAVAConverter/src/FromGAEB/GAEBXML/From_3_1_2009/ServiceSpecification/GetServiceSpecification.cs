@@ -93,7 +93,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
 
             // Without an exchange phase in the file the phase is None, which also means a missing
             // tax rate is not flagged below.
-            givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() != true ? Contents.ServiceSpecificationContents.ExchangePhase.None :
+            givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() != true ? Contents.ServiceSpecificationContents.ExchangePhase.Undefined :
                 GetExchangePhase.Get(GaebFileXml.Award.DP);
 
             // VAT is given in percent and stored as a factor: 19 becomes 0.19.
@@ -102,9 +102,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             {
                 givenServiceSpecification.PriceInformation.TaxRate = GaebFileXml.Award.BoQ.BoQInfo.Totals.VAT * 0.01M;
             }
-            else if (givenServiceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.BillOfQuantities
-                || givenServiceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.BillOfQuantitiesLineItemBidding
-                || givenServiceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.BillOfQuantitiesServiceSpecificationBid)
+            else if (givenServiceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Offer
+                || givenServiceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.SideOffer
+                || givenServiceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Grant)
             {
                 givenServiceSpecification.PriceInformation.HasUnsetTaxRate = true;
             }

@@ -71,7 +71,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 givenServiceSpecification.GaebXmlId = GaebFileXml.Award.BoQ.ID;
             }
 
-            givenServiceSpecification.Origin = ServiceSpecificationContents.Origin.EditableAva;
+            givenServiceSpecification.Origin = ServiceSpecificationContents.Origin.GaebXml;
 
             if (!String.IsNullOrWhiteSpace(GaebFileXml.Award?.BoQ?.BoQInfo?.Name))
             {
@@ -89,7 +89,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             // Without a DP element the phase falls back to GeneralInformation; this must be set
             // before the tax rate step below, which reads the phase to decide whether a missing
             // rate is flagged.
-            givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() != true ? ServiceSpecificationContents.ExchangePhase.GeneralInformation : GetExchangePhase.Get(GaebFileXml.Award.DP);
+            givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() != true ? ServiceSpecificationContents.ExchangePhase.Undefined : GetExchangePhase.Get(GaebFileXml.Award.DP);
 
             if (GaebFileXml?.Award?.BoQ?.BoQInfo?.ShouldSerializeTotals() == true && GaebFileXml.Award.BoQ.BoQInfo.Totals.VATSpecified)
             {
@@ -98,8 +98,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 givenServiceSpecification.PriceInformation.TaxRate = GaebFileXml.Award.BoQ.BoQInfo.Totals.VAT * 0.01M;
             }
             else if (givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.Offer ||
-              givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.OfferComparison ||
-              givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.OfferAssignment)
+              givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.SideOffer ||
+              givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.Grant)
             {
                 givenServiceSpecification.PriceInformation.HasUnsetTaxRate = true;
             }

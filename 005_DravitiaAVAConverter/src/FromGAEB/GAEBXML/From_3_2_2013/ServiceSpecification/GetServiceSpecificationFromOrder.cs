@@ -72,7 +72,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             givenServiceSpecification.CreationDate = GaebFileXml.GAEBInfo?.Date.AddSeconds(GaebFileXml.GAEBInfo.Time.TimeOfDay.TotalSeconds) ?? default(DateTime);
             // Combines the info date with the info time of day, so a date of 2013-05-02 and a time
             // of 14:30 give 2013-05-02 14:30:00. Without info the default DateTime is used.
-            givenServiceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.GAEB;
+            givenServiceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.GaebXml;
             givenServiceSpecification.ExchangePhase = GetExchangePhase.Get(gaebOrder.DP);
 
             // Set Tax rate, if given

@@ -64,7 +64,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             {
                 givenServiceSpecification.GaebXmlId = GaebFileXml.Award.BoQ.ID;
             }
-            givenServiceSpecification.Origin = Origin.Converter;
+            givenServiceSpecification.Origin = Origin.GaebXml;
             if (!string.IsNullOrWhiteSpace(GaebFileXml.Award?.BoQ?.BoQInfo?.Name))
             {
                 givenServiceSpecification.Name = GaebFileXml.Award.BoQ.BoQInfo.Name.TrimEnd();
@@ -81,7 +81,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
 
             // A missing DP maps to Unknown rather than to any default phase.
             givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() != true ?
-                ExchangePhase.Unknown :
+                ExchangePhase.Undefined :
                 GetExchangePhase.Get(GaebFileXml.Award.DP);
 
             if (GaebFileXml?.Award?.BoQ?.BoQInfo?.ShouldSerializeTotals() == true

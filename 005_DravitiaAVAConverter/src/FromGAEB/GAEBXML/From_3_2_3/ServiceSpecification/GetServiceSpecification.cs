@@ -79,7 +79,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             // Without a DP element the phase is Invalid, which also keeps the tax-rate fallback
             // below from applying.
             givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() != true
-                ? ServiceSpecificationContents.ExchangePhase.Invalid
+                ? ServiceSpecificationContents.ExchangePhase.Undefined
                 : GetExchangePhase.Get(GaebFileXml.Award.DP);
             if (GaebFileXml?.Award?.BoQ?.BoQInfo?.ShouldSerializeTotals() == true
                 && GaebFileXml.Award.BoQ.BoQInfo.Totals.VATSpecified)
@@ -88,9 +88,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 // 19 becomes 0.19.
                 givenServiceSpecification.PriceInformation.TaxRate = GaebFileXml.Award.BoQ.BoQInfo.Totals.VAT * 0.01m;
             }
-            else if (givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.LVTender
-                || givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.LVProjectTender
-                || givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.CompleteTender)
+            else if (givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.Offer
+                || givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.SideOffer
+                || givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.Grant)
             {
                 givenServiceSpecification.PriceInformation.HasUnsetTaxRate = true;
             }

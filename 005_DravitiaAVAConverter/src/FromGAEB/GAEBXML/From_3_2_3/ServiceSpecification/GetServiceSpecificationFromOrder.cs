@@ -64,7 +64,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             // date of midnight plus 14:30:00 adds 52200 seconds. With no GAEBInfo the date stays
             // default(DateTime).
             givenServiceSpecification.CreationDate = GaebFileXml.GAEBInfo?.Date.AddSeconds(GaebFileXml.GAEBInfo.Time.TimeOfDay.TotalSeconds) ?? default(DateTime);
-            givenServiceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.Gaeb;
+            givenServiceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.GaebXml;
             givenServiceSpecification.ExchangePhase = GetExchangePhase.Get(gaebOrder.DP);
 
             if (gaebOrder.ShouldSerializeOrderInfo())

@@ -79,7 +79,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
                 givenServiceSpecification.GaebXmlId = GaebFileXml.Award.BoQ.ID;
             }
 
-            givenServiceSpecification.Origin = Dravitia.AVA.Contents.ServiceSpecificationContents.Origin.GAEB;
+            givenServiceSpecification.Origin = Dravitia.AVA.Contents.ServiceSpecificationContents.Origin.GaebXml;
 
             if (!string.IsNullOrWhiteSpace(GaebFileXml.Award?.BoQ?.BoQInfo?.Name))
             {
@@ -95,7 +95,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
 
             // Without a DP value the phase is Invalid, and that also keeps the tax fallback below
             // from applying.
-            givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() != true ? Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Invalid : GetExchangePhase.Get(GaebFileXml.Award.DP);
+            givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() != true ? Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined : GetExchangePhase.Get(GaebFileXml.Award.DP);
 
             // A VAT value in the file always wins. Without one, phases X84 to X86 are marked as
             // having an unset tax rate, and every other phase keeps whatever rate the
@@ -104,9 +104,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
             {
                 givenServiceSpecification.PriceInformation.TaxRate = GaebFileXml.Award.BoQ.BoQInfo.Totals.VAT * 0.01M;
             }
-            else if (givenServiceSpecification.ExchangePhase == Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.X84
-                     || givenServiceSpecification.ExchangePhase == Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.X85
-                     || givenServiceSpecification.ExchangePhase == Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.X86)
+            else if (givenServiceSpecification.ExchangePhase == Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Offer
+                     || givenServiceSpecification.ExchangePhase == Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.SideOffer
+                     || givenServiceSpecification.ExchangePhase == Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Grant)
             {
                 givenServiceSpecification.PriceInformation.HasUnsetTaxRate = true;
             }

@@ -65,7 +65,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
             // and a time of 14:30:00 give 2020-03-01 14:30:00. Without GAEBInfo the result is
             // default(DateTime).
             givenServiceSpecification.CreationDate = GaebFileXml.GAEBInfo?.Date.AddSeconds(GaebFileXml.GAEBInfo.Time.TimeOfDay.TotalSeconds) ?? default(DateTime);
-            givenServiceSpecification.Origin = Origin.FromGAEB;
+            givenServiceSpecification.Origin = Origin.GaebXml;
             givenServiceSpecification.ExchangePhase = GetExchangePhase.Get(gaebOrder.DP);
             if (gaebOrder.ShouldSerializeOrderInfo() && gaebOrder.OrderInfo.VATSpecified)
             {

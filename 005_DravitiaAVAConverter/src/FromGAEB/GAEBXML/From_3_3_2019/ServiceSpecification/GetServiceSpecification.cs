@@ -69,7 +69,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             {
                 givenServiceSpecification.Id = boqGuid;
             }
-            givenServiceSpecification.Origin = Origin.GAEBXMLImport;
+            givenServiceSpecification.Origin = Origin.GaebXml;
             if (!string.IsNullOrWhiteSpace(GaebFileXml.Award?.BoQ?.BoQInfo?.Name))
             {
                 givenServiceSpecification.Name = GaebFileXml.Award.BoQ.BoQInfo.Name.TrimEnd();
@@ -83,7 +83,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             SetProjectCatalogues(givenServiceSpecification);
 
             // A file without a DP element is treated as the generic GAEB XML 3.0 phase.
-            givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() != true ? ExchangePhase.GaebXml30 : GetExchangePhase.Get(GaebFileXml.Award.DP);
+            givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() != true ? ExchangePhase.Undefined : GetExchangePhase.Get(GaebFileXml.Award.DP);
 
             // Get Vat-Rate
             if (GaebFileXml?.Award?.BoQ?.BoQInfo?.ShouldSerializeTotals() == true
@@ -95,8 +95,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 givenServiceSpecification.PriceInformation.TaxRate = GaebFileXml.Award.BoQ.BoQInfo.Totals.VAT * 0.01m;
             }
             else if (givenServiceSpecification.ExchangePhase == ExchangePhase.Offer
-                     || givenServiceSpecification.ExchangePhase == ExchangePhase.SupplementaryOffer
-                     || givenServiceSpecification.ExchangePhase == ExchangePhase.Bid)
+                     || givenServiceSpecification.ExchangePhase == ExchangePhase.SideOffer
+                     || givenServiceSpecification.ExchangePhase == ExchangePhase.Grant)
             {
                 givenServiceSpecification.PriceInformation.HasUnsetTaxRate = true;
             }

@@ -79,7 +79,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             // example, a date of midnight and a time of 14:30:00 add 52200 seconds. Without
             // GAEBInfo the default DateTime is used.
             givenServiceSpecification.CreationDate = GaebFileXml.GAEBInfo?.Date.AddSeconds(GaebFileXml.GAEBInfo.Time.TimeOfDay.TotalSeconds) ?? default;
-            givenServiceSpecification.Origin = Origin.Accounting;
+            givenServiceSpecification.Origin = Origin.GaebXml;
             // The origin is always Accounting for order files, whatever the file says.
             givenServiceSpecification.ExchangePhase = GetExchangePhase.Get(order.DP);
 

@@ -16,7 +16,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             }
             if (givenGaebXmlComissionStatus == tgAccepted.No)
             {
-                return ComissionStatus.Dropped;
+                return ComissionStatus.Removed;
             }
             throw new System.NotImplementedException("GAEB XML 2.1 comission status not recognized and supported.");
         }

@@ -229,7 +229,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                     case tgAccepted.Item0:
                         // Only Item0 and Item1 are mapped; any other value leaves the commission
                         // status unchanged.
-                        this._returnPosition.ComissionStatus = ComissionStatus.NotCommissioned;
+                        this._returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                     case tgAccepted.Item1:
                         this._returnPosition.ComissionStatus = ComissionStatus.Commissioned;
@@ -341,9 +341,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                     this._gaebXmlPosition.TimeQuSpecified)
                 {
                     // The phase is taken from the first service specification of the project only.
-                    if (this._project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Phase31 ||
-                        this._project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.TenderOffer ||
-                        this._project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Phase21)
+                    if (this._project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Grant ||
+                        this._project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer ||
+                        this._project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Undefined)
                     {
                         _returnPosition.PriceCompositionRequired = true;
                     }
@@ -381,7 +381,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 else if (_gaebXmlAddPosition == null &&
                     this._gaebXmlPosition.IT != decimal.Zero &&
                     !_gaebXmlPosition.ShouldSerializeUP() &&
-                    _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.TenderOffer)
+                    _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer)
                 {
                     _returnPosition.SetTotalPrice(_gaebXmlPosition.IT);
                 }
@@ -784,7 +784,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             if (_gaebXmlPosition.HourItSpecified &&
                 _gaebXmlPosition.HourIt == tgYesNo.Item0)
             {
-                _returnPosition.ServiceType = ServiceType.TimeExpenditure;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
 
             // The provisional checks come first, so the ALNSerNo branch only applies to
@@ -792,20 +792,20 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             if (_gaebXmlPosition.ProvisSpecified &&
                 _gaebXmlPosition.Provis == tgProvis.Item0)
             {
-                _returnPosition.PriceType = PriceType.Alternative;
-                _returnPosition.PositionType = PositionType.ProvisionalPosition;
+                _returnPosition.PriceType = PriceType.WithoutTotal;
+                _returnPosition.PositionType = PositionType.Optional;
             }
             else if (_gaebXmlPosition.ProvisSpecified &&
                 _gaebXmlPosition.Provis == tgProvis.Item1)
             {
-                _returnPosition.PositionType = PositionType.ProvisionalPosition;
+                _returnPosition.PositionType = PositionType.Optional;
             }
             else if (_gaebXmlPosition.ShouldSerializeALNSerNo() &&
                 _gaebXmlPosition.ALNSerNo.Trim() != "0")
             {
                 // Hint: If 'part ALNgroupNo + ALNSerNo' is empty uninformative = 0
-                _returnPosition.PriceType = PriceType.Alternative;
-                _returnPosition.PositionType = PositionType.AlternativePosition;
+                _returnPosition.PriceType = PriceType.WithoutTotal;
+                _returnPosition.PositionType = PositionType.Alternative;
             }
 
             // Hint: An alternative position is always nested within the alternative group it belongs to (switch: StartAlternativePosGroup). This means that the number of the respective group the position belongs to is not given (with 1 or 2 exceptions)
@@ -847,8 +847,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 // This condition is fulfilled for all alternatives
                 else if (alternativePositionRank != "0")
                 {
-                    _returnPosition.PriceType = PriceType.Alternative;
-                    _returnPosition.PositionType = PositionType.AlternativePosition;
+                    _returnPosition.PriceType = PriceType.WithoutTotal;
+                    _returnPosition.PositionType = PositionType.Alternative;
 
                     // An alternative read before its base position gets no AlternativeTo and no
                     // rank from this block.
@@ -892,11 +892,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             }
 
             // In a tender offer an item without any total is marked as an alternative price.
-            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.TenderOffer &&
+            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer &&
                 !this._gaebXmlPosition.ITSpecified &&
                 !(this._gaebXmlAddPosition?.ITMarkupSpecified ?? false))
             {
-                _returnPosition.PriceType = PriceType.Alternative;
+                _returnPosition.PriceType = PriceType.WithoutTotal;
             }
 
             // Repetition tracking applies to regular items only; markup items never change the

@@ -65,7 +65,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             // Dropped even if it was accepted.
             if (_gaebXmlServSpecGroup.NotApplBoQSpecified && _gaebXmlServSpecGroup.NotApplBoQ == tgYesNo.Yes)
             {
-                _returnObject.ComissionStatus = ComissionStatus.Dropped;
+                _returnObject.ComissionStatus = ComissionStatus.Removed;
             }
 
             var deserializedRoot = _gaebHtmlReader.DeserializeDescription(_gaebXmlServSpecGroup.Serialize());
@@ -249,7 +249,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             // otherwise a non-zero positive integer
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBSerNo() && _gaebXmlServSpecGroup.ALNBSerNo.Trim() != "0")
             {
-                _returnObject.PriceType = PriceType.Alternative;
+                _returnObject.PriceType = PriceType.WithoutTotal;
             }
 
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBGroupNo())
@@ -278,7 +278,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 }
                 else if (serNoAsString != "0")
                 {
-                    _returnObject.PriceType = PriceType.Alternative;
+                    _returnObject.PriceType = PriceType.WithoutTotal;
                     // Element is an alternative to another element identified by Identifier
                     if (_baseGroupIdsByGroupIdentifier.ContainsKey(groupNoAsString))
                     {

@@ -13,11 +13,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
         {
             if (givenGaebXmlComissionStatus == tgAccepted.Yes)
             {
-                return Contents.ServiceSpecificationContents.ComissionStatus.ComissionForTakeOff;
+                return Contents.ServiceSpecificationContents.ComissionStatus.Commissioned;
             }
             else if (givenGaebXmlComissionStatus == tgAccepted.No)
             {
-                return Contents.ServiceSpecificationContents.ComissionStatus.IgnoreForComission;
+                return Contents.ServiceSpecificationContents.ComissionStatus.Removed;
             }
             // Any other enum value is rejected instead of being given a default.
             throw new NotImplementedException("GAEB XML 3.0 comission status not recognized and supported.");

@@ -218,10 +218,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 switch (_gaebXmlPosition.Accepted)
                 {
                     case tgAccepted.No:
-                        _returnPosition.ComissionStatus = ComissionStatus.NotAccepted;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                     case tgAccepted.UnderConstruction:
-                        _returnPosition.ComissionStatus = ComissionStatus.Proposal;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
             }
@@ -232,7 +232,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 switch (_gaebXmlPosition.NotAppl)
                 {
                     case tgYesNo.Yes:
-                        _returnPosition.ComissionStatus = ComissionStatus.Proposal;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
             }
@@ -315,7 +315,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
             {
                 if (_gaebXmlPosition.UPComp1Specified || _gaebXmlPosition.TimeQuSpecified)
                 {
-                    if (_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.EP32 || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.EP33 || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.None)
+                    if (_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Grant || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Undefined)
                     {
                         _returnPosition.PriceCompositionRequired = true;
                     }
@@ -357,7 +357,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                         var newQuantity = _returnPosition.DeductionFactor == decimal.One ? (_gaebXmlPosition.IT / _returnPosition.UnitPrice) : (_gaebXmlPosition.IT / _returnPosition.UnitPrice / (decimal.One - _returnPosition.DeductionFactor));
                         _returnPosition.QuantityComponents.Add(new Calculation { Formula = newQuantity.ToString(CultureInfo.InvariantCulture) });
                     }
-                    else if (_gaebXmlAddPosition == null && _gaebXmlPosition.IT != decimal.Zero && !_gaebXmlPosition.ShouldSerializeUP() && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.EP33)
+                    else if (_gaebXmlAddPosition == null && _gaebXmlPosition.IT != decimal.Zero && !_gaebXmlPosition.ShouldSerializeUP() && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer)
                     {
                         _returnPosition.SetTotalPrice(_gaebXmlPosition.IT);
                     }
@@ -806,23 +806,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
         {
             if (_gaebXmlPosition.HourItSpecified && _gaebXmlPosition.HourIt == tgYesNo.Yes)
             {
-                _returnPosition.ServiceType = ServiceType.HourlyRate;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
 
             // Provis takes precedence over the alternative serial number when classifying the
             // position type.
             if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.DescriptionOnly) // Provis = 0, "Reiner Text"
             {
-                _returnPosition.PriceType = Interfaces.PriceType.Optional;
-                _returnPosition.PositionType = Interfaces.PositionType.Information;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
+                _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
             else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.DescriptionWithPrice) // Provis = 1, "Positionstext mit Preisangabe"
             {
-                _returnPosition.PositionType = Interfaces.PositionType.Information;
+                _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
             else if (_gaebXmlPosition.ShouldSerializeALNSerNo() && _gaebXmlPosition.ALNSerNo.Trim() != "0") // Provis = Not in file, ALNSerNo is any other value except "0"
             {
-                _returnPosition.PriceType = Interfaces.PriceType.Optional;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                 _returnPosition.PositionType = Interfaces.PositionType.Alternative;
             }
 
@@ -855,7 +855,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 }
                 else if (alternativeIdentifierToCheck != "0")
                 {
-                    _returnPosition.PriceType = Interfaces.PriceType.Optional;
+                    _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                     _returnPosition.PositionType = Interfaces.PositionType.Alternative;
 
                     // An alternative can only be linked to a base position that appeared earlier
@@ -906,11 +906,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
 
             // In EP33 a position without a total price is optional, unless it is a markup item
             // that carries a full-price markup.
-            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.EP33 && !_gaebXmlPosition.ITSpecified)
+            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer && !_gaebXmlPosition.ITSpecified)
             {
                 if (!(_gaebXmlAddPosition?.ITMarkupSpecified ?? false))
                 {
-                    _returnPosition.PriceType = Interfaces.PriceType.Optional;
+                    _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                 }
             }
 

@@ -96,7 +96,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
             {
                 if (_gaebXmlServSpecGroup.NotApplBoQ == tgYesNo.Yes)
                 {
-                    _returnObject.ComissionStatus = ComissionStatus.IgnoreForComission;
+                    _returnObject.ComissionStatus = ComissionStatus.Removed;
                 }
             }
 
@@ -328,7 +328,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 // "0" means there's a base task
                 && _gaebXmlServSpecGroup.ALNBSerNo.Trim() != "0")
             {
-                _returnObject.PriceType = PriceType.Alternative;
+                _returnObject.PriceType = PriceType.WithoutTotal;
             }
 
             // They're usually in alternative groups, we check this for by indicating a price type
@@ -368,7 +368,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 {
                     // The lookup is keyed by the raw ALNBGroupNo text, so "1" and "01" count as
                     // different groups.
-                    _returnObject.PriceType = PriceType.Alternative;
+                    _returnObject.PriceType = PriceType.WithoutTotal;
 
                     // We need that key check for broken documents
                     if (_baseGroupIdsByGroupIdentifier.ContainsKey(alternativeGroupIdentifierFromGaebText))

@@ -21,7 +21,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             }
             if (givenGaebxmlComissionStatus == tgAccepted.No)
             {
-                return ComissionStatus.NotApplicable;
+                return ComissionStatus.Removed;
             }
             throw new NotImplementedException("GAEB XML 3.1 2007 comission status not recognized and supported.");
         }

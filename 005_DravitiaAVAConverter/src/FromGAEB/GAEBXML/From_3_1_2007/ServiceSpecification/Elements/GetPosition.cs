@@ -201,10 +201,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 switch (_gaebXmlPosition.Accepted)
                 {
                     case tgAccepted.@true:
-                        _returnPosition.ComissionStatus = ComissionStatus.Included;
+                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
                     case tgAccepted.@false:
-                        _returnPosition.ComissionStatus = ComissionStatus.NotComissioned;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
             }
@@ -214,7 +214,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 switch (_gaebXmlPosition.NotAppl)
                 {
                     case tgYesNo.@true:
-                        _returnPosition.ComissionStatus = ComissionStatus.NotComissioned;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
             }
@@ -757,7 +757,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
         {
             if (_gaebXmlPosition.HourItSpecified && _gaebXmlPosition.HourIt == tgYesNo.@true)
             {
-                _returnPosition.ServiceType = ServiceType.Hour;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
 
             // Provisional status takes precedence over the alternative serial number. An item that

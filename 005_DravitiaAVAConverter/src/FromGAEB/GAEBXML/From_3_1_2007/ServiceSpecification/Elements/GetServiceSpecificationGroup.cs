@@ -109,7 +109,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             {
                 // Runs after the accepted status so that a NotApplBoQ flag of Yes always wins over
                 // it.
-                _returnObject.ComissionStatus = ComissionStatus.NotApplicable;
+                _returnObject.ComissionStatus = ComissionStatus.Removed;
             }
 
             var descriptionData = _gaebHtmlReader.DeserializeDescription(_gaebXmlServSpecGroup.LblTx.Serialize());
@@ -353,7 +353,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBSerNo() &&
                 _gaebXmlServSpecGroup.ALNBSerNo.Trim() != "0")
             {
-                _returnObject.PriceType = PriceType.ProvidedByBidder;
+                _returnObject.PriceType = PriceType.WithoutTotal;
             }
 
 
@@ -385,7 +385,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 else if (aternativeSerNo != "0")
                 {
                     // Setting the PriceType to this value indicates that this element is dependent on other elements
-                    _returnObject.PriceType = PriceType.ProvidedByBidder;
+                    _returnObject.PriceType = PriceType.WithoutTotal;
                     // Add the "AlternativeTo" Guid
                     if (_baseGroupIdsByGroupIdentifier.ContainsKey(alternativeGroupNo))
                     {

@@ -13,11 +13,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
         {
             if (givenGaebxmlComissionStatus == tgAccepted.Item0)
             {
-                return ComissionStatus.Award;
+                return ComissionStatus.Commissioned;
             }
             if (givenGaebxmlComissionStatus == tgAccepted.Item1)
             {
-                return ComissionStatus.LetForBidders;
+                return ComissionStatus.Removed;
             }
 
             // Any value other than Item0 or Item1 aborts the import.

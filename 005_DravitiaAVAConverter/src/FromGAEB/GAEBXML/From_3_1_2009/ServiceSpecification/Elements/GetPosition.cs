@@ -259,10 +259,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 switch (_gaebXmlPosition.Accepted)
                 {
                     case tgAccepted.No:
-                        _returnPosition.ComissionStatus = ComissionStatus.Waiver;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                     case tgAccepted.Yes:
-                        _returnPosition.ComissionStatus = ComissionStatus.Accept;
+                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
                 }
             }
@@ -275,7 +275,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 switch (_gaebXmlPosition.NotAppl)
                 {
                     case tgYesNo.Yes:
-                        _returnPosition.ComissionStatus = ComissionStatus.Waiver;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                     case tgYesNo.No:
                         break;
@@ -357,9 +357,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 && (_gaebXmlPosition.UPComp1Specified || _gaebXmlPosition.TimeQuSpecified))
             {
                 // Only the first service specification's phase is consulted.
-                var mayHaveCalculationInformation = _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Gaeb83Offer ||
-                    _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Gaeb89AddendumOffer ||
-                    _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.AvaInternal;
+                var mayHaveCalculationInformation = _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Grant ||
+                    _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer ||
+                    _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Undefined;
                 if (mayHaveCalculationInformation)
                 {
                     _returnPosition.PriceCompositionRequired = true;
@@ -410,7 +410,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                     var quantity = _returnPosition.DeductionFactor == 1 ? _gaebXmlPosition.IT / _returnPosition.UnitPrice : _gaebXmlPosition.IT / _returnPosition.UnitPrice / (1 - _returnPosition.DeductionFactor);
                     _returnPosition.QuantityComponents.Add(new Calculation { Formula = quantity.ToString(CultureInfo.InvariantCulture) });
                 }
-                else if (_gaebXmlAddPosition == null && _gaebXmlPosition.IT != 0 && !_gaebXmlPosition.ShouldSerializeUP() && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Gaeb89AddendumOffer)
+                else if (_gaebXmlAddPosition == null && _gaebXmlPosition.IT != 0 && !_gaebXmlPosition.ShouldSerializeUP() && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer)
                 {
                     _returnPosition.SetTotalPrice(_gaebXmlPosition.IT);
                 }
@@ -806,23 +806,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             // Position service type set by optional element "HourIt"
             if (_gaebXmlPosition.HourItSpecified && _gaebXmlPosition.HourIt == tgYesNo.Yes)
             {
-                _returnPosition.ServiceType = ServiceType.HumanWork;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
 
             // Position type set by optional element "Provis"
             if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Price)
             {
-                _returnPosition.PriceType = Interfaces.PriceType.Provisional;
-                _returnPosition.PositionType = Interfaces.PositionType.ProvisionalPosition;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
+                _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
             else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Position)
             {
-                _returnPosition.PositionType = Interfaces.PositionType.ProvisionalPosition;
+                _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
             else if (_gaebXmlPosition.ShouldSerializeALNSerNo() && _gaebXmlPosition.ALNSerNo.Trim() != "0")
             {
-                _returnPosition.PriceType = Interfaces.PriceType.Provisional;
-                _returnPosition.PositionType = Interfaces.PositionType.AlternativePosition;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
+                _returnPosition.PositionType = Interfaces.PositionType.Alternative;
             }
 
             // Read info if this is an alternative position
@@ -855,8 +855,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 else if (alternativeSubgroupString != "0")
                 {
                     // ±0 or 0 is the main position, so anything else is not
-                    _returnPosition.PriceType = Interfaces.PriceType.Provisional;
-                    _returnPosition.PositionType = Interfaces.PositionType.AlternativePosition;
+                    _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
+                    _returnPosition.PositionType = Interfaces.PositionType.Alternative;
 
                     if (_basePositionIdsByGroupIdentifier.ContainsKey(alternativeGroupString))
                     {
@@ -897,13 +897,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             }
 
             // Fix price type in phase 89
-            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Gaeb89AddendumOffer)
+            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer)
             {
                 // In phase 89 an item without any total stays provisional, whatever Provis said.
                 if (!_gaebXmlPosition.ITSpecified
                     && !(_gaebXmlAddPosition?.ITMarkupSpecified ?? false))
                 {
-                    _returnPosition.PriceType = Interfaces.PriceType.Provisional;
+                    _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                 }
             }
 

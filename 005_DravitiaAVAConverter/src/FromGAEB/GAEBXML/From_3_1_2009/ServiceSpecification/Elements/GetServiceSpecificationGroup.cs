@@ -113,7 +113,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             // status read from Accepted.
             if (_gaebXmlServSpecGroup.NotApplBoQSpecified && _gaebXmlServSpecGroup.NotApplBoQ == tgYesNo.Item0)
             {
-                _returnObject.ComissionStatus = ComissionStatus.LetForBidders;
+                _returnObject.ComissionStatus = ComissionStatus.Removed;
             }
 
             #region ShortText / Description
@@ -377,7 +377,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBSerNo()
                 && _gaebXmlServSpecGroup.ALNBSerNo.Trim() != "0")
             {
-                _returnObject.PriceType = PriceType.Alternative;
+                _returnObject.PriceType = PriceType.WithoutTotal;
             }
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBGroupNo())
             {
@@ -404,7 +404,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 }
                 else if (alternativeSerNo != "0")
                 {
-                    _returnObject.PriceType = PriceType.Alternative;
+                    _returnObject.PriceType = PriceType.WithoutTotal;
                     // An alternative whose base has not been seen yet, e.g. it comes later in the
                     // file, gets no AlternativeTo.
                     if (_baseGroupIdsByGroupIdentifier.ContainsKey(alternativeGroupNo))

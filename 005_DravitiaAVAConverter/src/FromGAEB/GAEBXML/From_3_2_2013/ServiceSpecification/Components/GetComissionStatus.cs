@@ -12,11 +12,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
         {
             if (givenGaebxmlComissionStatus == tgAccepted.No)
             {
-                return ComissionStatus.NotCommissioned;
+                return ComissionStatus.Removed;
             }
             if (givenGaebxmlComissionStatus == tgAccepted.Yes)
             {
-                return ComissionStatus.Ineligible;
+                return ComissionStatus.Removed;
             }
             throw new System.NotImplementedException("GAEB XML 3.2 2013 comission status not recognized and supported.");
         }

@@ -86,7 +86,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             // Test for others filled parts before deleting block
             if (string.IsNullOrWhiteSpace(block.LongText)
                 && string.IsNullOrWhiteSpace(block.ShortText)
-                && block.AdditionType == AdditionType.UnknownType)
+                && block.AdditionType == AdditionType.None)
             {
                 return null;
             }

@@ -237,11 +237,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                     case tgAccepted.Accepted:
                         // Accepted and rejected positions map to the commission statuses shown
                         // here. Other values leave the status unchanged.
-                        _returnPosition.ComissionStatus = ComissionStatus.Deactivated;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
 
                     case tgAccepted.Rejected:
-                        _returnPosition.ComissionStatus = ComissionStatus.NotRequested;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
             }
@@ -252,7 +252,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 switch (_gaebXmlPosition.NotAppl)
                 {
                     case tgYesNo.Yes:
-                        _returnPosition.ComissionStatus = ComissionStatus.NotRequested;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
             }
@@ -358,9 +358,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 {
                     // Version 3.3 has a dedicated value. Convert pre 3.3 GAEB XML to AVA_ServSpec version
                     // that has price composition data
-                    if (_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.SubmissionOfOffer ||
-                    _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.AddendumCreatorSupplemenalStatement ||
-                    _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.LetterOfAward)
+                    if (_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Grant ||
+                    _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer ||
+                    _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Undefined)
                     {
                         _returnPosition.PriceCompositionRequired = true;
                     }
@@ -416,7 +416,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 else if (_gaebXmlAddPosition == null
                     && _gaebXmlPosition.IT != 0
                     && _gaebXmlPosition.ShouldSerializeUP() == false
-                    && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.AddendumCreatorSupplemenalStatement)
+                    && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer)
                 {
                     _returnPosition.SetTotalPrice(_gaebXmlPosition.IT);
                 }
@@ -660,7 +660,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                         holoutProperties.HoldOutType = HoldOutType.HoldBack;
                         break;
                     default:
-                        holoutProperties.HoldOutType = HoldOutType.None;
+                        holoutProperties.HoldOutType = HoldOutType.Unknown;
                         break;
                 }
 
@@ -684,7 +684,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                         holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Month;
                         break;
                     default:
-                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.None;
+                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Unknown;
                         break;
                 }
 
@@ -969,24 +969,24 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
         {
             if (_gaebXmlPosition.HourItSpecified && _gaebXmlPosition.HourIt == tgYesNo.Yes)
             {
-                _returnPosition.ServiceType = ServiceType.Labour;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
 
             // Provisional position
             if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Yes)
             {
-                _returnPosition.PriceType = Interfaces.PriceType.Provision;
-                _returnPosition.PositionType = Interfaces.PositionType.Standard;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
+                _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
             // Provisional sum
             else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.PartYes)
             {
-                _returnPosition.PositionType = Interfaces.PositionType.Standard;
+                _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
             // Alternative, if alternative serial number is given
             else if (_gaebXmlPosition.ShouldSerializeALNSerNo() && _gaebXmlPosition.ALNSerNo.Trim() != "0")
             {
-                _returnPosition.PriceType = Interfaces.PriceType.Provision;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                 _returnPosition.PositionType = Interfaces.PositionType.Alternative;
             }
 
@@ -1018,7 +1018,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 }
                 else if (alnSerNo != "0")
                 {
-                    _returnPosition.PriceType = Interfaces.PriceType.Provision;
+                    _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                     _returnPosition.PositionType = Interfaces.PositionType.Alternative;
 
                     // An alternative that appears before its group's base position gets no
@@ -1062,12 +1062,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             }
 
             // Although rarely used, there could be position complementing data where we need to override the pricing type
-            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.AddendumCreatorSupplemenalStatement
+            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer
                 && _gaebXmlPosition.ITSpecified == false
                 && _gaebXmlAddPosition?.ITMarkupSpecified != true
             )
             {
-                _returnPosition.PriceType = Interfaces.PriceType.Provision;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
             }
 
             #region repetition/wiederholung

@@ -49,7 +49,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             // An explicit "no" for Service marks the item as not part of the tender.
             if (_gaebXmlPosition.ServiceSpecified && _gaebXmlPosition.Service == tgYesNo.Item0)
             {
-                _returnPosition.ServiceType = Contents.ServiceSpecificationContents.ServiceType.NonTenderItem;
+                _returnPosition.ServiceType = Contents.ServiceSpecificationContents.ServiceType.HourlyPaidWork;
             }
             #endregion
             #region ItemNumber
@@ -180,12 +180,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 switch (_gaebXmlPosition.ItemChara)
                 {
                     case tgOrderItemItemChara.Item1:
-                        _returnPosition.PriceType = PriceType.Optional;
+                        _returnPosition.PriceType = PriceType.WithoutTotal;
                         _returnPosition.PositionType = PositionType.Alternative;
                         break;
                     case tgOrderItemItemChara.Item2:
-                        _returnPosition.PriceType = PriceType.Optional;
-                        _returnPosition.PositionType = PositionType.Eventual;
+                        _returnPosition.PriceType = PriceType.WithoutTotal;
+                        _returnPosition.PositionType = PositionType.Optional;
                         break;
                 }
             }

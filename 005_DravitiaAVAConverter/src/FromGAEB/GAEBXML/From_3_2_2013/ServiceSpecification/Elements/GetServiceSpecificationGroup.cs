@@ -83,7 +83,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             // status read from Accepted.
             if (_gaebXmlServSpecGroup.NotApplBoQSpecified && _gaebXmlServSpecGroup.NotApplBoQ == tgYesNo.Yes)
             {
-                _returnObject.ComissionStatus = ComissionStatus.Ineligible;
+                _returnObject.ComissionStatus = ComissionStatus.Removed;
             }
 
             var serializedDescription = _gaebHtmlReader.DeserializeDescription(_gaebXmlServSpecGroup.LblTx.Serialize());
@@ -282,7 +282,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
         {
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBSerNo() && _gaebXmlServSpecGroup.ALNBSerNo.Trim() != "0")
             {
-                _returnObject.PriceType = PriceType.Alternative;
+                _returnObject.PriceType = PriceType.WithoutTotal;
             }
 
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBGroupNo())
@@ -311,7 +311,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 }
                 else if (serNo != "0")
                 {
-                    _returnObject.PriceType = PriceType.Alternative;
+                    _returnObject.PriceType = PriceType.WithoutTotal;
                     // alternative group!
                     if (_baseGroupIdsByGroupIdentifier.ContainsKey(alternativeGroupIdentifierString))
                     {

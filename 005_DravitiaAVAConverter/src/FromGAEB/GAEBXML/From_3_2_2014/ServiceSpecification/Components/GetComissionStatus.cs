@@ -14,11 +14,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
         {
             if (givenGaebxmlComissionStatus == tgAccepted.Item0)
             {
-                return ComissionStatus.Ungetestet;
+                return ComissionStatus.Undefined;
             }
             if (givenGaebxmlComissionStatus == tgAccepted.Item1)
             {
-                return ComissionStatus.Beauftragt;
+                return ComissionStatus.Commissioned;
             }
 
             // Any other enum value throws rather than defaulting, so newly added schema values

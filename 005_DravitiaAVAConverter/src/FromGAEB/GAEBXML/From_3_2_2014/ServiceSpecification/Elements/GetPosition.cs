@@ -220,7 +220,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 switch (_gaebXmlPosition.Accepted)
                 {
                     case tgAccepted.No:
-                        _returnPosition.ComissionStatus = ComissionStatus.NotCommissioned;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                     case tgAccepted.Yes:
                         _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
@@ -232,7 +232,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             if (_gaebXmlPosition.NotApplSpecified && _gaebXmlPosition.NotAppl == tgYesNo.Yes)
             {
                 // NotAppl overrides any commission status read from Accepted just above.
-                _returnPosition.ComissionStatus = ComissionStatus.NotCommissioned;
+                _returnPosition.ComissionStatus = ComissionStatus.Removed;
             }
 
             // SubDescr
@@ -316,8 +316,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 // When prices are split into components or labour time but no breakdown was
                 // requested, the breakdown is still marked as required in the negotiation phases
                 // listed here and in an undefined phase.
-                if(_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Negotiation1 ||
-                   _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Negotiation4 ||
+                if(_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Grant ||
+                   _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer ||
                    _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Undefined)
                 {
                     _returnPosition.PriceCompositionRequired = true;
@@ -365,7 +365,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                     var calculatedQuantity = _returnPosition.DeductionFactor == 1 ? _gaebXmlPosition.IT / _returnPosition.UnitPrice : (_gaebXmlPosition.IT / _returnPosition.UnitPrice) / (1 - _returnPosition.DeductionFactor);
                     _returnPosition.QuantityComponents.Add(new Calculation { Formula = calculatedQuantity.ToString(CultureInfo.InvariantCulture) });
                 }
-                else if (_gaebXmlAddPosition == null && _gaebXmlPosition.IT != 0 && !_gaebXmlPosition.ShouldSerializeUP() && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Negotiation4)
+                else if (_gaebXmlAddPosition == null && _gaebXmlPosition.IT != 0 && !_gaebXmlPosition.ShouldSerializeUP() && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer)
                 {
                     _returnPosition.SetTotalPrice(_gaebXmlPosition.IT);
                 }
@@ -508,7 +508,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                     tgUseDurLblTime.Weeks => HoldOutDurationUnit.Weeks,
                     tgUseDurLblTime.Months => HoldOutDurationUnit.Months,
                     tgUseDurLblTime.Years => HoldOutDurationUnit.Years,
-                    _ => HoldOutDurationUnit.Undefined,
+                    _ => HoldOutDurationUnit.Unknown,
                 };
 
                 if (_gaebXmlPosition.ShouldSerializeRefBaseItem())
@@ -755,13 +755,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
         {
             if (_gaebXmlPosition.HourItSpecified && _gaebXmlPosition.HourIt == tgYesNo.Yes)
             {
-                _returnPosition.ServiceType = ServiceType.LabourService;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
             // Provis No marks a planned optional item and Provis Yes a plain optional item. Provis
             // takes precedence over the alternative serial number.
             if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.No)
             {
-                _returnPosition.PriceType = PriceType.Planned;
+                _returnPosition.PriceType = PriceType.WithoutTotal;
                 _returnPosition.PositionType = PositionType.Optional;
             }
             else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Yes)
@@ -770,7 +770,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             }
             else if (_gaebXmlPosition.ShouldSerializeALNSerNo() && _gaebXmlPosition.ALNSerNo.Trim() != "0")
             {
-                _returnPosition.PriceType = PriceType.Planned;
+                _returnPosition.PriceType = PriceType.WithoutTotal;
                 _returnPosition.PositionType = PositionType.Alternative;
             }
 
@@ -806,7 +806,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                     // If there is an included number, the current position is an alternative position
                     // However, it can only have a group identifier and position number if there's already a
                     // base alternative position
-                    _returnPosition.PriceType = PriceType.Planned;
+                    _returnPosition.PriceType = PriceType.WithoutTotal;
                     _returnPosition.PositionType = PositionType.Alternative;
                     // An alternative that appears before its base gets no AlternativeTo, because
                     // only positions already seen can be referenced.
@@ -843,11 +843,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
 
             // Positions without a total price are marked as planned in this exchange phase,
             // unless a complementing position supplies a total price markup
-            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Negotiation4 &&
+            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer &&
                 !_gaebXmlPosition.ITSpecified &&
                 _gaebXmlAddPosition?.ITMarkupSpecified != true)
             {
-                _returnPosition.PriceType = PriceType.Planned;
+                _returnPosition.PriceType = PriceType.WithoutTotal;
             }
 
             // Repetition

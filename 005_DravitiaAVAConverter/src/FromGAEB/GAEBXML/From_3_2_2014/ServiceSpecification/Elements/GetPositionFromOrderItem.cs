@@ -49,7 +49,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             // Fremdleistung Handling
             if (_gaebXmlPosition.ServiceSpecified && _gaebXmlPosition.Service == tgYesNo.Item0)
             {
-                _returnPosition.ServiceType = ServiceType.Dritte;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
 
             // OrderPosNo is read through the project's item number schema, so ProjectInformation
@@ -186,13 +186,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 switch (_gaebXmlPosition.ItemChara)
                 {
                     case tgOrderItemItemChara.SecondaryPosition:
-                        _returnPosition.PriceType = Interfaces.PriceType.Alternative;
-                        _returnPosition.PositionType = Interfaces.PositionType.Instruction;
+                        _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
+                        _returnPosition.PositionType = Interfaces.PositionType.Alternative;
                         break;
 
                     case tgOrderItemItemChara.HelpPosition:
-                        _returnPosition.PriceType = Interfaces.PriceType.Alternative;
-                        _returnPosition.PositionType = Interfaces.PositionType.Hilfsposition;
+                        _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
+                        _returnPosition.PositionType = Interfaces.PositionType.Optional;
                         break;
                 }
             }

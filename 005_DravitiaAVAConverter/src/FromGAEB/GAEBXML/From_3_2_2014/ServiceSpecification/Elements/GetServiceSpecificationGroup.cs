@@ -88,7 +88,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
 
             if (_gaebXmlServSpecGroup.NotApplBoQSpecified && _gaebXmlServSpecGroup.NotApplBoQ == tgYesNo.Yes)
             {
-                _returnObject.ComissionStatus = ComissionStatus.NotAvailable;
+                _returnObject.ComissionStatus = ComissionStatus.Removed;
             }
 
             //LblTx
@@ -320,7 +320,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBSerNo()
                 && _gaebXmlServSpecGroup.ALNBSerNo.Trim() != "0")
             {
-                _returnObject.PriceType = Interfaces.PriceType.Alternative;
+                _returnObject.PriceType = Interfaces.PriceType.WithoutTotal;
             }
 
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBGroupNo())
@@ -350,7 +350,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 }
                 else if (alternativeSerNo != "0")
                 {
-                    _returnObject.PriceType = Interfaces.PriceType.Alternative;
+                    _returnObject.PriceType = Interfaces.PriceType.WithoutTotal;
 
                     if (_baseGroupIdsByGroupIdentifier.ContainsKey(groupIdentifier))
                     {

@@ -13,11 +13,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
         {
             if (givenGaebxmlComissionStatus == tgAccepted.Item0)
             {
-                return ComissionStatus.Unset;
+                return ComissionStatus.Undefined;
             }
             else if (givenGaebxmlComissionStatus == tgAccepted.Item1)
             {
-                 return ComissionStatus.NotEmbedded;
+                 return ComissionStatus.Removed;
             }
             
             throw new NotImplementedException("GAEB XML 3.2.3 comission status not recognized and supported.");

@@ -270,11 +270,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 switch (_gaebXmlPosition.Accepted)
                 {
                     case tgAccepted.Item0:
-                        _returnPosition.ComissionStatus = ComissionStatus.Requested;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
 
                     case tgAccepted.Item1:
-                        _returnPosition.ComissionStatus = ComissionStatus.Taken;
+                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
                 }
             }
@@ -286,7 +286,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 switch (_gaebXmlPosition.NotAppl)
                 {
                     case tgYesNo.Item0:
-                        _returnPosition.ComissionStatus = ComissionStatus.Taken;
+                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
                 }
             }
@@ -375,9 +375,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             {
                 if (_gaebXmlPosition.UPComp1Specified || _gaebXmlPosition.TimeQuSpecified)
                 {
-                    if (_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Tender
-                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Transfer
-                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.P83)
+                    if (_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Grant
+                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer
+                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Undefined)
                     {
                         _returnPosition.PriceCompositionRequired = true;
                     }
@@ -434,7 +434,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 else if(_gaebXmlAddPosition == null
                     && _gaebXmlPosition.IT != 0
                     && !_gaebXmlPosition.ShouldSerializeUP()
-                    && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Transfer)
+                    && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer)
                 {
                     // VOB/B 2012 allows the positions to only contain a non-pricing element tgIt to mark up
                     // prices which were already calculated in a previous phase.
@@ -696,7 +696,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                     tgHoldOutType.Item2 => HoldOutType.BillForConsumptionLump,
                     tgHoldOutType.Item1 => HoldOutType.BillForCalculatedConsumption,
                     tgHoldOutType.Item0 => HoldOutType.HoldOut,
-                    _ => HoldOutType.NotSet
+                    _ => HoldOutType.Unknown
                 };
 
                 // UseDur is copied even when it was not given, in which case the default value is
@@ -710,7 +710,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                     tgUseDurLblTime.Item2 => HoldOutDurationUnit.Week,
                     tgUseDurLblTime.Item3 => HoldOutDurationUnit.Month,
                     tgUseDurLblTime.Item4 => HoldOutDurationUnit.Year,
-                    _ => HoldOutDurationUnit.NotSet
+                    _ => HoldOutDurationUnit.Unknown
                 };
 
                 if (_gaebXmlPosition.ShouldSerializeRefBaseItem())
@@ -995,25 +995,25 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             if (_gaebXmlPosition.HourItSpecified
                 && _gaebXmlPosition.HourIt == tgYesNo.Item0)
             {
-                _returnPosition.ServiceType = ServiceType.Services;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
 
             // Provis
             // If the value is 0, this is a rated position
             if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Item0)
             {
-                _returnPosition.PriceType = PriceType.Rated;
-                _returnPosition.PositionType = PositionType.Position;
+                _returnPosition.PriceType = PriceType.WithoutTotal;
+                _returnPosition.PositionType = PositionType.Optional;
             }
             // If the value is 1, this is for information only
             else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Item1)
             {
-                _returnPosition.PositionType = PositionType.Position;
+                _returnPosition.PositionType = PositionType.Optional;
             }
             // If the value is not given, but ALNSerNo is, we assume an unrated alternative position
             else if(_gaebXmlPosition.ShouldSerializeALNSerNo() && _gaebXmlPosition.ALNSerNo.Trim() != "0")
             {
-                _returnPosition.PriceType = PriceType.Rated;
+                _returnPosition.PriceType = PriceType.WithoutTotal;
                 _returnPosition.PositionType = PositionType.Alternative;
             }
 
@@ -1044,7 +1044,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 }
                 else if (alenSerNoString != "0")
                 {
-                    _returnPosition.PriceType = PriceType.Rated;
+                    _returnPosition.PriceType = PriceType.WithoutTotal;
                     _returnPosition.PositionType = PositionType.Alternative;
                     // Alternatives that come before their base position get no AlternativeTo link,
                     // because the dictionary is filled in document order.
@@ -1092,11 +1092,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
 
             // For transfer files (GAEB 3.2) the classification depends on the next properties
             // Values are missing in various file, so the price type is determined in all cases
-            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Transfer
+            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer
                 && !_gaebXmlPosition.ITSpecified
                 && _gaebXmlAddPosition?.ITMarkupSpecified != true)
             {
-                _returnPosition.PriceType = PriceType.Rated;
+                _returnPosition.PriceType = PriceType.WithoutTotal;
             }
 
             // For repetition positions

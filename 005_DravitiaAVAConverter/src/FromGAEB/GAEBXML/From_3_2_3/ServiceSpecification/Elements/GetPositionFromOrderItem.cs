@@ -57,7 +57,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 // service type.
                 if (_gaebXmlPosition.Service == tgYesNo.Y)
                 {
-                    _returnPosition.ServiceType = ServiceType.Service;
+                    _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
                 }
             }
 

@@ -86,7 +86,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
 
             if (_gaebXmlServSpecGroup.NotApplBoQSpecified && _gaebXmlServSpecGroup.NotApplBoQ == tgYesNo.Item0)
             {
-                _returnObject.ComissionStatus = ComissionStatus.NotEmbedded;
+                _returnObject.ComissionStatus = ComissionStatus.Removed;
             }
 
             // LblTx is dereferenced without a null check, so a group without a label fails here.
@@ -271,7 +271,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             // Any serial number other than "0" marks an alternative even without a group number.
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBSerNo() && _gaebXmlServSpecGroup.ALNBSerNo.Trim() != "0")
             {
-                _returnObject.PriceType = PriceType.Alternative;
+                _returnObject.PriceType = PriceType.WithoutTotal;
             }
 
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBGroupNo())
@@ -298,7 +298,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 }
                 else if (elementNumberString != "0")
                 {
-                    _returnObject.PriceType = PriceType.Alternative;
+                    _returnObject.PriceType = PriceType.WithoutTotal;
                     // AlternativeTo is a back-reference to the element this element is an alternative to
                     if (_baseGroupIdsByGroupIdentifier.ContainsKey(groupString))
                     {

@@ -14,9 +14,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
         internal static Contents.ServiceSpecificationContents.ComissionStatus Get(GAEBXML.tgAccepted givenGaebxmlComissionStatus)
         {
             if (givenGaebxmlComissionStatus == GAEBXML.tgAccepted.Yes)
-            { return Contents.ServiceSpecificationContents.ComissionStatus.Comissioned; }
+            { return Contents.ServiceSpecificationContents.ComissionStatus.Commissioned; }
             if (givenGaebxmlComissionStatus == GAEBXML.tgAccepted.No)
-            { return Contents.ServiceSpecificationContents.ComissionStatus.NotRelevant; }
+            { return Contents.ServiceSpecificationContents.ComissionStatus.Removed; }
             throw new NotImplementedException("GAEB XML 3.3 comission status not recognized and supported.");
         }
     }

@@ -206,7 +206,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 switch (_gaebXmlPosition.Accepted)
                 {
                     case tgAccepted.Item0:
-                        _returnPosition.ComissionStatus = ComissionStatus.NotCommissioned;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                     case tgAccepted.Item1:
                         _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
@@ -312,9 +312,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 {
                     // Only the first service specification's phase is checked. This throws if the
                     // project has none.
-                    if (_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.EfB
-                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.EvWA
-                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Unset)
+                    if (_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Grant
+                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer
+                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Undefined)
                     {
                         _returnPosition.PriceCompositionRequired = true;
                     }
@@ -363,7 +363,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                         Formula = calcualtedQuantity.ToString(CultureInfo.InvariantCulture)
                     });
                 }
-                else if (_gaebXmlAddPosition == null && _gaebXmlPosition.IT != 0 && !_gaebXmlPosition.ShouldSerializeUP() && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.EvWA)
+                else if (_gaebXmlAddPosition == null && _gaebXmlPosition.IT != 0 && !_gaebXmlPosition.ShouldSerializeUP() && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer)
                 {
                     // With the introduction of exchange phase 4, IT0800 (total price) is used for lump sum prices
                     _returnPosition.SetTotalPrice(_gaebXmlPosition.IT);
@@ -584,7 +584,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                     tgHoldOutType.WorkStart => Contents.ServiceSpecificationContents.HoldOutType.WorkStart,
                     tgHoldOutType.WorkEnd => Contents.ServiceSpecificationContents.HoldOutType.WorkEnd,
                     tgHoldOutType.Period => Contents.ServiceSpecificationContents.HoldOutType.Period,
-                    _ => Contents.ServiceSpecificationContents.HoldOutType.Undefined,
+                    _ => Contents.ServiceSpecificationContents.HoldOutType.Unknown,
                 };
                 _returnPosition.HoldOutProperties.HoldOutDuration = _gaebXmlPosition.UseDur;
                 _returnPosition.HoldOutProperties.HoldOutDurationUnit = _gaebXmlPosition.UseDurLblTime switch
@@ -594,7 +594,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                     tgUseDurLblTime.Hours => HoldOutDurationUnit.Hours,
                     tgUseDurLblTime.Days => HoldOutDurationUnit.Days,
                     tgUseDurLblTime.Weeks => HoldOutDurationUnit.Weeks,
-                    _ => HoldOutDurationUnit.Undefined,
+                    _ => HoldOutDurationUnit.Unknown,
                 };
                 if (_gaebXmlPosition.ShouldSerializeRefBaseItem())
                 {
@@ -859,23 +859,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
         {
             if (_gaebXmlPosition.HourItSpecified && _gaebXmlPosition.HourIt == tgYesNo.Item0)
             {
-                _returnPosition.ServiceType = ServiceType.Time;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
 
             // Provis Item0 also marks the position as to be priced. Item1 only marks it as a
             // provision.
             if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Item0)
             {
-                _returnPosition.PriceType = Interfaces.PriceType.ToBePriced;
-                _returnPosition.PositionType = Interfaces.PositionType.Provision;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
+                _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
             else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Item1)
             {
-                _returnPosition.PositionType = Interfaces.PositionType.Provision;
+                _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
             else if (_gaebXmlPosition.ShouldSerializeALNSerNo() && _gaebXmlPosition.ALNSerNo.Trim() != "0")
             {
-                _returnPosition.PriceType = Interfaces.PriceType.ToBePriced;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                 _returnPosition.PositionType = Interfaces.PositionType.Alternative;
             }
             if (_gaebXmlPosition.ShouldSerializeALNGroupNo())
@@ -903,7 +903,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 }
                 else if (alternativeDescriptor != "0")
                 {
-                    _returnPosition.PriceType = Interfaces.PriceType.ToBePriced;
+                    _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                     _returnPosition.PositionType = Interfaces.PositionType.Alternative;
                     // An alternative whose base has not been seen yet gets no AlternativeTo and no
                     // identifier from this branch.
@@ -945,7 +945,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             }
 
             //Lump Sum Items
-            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.EvWA)
+            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer)
             {
                 // In EvWA, an item without IT is to be priced. Markup items with an IT markup are
                 // the exception, because their components already hold fixed prices.
@@ -953,7 +953,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 {
                     if (!(_gaebXmlAddPosition?.ITMarkupSpecified ?? false)) // Additional price components are already a list of fixed prices, which can be added up via sum
                     {
-                        _returnPosition.PriceType = Interfaces.PriceType.ToBePriced;
+                        _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                     }
                 }
             }

@@ -53,7 +53,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             // service type.
             if (_gaebXmlPosition.ServiceSpecified && _gaebXmlPosition.Service == tgYesNo.Item0)
             {
-                _returnPosition.ServiceType = ServiceType.AdditionalServices;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
 
             _returnPosition.ItemNumber = new AVA.Contents.ItemNumber(_project.ProjectInformation.ItemNumberSchema, _gaebXmlPosition.OrderPosNo);
@@ -187,11 +187,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 switch (_gaebXmlPosition.ItemChara)
                 {
                     case tgOrderItemItemChara.Item1:
-                        _returnPosition.PriceType = PriceType.AdditionalItem;
-                        _returnPosition.PositionType = PositionType.Normal;
+                        _returnPosition.PriceType = PriceType.WithoutTotal;
+                        _returnPosition.PositionType = PositionType.Regular;
                         break;
                     case tgOrderItemItemChara.Item2:
-                        _returnPosition.PriceType = PriceType.AdditionalItem;
+                        _returnPosition.PriceType = PriceType.WithoutTotal;
                         _returnPosition.PositionType = PositionType.Alternative;
                         break;
                 }

@@ -77,7 +77,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             // status.
             if (_gaebXmlServSpecGroup.NotApplBoQSpecified && _gaebXmlServSpecGroup.NotApplBoQ == GAEBXML.tgYesNo.Yes)
             {
-                _returnObject.ComissionStatus = ComissionStatus.NotRelevant;
+                _returnObject.ComissionStatus = ComissionStatus.Removed;
             }
 
             var groupDescription = _gaebHtmlReader.DeserializeDescription(_gaebXmlServSpecGroup.LblTx.Serialize());
@@ -280,7 +280,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             if (_gaebXmlServSpecGroup.ShouldSerializeALNBSerNo()
                 && _gaebXmlServSpecGroup.ALNBSerNo.Trim() != "0")
             {
-                _returnObject.PriceType = PriceType.Alternative;
+                _returnObject.PriceType = PriceType.WithoutTotal;
             }
 
             // ALNB group identifier, which defines that the group should be "mutually exclusive".
@@ -313,7 +313,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 // alternative group, thus the PriceType is "Alternative"
                 else if (alternativeSerNo != "0")
                 {
-                    _returnObject.PriceType = PriceType.Alternative;
+                    _returnObject.PriceType = PriceType.WithoutTotal;
                     // Then, we just assign the AlternativeTo to that group
                     if (_baseGroupIdsByGroupIdentifier.ContainsKey(groupIdentifier))
                     {

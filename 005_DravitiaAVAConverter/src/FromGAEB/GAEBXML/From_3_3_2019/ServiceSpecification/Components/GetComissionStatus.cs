@@ -14,11 +14,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
         {
             if (givenGaebxmlComissionStatus == tgAccepted.Completely)
             {
-                return ComissionStatus.AcceptedCompletely;
+                return ComissionStatus.Commissioned;
             }
             else if (givenGaebxmlComissionStatus == tgAccepted.IncompletelyDueToModification)
             {
-                return ComissionStatus.AcceptedWithAddendumButMissingItems;
+                return ComissionStatus.Removed;
             }
             else
             {

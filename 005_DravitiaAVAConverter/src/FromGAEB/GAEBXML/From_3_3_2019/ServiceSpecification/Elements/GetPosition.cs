@@ -228,10 +228,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 switch (_gaebXmlPosition.Accepted)
                 {
                     case tgAccepted.accepted: // position was comissioned Z1
-                        _returnPosition.ComissionStatus = ComissionStatus.Comissioned;
+                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
                     case tgAccepted.open: // position was not comissioned Z0
-                        _returnPosition.ComissionStatus = ComissionStatus.NotComissioned;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                     default:
                         break;
@@ -244,7 +244,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                     case tgYesNo.Yes:
                         // NotAppl Yes overrides an Accepted value of accepted, because it is
                         // evaluated afterwards.
-                        _returnPosition.ComissionStatus = ComissionStatus.NotComissioned;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                     default:
                         break;
@@ -339,9 +339,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 // those phases. This relies on ServiceSpecifications holding at least one entry.
                 if (_gaebXmlPosition.UPComp1Specified || _gaebXmlPosition.TimeQuSpecified)
                 {
-                    if (_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Bid
-                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.PriceReminder
-                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Unknown
+                    if (_project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Grant
+                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer
+                        || _project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Undefined
                         )
                     {
                         _returnPosition.PriceCompositionRequired = true;
@@ -398,7 +398,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                     var quantity = _returnPosition.DeductionFactor == 1 ? _gaebXmlPosition.IT / _returnPosition.UnitPrice : (_gaebXmlPosition.IT / _returnPosition.UnitPrice) / (1 - _returnPosition.DeductionFactor);
                     _returnPosition.QuantityComponents.Add(new Calculation() { Formula = quantity.ToString(CultureInfo.InvariantCulture) });
                 }
-                else if (_gaebXmlAddPosition == null && _gaebXmlPosition.IT != 0 && !_gaebXmlPosition.ShouldSerializeUP() && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.PriceReminder)
+                else if (_gaebXmlAddPosition == null && _gaebXmlPosition.IT != 0 && !_gaebXmlPosition.ShouldSerializeUP() && _finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer)
                 {
                     _returnPosition.SetTotalPrice(_gaebXmlPosition.IT);
                 }
@@ -616,7 +616,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                     tgHoldOutType.Maximum => HoldOutType.Maximum,
                     tgHoldOutType.Minimum => HoldOutType.Minimum,
                     tgHoldOutType.Recommendation => HoldOutType.Recommended,
-                    _ => HoldOutType.Undefined
+                    _ => HoldOutType.Unknown
                 };
                 _returnPosition.HoldOutProperties.HoldOutDuration = _gaebXmlPosition.UseDur;
                 _returnPosition.HoldOutProperties.HoldOutDurationUnit = _gaebXmlPosition.UseDurLblTime switch
@@ -626,7 +626,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                     tgUseDurLblTime.Minutes => HoldOutDurationUnit.Minutes,
                     tgUseDurLblTime.Months => HoldOutDurationUnit.Months,
                     tgUseDurLblTime.Seconds => HoldOutDurationUnit.Seconds,
-                    _ => HoldOutDurationUnit.Undefined
+                    _ => HoldOutDurationUnit.Unknown
                 };
                 if (_gaebXmlPosition.ShouldSerializeRefBaseItem())
                 {
@@ -892,20 +892,20 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             #region AVA classification            
             if (_gaebXmlPosition.HourItSpecified && _gaebXmlPosition.HourIt == tgYesNo.Yes)
             {
-                _returnPosition.ServiceType = ServiceType.Tournet;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
             if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Yes)
             {
-                _returnPosition.PriceType = Dravitia.AVA.Interfaces.PriceType.Block;
-                _returnPosition.PositionType = Dravitia.AVA.Interfaces.PositionType.Provision;
+                _returnPosition.PriceType = Dravitia.AVA.Interfaces.PriceType.WithoutTotal;
+                _returnPosition.PositionType = Dravitia.AVA.Interfaces.PositionType.Optional;
             }
             else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.No)
             {
-                _returnPosition.PositionType = Dravitia.AVA.Interfaces.PositionType.Provision;
+                _returnPosition.PositionType = Dravitia.AVA.Interfaces.PositionType.Optional;
             }
             else if (_gaebXmlPosition.ShouldSerializeALNSerNo() && _gaebXmlPosition.ALNSerNo.Trim() != "0")
             {
-                _returnPosition.PriceType = Dravitia.AVA.Interfaces.PriceType.Block;
+                _returnPosition.PriceType = Dravitia.AVA.Interfaces.PriceType.WithoutTotal;
                 _returnPosition.PositionType = Dravitia.AVA.Interfaces.PositionType.Optional;
             }
             #endregion
@@ -932,7 +932,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 /* ALTERNATIVE POSITIONS */
                 else if (alternativeIdentifierString != "0")
                 {
-                    _returnPosition.PriceType = Dravitia.AVA.Interfaces.PriceType.Block;
+                    _returnPosition.PriceType = Dravitia.AVA.Interfaces.PriceType.WithoutTotal;
                     _returnPosition.PositionType = Dravitia.AVA.Interfaces.PositionType.Optional;
                     if (_basePositionIdsByGroupIdentifier.ContainsKey(alternativeGroupString))
                     {
@@ -969,11 +969,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             }
 
             // For DP4, if there is an unit price, then the item needs to be changed to a block type item
-            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.PriceReminder && !_gaebXmlPosition.ITSpecified)
+            if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == ExchangePhase.Offer && !_gaebXmlPosition.ITSpecified)
             {
                 if (!(_gaebXmlAddPosition?.ITMarkupSpecified ?? false))
                 {
-                    _returnPosition.PriceType = Dravitia.AVA.Interfaces.PriceType.Block;
+                    _returnPosition.PriceType = Dravitia.AVA.Interfaces.PriceType.WithoutTotal;
                 }
             }
 

@@ -54,7 +54,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             // Only an explicit "No" marks a sale; a missing flag leaves the default service type.
             if (_gaebXmlPosition.ServiceSpecified && _gaebXmlPosition.Service == tgYesNo.No)
             {
-                _returnPosition.ServiceType = ServiceType.Sale;
+                _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
 
             // The number is read through the project's schema, so the project must have its item

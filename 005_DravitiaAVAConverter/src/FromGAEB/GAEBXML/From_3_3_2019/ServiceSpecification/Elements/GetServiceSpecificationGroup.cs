@@ -89,7 +89,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             if (_gaebXmlServSpecGroup.NotApplBoQSpecified
                 && _gaebXmlServSpecGroup.NotApplBoQ == tgYesNo.Yes)
             {
-                _returnObject.ComissionStatus = ComissionStatus.AcceptedWithAddendumButMissingItems;
+                _returnObject.ComissionStatus = ComissionStatus.Removed;
             }
 
             // Label
