@@ -6,7 +6,6 @@ using Dravitia.AVA.IO.Configuration;
 using Dravitia.AVA.IO.Dto.Internal;
 using Dravitia.AVA.IO.Dto.v1.Contents;
 using Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents;
-using Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.ItemQuantities;
 using Dravitia.AVA.IO.Dto.v1.Interfaces;
 using Riok.Mapperly.Abstractions;
 

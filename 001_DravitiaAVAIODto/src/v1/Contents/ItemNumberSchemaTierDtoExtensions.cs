@@ -8,7 +8,6 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents
     [Mapper]
     public static partial class ItemNumberSchemaTierDtoExtensions
     {
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         private static partial ItemNumberSchemaTierDto MapToDto(this Dravitia.AVA.Contents.ItemNumberSchemaTier source);
 
         public static ItemNumberSchemaTierDto ConvertToDto(this Dravitia.AVA.Contents.ItemNumberSchemaTier source)
@@ -35,7 +34,6 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents
             return dto;
         }
 
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         private static partial Dravitia.AVA.Contents.ItemNumberSchemaTier MapFromDto(this ItemNumberSchemaTierDto source);
 
         public static Dravitia.AVA.Contents.ItemNumberSchemaTier ConvertFromDto(this ItemNumberSchemaTierDto source)
@@ -62,22 +60,16 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents
             return model;
         }
 
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         private static partial ItemNumberTypeDto MapToItemNumberTypeDto(Dravitia.AVA.Contents.ItemNumberType source);
 
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         private static partial ItemNumberSchemaTierAlignmentDto MapToItemNumberSchemaTierAlignmentDto(Dravitia.AVA.Contents.ItemNumberSchemaTierAlignment source);
 
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         private static partial ItemNumberSchemaTierTypeDto MapToItemNumberSchemaTierTypeDto(Dravitia.AVA.Contents.ItemNumberSchemaTierType source);
 
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         private static partial Dravitia.AVA.Contents.ItemNumberType MapToItemNumberType(ItemNumberTypeDto source);
 
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         private static partial Dravitia.AVA.Contents.ItemNumberSchemaTierType MapToItemNumberSchemaTierType(ItemNumberSchemaTierTypeDto source);
 
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         private static partial Dravitia.AVA.Contents.ItemNumberSchemaTierAlignment MapToItemNumberSchemaTierAlignment(ItemNumberSchemaTierAlignmentDto source);
     }
 }

@@ -7,10 +7,8 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents
     [Mapper]
     public static partial class ItemNumberSchemaTierTypeDtoExtensions
     {
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         public static partial ItemNumberSchemaTierTypeDto ConvertToDto(this Dravitia.AVA.Contents.ItemNumberSchemaTierType source);
 
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         public static partial Dravitia.AVA.Contents.ItemNumberSchemaTierType ConvertFromDto(this ItemNumberSchemaTierTypeDto source);
     }
 }

@@ -10,7 +10,6 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents
     [Mapper]
     public static partial class PartyInformationDtoExtensions
     {
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         [MapperIgnoreTarget(nameof(PartyInformationDto.BankingInformation))]
         private static partial PartyInformationDto MapToDto(this Dravitia.AVA.Contents.PartyInformation source);
 
@@ -60,7 +59,6 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents
             return dto;
         }
 
-        [GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
         [MapperIgnoreSource(nameof(PartyInformationDto.BankingInformation))]
         private static partial Dravitia.AVA.Contents.PartyInformation MapFromDto(this PartyInformationDto source);
 

@@ -1,6 +1,5 @@
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.IO.Configuration;
-using Dravitia.Common;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.ComponentModel;

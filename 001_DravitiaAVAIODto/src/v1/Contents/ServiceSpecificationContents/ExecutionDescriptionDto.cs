@@ -1,4 +1,3 @@
-using Dravitia.AVA.IO.Dto.v1.Contents.ContentFilters;
 using Dravitia.AVA.IO.Dto.v1.Interfaces;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.IO.Dto.v1.Interfaces;
-using Dravitia.AVA.IO.Dto.v1.ProjectObjects;
 using System.ComponentModel;
 using Riok.Mapperly.Abstractions;
 using System.CodeDom.Compiler;

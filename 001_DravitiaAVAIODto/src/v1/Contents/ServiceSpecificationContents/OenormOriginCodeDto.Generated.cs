@@ -9,17 +9,17 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
         /// Every value is mapped explicitly, so renaming a member on either side means updating
         /// these lines too, not just relying on matching by name.
         /// </summary>
-        [MapValue(Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.Unknown, OenormOriginCodeDto.Unknown)]
-        [MapValue(Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.FreeText, OenormOriginCodeDto.FreeText)]
-        [MapValue(Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.AdditionDescription, OenormOriginCodeDto.AdditionDescription)]
+        [MapEnumValue(Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.Unknown, OenormOriginCodeDto.Unknown)]
+        [MapEnumValue(Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.FreeText, OenormOriginCodeDto.FreeText)]
+        [MapEnumValue(Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.AdditionDescription, OenormOriginCodeDto.AdditionDescription)]
         public static partial global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.OenormOriginCodeDto ConvertToDto(this global::Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode source);
 
         /// <summary>
         /// Explicit reverse table. A DTO value with no line here is not mapped to any model value.
         /// </summary>
-        [MapValue(OenormOriginCodeDto.Unknown, Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.Unknown)]
-        [MapValue(OenormOriginCodeDto.FreeText, Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.FreeText)]
-        [MapValue(OenormOriginCodeDto.AdditionDescription, Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.AdditionDescription)]
+        [MapEnumValue(OenormOriginCodeDto.Unknown, Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.Unknown)]
+        [MapEnumValue(OenormOriginCodeDto.FreeText, Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.FreeText)]
+        [MapEnumValue(OenormOriginCodeDto.AdditionDescription, Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode.AdditionDescription)]
         public static partial global::Dravitia.AVA.Contents.ServiceSpecificationContents.OenormOriginCode ConvertFromDto(this global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.OenormOriginCodeDto source);
     }
 }

@@ -675,18 +675,18 @@ public static class PositionDtoExtensions
         };
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
-    private static global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto MapToAddendumStatusDto(global::Dravitia.AVA.Contents.AddendumStatus source)
+    private static global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto MapToAddendumStatusDto(global::Dravitia.AVA.Contents.AddendumStatus source)
         => source switch
         {
-            global::Dravitia.AVA.Contents.AddendumStatus.Unknown => global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Unknown,
-            global::Dravitia.AVA.Contents.AddendumStatus.Recognized => global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Recognized,
-            global::Dravitia.AVA.Contents.AddendumStatus.Filed => global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Filed,
-            global::Dravitia.AVA.Contents.AddendumStatus.Offered => global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Offered,
-            global::Dravitia.AVA.Contents.AddendumStatus.Withdrawn => global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Withdrawn,
-            global::Dravitia.AVA.Contents.AddendumStatus.Rejected => global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Rejected,
-            global::Dravitia.AVA.Contents.AddendumStatus.RejectionObjected => global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.RejectionObjected,
-            global::Dravitia.AVA.Contents.AddendumStatus.FormallyAcknowledged => global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.FormallyAcknowledged,
-            global::Dravitia.AVA.Contents.AddendumStatus.Approved => global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Approved,
+            global::Dravitia.AVA.Contents.AddendumStatus.Unknown => global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Unknown,
+            global::Dravitia.AVA.Contents.AddendumStatus.Recognized => global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Recognized,
+            global::Dravitia.AVA.Contents.AddendumStatus.Filed => global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Filed,
+            global::Dravitia.AVA.Contents.AddendumStatus.Offered => global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Offered,
+            global::Dravitia.AVA.Contents.AddendumStatus.Withdrawn => global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Withdrawn,
+            global::Dravitia.AVA.Contents.AddendumStatus.Rejected => global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Rejected,
+            global::Dravitia.AVA.Contents.AddendumStatus.RejectionObjected => global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.RejectionObjected,
+            global::Dravitia.AVA.Contents.AddendumStatus.FormallyAcknowledged => global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.FormallyAcknowledged,
+            global::Dravitia.AVA.Contents.AddendumStatus.Approved => global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Approved,
             _ => throw new global::System.ArgumentOutOfRangeException(nameof(source), source, "The value of enum AddendumStatus is not supported"),
         };
 
@@ -702,18 +702,18 @@ public static class PositionDtoExtensions
         };
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Riok.Mapperly", "4.1.1.0")]
-    private static global::Dravitia.AVA.Contents.AddendumStatus MapToAddendumStatus(global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto source)
+    private static global::Dravitia.AVA.Contents.AddendumStatus MapToAddendumStatus(global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto source)
         => source switch
         {
-            global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Unknown => global::Dravitia.AVA.Contents.AddendumStatus.Unknown,
-            global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Recognized => global::Dravitia.AVA.Contents.AddendumStatus.Recognized,
-            global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Filed => global::Dravitia.AVA.Contents.AddendumStatus.Filed,
-            global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Offered => global::Dravitia.AVA.Contents.AddendumStatus.Offered,
-            global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Withdrawn => global::Dravitia.AVA.Contents.AddendumStatus.Withdrawn,
-            global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Rejected => global::Dravitia.AVA.Contents.AddendumStatus.Rejected,
-            global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.RejectionObjected => global::Dravitia.AVA.Contents.AddendumStatus.RejectionObjected,
-            global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.FormallyAcknowledged => global::Dravitia.AVA.Contents.AddendumStatus.FormallyAcknowledged,
-            global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.AddendumStatusDto.Approved => global::Dravitia.AVA.Contents.AddendumStatus.Approved,
+            global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Unknown => global::Dravitia.AVA.Contents.AddendumStatus.Unknown,
+            global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Recognized => global::Dravitia.AVA.Contents.AddendumStatus.Recognized,
+            global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Filed => global::Dravitia.AVA.Contents.AddendumStatus.Filed,
+            global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Offered => global::Dravitia.AVA.Contents.AddendumStatus.Offered,
+            global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Withdrawn => global::Dravitia.AVA.Contents.AddendumStatus.Withdrawn,
+            global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Rejected => global::Dravitia.AVA.Contents.AddendumStatus.Rejected,
+            global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.RejectionObjected => global::Dravitia.AVA.Contents.AddendumStatus.RejectionObjected,
+            global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.FormallyAcknowledged => global::Dravitia.AVA.Contents.AddendumStatus.FormallyAcknowledged,
+            global::Dravitia.AVA.IO.Dto.v1.Contents.AddendumStatusDto.Approved => global::Dravitia.AVA.Contents.AddendumStatus.Approved,
             _ => throw new global::System.ArgumentOutOfRangeException(nameof(source), source, "The value of enum AddendumStatusDto is not supported"),
         };
 

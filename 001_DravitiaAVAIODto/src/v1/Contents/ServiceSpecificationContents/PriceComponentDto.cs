@@ -102,7 +102,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
             // Same null versus empty rule as for Values.
             if (source.ProjectCatalogues != null)
             {
-                target.ProjectCatalogues = new global::System.Collections.Generic.List<global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.CatalogueDto>();
+                target.ProjectCatalogues = new global::System.Collections.Generic.List<global::Dravitia.AVA.IO.Dto.v1.Contents.CatalogueDto>();
             }
 
             var tmp2 = source.ProjectCatalogues;
@@ -112,7 +112,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
                 {
                     // Catalogues shared between components map to a single transfer object per
                     // handler.
-                    if (referenceHandler.TryGetRetReference<global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.CatalogueDto>(item, out var existingMappedItem))
+                    if (referenceHandler.TryGetRetReference<global::Dravitia.AVA.IO.Dto.v1.Contents.CatalogueDto>(item, out var existingMappedItem))
                     {
                         target.ProjectCatalogues.Add(existingMappedItem!);
                     }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.CodeDom.Compiler;
+using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.IO.Configuration;
 
