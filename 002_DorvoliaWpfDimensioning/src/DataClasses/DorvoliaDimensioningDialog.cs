@@ -3,7 +3,6 @@ using Dorvolia.Configuration;
 using Dorvolia.Glossary;
 using Dorvolia.Literals;
 using WiParts.Contracts;
-using WiParts.Contracts.EntityAreaConen;
 using IPositionInfoCollection = System.Collections.Generic.IEnumerable<Dorvolia.Logic.Dimensioning.Contracts.IPositionInfo>;
 
 namespace Dorvolia.Wpf.Dimensioning.DataClasses

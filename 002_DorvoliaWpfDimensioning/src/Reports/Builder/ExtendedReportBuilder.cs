@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Dorvolia.Logic.Common.Version;
 
 namespace Dorvolia.Wpf.Dimensioning.Reports.Builder
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Dorvolia.Wpf.WiSel.Base.ViewModels;
-using Dorvolia.Wpf.WiSel.Helpers;
 
 namespace Dorvolia.Wpf.Dimensioning.Modules.Options.Views;
 

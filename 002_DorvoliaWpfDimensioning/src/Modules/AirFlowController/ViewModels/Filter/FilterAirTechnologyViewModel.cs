@@ -4,8 +4,6 @@ using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Literals;
 using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.AirFlowController;
-using Dorvolia.Logic.Dimensioning.Contracts.Fan;
-using Dorvolia.Logic.Dimensioning.Contracts.SyncMotors;
 using Dorvolia.Wpf.Dimensioning.Filtering;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 using WiParts.Contracts;

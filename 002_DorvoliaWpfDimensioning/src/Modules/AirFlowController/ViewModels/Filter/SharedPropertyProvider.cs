@@ -7,8 +7,6 @@ using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.AirFlowController;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
-using Dorvolia.Logic.Dimensioning.Contracts.Filters;
-using Dorvolia.Logic.Dimensioning.Contracts.IDC;
 using Dorvolia.Logic.Dimensioning.Contracts.Silencer;
 using Dorvolia.Wpf.Dimensioning.Filtering;
 using WiParts.Contracts;

@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Wpf.WiSel.Base.ViewModels.AdditionalInfoCollection (compile-only, not served by any registry): the additional information panels of a detail.
+namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
+
+public class AdditionalInfoCollection : List<AdditionalInfo>
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Wpf.WiSel.Base.ViewModels.IMessageService (compile-only, not served by any registry): shows messages to the user.
+namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
+
+public interface IMessageService
+{
+}
