@@ -1,0 +1,12 @@
+// Stand-in for DevExpress's DevExpress.Xpf.Grid.TreeListColumn (compile-only, not served by any registry): a column of a tree list.
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+using DevExpress.Mvvm;
+using DevExpress.Mvvm.UI.Interactivity;
+
+namespace DevExpress.Xpf.Grid;
+
+public class TreeListColumn : ColumnBase
+{
+}
