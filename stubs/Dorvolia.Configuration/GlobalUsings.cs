@@ -1,4 +1,5 @@
-// The namespaces of this stand-in project, for every file of it.
+// The namespaces this stand-in project uses, for every file of it.
 global using Dorvolia.Configuration.DataClasses;
 global using Dorvolia.Configuration.DataClasses.FireDamper;
 global using Dorvolia.Configuration.Services;
+global using Dorvolia.Literals;

@@ -1,4 +1,4 @@
-// The namespaces of this stand-in project, for every file of it.
+// The namespaces this stand-in project uses, for every file of it.
 global using Dorvolia.Logic.Automation.Contracts;
 global using Dorvolia.Logic.Base.Contracts;
 global using Dorvolia.Logic.Common.Contracts;
@@ -11,6 +11,7 @@ global using Dorvolia.Logic.Dimensioning.AirOutlet;
 global using Dorvolia.Logic.Dimensioning.Contracts;
 global using Dorvolia.Logic.Dimensioning.Contracts.AirFlowController;
 global using Dorvolia.Logic.Dimensioning.Contracts.AirOutlet;
+global using Dorvolia.Logic.Dimensioning.Contracts.Converter;
 global using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 global using Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet;
 global using Dorvolia.Logic.Dimensioning.Contracts.Enums;

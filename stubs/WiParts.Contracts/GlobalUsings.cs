@@ -1,2 +1,2 @@
-// The namespaces of this stand-in project, for every file of it.
+// The namespaces this stand-in project uses, for every file of it.
 global using WiParts.Contracts;

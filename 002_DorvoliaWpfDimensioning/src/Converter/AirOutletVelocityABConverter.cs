@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using Dorvolia.Logic.Common.Contracts.Exceptions;
 
 namespace Dorvolia.Wpf.Dimensioning.Converter
 {

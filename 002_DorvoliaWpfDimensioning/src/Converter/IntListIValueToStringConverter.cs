@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Data;
 using Dorvolia.Glossary;
-using Dorvolia.Logic.Common.Contracts.Exceptions;
 
 namespace Dorvolia.Wpf.Dimensioning.Converter
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Data;
 using Dorvolia.Glossary;
-using Dorvolia.Logic.Common.Contracts.Exceptions;
 using Dorvolia.Logic.Dimensioning.Contracts.Sound;
 using Dorvolia.Logic.Dimensioning.Contracts.Enums;
 

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.Native;
-using DevExpress.Xpf.Utils;
 using Microsoft.Extensions.Logging;
 using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Literals;

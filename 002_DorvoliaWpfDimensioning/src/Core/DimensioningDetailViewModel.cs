@@ -31,7 +31,6 @@ using WiParts.Contracts;
 using WiParts2.EyeShot; //WiParts Framework
 
 using Microsoft.Extensions.Logging;
-using DevExpress.Data.Extensions;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.POCO;
 

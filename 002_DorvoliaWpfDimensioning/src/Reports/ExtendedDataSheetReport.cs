@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.UI;
 using System;
-using DevExpress.XtraRichEdit.API.Native;
 using Dorvolia.Configuration;
 using Dorvolia.Glossary;
 

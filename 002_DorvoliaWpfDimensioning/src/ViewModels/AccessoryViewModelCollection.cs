@@ -5,6 +5,7 @@ using DevExpress.Mvvm.POCO;
 using DorvoliaGlossary = Dorvolia.Glossary;
 using Dorvolia.Literals;
 using Dorvolia.Logic.Dimensioning.Contracts;
+using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 using Dorvolia.Wpf.Images;
 using Dorvolia.Wpf.WiSel.Base.DataClasses;
 using Dorvolia.Wpf.WiSel.Base.ViewModels;

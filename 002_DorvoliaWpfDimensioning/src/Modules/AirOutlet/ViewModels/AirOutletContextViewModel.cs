@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using DevExpress.Mvvm;
 using Dorvolia.Glossary;
+using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.AirOutlet;
 using Dorvolia.Logic.Dimensioning.Contracts;

@@ -5,7 +5,6 @@ using Dorvolia.Wpf.WiSel.Base.ViewModels;
 namespace Dorvolia.Wpf.Dimensioning.Modules.Contact.ViewModels;
 
 using System.Collections.ObjectModel;
-using Commands;
 using DevExpress.Mvvm;
 using DevExpress.Utils;
 using Literals;

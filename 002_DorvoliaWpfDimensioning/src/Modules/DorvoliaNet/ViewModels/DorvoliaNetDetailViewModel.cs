@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using AutoMapper;
-using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Grid;
 using Ninject;
 using Dorvolia.Configuration;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Data;
 using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Literals;
-using Dorvolia.Logic.Common.Contracts.Exceptions;
 
 namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Converters;
 

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using AutoMapper;
 using DevExpress.Mvvm;
-using DevExpress.Xpf.Data;
 using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts;

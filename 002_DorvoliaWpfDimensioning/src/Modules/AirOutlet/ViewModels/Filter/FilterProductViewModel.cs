@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media.Animation;
-using DevExpress.XtraReports.Native;
 using Ninject;
 using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Literals;

@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.DataAnnotations;
 using System.ComponentModel;
 using Dorvolia.Literals;
 using Dorvolia.Logic.Common.Contracts;

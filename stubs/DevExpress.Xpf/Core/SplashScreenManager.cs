@@ -1,0 +1,9 @@
+// Stand-in for DevExpress's DevExpress.Xpf.Core.SplashScreenManager (compile-only, not served by any registry): shows a wait indicator; a plain stand-in that shows nothing.
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DevExpress.Xpf.Core;
+
+public class SplashScreenManager
+{
+}

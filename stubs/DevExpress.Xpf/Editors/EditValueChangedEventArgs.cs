@@ -1,0 +1,9 @@
+// Stand-in for DevExpress's DevExpress.Xpf.Editors.EditValueChangedEventArgs (compile-only, not served by any registry): an editor's changed value.
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DevExpress.Xpf.Editors;
+
+public class EditValueChangedEventArgs : RoutedEventArgs
+{
+}

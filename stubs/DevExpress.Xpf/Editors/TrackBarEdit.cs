@@ -1,0 +1,9 @@
+// Stand-in for DevExpress's DevExpress.Xpf.Editors.TrackBarEdit (compile-only, not served by any registry): a slider editor.
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DevExpress.Xpf.Editors;
+
+public class TrackBarEdit : BaseEdit
+{
+}
