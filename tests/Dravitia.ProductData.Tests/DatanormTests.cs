@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
+using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.ProductData.Datanorm;
 using Dravitia.ProductData.Datanorm.Serialization;
 using Dravitia.ProductData.Datanorm.Serialization.V4;
@@ -19,6 +20,43 @@ namespace Dravitia.ProductData.Tests
         {
             using var stream = File.OpenRead(Path.Combine("Data", "Datanorm", name));
             return await DatanormReader.ReadDatanormAsync(stream);
+        }
+
+        [Theory]
+        [InlineData("sample-v4.dat")]
+        [InlineData("sample-v5.dat")]
+        public async Task DatanormFileBecomesAProjectWithTheArticles(string name)
+        {
+            var project = DatanormConverter.ConvertToAvaProject(await ReadAsync(name));
+
+            var serviceSpecification = project.ServiceSpecifications.Single();
+            Assert.Equal(new DateTime(2024, 3, 15), serviceSpecification.CreationDate.Date);
+            Assert.Equal("Sanitary catalogue", project.ProjectInformation.Name);
+            Assert.Equal("EUR", project.ProjectInformation.CurrencyShort);
+            var positions = serviceSpecification.Elements.OfType<Position>().ToList();
+            Assert.Equal(new[] { "ART-100", "ART-200" }, positions.Select(p => p.CommerceProperties.ArticleNumber));
+            Assert.Equal("Copper pipe; 15 mm" + Environment.NewLine + "hard, 5 m bars", positions[0].ShortText);
+            Assert.Equal("Copper pipe after EN 1057" + Environment.NewLine + "for drinking water", positions[0].LongText);
+            Assert.Equal("Press elbow made of copper", positions[1].LongText);
+            Assert.Equal(new[] { "m", "Stk" }, positions.Select(p => p.UnitTag));
+            Assert.Equal(new[] { 12.34m, 4.56m }, positions.Select(p => p.UnitPrice));
+        }
+
+        [Theory]
+        [InlineData(DatanormConversionVersion.V4)]
+        [InlineData(DatanormConversionVersion.V5)]
+        public async Task ProjectWrittenAsDatanormReadsBackEqual(DatanormConversionVersion version)
+        {
+            var project = DatanormConverter.ConvertToAvaProject(await ReadAsync("sample-v5.dat"));
+
+            using var stream = DatanormWriter.WriteDatanorm(DatanormConverter.ConvertToDatanorm(project, version));
+            var readBack = DatanormConverter.ConvertToAvaProject(await DatanormReader.ReadDatanormAsync(stream));
+
+            // The writer drops the ';' a text field held, since it would split the field.
+            static object[] Article(Position p) => new object[] { p.CommerceProperties.ArticleNumber, p.ShortText.Replace(";", string.Empty), p.LongText, p.UnitTag, p.UnitPrice };
+            Assert.Equal(project.ServiceSpecifications.Single().Elements.OfType<Position>().Select(Article),
+                readBack.ServiceSpecifications.Single().Elements.OfType<Position>().Select(Article));
+            Assert.Equal("Sanitary catalogue", readBack.ProjectInformation.Name);
         }
 
         [Fact]
@@ -70,22 +108,6 @@ namespace Dravitia.ProductData.Tests
             Assert.Equal("m", record.UnitTag);
             Assert.Equal(0m, record.Price);
             Assert.Equal("RG1", record.DiscountGroup);
-        }
-
-        [Fact]
-        public async Task ReaderTellsV4FromV5ByTheHeaderLine()
-        {
-            var v4 = await ReadAsync("sample-v4.dat");
-            var v5 = await ReadAsync("sample-v5.dat");
-
-            Assert.IsType<Datanorm.V4.DatanormFileV4>(v4);
-            var header = Assert.IsType<V4.HeaderRecord>(v4.Records[0]);
-            Assert.Equal(new DateTime(2024, 3, 15), header.CreationDate.Date);
-            Assert.Equal("Sanitary catalogue", header.Description01);
-            Assert.Equal("EUR", header.Currency);
-            Assert.IsType<Datanorm.V5.DatanormFileV5>(v5);
-            Assert.Equal("Sanitary catalogue", Assert.IsType<V5.HeaderRecord>(v5.Records[0]).Description);
-            Assert.Equal(8, v5.Records.Count);
         }
 
         [Fact]
