@@ -4,15 +4,22 @@ using System.Threading.Tasks;
 using Dravitia.ProductData.BMEcat;
 using Dravitia.ProductData.Conversion;
 using Dravitia.ProductData.GLDF;
+using Dravitia.ProductData.IdsConnect;
 using Dravitia.ProductData.Shared.Validation.XML;
 
 namespace Example
 {
     /// <summary>
-    /// Verbs of 009 ProductData for product catalogues: BMEcat and GLDF.
+    /// Verbs of 009 ProductData for shopping baskets and product catalogues: IDS Connect, BMEcat and GLDF.
     /// </summary>
     public static partial class Program
     {
+        private static int IdsConnectValidate(string file)
+        {
+            using var stream = File.OpenRead(file);
+            return PrintValidation(IdsConnectValidator.ValidateIdsConnectFileAsync(stream).GetAwaiter().GetResult());
+        }
+
         private static int BmeCatValidate(string file)
         {
             using var stream = File.OpenRead(file);
