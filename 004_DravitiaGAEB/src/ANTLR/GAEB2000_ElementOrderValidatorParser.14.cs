@@ -2,8 +2,6 @@ using Antlr4.Runtime;
 using Antlr4.Runtime.Tree;
 
 namespace Dravitia.GAEB.ANTLR {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public partial class Element_AufmassContext : ParserRuleContext {

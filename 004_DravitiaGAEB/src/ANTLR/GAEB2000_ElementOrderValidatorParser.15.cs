@@ -10,8 +10,6 @@ using System.CodeDom.Compiler;
 using System.Runtime.CompilerServices;
 
 namespace Dravitia.GAEB.ANTLR {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	public partial class Element_BauVertragInfoContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]

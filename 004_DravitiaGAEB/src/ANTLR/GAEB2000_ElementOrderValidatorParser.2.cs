@@ -7,8 +7,6 @@ using Antlr4.Runtime.Misc;
 
 namespace Dravitia.GAEB.ANTLR {
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	public GAEB2000_ElementOrderValidatorParser(ITokenStream input) : this(input, Console.Out, Console.Error) { }
 
@@ -27,7 +25,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = Bezuschl;
-			Match(T__0);
+			Match(ELEM_GAEB);
 			State = BezZeit;
 			Match(GAEBInfo);
 			State = BGBez;
@@ -85,7 +83,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = BibZuord;
-			Match(T__1);
+			Match(ELEM_GAEBInfo);
 			State = BieterNr;
 			Match(Version);
 			State = BLZ;
@@ -160,7 +158,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = EKT1b;
-			Match(T__2);
+			Match(ELEM_PrjInfo);
 			State = EKTGeraete1b;
 			Match(Name);
 			State = EKTLohnAnt1b;
@@ -251,7 +249,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = ExtDatZuord;
-			Match(T__3);
+			Match(ELEM_ZusText);
 			State = FaelligDatum;
 			_la = TokenStream.LA(1);
 			if ( !(_la==Text || _la==TextRTF) ) {
@@ -297,7 +295,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = GAEBInfo;
-			Match(T__4);
+			Match(ELEM_Vergabe);
 			State = GB;
 			Match(DP);
 			State = Gehaelter;
@@ -420,7 +418,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = KatKgr;
-			Match(T__5);
+			Match(ELEM_VergabeInfo);
 			State = KatLB;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -677,7 +675,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = Marke;
-			Match(T__6);
+			Match(ELEM_NaInfo);
 			State = ME;
 			Match(NachtrNr);
 			State = MeEinheit;
@@ -764,7 +762,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = Name2;
-			Match(T__7);
+			Match(ELEM_InstHaltInfo);
 			State = Name3;
 			Match(InstHaltArt);
 			State = Name4;

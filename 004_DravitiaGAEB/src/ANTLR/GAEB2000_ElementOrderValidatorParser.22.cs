@@ -9,8 +9,6 @@ using IToken = Antlr4.Runtime.IToken;
 
 using Antlr4.Runtime.Tree;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	public class Element_AbhaengigkeitContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]

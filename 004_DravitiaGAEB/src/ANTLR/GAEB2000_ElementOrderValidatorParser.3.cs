@@ -106,12 +106,11 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			State = 669;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
-			// Any number of LosGrNr entries, including none, follow the body before the nested
-			// content.
-			while (_la==LosGrNr) {
+			// Any number of LosGr elements, including none, follow the body.
+			while (_la==LosGr) {
 				{
 				{
-				State = 666; Match(LosGrNr);
+				State = 666; Match(LosGr);
 				}
 				}
 				State = 671;

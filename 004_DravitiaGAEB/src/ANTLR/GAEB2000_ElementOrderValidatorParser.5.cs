@@ -17,7 +17,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1061;
-			Match(ZuschlPosition);
+			Match(ELEM_ZuschlPosition);
 			State = 1062;
 			Match(OZ);
 			State = 1068;
@@ -225,7 +225,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1117;
-			Match(LosGr);
+			Match(ELEM_LosGr);
 			State = 1118;
 			Match(LosGrNr);
 			State = 1119;
@@ -313,7 +313,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1136;
-			Match(LohnAend);
+			Match(ELEM_LohnAend);
 			State = 1137;
 			Match(BezBezugLohn);
 			State = 1139;
@@ -411,7 +411,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1156;
-			Match(BauVertragInfo);
+			Match(ELEM_BauVertragInfo);
 			// Each EFB_Preis1 sheet may appear at most once. A second copy of the same sheet is
 			// not matched here.
 			State = 1158;
@@ -494,7 +494,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1177;
-			Match(EFB_Preis1a);
+			Match(ELEM_EFB_Preis1a);
 			State = 1178;
 			Match(KalkLohn1a);
 			State = 1179;
@@ -535,7 +535,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1186;
-			Match(KalkLohn1a);
+			Match(ELEM_KalkLohn1a);
 			// The basis is either PolML or PolZuschl, and exactly one of them is consumed. Any
 			// other token is handled by inline recovery.
 			State = 1187;
@@ -589,7 +589,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1197;
-			Match(Zuschlag1a);
+			Match(ELEM_Zuschlag1a);
 			State = 1199;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -672,7 +672,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1218;
-			Match(Angebot1a);
+			Match(ELEM_Angebot1a);
 			State = 1219;
 			Match(KalkLohn);
 			State = 1220;
@@ -723,7 +723,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1231;
-			Match(EFB_Preis1b);
+			Match(ELEM_EFB_Preis1b);
 			State = 1232;
 			Match(Angebot1b);
 			State = 1233;
@@ -762,7 +762,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1239;
-			Match(Angebot1b);
+			Match(ELEM_Angebot1b);
 			State = 1243;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -888,7 +888,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1276;
-			Match(KalkLohn1b);
+			Match(ELEM_KalkLohn1b);
 			State = 1277;
 			_la = TokenStream.LA(1);
 			// Unlike KalkLohn1a, the alternative here is PolBGK and not PolZuschl.
@@ -941,7 +941,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1287;
-			Match(EFB_Preis1c);
+			Match(ELEM_EFB_Preis1c);
 			// VLohn1c, Zuschlag1c and Angebot1c are all required and must come in this order.
 			// ZusText1c is optional.
 			State = 1288;

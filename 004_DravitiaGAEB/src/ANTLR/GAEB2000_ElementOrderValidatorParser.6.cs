@@ -13,8 +13,6 @@ namespace Dravitia.GAEB.ANTLR {
 using System.Diagnostics.CodeAnalysis;
 
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_VLohn1cContext element_VLohn1c() {
@@ -25,7 +23,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1296;
-			Match(T__44);
+			Match(ELEM_VLohn1c);
 			State = 1297;
 			Match(Mittellohn);
 			State = 1298;
@@ -78,7 +76,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1310;
-			Match(T__45);
+			Match(ELEM_Zuschlag1c);
 			State = 1311;
 			Match(StoffGK1c);
 			State = 1312;
@@ -111,7 +109,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1317;
-			Match(T__46);
+			Match(ELEM_Angebot1c);
 			State = 1318;
 			Match(VLohn);
 			State = 1319;
@@ -158,7 +156,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1329;
-			Match(T__47);
+			Match(ELEM_EFB_Preis1d);
 			State = 1330;
 			Match(VLohn1d);
 			State = 1331;
@@ -196,7 +194,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1337;
-			Match(T__48);
+			Match(ELEM_VLohn1d);
 			State = 1338;
 			Match(StdVSatz);
 			State = 1339;
@@ -227,7 +225,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1343;
-			Match(T__49);
+			Match(ELEM_Angebot1d);
 			State = 1344;
 			Match(VLohn);
 			State = 1345;
@@ -282,7 +280,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1357;
-			Match(T__50);
+			Match(ELEM_EFB_Preis2);
 			State = 1358;
 			Match(OZ);
 			State = 1360;
@@ -389,7 +387,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1385;
-			Match(T__51);
+			Match(ELEM_Rechnung);
 			State = 1386;
 			Match(DP);
 			State = 1387;
@@ -493,7 +491,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1415;
-			Match(T__52);
+			Match(ELEM_ReInfo);
 			State = 1416;
 			Match(ReNr);
 			State = 1418;
@@ -750,7 +748,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1494;
-			Match(T__53);
+			Match(ELEM_LVKatalog);
 			State = 1495;
 			Match(DP);
 			State = 1497;
@@ -803,7 +801,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1508;
-			Match(T__54);
+			Match(ELEM_LVKatInfo);
 			State = 1510;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -882,7 +880,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1529;
-			Match(T__55);
+			Match(ELEM_Katalog);
 			State = 1530;
 			Match(DP);
 			State = 1531;
@@ -918,7 +916,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1534;
-			Match(T__56);
+			Match(ELEM_KatMeEinheit);
 			State = 1535;
 			Match(Name);
 			State = 1537;

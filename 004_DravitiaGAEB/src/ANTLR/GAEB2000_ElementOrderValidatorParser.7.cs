@@ -7,8 +7,6 @@ using Antlr4.Runtime.Misc;
 using DFA = Antlr4.Runtime.Dfa.DFA;
 
 namespace Dravitia.GAEB.ANTLR {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.13.1")]
-[System.CLSCompliant(false)]
 public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_KEBereichContext element_KEBereich() {

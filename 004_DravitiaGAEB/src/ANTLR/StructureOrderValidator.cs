@@ -143,7 +143,7 @@ namespace Dravitia.GAEB.ANTLR
 				parser.struct_Stoffkosten1a();
 				break;
 			}
-			case "Geraetekost1a":
+			case "GeraeteKost1a":
 			{
 				parser.struct_Geraetekost1a();
 				break;

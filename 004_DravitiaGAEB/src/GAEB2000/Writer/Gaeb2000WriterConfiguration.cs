@@ -1,3 +1,5 @@
+using Dravitia.GAEB.GAEB2000.GAEB;
+
 namespace Dravitia.GAEB.GAEB2000.Writer
 {
     public class Gaeb2000WriterConfiguration

@@ -3,9 +3,6 @@
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 {
     using Dravitia.GAEB.ANTLR;
-    using GAEB.Fields;
-    using Models;
-    using Model;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -350,14 +347,14 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
             Order = GivenOrder;
         }
         
-        public override Dravitia.GAEB.ANTLR.GAEB2000ObjectRaw GetRawObject()
+        public override GAEB2000ObjectRaw GetRawObject()
         {
             return GetRawObject(null);
         }
         
-        public override Dravitia.GAEB.ANTLR.GAEB2000ObjectRaw GetRawObject(Output.IGaeb2000OutputTransformer gaeb2000OutputTransformer)
+        public override GAEB2000ObjectRaw GetRawObject(IGaeb2000OutputTransformer gaeb2000OutputTransformer)
         {
-            ANTLR.GAEB2000ElementRaw ReturnObject = new GAEB2000ElementRaw();
+            GAEB2000ElementRaw ReturnObject = new GAEB2000ElementRaw();
             ReturnObject.Name = "Angebot1b";
             var FieldList = new List<GAEB2000ObjectRaw>();
             foreach (var CurrentElement in ContentsList())
@@ -369,7 +366,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
                 else
                 {
                     var CurrentRootField = (GAEB_FieldStruct)CurrentElement;
-                    ANTLR.GAEB2000FieldRaw rawField = new GAEB2000FieldRaw();
+                    GAEB2000FieldRaw rawField = new GAEB2000FieldRaw();
                     rawField.Name = CurrentRootField.GetName();
                     rawField.Content = CurrentRootField.ToString(gaeb2000OutputTransformer, this.GetName());
                     FieldList.Add(rawField);
@@ -379,7 +376,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
             return ReturnObject;
         }
         
-        public override void SetFromRawObject(Dravitia.GAEB.ANTLR.GAEB2000ElementRaw GivenRawObject)
+        public override void SetFromRawObject(GAEB2000ElementRaw GivenRawObject)
         {
             this._originalRawElement = GivenRawObject;
             if (EKTLohnAnt1b != null)
@@ -446,140 +443,140 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
             foreach (var currentObject in GivenRawObject.Objects)
             {   
                 if (((string.Equals("EKTLohnAnt1b", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                            && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                            && (currentObject is GAEB2000FieldRaw)))
                 {
                     if ((EKTLohnAnt1b == null))
                     {
                         EKTLohnAnt1b = new List<Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.EKTLohnAnt1b_Field>();
                     }
                     EKTLohnAnt1b.Add(new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.EKTLohnAnt1b_Field(++CurrentElementOrder));
-                    var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                    var CurrentField = (GAEB2000FieldRaw)currentObject;
                     this.EKTLohnAnt1b[this.EKTLohnAnt1b.Count - 1].SetFromString(CurrentField.Content);
                 }
                 else
                 {   
                     if (((string.Equals("EKTLohn1b", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                && (currentObject is GAEB2000FieldRaw)))
                     {
                         EKTLohn1b = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.EKTLohn1b_Field(++CurrentElementOrder);
-                        var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                        var CurrentField = (GAEB2000FieldRaw)currentObject;
                         this.EKTLohn1b.SetFromString(CurrentField.Content);
                     }
                     else
                     {   
                         if (((string.Equals("EKTStoffe1b", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                    && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                    && (currentObject is GAEB2000FieldRaw)))
                         {
                             EKTStoffe1b = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.EKTStoffe1b_Field(++CurrentElementOrder);
-                            var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                            var CurrentField = (GAEB2000FieldRaw)currentObject;
                             this.EKTStoffe1b.SetFromString(CurrentField.Content);
                         }
                         else
                         {   
                             if (((string.Equals("EKTGeraete1b", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                        && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                        && (currentObject is GAEB2000FieldRaw)))
                             {
                                 EKTGeraete1b = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.EKTGeraete1b_Field(++CurrentElementOrder);
-                                var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                var CurrentField = (GAEB2000FieldRaw)currentObject;
                                 this.EKTGeraete1b.SetFromString(CurrentField.Content);
                             }
                             else
                             {   
                                 if (((string.Equals("EKTNU1b", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                            && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                            && (currentObject is GAEB2000FieldRaw)))
                                 {
                                     EKTNU1b = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.EKTNU1b_Field(++CurrentElementOrder);
-                                    var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                    var CurrentField = (GAEB2000FieldRaw)currentObject;
                                     this.EKTNU1b.SetFromString(CurrentField.Content);
                                 }
                                 else
                                 {   
                                     if (((string.Equals("EKT1b", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                                && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                                && (currentObject is GAEB2000FieldRaw)))
                                     {
                                         EKT1b = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.EKT1b_Field(++CurrentElementOrder);
-                                        var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                        var CurrentField = (GAEB2000FieldRaw)currentObject;
                                         this.EKT1b.SetFromString(CurrentField.Content);
                                     }
                                     else
                                     {   
                                         if (((string.Equals("BGKLohn1b", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                                    && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                                    && (currentObject is GAEB2000FieldRaw)))
                                         {
                                             BGKLohn1b = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.BGKLohn1b_Field(++CurrentElementOrder);
-                                            var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                            var CurrentField = (GAEB2000FieldRaw)currentObject;
                                             this.BGKLohn1b.SetFromString(CurrentField.Content);
                                         }
                                         else
                                         {   
                                             if (((string.Equals("Gehaelter", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                                        && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                                        && (currentObject is GAEB2000FieldRaw)))
                                             {
                                                 Gehaelter = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.Gehaelter_Field(++CurrentElementOrder);
-                                                var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                                var CurrentField = (GAEB2000FieldRaw)currentObject;
                                                 this.Gehaelter.SetFromString(CurrentField.Content);
                                             }
                                             else
                                             {   
                                                 if (((string.Equals("RepGeraet", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                                            && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                                            && (currentObject is GAEB2000FieldRaw)))
                                                 {
                                                     RepGeraet = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.RepGeraet_Field(++CurrentElementOrder);
-                                                    var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                                    var CurrentField = (GAEB2000FieldRaw)currentObject;
                                                     this.RepGeraet.SetFromString(CurrentField.Content);
                                                 }
                                                 else
                                                 {   
                                                     if (((string.Equals("TransGeraet", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                                                && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                                                && (currentObject is GAEB2000FieldRaw)))
                                                     {
                                                         TransGeraet = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.TransGeraet_Field(++CurrentElementOrder);
-                                                        var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                                        var CurrentField = (GAEB2000FieldRaw)currentObject;
                                                         this.TransGeraet.SetFromString(CurrentField.Content);
                                                     }
                                                     else
                                                     {   
                                                         if (((string.Equals("SonderBau", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                                                    && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                                                    && (currentObject is GAEB2000FieldRaw)))
                                                         {
                                                             SonderBau = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.SonderBau_Field(++CurrentElementOrder);
-                                                            var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                                            var CurrentField = (GAEB2000FieldRaw)currentObject;
                                                             this.SonderBau.SetFromString(CurrentField.Content);
                                                         }
                                                         else
                                                         {   
                                                             if (((string.Equals("BGK", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                                                        && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                                                        && (currentObject is GAEB2000FieldRaw)))
                                                             {
                                                                 this.BGK = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.BGK_Field(++CurrentElementOrder);
-                                                                var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                                                var CurrentField = (GAEB2000FieldRaw)currentObject;
                                                                 this.BGK.SetFromString(CurrentField.Content);
                                                             }
                                                             else
                                                             {   
                                                                 if (((string.Equals("AGK", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                                                            && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                                                            && (currentObject is GAEB2000FieldRaw)))
                                                                 {
                                                                     this.AGK = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.AGK_Field(++CurrentElementOrder);
-                                                                    var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                                                    var CurrentField = (GAEB2000FieldRaw)currentObject;
                                                                     this.AGK.SetFromString(CurrentField.Content);
                                                                 }
                                                                 else
                                                                 {   
                                                                     if (((string.Equals("WuG", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                                                                && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                                                                && (currentObject is GAEB2000FieldRaw)))
                                                                     {
                                                                         WuG = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.WuG_Field(++CurrentElementOrder);
-                                                                        var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                                                        var CurrentField = (GAEB2000FieldRaw)currentObject;
                                                                         this.WuG.SetFromString(CurrentField.Content);
                                                                     }
                                                                     else
                                                                     {   
                                                                         if (((string.Equals("AgbGesSumme", currentObject.Name, StringComparison.OrdinalIgnoreCase)) 
-                                                                                    && (currentObject is ANTLR.GAEB2000FieldRaw)))
+                                                                                    && (currentObject is GAEB2000FieldRaw)))
                                                                         {
                                                                             AgbGesSumme = new Dravitia.GAEB.GAEB2000.GAEB.Elements.Angebot1b.AgbGesSumme_Field(++CurrentElementOrder);
-                                                                            var CurrentField = (ANTLR.GAEB2000FieldRaw)currentObject;
+                                                                            var CurrentField = (GAEB2000FieldRaw)currentObject;
                                                                             this.AgbGesSumme.SetFromString(CurrentField.Content);
                                                                         }
                                                                     }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dravitia.GAEB.ANTLR;
 using System.CodeDom.Compiler;
-using Dravitia.GAEB.GAEB2000.GAEB.Elements.BauVertragInfo;
 
 
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements

@@ -5,9 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Linq;
 using Dravitia.GAEB.ANTLR;
-using Dravitia.GAEB.Exceptions;
-using Dravitia.GAEB.Validation;
-using Dravitia.TextConverter.Encoders;
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 {
     [GeneratedCode("Dravitia.GAEB2000CodeGenerator","1.0")]

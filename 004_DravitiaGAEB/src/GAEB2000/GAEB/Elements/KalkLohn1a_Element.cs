@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.CodeDom.Compiler;
 using Dravitia.GAEB.ANTLR;
-using Dravitia.GAEB.GAEB2000.GAEB.Labels;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements.KalkLohn1a;
 using System.Xml.Schema;
 namespace  Dravitia.GAEB.GAEB2000.GAEB.Elements

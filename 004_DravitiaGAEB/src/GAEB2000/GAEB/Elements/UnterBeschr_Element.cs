@@ -1,6 +1,5 @@
 using Dravitia.GAEB.ANTLR;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements.UnterBeschr;
-using Dravitia.GAEB.GAEB2000.GAEB.TypeStructs;
 using System;
 using System.Collections.Generic;
 using System.Linq;

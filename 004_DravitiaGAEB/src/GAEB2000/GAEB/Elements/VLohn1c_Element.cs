@@ -1,5 +1,4 @@
 using Dravitia.GAEB.ANTLR;
-using Dravitia.GAEB.FieldDefinitions;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements.VLohn1c;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

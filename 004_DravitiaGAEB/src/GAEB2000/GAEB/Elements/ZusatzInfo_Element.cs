@@ -9,7 +9,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 	using Dravitia.GAEB.GAEB2000;
 	
 	[GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
-	public class ZusatzInfo_Element : Dravitia.GAEB.GAEB2000.GAEB.Elements.GAEB_Element_Root
+	public class ZusatzInfo_Element : GAEB_Element_Root
 	{
 		private GAEB2000ElementRaw _originalRawElement;
 		

@@ -1,7 +1,5 @@
-using Dravitia.GAEB.AttributeClasses;
 using System;
 using Dravitia.GAEB;
-using Dravitia.GAEB.GAEB;
 
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Abhaengigkeit
 {

@@ -1,6 +1,4 @@
-using Dravitia.GAEB.AttributeClasses;
 using Dravitia.GAEB;
-using Dravitia.GAEB.GAEB;
 
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Abhaengigkeit
 {

@@ -1,4 +1,3 @@
-using Dravitia.GAEB.GAEB2000.Exceptions;
 using System.CodeDom.Compiler;
 using Dravitia.GAEB.GAEB2000;
 using Dravitia.GAEB;

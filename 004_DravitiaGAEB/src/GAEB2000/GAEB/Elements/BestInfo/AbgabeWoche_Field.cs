@@ -1,5 +1,4 @@
 using System;
-using Dravitia.GAEB.GAEB2000.CheckerTools;
 using System.Globalization;
 
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.BestInfo

@@ -1,5 +1,4 @@
 using System;
-using Dravitia.GAEB.GAEB2000.CheckerTools;
 
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.BestInfo
 {

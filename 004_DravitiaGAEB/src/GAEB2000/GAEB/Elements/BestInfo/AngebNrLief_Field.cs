@@ -1,4 +1,3 @@
-using Dravitia.GAEB.GAEB2000.CheckerTools;
 
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.BestInfo
 {

@@ -1,5 +1,4 @@
 using System;
-using Dravitia.GAEB.RegularExpressions;
 using Dravitia.GAEB.ANTLR;
 using System.CodeDom.Compiler;
 

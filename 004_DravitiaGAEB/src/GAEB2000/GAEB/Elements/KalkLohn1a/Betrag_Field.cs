@@ -57,7 +57,7 @@ public partial class Betrag_Field : GAEB_Field_num
     public override void SetFromString(string valueToSet)
     {
         decimal decimalValue;
-        if(Dravitia.GAEB.ANTLR.Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out decimalValue))
+        if(Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out decimalValue))
         {
             this._Value = decimalValue;
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using Dravitia.GAEB.RegularExpressions;
 using Dravitia.GAEB.ANTLR;
 using System.CodeDom.Compiler;
 

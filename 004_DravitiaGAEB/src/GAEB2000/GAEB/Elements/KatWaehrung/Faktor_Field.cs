@@ -1,4 +1,3 @@
-using Dravitia.GAEB.RegularExpressions;
 using Dravitia.GAEB.ANTLR;
 using System.CodeDom.Compiler;
 

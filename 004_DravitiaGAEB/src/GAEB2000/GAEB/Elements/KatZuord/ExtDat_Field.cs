@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using System.Linq;
-using Dravitia.GAEB.RegularExpressions;
 using Dravitia.GAEB.ANTLR;
 using System.CodeDom.Compiler;
 

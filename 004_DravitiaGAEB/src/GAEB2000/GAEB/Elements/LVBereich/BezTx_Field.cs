@@ -1,4 +1,3 @@
-using Dravitia.GAEB.Interfaces;
 using System.CodeDom.Compiler;
 
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LVBereich

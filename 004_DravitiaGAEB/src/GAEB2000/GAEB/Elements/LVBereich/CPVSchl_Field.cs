@@ -1,5 +1,4 @@
 using Dravitia.GAEB.ANTLR;
-using Dravitia.GAEB.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;

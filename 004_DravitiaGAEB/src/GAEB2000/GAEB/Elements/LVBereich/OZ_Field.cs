@@ -1,4 +1,3 @@
-using Dravitia.GAEB.Interfaces;
 using System.CodeDom.Compiler;
 using System.Text.RegularExpressions;
 

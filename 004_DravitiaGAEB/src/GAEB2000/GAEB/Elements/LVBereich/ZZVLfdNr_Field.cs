@@ -44,7 +44,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LVBereich
 		 public override void SetFromString(string valueToSet)
 		 {
 			decimal parsedNum;				
-			if(Framework.Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
+			if(Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
 			{
 				_Value = parsedNum;				
 			}			

@@ -1,4 +1,3 @@
-using Dravitia.GAEB.Interfaces;
 using System;
 using System.CodeDom.Compiler;
 

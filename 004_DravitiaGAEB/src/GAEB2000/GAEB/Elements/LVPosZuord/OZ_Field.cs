@@ -1,6 +1,5 @@
 using System.CodeDom.Compiler;
 using System.Text.RegularExpressions;
-using Dravitia.GAEB.GAEB2000.GAEB.Datatypes;
 
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LVPosZuord
 {

@@ -44,7 +44,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LosGr
 		 public override void SetFromString(string valueToSet)
 		 {
 			decimal parsedNum;				
-			if(Framework.Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
+			if(Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
 			{
 				_Value = parsedNum;				
 			}			
@@ -163,7 +163,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LosGr
 		 public override void SetFromString(string valueToSet)
 		 {
 			decimal parsedNum;				
-			if(Framework.Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
+			if(Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
 			{
 				_Value = parsedNum;				
 			}			
@@ -231,7 +231,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LosGr
 		 public override void SetFromString(string valueToSet)
 		 {
 			decimal parsedNum;				
-			if(Framework.Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
+			if(Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
 			{
 				_Value = parsedNum;				
 			}			
@@ -299,7 +299,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LosGr
 		 public override void SetFromString(string valueToSet)
 		 {
 			decimal parsedNum;				
-			if(Framework.Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
+			if(Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
 			{
 				_Value = parsedNum;				
 			}			
@@ -367,7 +367,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LosGr
 		 public override void SetFromString(string valueToSet)
 		 {
 			decimal parsedNum;				
-			if(Framework.Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
+			if(Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
 			{
 				_Value = parsedNum;				
 			}			
@@ -435,7 +435,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LosGr
 		 public override void SetFromString(string valueToSet)
 		 {
 			decimal parsedNum;				
-			if(Framework.Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
+			if(Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
 			{
 				_Value = parsedNum;				
 			}			
@@ -503,7 +503,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LosGr
 		 public override void SetFromString(string valueToSet)
 		 {
 			decimal parsedNum;				
-			if(Framework.Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
+			if(Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
 			{
 				_Value = parsedNum;				
 			}			
@@ -571,7 +571,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LosGr
 		 public override void SetFromString(string valueToSet)
 		 {
 			decimal parsedNum;				
-			if(Framework.Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
+			if(Gaeb2000DecimalParser.TryParseGaeb2000Decimal(valueToSet, out parsedNum))
 			{
 				_Value = parsedNum;				
 			}			

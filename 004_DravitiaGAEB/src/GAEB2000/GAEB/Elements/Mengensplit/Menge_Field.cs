@@ -1,6 +1,5 @@
 using System;
 using System.CodeDom.Compiler;
-using Dravitia.GAEB.GAEB2000.GAEB.Datatypes;
 
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Mengensplit
 {

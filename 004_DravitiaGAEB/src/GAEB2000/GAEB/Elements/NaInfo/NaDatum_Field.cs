@@ -1,7 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Globalization;
-using Dravitia.GAEB.GAEB2000.GAEB.Datatypes;
 
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.NaInfo
 {

@@ -1,5 +1,4 @@
 using System.CodeDom.Compiler;
-using Dravitia.GAEB.GAEB2000.GAEB.Datatypes;
 
 namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.NaInfo
 {

@@ -1,6 +1,4 @@
 using Dravitia.GAEB.ANTLR;
-using Dravitia.GAEB.GAEB2000.GAEB.Elements.Base;
-using Dravitia.GAEB.GAEB2000.GAEB.Elements.Hierarchy;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

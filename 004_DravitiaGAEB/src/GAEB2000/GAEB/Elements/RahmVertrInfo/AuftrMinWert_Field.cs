@@ -1,7 +1,4 @@
 using Dravitia.GAEB.GAEB2000;
-using Dravitia.GAEB.GAEB2000.GAEB.Elements.Base;
-using Dravitia.GAEB.GAEB2000.GAEB.Elements.Hierarchy;
-using Dravitia.GAEB.GAEB2000.GAEB.Enums;
 using Dravitia.Calculator;
 using System;
 using System.CodeDom.Compiler;

@@ -1,6 +1,4 @@
 using Dravitia.GAEB.ANTLR;
-using Dravitia.GAEB.GAEB2000.GAEB.Elements.Base;
-using Dravitia.GAEB.GAEB2000.GAEB.Elements.Hierarchy;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
@@ -18,7 +16,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.RahmVertrInfo
         }
 
         //This struct contains the following fields:
-        public Dravitia.GAEB.GAEB2000.GAEB.Elements.PosInfo.Anteil_Field Anteil { get; set; }
+        public Anteil_Field Anteil { get; set; }
         public Anzahl_Field Anzahl { get; set; }
         
 
@@ -88,7 +86,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.RahmVertrInfo
             {
                 return;
             }
-            Anteil = new Dravitia.GAEB.GAEB2000.GAEB.Elements.PosInfo.Anteil_Field(1);
+            Anteil = new Anteil_Field(1);
             Anteil.SetFromString(stringParts[0]);
             Anzahl = new Anzahl_Field(2);
             Anzahl.SetFromString(stringParts[1]);

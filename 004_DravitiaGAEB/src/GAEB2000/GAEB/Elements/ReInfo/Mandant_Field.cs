@@ -1,4 +1,3 @@
-using Dravitia.GAEB.GAEB2000.GAEB.Data;
 using System.CodeDom.Compiler;
 using System.Linq;
 

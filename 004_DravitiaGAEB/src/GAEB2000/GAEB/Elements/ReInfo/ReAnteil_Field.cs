@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using System.Text.RegularExpressions;
-using Dravitia.GAEB.GAEB2000.GAEB.Data;
 using Dravitia.GAEB.ANTLR;
 using System.Linq;
 

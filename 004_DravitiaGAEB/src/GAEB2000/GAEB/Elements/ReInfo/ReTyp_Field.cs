@@ -1,5 +1,4 @@
 using System;
-using Dravitia.GAEB.GAEB2000.GAEB.Data;
 using System.CodeDom.Compiler;
 using System.Linq;
 

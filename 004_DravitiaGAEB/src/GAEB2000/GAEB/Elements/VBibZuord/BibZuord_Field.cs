@@ -6,7 +6,6 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.VBibZuord
     using System.Text.RegularExpressions;
     using Dravitia.GAEB.ANTLR;
     using System.ComponentModel.DataAnnotations;
-    using System.DataAnnotations;
     [System.CodeDom.Compiler.GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
     public class BibZuord_Field : GAEB_Struct
     {

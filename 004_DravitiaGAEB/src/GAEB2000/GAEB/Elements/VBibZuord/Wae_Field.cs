@@ -2,7 +2,6 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.VBibZuord
 {
     using Dravitia.GAEB.ANTLR;
     using System.ComponentModel.DataAnnotations;
-    using System.DataAnnotations;
     [System.CodeDom.Compiler.GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
     public class Wae_Field : GAEB_Field_alphanum
     {

@@ -3,7 +3,6 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.VergabeInfo
     using System;
     using Dravitia.GAEB.ANTLR;
     using System.ComponentModel.DataAnnotations;
-    using System.DataAnnotations;
     [System.CodeDom.Compiler.GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
     public class GwlProz_Field : GAEB_Field_num
     {

@@ -4,7 +4,6 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.VergabeInfo
     using Dravitia.GAEB.ANTLR;
     using System.Globalization;
     using System.ComponentModel.DataAnnotations;
-    using System.DataAnnotations;
     [System.CodeDom.Compiler.GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
     public class ZusEnde_Field : GAEB_Field_Datum
     {

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dravitia.GAEB.ANTLR;
+using Dravitia.GAEB.GAEB2000.GAEB.Elements.AusfBeschr;
+
+namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
+{
+	[System.CodeDom.Compiler.GeneratedCode("Dravitia.GAEB2000CodeGenerator", "1.0")]
+	public class AusfBeschr_Element : GAEB_Element_Root
+	{
+		private GAEB2000ElementRaw _originalRawElement;
+
+		public override string GetName()
+		{
+			return "AusfBeschr";
+		}
+
+		public override GAEB2000ElementRaw RawElement { get { return _originalRawElement; } }
+
+		//Field
+		public AusfNr_Field AusfNr { get; set; }
+
+		//Field
+		public AusfBez_Field AusfBez { get; set; }
+
+		//Element
+		public List<Beschreibung_Element> Beschreibung { get; set; }
+
+		public override bool Valid()
+		{
+			if (AusfNr != null && !AusfNr.Valid())
+				return false;
+			if (AusfBez != null && !AusfBez.Valid())
+				return false;
+			if (Beschreibung != null)
+				if (Beschreibung.Any(CurrentElement => !CurrentElement.Valid()))
+					return false;
+
+			//Validating Order
+			List<KeyValuePair<int,string>> keys = new List<KeyValuePair<int, string>>();
+			if (AusfNr != null)
+				keys.Add(new KeyValuePair<int, string>(AusfNr.Order, "AusfNr"));
+			if (AusfBez != null)
+				keys.Add(new KeyValuePair<int, string>(AusfBez.Order, "AusfBez"));
+			if (Beschreibung != null)
+				keys.AddRange(Beschreibung.Select(CurrentElementToCheck => new KeyValuePair<int, string>(CurrentElementToCheck.Order, "Beschreibung")));
+
+			keys.Sort((KeyA, KeyB) => KeyA.Key.CompareTo(KeyB.Key));
+			if (!ElementOrderValidator.ValidateElement(keys.Aggregate("", (Current, KeyPair) => Current + KeyPair.Value), "AusfBeschr")) return false;
+
+			return true;
+		}
+
+		public int HighestOrder()
+		{
+			if (!ContentsList().Any())
+				return 0;
+
+			return ContentsList().Max(CurrentElement => CurrentElement.Order);
+		}
+
+		public override List<GAEB_Root> ContentsList()
+		{
+			List<GAEB_Root> returnValue = new List<GAEB_Root>();
+			if (AusfNr != null) returnValue.Add(AusfNr);
+			if (AusfBez != null) returnValue.Add(AusfBez);
+			if (Beschreibung != null) returnValue.AddRange(Beschreibung);
+
+			return returnValue
+				.Concat(AdditionalContent)
+				.OrderBy(element => element.Order)
+				.ToList();
+		}
+
+		public AusfBeschr_Element(int GivenOrder)
+		{
+			Order = GivenOrder;
+		}
+
+		public override GAEB2000ObjectRaw GetRawObject()
+		{
+			return GetRawObject(null);
+		}
+
+		public override GAEB2000ObjectRaw GetRawObject(IGaeb2000OutputTransformer gaeb2000OutputTransformer)
+		{
+			GAEB2000ElementRaw returnValue = new GAEB2000ElementRaw();
+			returnValue.Name = "AusfBeschr";
+			var subElements = new List<GAEB2000ObjectRaw>();
+
+			foreach (GAEB_Root content in ContentsList())
+			{
+				GAEB_Element_Root element = content as GAEB_Element_Root;
+				if (element != null)
+				{
+					subElements.Add(element.GetRawObject(gaeb2000OutputTransformer));
+				}
+				else
+				{
+					GAEB_FieldStruct field = (GAEB_FieldStruct) content;
+					GAEB2000FieldRaw outputRawField = new GAEB2000FieldRaw();
+					outputRawField.Name = field.GetName();
+					outputRawField.Content = field.ToString(gaeb2000OutputTransformer, GetName());
+					subElements.Add(outputRawField);
+				}
+			}
+
+			returnValue.Objects = subElements;
+
+			return returnValue;
+		}
+
+		public override void SetFromRawObject(GAEB2000ElementRaw GivenRawObject)
+		{
+			//Setting the original raw element
+			_originalRawElement = GivenRawObject;
+
+			//Providing Element/Field Objects
+			AusfNr = null;
+			AusfBez = null;
+			Beschreibung = null;
+
+			var MyElementOrder = 0;
+
+			//Interpreting Objects
+			foreach(GAEB2000ObjectRaw obj in GivenRawObject.Objects)
+			{
+				if (string.Equals(obj.Name, "AusfNr", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000FieldRaw)
+				{
+					//Setting the Field AusfNr
+					AusfNr = new AusfNr_Field(++MyElementOrder);
+					AusfNr.SetFromString(((GAEB2000FieldRaw)obj).Content);
+					continue;
+				}
+
+				if (string.Equals(obj.Name, "AusfBez", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000FieldRaw)
+				{
+					//Setting the Field AusfBez
+					AusfBez = new AusfBez_Field(++MyElementOrder);
+					AusfBez.SetFromString(((GAEB2000FieldRaw)obj).Content);
+					continue;
+				}
+
+				if (string.Equals(obj.Name, "Beschreibung", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000ElementRaw)
+				{
+					//Setting the Element Beschreibung
+					if (Beschreibung == null)
+						Beschreibung = new List<Beschreibung_Element>();
+					Beschreibung.Add(new Beschreibung_Element(++MyElementOrder));
+					Beschreibung[Beschreibung.Count - 1].SetFromRawObject((GAEB2000ElementRaw)obj);
+					continue;
+				}
+			}
+		}
+	}
+}
