@@ -17,7 +17,11 @@ namespace Dravitia.GAEB.GAEB2000.Reader
         public static GAEB_File_2000 ReadGAEB2000(Stream gaeb2000FileStream)
         {
             string altLangtextStop = "";
-            string readFile = Regex.Replace(GetUnicodeFileString(gaeb2000FileStream), altLangtextStop, " ");
+            string readFile = GetUnicodeFileString(gaeb2000FileStream);
+            if (altLangtextStop.Length > 0)
+            {
+                readFile = Regex.Replace(readFile, altLangtextStop, " ");
+            }
 
             var gaebFile = new GAEB_File_2000();
             gaebFile.GAEB = new Dravitia.GAEB.GAEB2000.GAEB.Elements.GAEB_Element();
@@ -46,7 +50,7 @@ namespace Dravitia.GAEB.GAEB2000.Reader
                         gaeb2000FileStream.Position = 0;
                         using (var reader = new StreamReader(gaeb2000FileStream, Encoding.GetEncoding(1252)))
                         {
-                            readFile = Regex.Replace(reader.ReadToEnd(), altLangtextStop, " ");
+                            readFile = altLangtextStop.Length > 0 ? Regex.Replace(reader.ReadToEnd(), altLangtextStop, " ") : reader.ReadToEnd();
                         }
                         var rawGaebObject = ReadFromString(readFile);
                         if (!string.Equals(rawGaebObject.Name, "GAEB", StringComparison.OrdinalIgnoreCase))

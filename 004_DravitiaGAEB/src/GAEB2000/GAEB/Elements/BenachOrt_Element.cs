@@ -25,7 +25,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 		public BenachOrtIdNr_Field BenachOrtIdNr { get; set; }
 
 		//Field
-		public BenachOrtNam_Field BenachOrtName { get; set; }
+		public BenachOrtNam_Field BenachOrtNam { get; set; }
 
 		//Element
 		public List<ZusText_Element> ZusText { get; set; }
@@ -36,7 +36,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 				return false;
 			if (BenachOrtIdNr != null && !BenachOrtIdNr.Valid())
 				return false;
-			if (BenachOrtName != null && !BenachOrtName.Valid())
+			if (BenachOrtNam != null && !BenachOrtNam.Valid())
 				return false;
 			if (ZusText != null)
 				if (ZusText.Any(CurrentElement => !CurrentElement.Valid()))
@@ -48,8 +48,8 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 				keys.Add(new KeyValuePair<int, string>(Adresse.Order, "Adresse"));
 			if (BenachOrtIdNr != null)
 				keys.Add(new KeyValuePair<int, string>(BenachOrtIdNr.Order, "BenachOrtIdNr"));
-			if (BenachOrtName != null)
-				keys.Add(new KeyValuePair<int, string>(BenachOrtName.Order, "BenachOrtName"));
+			if (BenachOrtNam != null)
+				keys.Add(new KeyValuePair<int, string>(BenachOrtNam.Order, "BenachOrtName"));
 			if (ZusText != null)
 				keys.AddRange(ZusText.Select(CurrentElementToCheck => new KeyValuePair<int, string>(CurrentElementToCheck.Order, "ZusText")));
 
@@ -72,7 +72,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			List<GAEB_Root> returnValue = new List<GAEB_Root>();
 			if (Adresse != null) returnValue.Add(Adresse);
 			if (BenachOrtIdNr != null) returnValue.Add(BenachOrtIdNr);
-			if (BenachOrtName != null) returnValue.Add(BenachOrtName);
+			if (BenachOrtNam != null) returnValue.Add(BenachOrtNam);
 			if (ZusText != null) returnValue.AddRange(ZusText);
 
 			return returnValue
@@ -127,7 +127,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			//Providing Element/Field Objects
 			Adresse = null;
 			BenachOrtIdNr = null;
-			BenachOrtName = null;
+			BenachOrtNam = null;
 			ZusText = null;
 
 			var MyElementOrder = 0;
@@ -153,9 +153,9 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 
 				if ((string.Equals(obj.Name, "BenachOrtNam", StringComparison.OrdinalIgnoreCase) || string.Equals(obj.Name, "BenachOrtName", StringComparison.OrdinalIgnoreCase)) && obj is GAEB2000FieldRaw)
 				{
-					//Setting the Field BenachOrtName
-					BenachOrtName = new BenachOrtNam_Field(++MyElementOrder);
-					BenachOrtName.SetFromString(((GAEB2000FieldRaw)obj).Content);
+					//Setting the Field BenachOrtNam
+					BenachOrtNam = new BenachOrtNam_Field(++MyElementOrder);
+					BenachOrtNam.SetFromString(((GAEB2000FieldRaw)obj).Content);
 					continue;
 				}
 

@@ -64,7 +64,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 		public SummePsch_Field SummePsch { get; set; }
 
 		//Field
-		public Nachlassabs_Field NachlassAbs { get; set; }
+		public Nachlassabs_Field Nachlassabs { get; set; }
 
 		//Field
 		public NachlassProz_Field NachlassProz { get; set; }
@@ -117,7 +117,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 				return false;
 			if (SummePsch != null && !SummePsch.Valid())
 				return false;
-			if (NachlassAbs != null && !NachlassAbs.Valid())
+			if (Nachlassabs != null && !Nachlassabs.Valid())
 				return false;
 			if (NachlassProz != null && !NachlassProz.Valid())
 				return false;
@@ -160,8 +160,8 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 				keys.Add(new KeyValuePair<int, string>(Summe.Order, "Summe"));
 			if (SummePsch != null)
 				keys.Add(new KeyValuePair<int, string>(SummePsch.Order, "SummePsch"));
-			if (NachlassAbs != null)
-				keys.Add(new KeyValuePair<int, string>(NachlassAbs.Order, "NachlassAbs"));
+			if (Nachlassabs != null)
+				keys.Add(new KeyValuePair<int, string>(Nachlassabs.Order, "NachlassAbs"));
 			if (NachlassProz != null)
 				keys.Add(new KeyValuePair<int, string>(NachlassProz.Order, "NachlassProz"));
 			if (SummeNachNL != null)
@@ -203,7 +203,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			if (ZuschlPosition != null) returnValue.AddRange(ZuschlPosition);
 			if (Summe != null) returnValue.Add(Summe);
 			if (SummePsch != null) returnValue.Add(SummePsch);
-			if (NachlassAbs != null) returnValue.Add(NachlassAbs);
+			if (Nachlassabs != null) returnValue.Add(Nachlassabs);
 			if (NachlassProz != null) returnValue.Add(NachlassProz);
 			if (SummeNachNL != null) returnValue.Add(SummeNachNL);
 			if (USt != null) returnValue.Add(USt);
@@ -274,7 +274,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			ZuschlPosition = null;
 			Summe = null;
 			SummePsch = null;
-			NachlassAbs = null;
+			Nachlassabs = null;
 			NachlassProz = null;
 			SummeNachNL = null;
 			USt = null;
@@ -421,9 +421,9 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 
 				if (string.Equals(obj.Name, "Nachlassabs", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000FieldRaw)
 				{
-					//Setting the Field NachlassAbs
-					NachlassAbs = new Nachlassabs_Field(++MyElementOrder);
-					NachlassAbs.SetFromString(((GAEB2000FieldRaw)obj).Content);
+					//Setting the Field Nachlassabs
+					Nachlassabs = new Nachlassabs_Field(++MyElementOrder);
+					Nachlassabs.SetFromString(((GAEB2000FieldRaw)obj).Content);
 					continue;
 				}
 

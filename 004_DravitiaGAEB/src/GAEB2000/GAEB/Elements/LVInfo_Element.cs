@@ -72,6 +72,18 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 		//Field
 		public SummeBrutto_Field SummeBrutto { get; set; }
 
+		//Field
+		public BezEPAnteil2_Field BezEPAnteil2 { get; set; }
+
+		//Field
+		public BezEPAnteil3_Field BezEPAnteil3 { get; set; }
+
+		//Field
+		public BezEPAnteil4_Field BezEPAnteil4 { get; set; }
+
+		//Field
+		public BezEPAnteil5_Field BezEPAnteil5 { get; set; }
+
 		public override bool Valid()
 		{
 			if (Name != null && !Name.Valid())
@@ -113,6 +125,14 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 				return false;
 			if (SummeBrutto != null && !SummeBrutto.Valid())
 				return false;
+			if (BezEPAnteil2 != null && !BezEPAnteil2.Valid())
+				return false;
+			if (BezEPAnteil3 != null && !BezEPAnteil3.Valid())
+				return false;
+			if (BezEPAnteil4 != null && !BezEPAnteil4.Valid())
+				return false;
+			if (BezEPAnteil5 != null && !BezEPAnteil5.Valid())
+				return false;
 
 			//Validating Order
 			List<KeyValuePair<int,string>> keys = new List<KeyValuePair<int, string>>();
@@ -152,6 +172,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 				keys.Add(new KeyValuePair<int, string>(USt.Order, "USt"));
 			if (SummeBrutto != null)
 				keys.Add(new KeyValuePair<int, string>(SummeBrutto.Order, "SummeBrutto"));
+			// BezEPAnteil2, BezEPAnteil3, BezEPAnteil4, BezEPAnteil5 have no token in the element order grammar, so their order is not checked
 
 			keys.Sort((KeyA, KeyB) => KeyA.Key.CompareTo(KeyB.Key));
 			if (!ElementOrderValidator.ValidateElement(keys.Aggregate("", (Current, KeyPair) => Current + KeyPair.Value), "LVInfo")) return false;
@@ -188,6 +209,10 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			if (SummeNachNL != null) returnValue.Add(SummeNachNL);
 			if (USt != null) returnValue.Add(USt);
 			if (SummeBrutto != null) returnValue.Add(SummeBrutto);
+			if (BezEPAnteil2 != null) returnValue.Add(BezEPAnteil2);
+			if (BezEPAnteil3 != null) returnValue.Add(BezEPAnteil3);
+			if (BezEPAnteil4 != null) returnValue.Add(BezEPAnteil4);
+			if (BezEPAnteil5 != null) returnValue.Add(BezEPAnteil5);
 
 			return returnValue
 				.Concat(AdditionalContent)
@@ -257,6 +282,10 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			SummeNachNL = null;
 			USt = null;
 			SummeBrutto = null;
+			BezEPAnteil2 = null;
+			BezEPAnteil3 = null;
+			BezEPAnteil4 = null;
+			BezEPAnteil5 = null;
 
 			var MyElementOrder = 0;
 
@@ -410,6 +439,38 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 					//Setting the Field SummeBrutto
 					SummeBrutto = new SummeBrutto_Field(++MyElementOrder);
 					SummeBrutto.SetFromString(((GAEB2000FieldRaw)obj).Content);
+					continue;
+				}
+
+				if (string.Equals(obj.Name, "BezEPAnteil2", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000FieldRaw)
+				{
+					//Setting the Field BezEPAnteil2
+					BezEPAnteil2 = new BezEPAnteil2_Field(++MyElementOrder);
+					BezEPAnteil2.SetFromString(((GAEB2000FieldRaw)obj).Content);
+					continue;
+				}
+
+				if (string.Equals(obj.Name, "BezEPAnteil3", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000FieldRaw)
+				{
+					//Setting the Field BezEPAnteil3
+					BezEPAnteil3 = new BezEPAnteil3_Field(++MyElementOrder);
+					BezEPAnteil3.SetFromString(((GAEB2000FieldRaw)obj).Content);
+					continue;
+				}
+
+				if (string.Equals(obj.Name, "BezEPAnteil4", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000FieldRaw)
+				{
+					//Setting the Field BezEPAnteil4
+					BezEPAnteil4 = new BezEPAnteil4_Field(++MyElementOrder);
+					BezEPAnteil4.SetFromString(((GAEB2000FieldRaw)obj).Content);
+					continue;
+				}
+
+				if (string.Equals(obj.Name, "BezEPAnteil5", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000FieldRaw)
+				{
+					//Setting the Field BezEPAnteil5
+					BezEPAnteil5 = new BezEPAnteil5_Field(++MyElementOrder);
+					BezEPAnteil5.SetFromString(((GAEB2000FieldRaw)obj).Content);
 					continue;
 				}
 			}

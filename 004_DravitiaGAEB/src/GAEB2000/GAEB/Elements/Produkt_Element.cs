@@ -24,7 +24,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 		public List<ZusText_Element> ZusText { get; set; }
 
 		//Element
-		public List<Artikel_Element> Artikel { get; set; }
+		public Artikel_Element Artikel { get; set; }
 
 		public override bool Valid()
 		{
@@ -33,9 +33,8 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			if (ZusText != null)
 				if (ZusText.Any(CurrentElement => !CurrentElement.Valid()))
 					return false;
-			if (Artikel != null)
-				if (Artikel.Any(CurrentElement => !CurrentElement.Valid()))
-					return false;
+			if (Artikel != null && !Artikel.Valid())
+				return false;
 
 			//Validating Order
 			List<KeyValuePair<int,string>> keys = new List<KeyValuePair<int, string>>();
@@ -44,7 +43,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			if (ZusText != null)
 				keys.AddRange(ZusText.Select(CurrentElementToCheck => new KeyValuePair<int, string>(CurrentElementToCheck.Order, "ZusText")));
 			if (Artikel != null)
-				keys.AddRange(Artikel.Select(CurrentElementToCheck => new KeyValuePair<int, string>(CurrentElementToCheck.Order, "Artikel")));
+				keys.Add(new KeyValuePair<int, string>(Artikel.Order, "Artikel"));
 
 			keys.Sort((KeyA, KeyB) => KeyA.Key.CompareTo(KeyB.Key));
 			if (!ElementOrderValidator.ValidateElement(keys.Aggregate("", (Current, KeyPair) => Current + KeyPair.Value), "Produkt")) return false;
@@ -65,7 +64,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			List<GAEB_Root> returnValue = new List<GAEB_Root>();
 			if (Adresse != null) returnValue.Add(Adresse);
 			if (ZusText != null) returnValue.AddRange(ZusText);
-			if (Artikel != null) returnValue.AddRange(Artikel);
+			if (Artikel != null) returnValue.Add(Artikel);
 
 			return returnValue
 				.Concat(AdditionalContent)
@@ -147,10 +146,8 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 				if (string.Equals(obj.Name, "Artikel", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000ElementRaw)
 				{
 					//Setting the Element Artikel
-					if (Artikel == null)
-						Artikel = new List<Artikel_Element>();
-					Artikel.Add(new Artikel_Element(++MyElementOrder));
-					Artikel[Artikel.Count - 1].SetFromRawObject((GAEB2000ElementRaw)obj);
+					Artikel = new Artikel_Element(++MyElementOrder);
+					Artikel.SetFromRawObject((GAEB2000ElementRaw)obj);
 					continue;
 				}
 			}

@@ -34,10 +34,10 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 		public AN_Element AN { get; set; }
 
 		//Element
-		public AusfOrt_Element AusfOrt { get; set; }
+		public List<AusfOrt_Element> AusfOrt { get; set; }
 
 		//Element
-		public BenachOrt_Element BenachOrt { get; set; }
+		public List<BenachOrt_Element> BenachOrt { get; set; }
 
 		//Element
 		public List<ZusText_Element> ZusText { get; set; }
@@ -64,10 +64,12 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 					return false;
 			if (AN != null && !AN.Valid())
 				return false;
-			if (AusfOrt != null && !AusfOrt.Valid())
-				return false;
-			if (BenachOrt != null && !BenachOrt.Valid())
-				return false;
+			if (AusfOrt != null)
+				if (AusfOrt.Any(CurrentElement => !CurrentElement.Valid()))
+					return false;
+			if (BenachOrt != null)
+				if (BenachOrt.Any(CurrentElement => !CurrentElement.Valid()))
+					return false;
 			if (ZusText != null)
 				if (ZusText.Any(CurrentElement => !CurrentElement.Valid()))
 					return false;
@@ -91,9 +93,9 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			if (AN != null)
 				keys.Add(new KeyValuePair<int, string>(AN.Order, "AN"));
 			if (AusfOrt != null)
-				keys.Add(new KeyValuePair<int, string>(AusfOrt.Order, "AusfOrt"));
+				keys.AddRange(AusfOrt.Select(CurrentElementToCheck => new KeyValuePair<int, string>(CurrentElementToCheck.Order, "AusfOrt")));
 			if (BenachOrt != null)
-				keys.Add(new KeyValuePair<int, string>(BenachOrt.Order, "BenachOrt"));
+				keys.AddRange(BenachOrt.Select(CurrentElementToCheck => new KeyValuePair<int, string>(CurrentElementToCheck.Order, "BenachOrt")));
 			if (ZusText != null)
 				keys.AddRange(ZusText.Select(CurrentElementToCheck => new KeyValuePair<int, string>(CurrentElementToCheck.Order, "ZusText")));
 			if (LV != null)
@@ -125,8 +127,8 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			if (AG != null) returnValue.Add(AG);
 			if (Bedarfstraeger != null) returnValue.AddRange(Bedarfstraeger);
 			if (AN != null) returnValue.Add(AN);
-			if (AusfOrt != null) returnValue.Add(AusfOrt);
-			if (BenachOrt != null) returnValue.Add(BenachOrt);
+			if (AusfOrt != null) returnValue.AddRange(AusfOrt);
+			if (BenachOrt != null) returnValue.AddRange(BenachOrt);
 			if (ZusText != null) returnValue.AddRange(ZusText);
 			if (LV != null) returnValue.Add(LV);
 			if (LohnAend != null) returnValue.Add(LohnAend);
@@ -244,16 +246,20 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 				if (string.Equals(obj.Name, "AusfOrt", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000ElementRaw)
 				{
 					//Setting the Element AusfOrt
-					AusfOrt = new AusfOrt_Element(++MyElementOrder);
-					AusfOrt.SetFromRawObject((GAEB2000ElementRaw)obj);
+					if (AusfOrt == null)
+						AusfOrt = new List<AusfOrt_Element>();
+					AusfOrt.Add(new AusfOrt_Element(++MyElementOrder));
+					AusfOrt[AusfOrt.Count - 1].SetFromRawObject((GAEB2000ElementRaw)obj);
 					continue;
 				}
 
 				if (string.Equals(obj.Name, "BenachOrt", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000ElementRaw)
 				{
 					//Setting the Element BenachOrt
-					BenachOrt = new BenachOrt_Element(++MyElementOrder);
-					BenachOrt.SetFromRawObject((GAEB2000ElementRaw)obj);
+					if (BenachOrt == null)
+						BenachOrt = new List<BenachOrt_Element>();
+					BenachOrt.Add(new BenachOrt_Element(++MyElementOrder));
+					BenachOrt[BenachOrt.Count - 1].SetFromRawObject((GAEB2000ElementRaw)obj);
 					continue;
 				}
 
