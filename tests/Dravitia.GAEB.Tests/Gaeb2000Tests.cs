@@ -4,7 +4,9 @@ using System.Linq;
 using System.Text;
 using Dravitia.GAEB.GAEB2000;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
+using Dravitia.GAEB.ANTLR;
 using Dravitia.GAEB.GAEB2000.Reader;
+using Dravitia.TextConverter.Rtf;
 using Xunit;
 
 namespace Dravitia.GAEB.Tests
@@ -107,6 +109,41 @@ namespace Dravitia.GAEB.Tests
         {
             Assert.Equal(encoded, Gaeb2000CharacterEncoder.EncodeGaeb2000String(plain));
             Assert.Equal(plain, Gaeb2000CharacterEncoder.DecodeGaeb2000String(encoded));
+        }
+        [Theory]
+        [InlineData("ExtDatNameExtDatBeschr", "ExtDat", true)]
+        [InlineData("ExtDatBeschrExtDatName", "ExtDat", false)]
+        [InlineData("EKTZuschlagAgbSumme", "GeraeteKost1a", true)]
+        [InlineData("AgbSummeEKT", "GeraeteKost1a", false)]
+        [InlineData("FrageAntwort", "Unbekannt", false)]
+        public void PartsOfStructuredFieldsAreCheckedInTheirOrder(string parts, string structure, bool valid)
+        {
+            Assert.Equal(valid, StructureOrderValidator.ValidateStructure(parts, structure));
+        }
+
+        [Fact]
+        public void PlainTextAdditionsBecomeBookmarkedSegments()
+        {
+            var segments = Gaeb2000PlainTextAdditionReader.DeserializeGaeb2000PlainTextAdditionsToHtml("Fabrikat: [TA12 Typ \"Muster\" oder gleichwertig] liefern").Segments;
+
+            Assert.Equal("Fabrikat: ", ((RtfTextSegment)segments[0]).Text);
+            Assert.Equal("TA12", ((RtfBookmarkStartSegment)segments[1]).Identifier);
+            Assert.Equal("Typ ", ((RtfTextSegment)segments[2]).Text);
+            Assert.Equal("Feld12", ((RtfBookmarkStartSegment)segments[3]).Identifier);
+            Assert.Equal("Muster", ((RtfTextSegment)segments[4]).Text);
+            Assert.Equal("Feld12", ((RtfBookmarkEndSegment)segments[5]).Identifier);
+            Assert.Equal(" oder gleichwertig", ((RtfTextSegment)segments[6]).Text);
+            Assert.Equal("TA12", ((RtfBookmarkEndSegment)segments[7]).Identifier);
+            Assert.Equal(" liefern", ((RtfTextSegment)segments[8]).Text);
+            Assert.Equal(9, segments.Count);
+        }
+        [Theory]
+        [InlineData("Anschluss nach [Detail 4] herstellen")]
+        [InlineData("Werte laut [TABELLE] \"A\"")]
+        public void TextOutsideAdditionsStaysAsItStands(string text)
+        {
+            var segment = Assert.Single(Gaeb2000PlainTextAdditionReader.DeserializeGaeb2000PlainTextAdditionsToHtml(text).Segments);
+            Assert.Equal(text, ((RtfTextSegment)segment).Text);
         }
     }
 }

@@ -12,7 +12,8 @@ plainText
   ;
 
 brackets
-  : (Open | BuyerAddition | BidderAddition) (Text | Digit | WS | Quote)* Close
+  : Open (Text | Digit | WS | Quote)* Close
+  | (BuyerAddition | BidderAddition) ((Text | WS | Quote) (Text | Digit | WS | Quote)*)? Close
   ;
 
 textAddition

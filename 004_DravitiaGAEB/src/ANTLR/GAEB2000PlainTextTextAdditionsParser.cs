@@ -244,10 +244,8 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 	}
 
 	public partial class BracketsContext : ParserRuleContext {
-		[System.Diagnostics.DebuggerNonUserCode] public ITerminalNode Close() { return GetToken(GAEB2000PlainTextTextAdditionsParser.Close, 0); }
 		[System.Diagnostics.DebuggerNonUserCode] public ITerminalNode Open() { return GetToken(GAEB2000PlainTextTextAdditionsParser.Open, 0); }
-		[System.Diagnostics.DebuggerNonUserCode] public ITerminalNode BuyerAddition() { return GetToken(GAEB2000PlainTextTextAdditionsParser.BuyerAddition, 0); }
-		[System.Diagnostics.DebuggerNonUserCode] public ITerminalNode BidderAddition() { return GetToken(GAEB2000PlainTextTextAdditionsParser.BidderAddition, 0); }
+		[System.Diagnostics.DebuggerNonUserCode] public ITerminalNode Close() { return GetToken(GAEB2000PlainTextTextAdditionsParser.Close, 0); }
 		[System.Diagnostics.DebuggerNonUserCode] public ITerminalNode[] Text() { return GetTokens(GAEB2000PlainTextTextAdditionsParser.Text); }
 		[System.Diagnostics.DebuggerNonUserCode] public ITerminalNode Text(int i) {
 			return GetToken(GAEB2000PlainTextTextAdditionsParser.Text, i);
@@ -264,6 +262,8 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 		[System.Diagnostics.DebuggerNonUserCode] public ITerminalNode Quote(int i) {
 			return GetToken(GAEB2000PlainTextTextAdditionsParser.Quote, i);
 		}
+		[System.Diagnostics.DebuggerNonUserCode] public ITerminalNode BuyerAddition() { return GetToken(GAEB2000PlainTextTextAdditionsParser.BuyerAddition, 0); }
+		[System.Diagnostics.DebuggerNonUserCode] public ITerminalNode BidderAddition() { return GetToken(GAEB2000PlainTextTextAdditionsParser.BidderAddition, 0); }
 		public BracketsContext(ParserRuleContext parent, int invokingState)
 			: base(parent, invokingState)
 		{
@@ -277,40 +277,96 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 		EnterRule(_localctx, 4, RULE_brackets);
 		int _la;
 		try {
-			EnterOuterAlt(_localctx, 1);
-			{
-			State = 29;
-			_la = TokenStream.LA(1);
-			if ( !((((_la) & ~0x3f) == 0 && ((1L << _la) & 14L) != 0)) ) {
-			ErrorHandler.RecoverInline(this);
-			}
-			else {
-				ErrorHandler.ReportMatch(this);
-			    Consume();
-			}
-			State = 33;
+			State = 48;
 			ErrorHandler.Sync(this);
-			_la = TokenStream.LA(1);
-			while ((((_la) & ~0x3f) == 0 && ((1L << _la) & 480L) != 0)) {
+			switch (TokenStream.LA(1)) {
+			case Open:
+				EnterOuterAlt(_localctx, 1);
 				{
-				{
-				State = 30;
+				State = 29;
+				Match(Open);
+				State = 33;
+				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
-				if ( !((((_la) & ~0x3f) == 0 && ((1L << _la) & 480L) != 0)) ) {
+				while ((((_la) & ~0x3f) == 0 && ((1L << _la) & 480L) != 0)) {
+					{
+					{
+					State = 30;
+					_la = TokenStream.LA(1);
+					if ( !((((_la) & ~0x3f) == 0 && ((1L << _la) & 480L) != 0)) ) {
+					ErrorHandler.RecoverInline(this);
+					}
+					else {
+						ErrorHandler.ReportMatch(this);
+					    Consume();
+					}
+					}
+					}
+					State = 35;
+					ErrorHandler.Sync(this);
+					_la = TokenStream.LA(1);
+				}
+				State = 36;
+				Match(Close);
+				}
+				break;
+			case BuyerAddition:
+			case BidderAddition:
+				EnterOuterAlt(_localctx, 2);
+				{
+				State = 37;
+				_la = TokenStream.LA(1);
+				if ( !(_la==BuyerAddition || _la==BidderAddition) ) {
 				ErrorHandler.RecoverInline(this);
 				}
 				else {
 					ErrorHandler.ReportMatch(this);
 				    Consume();
 				}
-				}
-				}
-				State = 35;
+				State = 45;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
-			}
-			State = 36;
-			Match(Close);
+				if ((((_la) & ~0x3f) == 0 && ((1L << _la) & 416L) != 0)) {
+					{
+					State = 38;
+					_la = TokenStream.LA(1);
+					if ( !((((_la) & ~0x3f) == 0 && ((1L << _la) & 416L) != 0)) ) {
+					ErrorHandler.RecoverInline(this);
+					}
+					else {
+						ErrorHandler.ReportMatch(this);
+					    Consume();
+					}
+					State = 42;
+					ErrorHandler.Sync(this);
+					_la = TokenStream.LA(1);
+					while ((((_la) & ~0x3f) == 0 && ((1L << _la) & 480L) != 0)) {
+						{
+						{
+						State = 39;
+						_la = TokenStream.LA(1);
+						if ( !((((_la) & ~0x3f) == 0 && ((1L << _la) & 480L) != 0)) ) {
+						ErrorHandler.RecoverInline(this);
+						}
+						else {
+							ErrorHandler.ReportMatch(this);
+						    Consume();
+						}
+						}
+						}
+						State = 44;
+						ErrorHandler.Sync(this);
+						_la = TokenStream.LA(1);
+					}
+					}
+				}
+
+				State = 47;
+				Match(Close);
+				}
+				break;
+			default:
+				throw new NoViableAltException(this);
 			}
 		}
 		catch (RecognitionException re) {
@@ -355,25 +411,25 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 			int _alt;
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 40;
+			State = 52;
 			ErrorHandler.Sync(this);
 			switch (TokenStream.LA(1)) {
 			case BuyerAddition:
 				{
-				State = 38;
+				State = 50;
 				_localctx.buyer = Match(BuyerAddition);
 				}
 				break;
 			case BidderAddition:
 				{
-				State = 39;
+				State = 51;
 				Match(BidderAddition);
 				}
 				break;
 			default:
 				throw new NoViableAltException(this);
 			}
-			State = 43;
+			State = 55;
 			ErrorHandler.Sync(this);
 			_alt = 1;
 			do {
@@ -381,7 +437,7 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 				case 1:
 					{
 					{
-					State = 42;
+					State = 54;
 					_localctx._Digit = Match(Digit);
 					_localctx._identifier.Add(_localctx._Digit);
 					}
@@ -390,23 +446,23 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 				default:
 					throw new NoViableAltException(this);
 				}
-				State = 45;
+				State = 57;
 				ErrorHandler.Sync(this);
-				_alt = Interpreter.AdaptivePredict(TokenStream,5,Context);
+				_alt = Interpreter.AdaptivePredict(TokenStream,8,Context);
 			} while ( _alt!=2 && _alt!=global::Antlr4.Runtime.Atn.ATN.INVALID_ALT_NUMBER );
-			State = 48;
+			State = 60;
 			ErrorHandler.Sync(this);
-			switch ( Interpreter.AdaptivePredict(TokenStream,6,Context) ) {
+			switch ( Interpreter.AdaptivePredict(TokenStream,9,Context) ) {
 			case 1:
 				{
-				State = 47;
+				State = 59;
 				Match(WS);
 				}
 				break;
 			}
-			State = 50;
+			State = 62;
 			_localctx.content = textAdditionContent();
-			State = 51;
+			State = 63;
 			Match(Close);
 			}
 		}
@@ -451,34 +507,34 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 		EnterRule(_localctx, 8, RULE_textAdditionContent);
 		int _la;
 		try {
-			State = 63;
+			State = 75;
 			ErrorHandler.Sync(this);
-			switch ( Interpreter.AdaptivePredict(TokenStream,9,Context) ) {
+			switch ( Interpreter.AdaptivePredict(TokenStream,12,Context) ) {
 			case 1:
 				EnterOuterAlt(_localctx, 1);
 				{
-				State = 54;
+				State = 66;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				if ((((_la) & ~0x3f) == 0 && ((1L << _la) & 448L) != 0)) {
 					{
-					State = 53;
+					State = 65;
 					_localctx.heading = textAdditionText();
 					}
 				}
 
-				State = 56;
+				State = 68;
 				Match(Quote);
-				State = 57;
+				State = 69;
 				_localctx.body = textAdditionBody();
-				State = 58;
+				State = 70;
 				Match(Quote);
-				State = 60;
+				State = 72;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				if ((((_la) & ~0x3f) == 0 && ((1L << _la) & 448L) != 0)) {
 					{
-					State = 59;
+					State = 71;
 					_localctx.tail = textAdditionText();
 					}
 				}
@@ -488,7 +544,7 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 			case 2:
 				EnterOuterAlt(_localctx, 2);
 				{
-				State = 62;
+				State = 74;
 				_localctx.body = textAdditionBody();
 				}
 				break;
@@ -533,13 +589,13 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 66;
+			State = 78;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			do {
 				{
 				{
-				State = 65;
+				State = 77;
 				_la = TokenStream.LA(1);
 				if ( !((((_la) & ~0x3f) == 0 && ((1L << _la) & 448L) != 0)) ) {
 				ErrorHandler.RecoverInline(this);
@@ -550,7 +606,7 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 				}
 				}
 				}
-				State = 68;
+				State = 80;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 			} while ( (((_la) & ~0x3f) == 0 && ((1L << _la) & 448L) != 0) );
@@ -595,13 +651,13 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 73;
+			State = 85;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			while ((((_la) & ~0x3f) == 0 && ((1L << _la) & 448L) != 0)) {
 				{
 				{
-				State = 70;
+				State = 82;
 				_la = TokenStream.LA(1);
 				if ( !((((_la) & ~0x3f) == 0 && ((1L << _la) & 448L) != 0)) ) {
 				ErrorHandler.RecoverInline(this);
@@ -612,7 +668,7 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 				}
 				}
 				}
-				State = 75;
+				State = 87;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 			}
@@ -630,29 +686,34 @@ public partial class GAEB2000PlainTextTextAdditionsParser : Parser {
 	}
 
 	private static int[] _serializedATN = {
-		4,1,8,77,2,0,7,0,2,1,7,1,2,2,7,2,2,3,7,3,2,4,7,4,2,5,7,5,2,6,7,6,1,0,1,
+		4,1,8,89,2,0,7,0,2,1,7,1,2,2,7,2,2,3,7,3,2,4,7,4,2,5,7,5,2,6,7,6,1,0,1,
 		0,1,0,5,0,18,8,0,10,0,12,0,21,9,0,1,0,1,0,1,1,4,1,26,8,1,11,1,12,1,27,
-		1,2,1,2,5,2,32,8,2,10,2,12,2,35,9,2,1,2,1,2,1,3,1,3,3,3,41,8,3,1,3,4,3,
-		44,8,3,11,3,12,3,45,1,3,3,3,49,8,3,1,3,1,3,1,3,1,4,3,4,55,8,4,1,4,1,4,
-		1,4,1,4,3,4,61,8,4,1,4,3,4,64,8,4,1,5,4,5,67,8,5,11,5,12,5,68,1,6,5,6,
-		72,8,6,10,6,12,6,75,9,6,1,6,0,0,7,0,2,4,6,8,10,12,0,4,1,0,4,8,1,0,1,3,
-		1,0,5,8,1,0,6,8,82,0,19,1,0,0,0,2,25,1,0,0,0,4,29,1,0,0,0,6,40,1,0,0,0,
-		8,63,1,0,0,0,10,66,1,0,0,0,12,73,1,0,0,0,14,18,3,2,1,0,15,18,3,4,2,0,16,
-		18,3,6,3,0,17,14,1,0,0,0,17,15,1,0,0,0,17,16,1,0,0,0,18,21,1,0,0,0,19,
-		17,1,0,0,0,19,20,1,0,0,0,20,22,1,0,0,0,21,19,1,0,0,0,22,23,5,0,0,1,23,
-		1,1,0,0,0,24,26,7,0,0,0,25,24,1,0,0,0,26,27,1,0,0,0,27,25,1,0,0,0,27,28,
-		1,0,0,0,28,3,1,0,0,0,29,33,7,1,0,0,30,32,7,2,0,0,31,30,1,0,0,0,32,35,1,
-		0,0,0,33,31,1,0,0,0,33,34,1,0,0,0,34,36,1,0,0,0,35,33,1,0,0,0,36,37,5,
-		4,0,0,37,5,1,0,0,0,38,41,5,1,0,0,39,41,5,2,0,0,40,38,1,0,0,0,40,39,1,0,
-		0,0,41,43,1,0,0,0,42,44,5,6,0,0,43,42,1,0,0,0,44,45,1,0,0,0,45,43,1,0,
-		0,0,45,46,1,0,0,0,46,48,1,0,0,0,47,49,5,7,0,0,48,47,1,0,0,0,48,49,1,0,
-		0,0,49,50,1,0,0,0,50,51,3,8,4,0,51,52,5,4,0,0,52,7,1,0,0,0,53,55,3,10,
-		5,0,54,53,1,0,0,0,54,55,1,0,0,0,55,56,1,0,0,0,56,57,5,5,0,0,57,58,3,12,
-		6,0,58,60,5,5,0,0,59,61,3,10,5,0,60,59,1,0,0,0,60,61,1,0,0,0,61,64,1,0,
-		0,0,62,64,3,12,6,0,63,54,1,0,0,0,63,62,1,0,0,0,64,9,1,0,0,0,65,67,7,3,
-		0,0,66,65,1,0,0,0,67,68,1,0,0,0,68,66,1,0,0,0,68,69,1,0,0,0,69,11,1,0,
-		0,0,70,72,7,3,0,0,71,70,1,0,0,0,72,75,1,0,0,0,73,71,1,0,0,0,73,74,1,0,
-		0,0,74,13,1,0,0,0,75,73,1,0,0,0,12,17,19,27,33,40,45,48,54,60,63,68,73
+		1,2,1,2,5,2,32,8,2,10,2,12,2,35,9,2,1,2,1,2,1,2,1,2,5,2,41,8,2,10,2,12,
+		2,44,9,2,3,2,46,8,2,1,2,3,2,49,8,2,1,3,1,3,3,3,53,8,3,1,3,4,3,56,8,3,11,
+		3,12,3,57,1,3,3,3,61,8,3,1,3,1,3,1,3,1,4,3,4,67,8,4,1,4,1,4,1,4,1,4,3,
+		4,73,8,4,1,4,3,4,76,8,4,1,5,4,5,79,8,5,11,5,12,5,80,1,6,5,6,84,8,6,10,
+		6,12,6,87,9,6,1,6,0,0,7,0,2,4,6,8,10,12,0,5,1,0,4,8,1,0,5,8,1,0,1,2,2,
+		0,5,5,7,8,1,0,6,8,97,0,19,1,0,0,0,2,25,1,0,0,0,4,48,1,0,0,0,6,52,1,0,0,
+		0,8,75,1,0,0,0,10,78,1,0,0,0,12,85,1,0,0,0,14,18,3,2,1,0,15,18,3,4,2,0,
+		16,18,3,6,3,0,17,14,1,0,0,0,17,15,1,0,0,0,17,16,1,0,0,0,18,21,1,0,0,0,
+		19,17,1,0,0,0,19,20,1,0,0,0,20,22,1,0,0,0,21,19,1,0,0,0,22,23,5,0,0,1,
+		23,1,1,0,0,0,24,26,7,0,0,0,25,24,1,0,0,0,26,27,1,0,0,0,27,25,1,0,0,0,27,
+		28,1,0,0,0,28,3,1,0,0,0,29,33,5,3,0,0,30,32,7,1,0,0,31,30,1,0,0,0,32,35,
+		1,0,0,0,33,31,1,0,0,0,33,34,1,0,0,0,34,36,1,0,0,0,35,33,1,0,0,0,36,49,
+		5,4,0,0,37,45,7,2,0,0,38,42,7,3,0,0,39,41,7,1,0,0,40,39,1,0,0,0,41,44,
+		1,0,0,0,42,40,1,0,0,0,42,43,1,0,0,0,43,46,1,0,0,0,44,42,1,0,0,0,45,38,
+		1,0,0,0,45,46,1,0,0,0,46,47,1,0,0,0,47,49,5,4,0,0,48,29,1,0,0,0,48,37,
+		1,0,0,0,49,5,1,0,0,0,50,53,5,1,0,0,51,53,5,2,0,0,52,50,1,0,0,0,52,51,1,
+		0,0,0,53,55,1,0,0,0,54,56,5,6,0,0,55,54,1,0,0,0,56,57,1,0,0,0,57,55,1,
+		0,0,0,57,58,1,0,0,0,58,60,1,0,0,0,59,61,5,7,0,0,60,59,1,0,0,0,60,61,1,
+		0,0,0,61,62,1,0,0,0,62,63,3,8,4,0,63,64,5,4,0,0,64,7,1,0,0,0,65,67,3,10,
+		5,0,66,65,1,0,0,0,66,67,1,0,0,0,67,68,1,0,0,0,68,69,5,5,0,0,69,70,3,12,
+		6,0,70,72,5,5,0,0,71,73,3,10,5,0,72,71,1,0,0,0,72,73,1,0,0,0,73,76,1,0,
+		0,0,74,76,3,12,6,0,75,66,1,0,0,0,75,74,1,0,0,0,76,9,1,0,0,0,77,79,7,4,
+		0,0,78,77,1,0,0,0,79,80,1,0,0,0,80,78,1,0,0,0,80,81,1,0,0,0,81,11,1,0,
+		0,0,82,84,7,4,0,0,83,82,1,0,0,0,84,87,1,0,0,0,85,83,1,0,0,0,85,86,1,0,
+		0,0,86,13,1,0,0,0,87,85,1,0,0,0,15,17,19,27,33,42,45,48,52,57,60,66,72,
+		75,80,85
 	};
 
 	public static readonly ATN _ATN =
