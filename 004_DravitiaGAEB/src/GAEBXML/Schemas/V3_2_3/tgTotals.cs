@@ -5,7 +5,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2_3
     using System.IO;
     using System.Xml;
     using System.Xml.Serialization;
-    using Dravitia.GAEB.Interfaces.Schema.V3_2_3;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]

@@ -1,0 +1,18 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.SerializableAttribute()]
+    public enum tgAlterBidStatus {
+
+        Identical,
+
+        [System.Xml.Serialization.XmlEnumAttribute("N/A")]
+        NA,
+
+        Modified,
+
+        New,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum tgGAEBVersDate {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("2013-10")]
+        Item201310,
+    }
+}

@@ -1,0 +1,18 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum tgPriceInfo {
+        /// <remarks/>
+        scope,
+
+        /// <remarks/>
+        to,
+
+        /// <remarks/>
+        approx,
+
+        /// <remarks/>
+        lump,
+    }
+}

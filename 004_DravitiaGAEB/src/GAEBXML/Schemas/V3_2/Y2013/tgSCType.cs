@@ -1,0 +1,16 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum tgSCType {
+
+        /// <remarks/>
+        InHouseWrk,
+
+        /// <remarks/>
+        DespInHouseCap,
+
+        /// <remarks/>
+        LackOfInHouseCap,
+    }
+}

@@ -1,0 +1,22 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum tgSectorType {
+
+        /// <remarks/>
+        Crafts,
+
+        /// <remarks/>
+        Industry,
+
+        /// <remarks/>
+        Dealer,
+
+        /// <remarks/>
+        UtilityComp,
+
+        /// <remarks/>
+        Other,
+    }
+}

@@ -1,0 +1,16 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false)]
+    public enum ItemsChoiceType4 {
+
+        DeliveryDate,
+
+        DeliveryTime,
+
+        DeliveryWeek,
+    }
+}

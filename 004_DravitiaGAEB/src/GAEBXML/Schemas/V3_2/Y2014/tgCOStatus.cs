@@ -1,0 +1,25 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.SerializableAttribute()]
+    public enum tgCOStatus {
+
+        Recog,
+
+        Filed,
+
+        Offered,
+
+        Withdrawn,
+
+        Rejected,
+
+        ObjToRecj,
+
+        FormAckn,
+
+        Approved,
+    }
+}

@@ -1,0 +1,15 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum tgGAEBVersDate {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("2014-03")]
+        Item201403,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("2013-10")]
+        Item201310,
+    }
+}

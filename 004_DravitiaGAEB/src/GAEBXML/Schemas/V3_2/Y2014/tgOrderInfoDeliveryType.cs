@@ -1,0 +1,18 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum tgOrderInfoDeliveryType {
+        @fixed,
+
+        /// <remarks/>
+        delivery,
+
+        /// <remarks/>
+        collection,
+
+        /// <remarks/>
+        way,
+    }
+}

@@ -1,0 +1,26 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2_3
+{
+    using System.Xml.Serialization;
+    using System;
+    using System.Collections.Generic;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public class tgRefItem {
+
+        private string _iDRef;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREF")]
+        public string IDRef {
+            get {
+                return this._iDRef;
+            }
+            set {
+                this._iDRef = value;
+            }
+        }
+
+        public virtual bool ShouldSerializeIDRef() {
+            return (this._iDRef != null);
+        }
+    }
+}
