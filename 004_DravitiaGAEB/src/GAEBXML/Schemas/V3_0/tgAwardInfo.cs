@@ -1,9 +1,6 @@
 namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
     using System.Collections.Generic;
     using System.Xml.Serialization;
-    using Dravitia.GAEB.Enumerations;
-    using Dravitia.GAEB.Generic;
-    using Dravitia.GAEB.Inlining;
     using System.Linq;
     
     
@@ -93,7 +90,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
                     return this._cat.Value;
                 }
                 else {
-                    return Dravitia.GAEB.Enumerations.tgAwardInfoCat.OpenProc;
+                    return tgAwardInfoCat.OpenProc;
                 }
             }
             set {
@@ -120,7 +117,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
                     return this._specialType.Value;
                 }
                 else {
-                    return Dravitia.GAEB.Enumerations.tgAwardInfoSpecialType.Maint;
+                    return tgAwardInfoSpecialType.Maint;
                 }
             }
             set {
@@ -419,7 +416,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
                     return this._warrUnit.Value;
                 }
                 else {
-                    return Dravitia.GAEB.Enumerations.tgAwardInfoWarrUnit.Years;
+                    return tgAwardInfoWarrUnit.Years;
                 }
             }
             set {
@@ -579,7 +576,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
 			{
 				return true;
 			}
-            return !(this._cat.HasValue && this._cat.Value == Dravitia.GAEB.Enumerations.tgAwardInfoCat.OpenProc);
+            return !(this._cat.HasValue && this._cat.Value == tgAwardInfoCat.OpenProc);
         }
         
         public virtual bool ShouldSerializeSpecialType() {
@@ -588,7 +585,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
 			{
 				return true;
 			}
-            return !(this._specialType.HasValue && this._specialType.Value == Dravitia.GAEB.Enumerations.tgAwardInfoSpecialType.Maint);
+            return !(this._specialType.HasValue && this._specialType.Value == tgAwardInfoSpecialType.Maint);
         }
         
         public virtual bool ShouldSerializeBidDate() {
@@ -669,7 +666,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
             {
                 return true;
             }
-            return !(this._warrUnit.HasValue && this._warrUnit.Value == Dravitia.GAEB.Enumerations.tgAwardInfoWarrUnit.Years);
+            return !(this._warrUnit.HasValue && this._warrUnit.Value == tgAwardInfoWarrUnit.Years);
         }
 
         public virtual bool ShouldSerializeWarrEnd() {

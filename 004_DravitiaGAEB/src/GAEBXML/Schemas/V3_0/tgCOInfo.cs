@@ -1,8 +1,5 @@
 namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
     using System.Xml.Serialization;
-    using Dravitia.GAEB.Enumerations;
-    using Dravitia.GAEB.Generic;
-    using Dravitia.GAEB.Inlining;
     using System.Linq;
     
     
@@ -50,7 +47,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
                     return this._cOPhase.Value;
                 }
                 else {
-                    return Dravitia.GAEB.Enumerations.tgCOPhase.CallChangOrder;
+                    return tgCOPhase.CallChangOrder;
                 }
             }
             set {
@@ -77,7 +74,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
                     return this._cOStatus.Value;
                 }
                 else {
-                    return Dravitia.GAEB.Enumerations.tgCOStatus.Recog;
+                    return tgCOStatus.Recog;
                 }
             }
             set {
@@ -104,7 +101,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
                     return this._cOInit.Value;
                 }
                 else {
-                    return Dravitia.GAEB.Enumerations.tgCOInfoCOInit.Owner;
+                    return tgCOInfoCOInit.Owner;
                 }
             }
             set {
@@ -191,7 +188,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
 			{
 				return true;
 			}
-            return !(this._cOPhase.HasValue && this._cOPhase.Value == Dravitia.GAEB.Enumerations.tgCOPhase.CallChangOrder);
+            return !(this._cOPhase.HasValue && this._cOPhase.Value == tgCOPhase.CallChangOrder);
         }
         
         public virtual bool ShouldSerializeCOStatus() {
@@ -200,7 +197,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
 			{
 				return true;
 			}
-            return !(this._cOStatus.HasValue && this._cOStatus.Value == Dravitia.GAEB.Enumerations.tgCOStatus.Recog);
+            return !(this._cOStatus.HasValue && this._cOStatus.Value == tgCOStatus.Recog);
         }
         
         public virtual bool ShouldSerializeCOInit() {
@@ -209,7 +206,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0 {
 			{
 				return true;
 			}
-            return !(this._cOInit.HasValue && this._cOInit.Value == Dravitia.GAEB.Enumerations.tgCOInfoCOInit.Owner);
+            return !(this._cOInit.HasValue && this._cOInit.Value == tgCOInfoCOInit.Owner);
         }
 
         public virtual bool ShouldSerializeCODate() {

@@ -1,0 +1,30 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false)]
+    public enum ItemsChoiceType2 {
+
+        Image,
+
+        TextComplement,
+
+        br,
+
+        div,
+
+        ol,
+
+        p,
+
+        page,
+
+        span,
+
+        table,
+
+        ul,
+    }
+}
