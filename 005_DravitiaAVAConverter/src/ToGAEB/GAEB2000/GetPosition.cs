@@ -111,14 +111,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             {
                 // The statuses map to the codes 1 through 8. Any other value produces an empty
                 // string, which is still written as a field.
-                var addendumStatus = input.AddendumStatus == AddendumStatus.Created ? "1" :
-                    input.AddendumStatus == AddendumStatus.Priced ? "2" :
-                    input.AddendumStatus == AddendumStatus.UnitPriceChanged ? "3" :
-                    input.AddendumStatus == AddendumStatus.QuantityChanged ? "4" :
-                    input.AddendumStatus == AddendumStatus.LongTextChanged ? "5" :
-                    input.AddendumStatus == AddendumStatus.CutOff ? "6" :
-                    input.AddendumStatus == AddendumStatus.Appended ? "7" :
-                    input.AddendumStatus == AddendumStatus.ChangedOrCutOffByProject ? "8" : string.Empty;
+                var addendumStatus = input.AddendumStatus == AddendumStatus.Recognized ? "1" :
+                    input.AddendumStatus == AddendumStatus.Filed ? "2" :
+                    input.AddendumStatus == AddendumStatus.Offered ? "3" :
+                    input.AddendumStatus == AddendumStatus.Withdrawn ? "4" :
+                    input.AddendumStatus == AddendumStatus.Rejected ? "5" :
+                    input.AddendumStatus == AddendumStatus.RejectionObjected ? "6" :
+                    input.AddendumStatus == AddendumStatus.FormallyAcknowledged ? "7" :
+                    input.AddendumStatus == AddendumStatus.Approved ? "8" : string.Empty;
                 retVal.NachtrStatus = new GAEB2000_Position.NachtrStatus_Field(currentOrder++)
                 {
                     Value = addendumStatus

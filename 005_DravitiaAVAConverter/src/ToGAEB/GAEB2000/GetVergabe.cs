@@ -97,7 +97,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 
         /// <summary>
         /// Maps the exchange phase to its GAEB 2000 code; phases without a match, including
-        /// Default, fall back to VVBAA.
+        /// Undefined, fall back to 81.
         /// </summary>
         private static Vergabe.DP_Field GetDp(int order, ExchangePhase input)
         {
@@ -105,25 +105,25 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             switch (input)
             {
                 case ExchangePhase.Base:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.VVBAA;
+                    result.Value = Vergabe.DP_Field.EnumerationItems._81;
                     break;
                 case ExchangePhase.CostEstimate:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.AVBAA;
+                    result.Value = Vergabe.DP_Field.EnumerationItems._82;
                     break;
                 case ExchangePhase.OfferRequest:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.RPOS;
+                    result.Value = Vergabe.DP_Field.EnumerationItems._83;
                     break;
                 case ExchangePhase.Offer:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.ABR;
+                    result.Value = Vergabe.DP_Field.EnumerationItems._84;
                     break;
                 case ExchangePhase.SideOffer:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.ENDABR;
+                    result.Value = Vergabe.DP_Field.EnumerationItems._85;
                     break;
                 case ExchangePhase.Grant:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.ADV;
+                    result.Value = Vergabe.DP_Field.EnumerationItems._86;
                     break;
                 default:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.VVBAA;
+                    result.Value = Vergabe.DP_Field.EnumerationItems._81;
                     break;
             }
 

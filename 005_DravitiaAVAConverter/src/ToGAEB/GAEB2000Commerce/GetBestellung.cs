@@ -90,17 +90,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
                 case AVA.Contents.ServiceSpecificationContents.ExchangePhase.Base:
                 case AVA.Contents.ServiceSpecificationContents.ExchangePhase.CostEstimate:
                 case AVA.Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest:
-                    result.Value = Bestellung.DP_Field.EnumerationItems._14;
+                    result.Value = Bestellung.DP_Field.EnumerationItems._93;
                     break;
                 case AVA.Contents.ServiceSpecificationContents.ExchangePhase.Offer:
                 case AVA.Contents.ServiceSpecificationContents.ExchangePhase.SideOffer:
-                    result.Value = Bestellung.DP_Field.EnumerationItems._15;
+                    result.Value = Bestellung.DP_Field.EnumerationItems._94;
                     break;
                 case AVA.Contents.ServiceSpecificationContents.ExchangePhase.Grant:
-                    result.Value = Bestellung.DP_Field.EnumerationItems._16;
+                    result.Value = Bestellung.DP_Field.EnumerationItems._96;
                     break;
                 default:
-                    result.Value = Bestellung.DP_Field.EnumerationItems._14;
+                    result.Value = Bestellung.DP_Field.EnumerationItems._93;
                     break;
             }
             return result;

@@ -200,17 +200,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                 case ExchangePhase.Undefined:
                     return DataExchangePhase.Undefined;
                 case ExchangePhase.Base:
-                    return DataExchangePhase.DA11;
+                    return DataExchangePhase.D81;
                 case ExchangePhase.CostEstimate:
-                    return DataExchangePhase.DP21;
+                    return DataExchangePhase.D82;
                 case ExchangePhase.OfferRequest:
-                    return DataExchangePhase.DA31;
+                    return DataExchangePhase.D83;
                 case ExchangePhase.Offer:
-                    return DataExchangePhase.DP31;
+                    return DataExchangePhase.D84;
                 case ExchangePhase.SideOffer:
-                    return DataExchangePhase.DA81;
+                    return DataExchangePhase.D85;
                 case ExchangePhase.Grant:
-                    return DataExchangePhase.DP83;
+                    return DataExchangePhase.D86;
                 default:
                     return DataExchangePhase.Undefined;
             }

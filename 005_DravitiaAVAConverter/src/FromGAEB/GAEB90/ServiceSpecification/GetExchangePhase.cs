@@ -11,34 +11,25 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification
     {
         internal static ExchangePhase Get(DataExchangePhase givenExchangePhase)
         {
-            if (givenExchangePhase == DataExchangePhase.TenderDocument)
+            switch (givenExchangePhase)
             {
-                return ExchangePhase.Ausschreiben;
+                case DataExchangePhase.D81:
+                    return ExchangePhase.Base;
+                case DataExchangePhase.D82:
+                    return ExchangePhase.CostEstimate;
+                case DataExchangePhase.D83:
+                    return ExchangePhase.OfferRequest;
+                case DataExchangePhase.D84:
+                    return ExchangePhase.Offer;
+                case DataExchangePhase.D85:
+                    return ExchangePhase.SideOffer;
+                case DataExchangePhase.D86:
+                    return ExchangePhase.Grant;
+                // Any unlisted phase value falls back to the base phase (81) instead of failing,
+                // so it is indistinguishable from a real service specification transfer.
+                default:
+                    return ExchangePhase.Base;
             }
-            if (givenExchangePhase == DataExchangePhase.BidTender)
-            {
-                return ExchangePhase.Angebotsabgabe;
-            }
-            if (givenExchangePhase == DataExchangePhase.Awarding)
-            {
-                return ExchangePhase.Grant;
-            }
-            if (givenExchangePhase == DataExchangePhase.Execution)
-            {
-                return ExchangePhase.Ausfuehrung;
-            }
-            if (givenExchangePhase == DataExchangePhase.Invoicing)
-            {
-                return ExchangePhase.Abrechnung;
-            }
-            if (givenExchangePhase == DataExchangePhase.ProcurementStructure)
-            {
-                return ExchangePhase.Beschaffung;
-            }
-
-            // Any unlisted phase value falls back to the tender phase instead of failing, so it is
-            // indistinguishable from a real tender document.
-            return ExchangePhase.Ausschreiben;
         }
     }
 }

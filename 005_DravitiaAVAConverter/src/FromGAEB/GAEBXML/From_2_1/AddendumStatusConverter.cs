@@ -6,39 +6,31 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1
     public static class AddendumStatusConverter
     {
         /// <summary>
-        /// Item1 and any unknown status map to the default AddendumStatus instead of throwing.
+        /// Any unknown status maps to Unknown instead of throwing.
         /// </summary>
         public static AddendumStatus ToAvaAddendumStatus(this GAEBSchemaV21.tgCOStatus gaebStatus)
         {
             switch (gaebStatus)
             {
-                case GAEBSchemaV21.tgCOStatus.OrderType1:
-                    return AddendumStatus.OrderType1;
-
-                case GAEBSchemaV21.tgCOStatus.OrderType2:
-                    return AddendumStatus.OrderType2;
-
-                case GAEBSchemaV21.tgCOStatus.OrderType3:
-                    return AddendumStatus.OrderType3;
-
-                case GAEBSchemaV21.tgCOStatus.OrderType4:
-                    return AddendumStatus.OrderType4;
-
-                case GAEBSchemaV21.tgCOStatus.OrderType5:
-                    return AddendumStatus.OrderType5;
-
-                case GAEBSchemaV21.tgCOStatus.OrderType6:
-                    return AddendumStatus.OrderType6;
-
-                case GAEBSchemaV21.tgCOStatus.OrderType7:
-                    return AddendumStatus.OrderType7;
-
-                case GAEBSchemaV21.tgCOStatus.OrderType8:
-                    return AddendumStatus.OrderType8;
-
-                case GAEBSchemaV21.tgCOStatus.Item1:
+                case GAEBSchemaV21.tgCOStatus.Recog:
+                    return AddendumStatus.Recognized;
+                case GAEBSchemaV21.tgCOStatus.Filed:
+                    return AddendumStatus.Filed;
+                case GAEBSchemaV21.tgCOStatus.Offered:
+                    return AddendumStatus.Offered;
+                case GAEBSchemaV21.tgCOStatus.Withdrawn:
+                    return AddendumStatus.Withdrawn;
+                case GAEBSchemaV21.tgCOStatus.Rejected:
+                    return AddendumStatus.Rejected;
+                case GAEBSchemaV21.tgCOStatus.ObjToRecj:
+                    return AddendumStatus.RejectionObjected;
+                case GAEBSchemaV21.tgCOStatus.FormAckn:
+                    return AddendumStatus.FormallyAcknowledged;
+                case GAEBSchemaV21.tgCOStatus.Approved:
+                    return AddendumStatus.Approved;
+                // Any value outside the eight known codes becomes Unknown instead of throwing.
                 default:
-                    return default(AddendumStatus);
+                    return AddendumStatus.Unknown;
             }
         }
     }

@@ -4,7 +4,7 @@ using Dravitia.GAEB.GAEBXML.Schemas.V3_0;
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0
 {
     /// <summary>
-    /// Maps change-order statuses one to one; any value outside Item0 to Item7 becomes None rather
+    /// Maps change-order statuses one to one; any value outside the eight codes becomes Unknown rather
     /// than throwing.
     /// </summary>
     public static class AddendumStatusConverter
@@ -13,22 +13,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0
         {
             switch (gaebStatus)
             {
-                case tgCOStatus.Item0:
-                    return Contents.AddendumStatus.Proposed;
-                case tgCOStatus.Item1:
-                    return Contents.AddendumStatus.Expected;
-                case tgCOStatus.Item2:
-                    return Contents.AddendumStatus.Priced;
-                case tgCOStatus.Item3:
-                    return Contents.AddendumStatus.AwaitingOrder;
-                case tgCOStatus.Item4:
-                    return Contents.AddendumStatus.Awarded;
-                case tgCOStatus.Item5:
-                    return Contents.AddendumStatus.Technical;
-                case tgCOStatus.Item6:
-                    return Contents.AddendumStatus.PriceRequest;
-                case tgCOStatus.Item7:
-                    return Contents.AddendumStatus.Settled;
+                case tgCOStatus.Recog:
+                    return Contents.AddendumStatus.Recognized;
+                case tgCOStatus.Filed:
+                    return Contents.AddendumStatus.Filed;
+                case tgCOStatus.Offered:
+                    return Contents.AddendumStatus.Offered;
+                case tgCOStatus.Withdrawn:
+                    return Contents.AddendumStatus.Withdrawn;
+                case tgCOStatus.Rejected:
+                    return Contents.AddendumStatus.Rejected;
+                case tgCOStatus.ObjToRecj:
+                    return Contents.AddendumStatus.RejectionObjected;
+                case tgCOStatus.FormAckn:
+                    return Contents.AddendumStatus.FormallyAcknowledged;
+                case tgCOStatus.Approved:
+                    return Contents.AddendumStatus.Approved;
+                // Any value outside the eight known codes becomes Unknown instead of throwing.
                 default:
                     return Contents.AddendumStatus.Unknown;
             }

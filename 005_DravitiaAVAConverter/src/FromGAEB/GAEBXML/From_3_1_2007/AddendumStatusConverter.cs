@@ -5,7 +5,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007
 {
     /// <summary>
     /// Maps the 2007 change-order status onto the model enum. Values that are not listed become
-    /// Undefined rather than throwing.
+    /// Unknown rather than throwing.
     /// </summary>
     public static class AddendumStatusConverter
     {
@@ -13,23 +13,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007
         {
             switch (gaebStatus)
             {
-                // Items need to be named as Item0 with the 2007 scheme, since it reads Item0 as 0
-                case tgCOStatus.Item0:
-                    return AddendumStatus.Draft;
-                case tgCOStatus.Item1:
-                    return AddendumStatus.DraftForWorksIncluded;
-                case tgCOStatus.Item2:
-                    return AddendumStatus.Requested;
-                case tgCOStatus.Item3:
-                    return AddendumStatus.Submitted;
-                case tgCOStatus.Item4:
-                    return AddendumStatus.Checked;
-                case tgCOStatus.Item5:
-                    return AddendumStatus.Accepted;
-                case tgCOStatus.Item6:
+                case tgCOStatus.Recog:
+                    return AddendumStatus.Recognized;
+                case tgCOStatus.Filed:
+                    return AddendumStatus.Filed;
+                case tgCOStatus.Offered:
+                    return AddendumStatus.Offered;
+                case tgCOStatus.Withdrawn:
+                    return AddendumStatus.Withdrawn;
+                case tgCOStatus.Rejected:
                     return AddendumStatus.Rejected;
-                case tgCOStatus.Item7:
-                    return AddendumStatus.Commitment;
+                case tgCOStatus.ObjToRecj:
+                    return AddendumStatus.RejectionObjected;
+                case tgCOStatus.FormAckn:
+                    return AddendumStatus.FormallyAcknowledged;
+                case tgCOStatus.Approved:
+                    return AddendumStatus.Approved;
+                // Any value outside the eight known codes becomes Unknown instead of throwing.
                 default:
                     return AddendumStatus.Unknown;
             }

@@ -9,25 +9,25 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009
         {
             switch (gaebStatus)
             {
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.foreseen_for_execution:
-                    return Contents.AddendumStatus.NotVerified;
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.foreseen_for_execution_value_notificated:
-                    return Contents.AddendumStatus.Confirmed;
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.forseen_for_execution_value_requested:
-                    return Contents.AddendumStatus.ConfirmationRequested;
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.order_issued:
-                    return Contents.AddendumStatus.Ordered;
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.rejected_cancelled:
-                    return Contents.AddendumStatus.Cancelled;
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.unclear:
-                    return Contents.AddendumStatus.Unclear;
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.value_delivered:
-                    return Contents.AddendumStatus.Delivered;
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.value_requested:
-                    return Contents.AddendumStatus.Requested;
-                // Any state not listed maps to Undefined instead of throwing.
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.Recog:
+                    return Dravitia.AVA.Contents.AddendumStatus.Recognized;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.Filed:
+                    return Dravitia.AVA.Contents.AddendumStatus.Filed;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.Offered:
+                    return Dravitia.AVA.Contents.AddendumStatus.Offered;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.Withdrawn:
+                    return Dravitia.AVA.Contents.AddendumStatus.Withdrawn;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.Rejected:
+                    return Dravitia.AVA.Contents.AddendumStatus.Rejected;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.ObjToRecj:
+                    return Dravitia.AVA.Contents.AddendumStatus.RejectionObjected;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.FormAckn:
+                    return Dravitia.AVA.Contents.AddendumStatus.FormallyAcknowledged;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgCOStatus.Approved:
+                    return Dravitia.AVA.Contents.AddendumStatus.Approved;
+                // Any value outside the eight known codes becomes Unknown instead of throwing.
                 default:
-                    return Contents.AddendumStatus.Unknown;
+                    return Dravitia.AVA.Contents.AddendumStatus.Unknown;
             }
         }
     }

@@ -6,7 +6,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014
 {
     /// <summary>
     /// Maps the 2014 change order status codes onto the model's addendum status. Unknown codes
-    /// become Undefined.
+    /// become Unknown.
     /// </summary>
     public static class AddendumStatusConverter
     {
@@ -14,24 +14,24 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014
         {
             switch (gaebStatus)
             {
-                case Y2014.tgCOStatus.Item1:
-                    return AddendumStatus.DataReceived;
-                case Y2014.tgCOStatus.Item2:
-                    return AddendumStatus.OfferSubmitted;
-                case Y2014.tgCOStatus.Item3:
-                    return AddendumStatus.OrderAccepted;
-                case Y2014.tgCOStatus.Item4:
-                    return AddendumStatus.OrderGranted;
-                case Y2014.tgCOStatus.Item5:
-                    return AddendumStatus.OrderDeclined;
-                case Y2014.tgCOStatus.Item6:
-                    return AddendumStatus.Scheduled;
-                case Y2014.tgCOStatus.Item7:
-                    return AddendumStatus.Invoiced;
-                case Y2014.tgCOStatus.Item8:
-                    return AddendumStatus.Deleted;
+                case Y2014.tgCOStatus.Recog:
+                    return AddendumStatus.Recognized;
+                case Y2014.tgCOStatus.Filed:
+                    return AddendumStatus.Filed;
+                case Y2014.tgCOStatus.Offered:
+                    return AddendumStatus.Offered;
+                case Y2014.tgCOStatus.Withdrawn:
+                    return AddendumStatus.Withdrawn;
+                case Y2014.tgCOStatus.Rejected:
+                    return AddendumStatus.Rejected;
+                case Y2014.tgCOStatus.ObjToRecj:
+                    return AddendumStatus.RejectionObjected;
+                case Y2014.tgCOStatus.FormAckn:
+                    return AddendumStatus.FormallyAcknowledged;
+                case Y2014.tgCOStatus.Approved:
+                    return AddendumStatus.Approved;
+                // Any value outside the eight known codes becomes Unknown instead of throwing.
                 default:
-                    // Any value outside the eight known codes maps here instead of throwing.
                     return AddendumStatus.Unknown;
             }
         }

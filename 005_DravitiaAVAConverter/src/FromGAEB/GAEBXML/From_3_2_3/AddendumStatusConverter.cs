@@ -11,32 +11,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3
         {
             switch (gaebStatus)
             {
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Besonderer_Leistungswunsch_an_AG:
-                    return AddendumStatus.SpecialRequestAtClient;
-
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Gemeinsamer_Ortstermin:
-                    return AddendumStatus.JointSiteVisit;
-
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Zusageantrag_gemeinsame_Feststellung:
-                    return AddendumStatus.ApplicationForCommitment;
-
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Aufmship_vom_AN_eingereicht:
-                    return AddendumStatus.SubmittedByContractor;
-
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Aufmaship_an_Leistungsbemessung:
-                    return AddendumStatus.SubmittedToMeasurement;
-
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Bestellt_beauftraget:
-                    return AddendumStatus.Ordered;
-
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Ausgeführt:
-                    return AddendumStatus.Executed;
-
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Abgeschlossen:
-                    return AddendumStatus.Closed;
-
-                // Unmapped or newly added schema values fall back to None instead of throwing, so
-                // unknown statuses still import.
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Recog:
+                    return AddendumStatus.Recognized;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Filed:
+                    return AddendumStatus.Filed;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Offered:
+                    return AddendumStatus.Offered;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Withdrawn:
+                    return AddendumStatus.Withdrawn;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Rejected:
+                    return AddendumStatus.Rejected;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.ObjToRecj:
+                    return AddendumStatus.RejectionObjected;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.FormAckn:
+                    return AddendumStatus.FormallyAcknowledged;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgCOStatus.Approved:
+                    return AddendumStatus.Approved;
+                // Any value outside the eight known codes becomes Unknown instead of throwing.
                 default:
                     return AddendumStatus.Unknown;
             }

@@ -13,22 +13,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3
         {
             switch (gaebStatus)
             {
-                case tgCOStatus.Ablehnung:
-                    return AddendumStatus.NoBasisForContractModification;
-                case tgCOStatus.Auftragsangebot:
-                    return AddendumStatus.OfferFromContractor;
-                case tgCOStatus.Auftragserteilung:
-                    return AddendumStatus.CommissionContractor;
-                case tgCOStatus.Ausfuehrung:
-                    return AddendumStatus.CarryingOut;
-                case tgCOStatus.Bauherrnangebot:
-                    return AddendumStatus.OfferedByContractor;
-                case tgCOStatus.Behandeln:
-                    return AddendumStatus.ToBeTreated;
-                case tgCOStatus.Rückgabe:
-                    return AddendumStatus.Return;
-                case tgCOStatus.Positionsangebot:
-                    return AddendumStatus.PositionalOffer;
+                case tgCOStatus.Recog:
+                    return AddendumStatus.Recognized;
+                case tgCOStatus.Filed:
+                    return AddendumStatus.Filed;
+                case tgCOStatus.Offered:
+                    return AddendumStatus.Offered;
+                case tgCOStatus.Withdrawn:
+                    return AddendumStatus.Withdrawn;
+                case tgCOStatus.Rejected:
+                    return AddendumStatus.Rejected;
+                case tgCOStatus.ObjToRecj:
+                    return AddendumStatus.RejectionObjected;
+                case tgCOStatus.FormAckn:
+                    return AddendumStatus.FormallyAcknowledged;
+                case tgCOStatus.Approved:
+                    return AddendumStatus.Approved;
+                // Any value outside the eight known codes becomes Unknown instead of throwing.
                 default:
                     return AddendumStatus.Unknown;
             }

@@ -9,31 +9,29 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019
     public static class AddendumStatusConverter
     {
         /// <summary>
-        /// Every listed status maps to its matching addendum status; the RFI variants map to the
-        /// cancel statuses with and without reason.
+        /// Every listed status maps to its matching addendum status; any other becomes Unknown.
         /// </summary>
         public static Contents.AddendumStatus ToAvaAddendumStatus(this g.tgCOStatus gaebStatus)
         {
             switch (gaebStatus)
             {
-                case g.tgCOStatus.Distributed:
-                    return Contents.AddendumStatus.Distributed;
-                case g.tgCOStatus.Freelaned:
-                    return Contents.AddendumStatus.Freelaned;
-                case g.tgCOStatus.Under_Discussion:
-                    return Contents.AddendumStatus.UnderDiscussion;
-                case g.tgCOStatus.Passed_to_Signatory:
-                    return Contents.AddendumStatus.PassedToSignatory;
-                case g.tgCOStatus.Finalized_with_COItemType:
-                    return Contents.AddendumStatus.FinalizedWithCOItemType;
-                case g.tgCOStatus.Accepted:
-                    return Contents.AddendumStatus.Accepted;
-                case g.tgCOStatus.Canceled_with_RFI:
-                    return Contents.AddendumStatus.CanceledWithReasonForInnovation;
-                case g.tgCOStatus.Canceled_without_RFI:
-                    return Contents.AddendumStatus.CanceledWithoutReasonForInnovation;
-                // Any value not listed, including future additions, becomes NotDefined instead of
-                // throwing.
+                case g.tgCOStatus.Recog:
+                    return Contents.AddendumStatus.Recognized;
+                case g.tgCOStatus.Filed:
+                    return Contents.AddendumStatus.Filed;
+                case g.tgCOStatus.Offered:
+                    return Contents.AddendumStatus.Offered;
+                case g.tgCOStatus.Withdrawn:
+                    return Contents.AddendumStatus.Withdrawn;
+                case g.tgCOStatus.Rejected:
+                    return Contents.AddendumStatus.Rejected;
+                case g.tgCOStatus.ObjToRecj:
+                    return Contents.AddendumStatus.RejectionObjected;
+                case g.tgCOStatus.FormAckn:
+                    return Contents.AddendumStatus.FormallyAcknowledged;
+                case g.tgCOStatus.Approved:
+                    return Contents.AddendumStatus.Approved;
+                // Any value outside the eight known codes becomes Unknown instead of throwing.
                 default:
                     return Contents.AddendumStatus.Unknown;
             }

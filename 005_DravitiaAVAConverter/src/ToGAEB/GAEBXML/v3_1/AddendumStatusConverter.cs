@@ -14,26 +14,25 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
 
             switch (addendumStatus)
             {
-                case AddendumStatus.Canceled:
-                    return tgCOStatus.Canceled;
-                case AddendumStatus.Applicable:
-                    return tgCOStatus.Applicable;
-                case AddendumStatus.Executed:
-                    return tgCOStatus.Executed;
-                case AddendumStatus.InNegotiation:
-                    return tgCOStatus.InNegotiation;
-                case AddendumStatus.PaymentRequested:
-                    return tgCOStatus.PaymentRequested;
-                case AddendumStatus.PaymentGranted:
-                    return tgCOStatus.PaymentGranted;
-                case AddendumStatus.TechnicalExecutable:
-                    return tgCOStatus.TechnicalExecutable;
-                case AddendumStatus.Unknown:
-                    return tgCOStatus.Undefined;
-                // Any status not listed above falls back to Applicable, not Undefined, so a new
-                // model member is exported as applicable until it gets its own case.
+                case AddendumStatus.Recognized:
+                    return tgCOStatus.Recog;
+                case AddendumStatus.Filed:
+                    return tgCOStatus.Filed;
+                case AddendumStatus.Offered:
+                    return tgCOStatus.Offered;
+                case AddendumStatus.Withdrawn:
+                    return tgCOStatus.Withdrawn;
+                case AddendumStatus.Rejected:
+                    return tgCOStatus.Rejected;
+                case AddendumStatus.RejectionObjected:
+                    return tgCOStatus.ObjToRecj;
+                case AddendumStatus.FormallyAcknowledged:
+                    return tgCOStatus.FormAckn;
+                case AddendumStatus.Approved:
+                    return tgCOStatus.Approved;
+                // Any value not listed falls back to the first code.
                 default:
-                    return tgCOStatus.Applicable;
+                    return tgCOStatus.Recog;
             }
         }
     }

@@ -15,28 +15,25 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         {
             switch (addendumStatus)
             {
-                case AddendumStatus.Accepted:
-                    return tgCOStatus.E1006;
-                case AddendumStatus.Completed:
-                    return tgCOStatus.E1007;
-                case AddendumStatus.Declined:
-                    return tgCOStatus.E1009;
-                case AddendumStatus.InProgress:
-                    return tgCOStatus.E1012;
-                case AddendumStatus.Invalid:
-                    return tgCOStatus.E1015;
-                case AddendumStatus.Rebutted:
-                    return tgCOStatus.E1016;
-                case AddendumStatus.Released:
-                    return tgCOStatus.E1017;
-                case AddendumStatus.Transferred:
-                    return tgCOStatus.E1021;
-
-                // Unknown and any status not listed here fall back to the same code as Completed,
-                // so the result always carries some valid status.
-                case AddendumStatus.Unknown:
+                case AddendumStatus.Recognized:
+                    return tgCOStatus.Recog;
+                case AddendumStatus.Filed:
+                    return tgCOStatus.Filed;
+                case AddendumStatus.Offered:
+                    return tgCOStatus.Offered;
+                case AddendumStatus.Withdrawn:
+                    return tgCOStatus.Withdrawn;
+                case AddendumStatus.Rejected:
+                    return tgCOStatus.Rejected;
+                case AddendumStatus.RejectionObjected:
+                    return tgCOStatus.ObjToRecj;
+                case AddendumStatus.FormallyAcknowledged:
+                    return tgCOStatus.FormAckn;
+                case AddendumStatus.Approved:
+                    return tgCOStatus.Approved;
+                // Any value not listed falls back to the first code.
                 default:
-                    return tgCOStatus.E1007;
+                    return tgCOStatus.Recog;
             }
         }
     }

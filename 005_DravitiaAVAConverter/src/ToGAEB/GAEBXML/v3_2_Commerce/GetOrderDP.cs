@@ -16,7 +16,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
         /// <returns>Matching <see cref="tgOrderDP"/>, if existing</returns>
         public static tgOrderDP Get(ExchangePhase input)
         {
-            // NotSet and the early phases all map to the same order phase, so an unset exchange
+            // Undefined and the early phases all map to the same order phase, so an unset exchange
             // phase still produces a document.
             switch (input)
             {

@@ -12,25 +12,25 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         {
             switch (addendumStatus)
             {
+                case AddendumStatus.Recognized:
+                    return tgCOStatus.Recog;
+                case AddendumStatus.Filed:
+                    return tgCOStatus.Filed;
                 case AddendumStatus.Offered:
                     return tgCOStatus.Offered;
-                case AddendumStatus.Accepted:
-                    return tgCOStatus.Accepted;
+                case AddendumStatus.Withdrawn:
+                    return tgCOStatus.Withdrawn;
                 case AddendumStatus.Rejected:
                     return tgCOStatus.Rejected;
-                case AddendumStatus.Refused:
-                    return tgCOStatus.Refused;
-                case AddendumStatus.Unsolicited:
-                    return tgCOStatus.Unsolicited;
-                case AddendumStatus.Cancelled:
-                    return tgCOStatus.Cancelled;
-                case AddendumStatus.Draft:
-                    return tgCOStatus.Draft;
-                case AddendumStatus.Ordered:
-                    return tgCOStatus.Ordered;
-                // Any value not listed falls back to Accepted.
+                case AddendumStatus.RejectionObjected:
+                    return tgCOStatus.ObjToRecj;
+                case AddendumStatus.FormallyAcknowledged:
+                    return tgCOStatus.FormAckn;
+                case AddendumStatus.Approved:
+                    return tgCOStatus.Approved;
+                // Any value not listed falls back to the first code.
                 default:
-                    return tgCOStatus.Accepted;
+                    return tgCOStatus.Recog;
             }
         }
     }

@@ -13,22 +13,19 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         {
             switch (input)
             {
-                case ExchangePhase.X80_Tendering:
-                    return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item80;
-                case ExchangePhase.X81_GeneralSpecification:
+                case ExchangePhase.Base:
                     return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item81;
-                case ExchangePhase.X82_BillOfQuantities:
+                case ExchangePhase.CostEstimate:
                     return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item82;
-                case ExchangePhase.X83_EnquiryWithPriceIndication:
+                case ExchangePhase.OfferRequest:
                     return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item83;
-                case ExchangePhase.X84_RequestForPriceExecutionInstructionWorkItems:
+                case ExchangePhase.Offer:
                     return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item84;
-                case ExchangePhase.X88_Tendering_Alternative:
-                    return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item88;
-                case ExchangePhase.X89_GeneralSpecification_Alternative:
-                    return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item89;
-                // Any phase not listed throws rather than falling back to a default, so a newly
-                // added phase fails loudly until it is mapped.
+                case ExchangePhase.SideOffer:
+                    return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item85;
+                case ExchangePhase.Grant:
+                    return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item86;
+                // Any phase not listed throws rather than falling back to a default.
                 default:
                     throw new ArgumentException(Resource.GetDP_Get_Unsupported_ExchangePhase, nameof(input));
             }

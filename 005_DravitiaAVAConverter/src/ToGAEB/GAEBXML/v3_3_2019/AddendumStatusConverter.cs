@@ -12,33 +12,25 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
         {
             switch (addendumStatus)
             {
-                case AddendumStatus.Accepted:
-                    return tgCOStatus.accepted;
-
-                case AddendumStatus.Ordered:
-                    return tgCOStatus.order;
-
+                case AddendumStatus.Recognized:
+                    return tgCOStatus.Recog;
+                case AddendumStatus.Filed:
+                    return tgCOStatus.Filed;
+                case AddendumStatus.Offered:
+                    return tgCOStatus.Offered;
+                case AddendumStatus.Withdrawn:
+                    return tgCOStatus.Withdrawn;
                 case AddendumStatus.Rejected:
-                    return tgCOStatus.reject;
-
-                case AddendumStatus.Drafted:
-                    return tgCOStatus.draft;
-
-                case AddendumStatus.Pending:
-                    return tgCOStatus.request;
-
-                case AddendumStatus.ProofSubmitted:
-                    return tgCOStatus.verification;
-
-                case AddendumStatus.PendingByClient:
-                    return tgCOStatus.clrequest;
-
-                case AddendumStatus.PendingByContractor:
-                    return tgCOStatus.conrequest;
-
-                // Any state not listed above is exported as an ordered change order.
+                    return tgCOStatus.Rejected;
+                case AddendumStatus.RejectionObjected:
+                    return tgCOStatus.ObjToRecj;
+                case AddendumStatus.FormallyAcknowledged:
+                    return tgCOStatus.FormAckn;
+                case AddendumStatus.Approved:
+                    return tgCOStatus.Approved;
+                // Any value not listed falls back to the first code.
                 default:
-                    return tgCOStatus.order;
+                    return tgCOStatus.Recog;
             }
         }
     }

@@ -5,7 +5,7 @@ using Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019;
 namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
 {
     /// <summary>
-    /// Maps the project's exchange phase to the GAEB XML 3.3 phase code. Only the seven phases
+    /// Maps the project's exchange phase to the GAEB XML 3.3 phase code. Only the six phases
     /// listed below have a counterpart.
     /// </summary>
     internal static class GetDP
@@ -14,23 +14,19 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
         {
             switch (input)
             {
-                case ExchangePhase.X31:
-                    return tgDP.X31;
-                case ExchangePhase.X32:
-                    return tgDP.X32;
-                case ExchangePhase.X33:
-                    return tgDP.X33;
-                case ExchangePhase.X83:
-                    return tgDP.X83;
-                case ExchangePhase.X84:
-                    return tgDP.X84;
-                case ExchangePhase.X86:
-                    return tgDP.X86;
-                case ExchangePhase.X89:
-                    return tgDP.X89;
-
-                // Any other phase, including an undefined enum value, throws an ArgumentException
-                // naming input instead of returning a default code.
+                case ExchangePhase.Base:
+                    return tgDP.Item81;
+                case ExchangePhase.CostEstimate:
+                    return tgDP.Item82;
+                case ExchangePhase.OfferRequest:
+                    return tgDP.Item83;
+                case ExchangePhase.Offer:
+                    return tgDP.Item84;
+                case ExchangePhase.SideOffer:
+                    return tgDP.Item85;
+                case ExchangePhase.Grant:
+                    return tgDP.Item86;
+                // Any phase not listed throws rather than falling back to a default.
                 default:
                     throw new ArgumentException(Resource.GetDP_Get_Unsupported_ExchangePhase, nameof(input));
             }

@@ -14,7 +14,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
         {
             switch (input)
             {
-                // NotSet and the request phases share one code with Base and CostEstimate.
+                // Undefined and the request phases share one code with Base and CostEstimate.
                 case ExchangePhase.Undefined:
                 case ExchangePhase.Base:
                 case ExchangePhase.CostEstimate:

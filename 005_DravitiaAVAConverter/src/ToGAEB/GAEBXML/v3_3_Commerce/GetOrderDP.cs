@@ -15,18 +15,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
         {
             switch (input)
             {
+                // Undefined and the request phases share one code with Base and CostEstimate.
                 case ExchangePhase.Undefined:
-                case ExchangePhase.X82:
-                case ExchangePhase.X84:
-                case ExchangePhase.X86:
-                    return tgOrderDP.Item70;
-
-                case ExchangePhase.X83:
-                case ExchangePhase.X85:
-                    return tgOrderDP.Item78;
-
-                case ExchangePhase.X23:
-                    return tgOrderDP.Item77;
+                case ExchangePhase.Base:
+                case ExchangePhase.CostEstimate:
+                case ExchangePhase.OfferRequest:
+                    return tgOrderDP.Item93;
+                case ExchangePhase.Offer:
+                case ExchangePhase.SideOffer:
+                    return tgOrderDP.Item94;
+                case ExchangePhase.Grant:
+                    return tgOrderDP.Item96;
                 default:
                     throw new ArgumentException(Resource.GetDP_Get_Unsupported_ExchangePhase, nameof(input));
             }

@@ -158,14 +158,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                 // value, including an empty string, leaves AddendumStatus unset.
                 var addendumStatus = _gaeb2000Position.NachtrStatus.Value switch
                 {
-                    "1" => Contents.AddendumStatus.New,
-                    "2" => Contents.AddendumStatus.Changed,
-                    "3" => Contents.AddendumStatus.Quantities_Changed,
-                    "4" => Contents.AddendumStatus.Unit_Changed,
-                    "5" => Contents.AddendumStatus.New_with_reference,
-                    "6" => Contents.AddendumStatus.Changed_with_reference,
-                    "7" => Contents.AddendumStatus.Quantities_Changed_with_reference,
-                    "8" => Contents.AddendumStatus.Unit_Changed_with_reference,
+                    "1" => Contents.AddendumStatus.Recognized,
+                    "2" => Contents.AddendumStatus.Filed,
+                    "3" => Contents.AddendumStatus.Offered,
+                    "4" => Contents.AddendumStatus.Withdrawn,
+                    "5" => Contents.AddendumStatus.Rejected,
+                    "6" => Contents.AddendumStatus.RejectionObjected,
+                    "7" => Contents.AddendumStatus.FormallyAcknowledged,
+                    "8" => Contents.AddendumStatus.Approved,
                     _ => Contents.AddendumStatus.Unknown
                 };
                 if (addendumStatus != Contents.AddendumStatus.Unknown)

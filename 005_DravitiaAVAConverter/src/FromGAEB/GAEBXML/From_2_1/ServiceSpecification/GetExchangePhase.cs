@@ -8,24 +8,26 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
     /// </summary>
     internal static class GetExchangePhase
     {
+        /// <summary>
+        /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
+        /// becomes Undefined.
+        /// </summary>
         internal static ServiceSpecificationContents.ExchangePhase Get(gaebXml.tgAwardDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
-                case gaebXml.tgAwardDP.Item60:
-                    return ServiceSpecificationContents.ExchangePhase.EBeginning;
-                case gaebXml.tgAwardDP.Item61:
-                    return ServiceSpecificationContents.ExchangePhase.ETender;
-                case gaebXml.tgAwardDP.Item63:
-                    return ServiceSpecificationContents.ExchangePhase.EOrder;
-                case gaebXml.tgAwardDP.Item65:
-                    return ServiceSpecificationContents.ExchangePhase.EStatement;
-                case gaebXml.tgAwardDP.Item67:
-                    return ServiceSpecificationContents.ExchangePhase.EAccounting;
-                case gaebXml.tgAwardDP.Item69:
-                    return ServiceSpecificationContents.ExchangePhase.EFinalAccounting;
-                // Any phase not listed, including ones defined later in the schema, becomes Unset
-                // instead of failing the import.
+                case gaebXml.tgAwardDP.Item81:
+                    return ServiceSpecificationContents.ExchangePhase.Base;
+                case gaebXml.tgAwardDP.Item82:
+                    return ServiceSpecificationContents.ExchangePhase.CostEstimate;
+                case gaebXml.tgAwardDP.Item83:
+                    return ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                case gaebXml.tgAwardDP.Item84:
+                    return ServiceSpecificationContents.ExchangePhase.Offer;
+                case gaebXml.tgAwardDP.Item85:
+                    return ServiceSpecificationContents.ExchangePhase.SideOffer;
+                case gaebXml.tgAwardDP.Item86:
+                    return ServiceSpecificationContents.ExchangePhase.Grant;
                 default:
                     return ServiceSpecificationContents.ExchangePhase.Undefined;
             }

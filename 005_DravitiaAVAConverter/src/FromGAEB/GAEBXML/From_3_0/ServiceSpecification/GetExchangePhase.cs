@@ -8,23 +8,26 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification
     /// </summary>
     internal static class GetExchangePhase
     {
+        /// <summary>
+        /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
+        /// becomes Undefined.
+        /// </summary>
         internal static ExchangePhase Get(tgAwardDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
                 case tgAwardDP.Item81:
-                    return ExchangePhase.Phase81;
+                    return ExchangePhase.Base;
                 case tgAwardDP.Item82:
-                    return ExchangePhase.Phase82;
+                    return ExchangePhase.CostEstimate;
                 case tgAwardDP.Item83:
-                    return ExchangePhase.Phase83;
+                    return ExchangePhase.OfferRequest;
                 case tgAwardDP.Item84:
-                    return ExchangePhase.Phase84;
+                    return ExchangePhase.Offer;
                 case tgAwardDP.Item85:
-                    return ExchangePhase.Phase85;
+                    return ExchangePhase.SideOffer;
                 case tgAwardDP.Item86:
-                    return ExchangePhase.Phase86;
-                // Values not listed above become Undefined rather than throwing.
+                    return ExchangePhase.Grant;
                 default:
                     return ExchangePhase.Undefined;
             }

@@ -8,32 +8,28 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
     /// </summary>
     internal static class GetExchangePhase
     {
-        internal static Contents.ServiceSpecificationContents.ExchangePhase Get(tgAwardDP givenExchangePhase)
+        /// <summary>
+        /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
+        /// becomes Undefined.
+        /// </summary>
+        internal static ExchangePhase Get(tgAwardDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
                 case tgAwardDP.Item81:
-                    return Contents.ServiceSpecificationContents.ExchangePhase.X81;
-
+                    return ExchangePhase.Base;
                 case tgAwardDP.Item82:
-                    return Contents.ServiceSpecificationContents.ExchangePhase.X82;
-
+                    return ExchangePhase.CostEstimate;
                 case tgAwardDP.Item83:
-                    return Contents.ServiceSpecificationContents.ExchangePhase.X83;
-
+                    return ExchangePhase.OfferRequest;
                 case tgAwardDP.Item84:
-                    return Contents.ServiceSpecificationContents.ExchangePhase.X84;
-
+                    return ExchangePhase.Offer;
                 case tgAwardDP.Item85:
-                    return Contents.ServiceSpecificationContents.ExchangePhase.X85;
-
+                    return ExchangePhase.SideOffer;
                 case tgAwardDP.Item86:
-                    return Contents.ServiceSpecificationContents.ExchangePhase.X86;
-
-                // Any phase without its own case becomes NotImplemented instead of failing the
-                // import.
+                    return ExchangePhase.Grant;
                 default:
-                    return Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
+                    return ExchangePhase.Undefined;
             }
         }
     }

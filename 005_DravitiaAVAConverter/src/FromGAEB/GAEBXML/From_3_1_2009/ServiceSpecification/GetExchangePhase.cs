@@ -5,27 +5,28 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
     /// </summary>
     internal static class GetExchangePhase
     {
-        internal static Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase Get(
-            Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP givenExchangePhase)
+        /// <summary>
+        /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
+        /// becomes Undefined.
+        /// </summary>
+        internal static Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase Get(Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
-                case (GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._31):
-                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.X31;
-                case (GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._82):
-                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.X82;
-                case (GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._83):
-                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.X83;
-                case (GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._84):
-                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.X84;
-                case (GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._91):
-                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.X91;
-                case (GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._93):
-                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.X93;
-                // Phase 84 is not the only case that matters here: 94 is accepted by the import
-                // check but maps to Unknown, as does any unlisted phase.
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item81:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Base;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item82:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.CostEstimate;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item83:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item84:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Offer;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item85:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.SideOffer;
+                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item86:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Grant;
                 default:
-                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
             }
         }
     }

@@ -7,59 +7,46 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
     internal static class GetExchangePhase
     {
         /// <summary>
-        /// Maps the schema's exchange phase codes onto the internal phases; several codes fall back
-        /// onto the same phase.
+        /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
+        /// becomes Undefined.
         /// </summary>
         internal static ExchangePhase Get(tgDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
+                case tgDP.Item81:
+                    return ExchangePhase.Base;
                 case tgDP.Item82:
-                    return ExchangePhase.X82;
+                    return ExchangePhase.CostEstimate;
                 case tgDP.Item83:
-                    return ExchangePhase.X83;
+                    return ExchangePhase.OfferRequest;
                 case tgDP.Item84:
-                    return ExchangePhase.X84;
+                    return ExchangePhase.Offer;
                 case tgDP.Item85:
-                    return ExchangePhase.X85;
-                // The odd-to-even shift (87 to X86, 89 to X88, 90 to X89) is intended by the
-                // table; do not align it by the numbers.
-                case tgDP.Item87:
-                    return ExchangePhase.X86;
-                case tgDP.Item89:
-                    return ExchangePhase.X88;
-                case tgDP.Item90:
-                    return ExchangePhase.X89;
-                case tgDP.Item95:
-                    return ExchangePhase.X85;
-                case tgDP.Item96:
-                    return ExchangePhase.X86;
-                case tgDP.Item97:
-                    return ExchangePhase.X89;
-                case tgDP.Item99:
-                case tgDP.Item98:
-                // Codes 98, 99 and any unknown value fall back to X82 instead of throwing.
+                    return ExchangePhase.SideOffer;
+                case tgDP.Item86:
+                    return ExchangePhase.Grant;
                 default:
-                    return ExchangePhase.X82;
+                    return ExchangePhase.Undefined;
             }
         }
 
         /// <summary>
-        /// Order files carry their own small set of phase codes, which map onto the same internal
-        /// phases as codes 95 to 97 above.
+        /// Maps the order phases 93 (request), 94 (offer) and 96 (order) onto the exchange phases;
+        /// any other code becomes Undefined.
         /// </summary>
         internal static ExchangePhase Get(tgOrderDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
-                case tgOrderDP.Item0:
-                    return ExchangePhase.X85;
-                case tgOrderDP.Item1:
-                    return ExchangePhase.X86;
-                case tgOrderDP.Item2:
-                    return ExchangePhase.X89;
+                case tgOrderDP.Item93:
+                    return ExchangePhase.OfferRequest;
+                case tgOrderDP.Item94:
+                    return ExchangePhase.Offer;
+                case tgOrderDP.Item96:
+                    return ExchangePhase.Grant;
                 default:
-                    return ExchangePhase.X82;
+                    return ExchangePhase.Undefined;
             }
         }
     }

@@ -6,56 +6,44 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
     internal static class GetExchangePhase
     {
         /// <summary>
-        /// Maps the award DP code to the model exchange phase. Several codes share one phase, and
-        /// unknown codes map to Undefined.
+        /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
+        /// becomes Undefined.
         /// </summary>
         internal static ServiceSpecificationContents.ExchangePhase Get(tgDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
-                case tgDP.Item2:
-                    return ServiceSpecificationContents.ExchangePhase.Undefined;
-                case tgDP.Item3:
-                    return ServiceSpecificationContents.ExchangePhase.Price;
-                case tgDP.Item4:
-                    return ServiceSpecificationContents.ExchangePhase.Award;
-                case tgDP.Item5:
-                case tgDP.Item6:
-                    return ServiceSpecificationContents.ExchangePhase.Lva;
-                case tgDP.Item7:
-                case tgDP.Item8:
-                    return ServiceSpecificationContents.ExchangePhase.Bill;
-                case tgDP.Item9:
+                case tgDP.Item81:
+                    return ServiceSpecificationContents.ExchangePhase.Base;
+                case tgDP.Item82:
+                    return ServiceSpecificationContents.ExchangePhase.CostEstimate;
+                case tgDP.Item83:
+                    return ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                case tgDP.Item84:
                     return ServiceSpecificationContents.ExchangePhase.Offer;
-                case tgDP.Item10:
-                case tgDP.Item11:
-                case tgDP.Item12:
-                    return ServiceSpecificationContents.ExchangePhase.Final;
-                case tgDP.Item15:
-                    return ServiceSpecificationContents.ExchangePhase.Lva;
-                case tgDP.Item16:
-                    return ServiceSpecificationContents.ExchangePhase.Bill;
-                case tgDP.Item17:
-                    return ServiceSpecificationContents.ExchangePhase.Final;
+                case tgDP.Item85:
+                    return ServiceSpecificationContents.ExchangePhase.SideOffer;
+                case tgDP.Item86:
+                    return ServiceSpecificationContents.ExchangePhase.Grant;
                 default:
                     return ServiceSpecificationContents.ExchangePhase.Undefined;
             }
         }
 
         /// <summary>
-        /// Maps the order DP code to the model phase. Only three codes are known, and all others
-        /// map to Undefined.
+        /// Maps the order phases 93 (request), 94 (offer) and 96 (order) onto the exchange phases;
+        /// any other code becomes Undefined.
         /// </summary>
         internal static ServiceSpecificationContents.ExchangePhase Get(tgOrderDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
-                case tgOrderDP.Item:
-                    return ServiceSpecificationContents.ExchangePhase.Lva;
-                case tgOrderDP.Item1:
-                    return ServiceSpecificationContents.ExchangePhase.Bill;
-                case tgOrderDP.Item2:
-                    return ServiceSpecificationContents.ExchangePhase.Final;
+                case tgOrderDP.Item93:
+                    return ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                case tgOrderDP.Item94:
+                    return ServiceSpecificationContents.ExchangePhase.Offer;
+                case tgOrderDP.Item96:
+                    return ServiceSpecificationContents.ExchangePhase.Grant;
                 default:
                     return ServiceSpecificationContents.ExchangePhase.Undefined;
             }

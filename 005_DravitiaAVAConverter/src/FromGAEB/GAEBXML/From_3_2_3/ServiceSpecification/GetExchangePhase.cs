@@ -4,70 +4,51 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
 {
     /// <summary>
     /// Maps GAEB exchange phases to the program's phase. Unmapped values fall back to
-    /// BasicQuantityTakeoff.
+    /// Undefined.
     /// </summary>
     internal static class GetExchangePhase
     {
+        /// <summary>
+        /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
+        /// becomes Undefined.
+        /// </summary>
         internal static Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase Get(tgDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
-                case tgDP.X81:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.BasicQuantityTakeoff;
-
-                case tgDP.X82:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.BidSpecification;
-
-                case tgDP.X83:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.BidAward;
-
-                case tgDP.X84:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.FormalReview;
-
-                case tgDP.X86:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.PostAward;
-
-                case tgDP.X88:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.FinalCertification;
-
-                case tgDP.X89:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.AwardQuantityTakeoff;
-
-                // X94, X96 and X99 share phases with X84, X86 and X89. X93, X97 and X98 reach the
-                // default even though the importer accepts them.
-                case tgDP.X94:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.FormalReview;
-
-                case tgDP.X96:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.PostAward;
-
-                case tgDP.X99:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.AwardQuantityTakeoff;
-
+                case tgDP.Item81:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Base;
+                case tgDP.Item82:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.CostEstimate;
+                case tgDP.Item83:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                case tgDP.Item84:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Offer;
+                case tgDP.Item85:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.SideOffer;
+                case tgDP.Item86:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Grant;
                 default:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.BasicQuantityTakeoff;
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
             }
         }
 
         /// <summary>
-        /// Order phases use numbered enum members; any value other than 0 to 2 falls back to
-        /// BasicQuantityTakeoff.
+        /// Maps the order phases 93 (request), 94 (offer) and 96 (order) onto the exchange phases;
+        /// any other code becomes Undefined.
         /// </summary>
         internal static Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase Get(tgOrderDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
-                case tgOrderDP.Item0:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.FormalReview;
-
-                case tgOrderDP.Item1:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.PostAward;
-
-                case tgOrderDP.Item2:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.AwardQuantityTakeoff;
-
+                case tgOrderDP.Item93:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                case tgOrderDP.Item94:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Offer;
+                case tgOrderDP.Item96:
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Grant;
                 default:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.BasicQuantityTakeoff;
+                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
             }
         }
     }
