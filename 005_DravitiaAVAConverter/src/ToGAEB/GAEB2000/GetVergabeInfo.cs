@@ -48,26 +48,26 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             // Award types with no case here write no Art field and take no order number.
             switch (servSpecInformation.ProjectInformation.AwardType)
             {
-                case Dravitia.AVA.Contents.AwardType.Solitary:
-                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems.Einzelvergabe };
+                case Dravitia.AVA.Contents.AwardType.OpenProcurement:
+                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems._1 };
                     break;
-                case Dravitia.AVA.Contents.AwardType.Special:
-                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems.Sonderverfahren };
+                case Dravitia.AVA.Contents.AwardType.ClosedProducrement:
+                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems._2 };
                     break;
-                case Dravitia.AVA.Contents.AwardType.LimitedSpecial:
-                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems.BeschraenkteAusschreibungOhne };
+                case Dravitia.AVA.Contents.AwardType.NegotiationProcurementWithoutPublicAnnouncement:
+                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems._3 };
                     break;
-                case Dravitia.AVA.Contents.AwardType.Limited:
-                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems.BeschraenkteAusschreibung };
+                case Dravitia.AVA.Contents.AwardType.OpenCall:
+                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems._4 };
                     break;
-                case Dravitia.AVA.Contents.AwardType.Open:
-                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems.Oeffentlich };
+                case Dravitia.AVA.Contents.AwardType.SelectedCallWithoutPublicCompetition:
+                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems._5 };
                     break;
-                case Dravitia.AVA.Contents.AwardType.PriceComparison:
-                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems.Freihaendig };
+                case Dravitia.AVA.Contents.AwardType.DirectAward:
+                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems._6 };
                     break;
-                case Dravitia.AVA.Contents.AwardType.Negotiated:
-                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems.Verhandlungsverfahren };
+                case Dravitia.AVA.Contents.AwardType.InternationalNATOProcurement:
+                    vergabeInfo.Art = new VergabeInfo.Art_Field(currOrder++) { Value = VergabeInfo.Art_Field.EnumerationItems._7 };
                     break;
                 default:
                     break;
@@ -76,14 +76,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             // Kinds with no case here write no SonderArt field.
             switch (servSpecInformation.ProjectInformation.SpecialAwardKind)
             {
-                case Dravitia.AVA.Contents.SpecialAwardKind.Unbalanced:
-                    vergabeInfo.SonderArt = new VergabeInfo.SonderArt_Field(currOrder++) { Value = VergabeInfo.SonderArt_Field.EnumerationItems.UnbleanciertOZBleanciert };
+                case Dravitia.AVA.Contents.SpecialAwardKind.MaintenanceContract:
+                    vergabeInfo.SonderArt = new VergabeInfo.SonderArt_Field(currOrder++) { Value = VergabeInfo.SonderArt_Field.EnumerationItems._IH };
                     break;
-                case Dravitia.AVA.Contents.SpecialAwardKind.Balanced:
-                    vergabeInfo.SonderArt = new VergabeInfo.SonderArt_Field(currOrder++) { Value = VergabeInfo.SonderArt_Field.EnumerationItems.UnbleanciertMZBleanciert };
+                case Dravitia.AVA.Contents.SpecialAwardKind.OutlineContract:
+                    vergabeInfo.SonderArt = new VergabeInfo.SonderArt_Field(currOrder++) { Value = VergabeInfo.SonderArt_Field.EnumerationItems._RV };
                     break;
-                case Dravitia.AVA.Contents.SpecialAwardKind.BalancedUnbalanced:
-                    vergabeInfo.SonderArt = new VergabeInfo.SonderArt_Field(currOrder++) { Value = VergabeInfo.SonderArt_Field.EnumerationItems.MZUnbleanciertOZBleanciert };
+                case Dravitia.AVA.Contents.SpecialAwardKind.OutlineForMaintenanceContract:
+                    vergabeInfo.SonderArt = new VergabeInfo.SonderArt_Field(currOrder++) { Value = VergabeInfo.SonderArt_Field.EnumerationItems._RI };
                     break;
                 default:
                     break;

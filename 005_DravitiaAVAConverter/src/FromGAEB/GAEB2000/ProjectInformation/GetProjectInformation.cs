@@ -208,26 +208,26 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ProjectInformation
                 {
                     switch (Gaeb2000File.GAEB.Vergabe.VergabeInfo.Art.Value)
                     {
-                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems.Vergabe:
-                            Project.ProjectInformation.AwardType = AwardType.Award;
+                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems._1:
+                            Project.ProjectInformation.AwardType = AwardType.OpenProcurement;
                             break;
-                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems.Ausschreibung:
-                            Project.ProjectInformation.AwardType = AwardType.Tender;
+                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems._2:
+                            Project.ProjectInformation.AwardType = AwardType.ClosedProducrement;
                             break;
-                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems.Nebenangebot:
-                            Project.ProjectInformation.AwardType = AwardType.AlternativeBid;
+                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems._3:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurementWithoutPublicAnnouncement;
                             break;
-                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems.Hauptangebot:
-                            Project.ProjectInformation.AwardType = AwardType.BaselineBid;
+                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems._4:
+                            Project.ProjectInformation.AwardType = AwardType.OpenCall;
                             break;
-                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems.ProformaLV:
-                            Project.ProjectInformation.AwardType = AwardType.DrafBillOfQuantities;
+                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems._5:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCallWithoutPublicCompetition;
                             break;
-                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems.AenderungLV:
-                            Project.ProjectInformation.AwardType = AwardType.BillOfQuantitiesChanges;
+                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems._6:
+                            Project.ProjectInformation.AwardType = AwardType.DirectAward;
                             break;
-                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems.ProformaHauptLV:
-                            Project.ProjectInformation.AwardType = AwardType.BaselineBill;
+                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.Art_Field.EnumerationItems._7:
+                            Project.ProjectInformation.AwardType = AwardType.InternationalNATOProcurement;
                             break;
                         default:
                             break;
@@ -238,14 +238,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ProjectInformation
                 {
                     switch (Gaeb2000File.GAEB.Vergabe.VergabeInfo.SonderArt.Value)
                     {
-                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.SonderArt_Field.EnumerationItems.Keine_Angabe:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.None;
+                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.SonderArt_Field.EnumerationItems._IH:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.MaintenanceContract;
                             break;
-                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.SonderArt_Field.EnumerationItems.funktionalAusgeschrieben:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.FunctionallyTendered;
+                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.SonderArt_Field.EnumerationItems._RV:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineContract;
                             break;
-                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.SonderArt_Field.EnumerationItems.wirklichenKostenHereingenommen:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.ActualCostAttained;
+                        case GAEB.GAEB2000.GAEB.Elements.VergabeInfo.SonderArt_Field.EnumerationItems._RI:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineForMaintenanceContract;
                             break;
                         default:
                             break;

@@ -85,42 +85,39 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
 
                 switch (mainSpec.ProjectInformation.AwardType)
                 {
-                    case AwardType.Clearance:
-                        {
-                            toReturn.Cat = tgAwardInfoCat.Clearance;
-                            break;
-                        }
-                    case AwardType.DesignContest:
-                        {
-                            toReturn.Cat = tgAwardInfoCat.DesignContest;
-                            break;
-                        }
-                    case AwardType.Negotiated:
-                        {
-                            toReturn.Cat = tgAwardInfoCat.Negotiated;
-                            break;
-                        }
-                    case AwardType.Open:
-                        {
-                            toReturn.Cat = tgAwardInfoCat.Open;
-                            break;
-                        }
-                    case AwardType.Restricted:
-                        {
-                            toReturn.Cat = tgAwardInfoCat.Restricted;
-                            break;
-                        }
-                    case AwardType.Undefined:
-                        {
-                            toReturn.Cat = tgAwardInfoCat.Undefined;
-                            break;
-                        }
-                    case AwardType.Market:
-                        {
-                            toReturn.Cat = tgAwardInfoCat.Market;
-                            break;
-                        }
-                    // Award kinds without a case leave Cat unset.
+                    case AwardType.OpenProcurement:
+                        toReturn.Cat = tgAwardInfoCat.OpenProc;
+                        break;
+                    case AwardType.ClosedProducrement:
+                        toReturn.Cat = tgAwardInfoCat.ClosedProc;
+                        break;
+                    case AwardType.NegotiationProcurementWithoutPublicAnnouncement:
+                        toReturn.Cat = tgAwardInfoCat.NegProc;
+                        break;
+                    case AwardType.NegotiationProcurement:
+                        toReturn.Cat = tgAwardInfoCat.NegProcOpen;
+                        break;
+                    case AwardType.OpenCall:
+                        toReturn.Cat = tgAwardInfoCat.OpenCall;
+                        break;
+                    case AwardType.SelectedCallWithoutPublicCompetition:
+                        toReturn.Cat = tgAwardInfoCat.SelectCall;
+                        break;
+                    case AwardType.SelectedCall:
+                        toReturn.Cat = tgAwardInfoCat.SelectCallPostOpen;
+                        break;
+                    case AwardType.DirectAward:
+                        toReturn.Cat = tgAwardInfoCat.NegCont;
+                        break;
+                    case AwardType.InternationalNATOProcurement:
+                        toReturn.Cat = tgAwardInfoCat.IntNATO;
+                        break;
+                    case AwardType.CompetitiveDialog:
+                        toReturn.Cat = tgAwardInfoCat.CompetDialog;
+                        break;
+                    case AwardType.InnovationPartnership:
+                        toReturn.Cat = tgAwardInfoCat.InnovationPartnership;
+                        break;
                     default:
                         break;
                 }
@@ -128,22 +125,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
 
             switch (mainSpec.ProjectInformation.SpecialAwardKind)
             {
-                case SpecialAwardKind.Self:
-                    {
-                        toReturn.SpecialType = tgAwardInfoSpecialType.Self;
-                        break;
-                    }
-                case SpecialAwardKind.WithSelfImplementation:
-                    {
-                        toReturn.SpecialType = tgAwardInfoSpecialType.WithSelfImplementation;
-                        break;
-                    }
-                case SpecialAwardKind.WithoutSelfImplementation:
-                    {
-                        toReturn.SpecialType = tgAwardInfoSpecialType.WithoutSelfImplementation;
-                        break;
-                    }
-                // Kinds without a case leave SpecialType unset.
+                case SpecialAwardKind.MaintenanceContract:
+                    toReturn.SpecialType = tgAwardInfoSpecialType.Maint;
+                    break;
+                case SpecialAwardKind.OutlineContract:
+                    toReturn.SpecialType = tgAwardInfoSpecialType.MastAgree;
+                    break;
+                case SpecialAwardKind.OutlineForMaintenanceContract:
+                    toReturn.SpecialType = tgAwardInfoSpecialType.MastMaintAgree;
+                    break;
                 default:
                     break;
             }
@@ -186,7 +176,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                                 break;
                             }
                         default:
-                            break;
+                        break;
                     }
                 }
 

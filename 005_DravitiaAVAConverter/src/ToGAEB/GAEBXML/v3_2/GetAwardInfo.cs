@@ -78,35 +78,38 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 				// Award types without a case leave Cat unset.
 				switch (servSpec.ProjectInformation.AwardType)
 				{
-					case AwardType.InvitationToBid:
-						awardInfo.Cat = tgCat.Item11;
+					case AwardType.OpenProcurement:
+						awardInfo.Cat = tgCat.OpenProc;
 						break;
-					case AwardType.AutomatedDataProcessing:
-						awardInfo.Cat = tgCat.Item81;
+					case AwardType.ClosedProducrement:
+						awardInfo.Cat = tgCat.ClosedProc;
 						break;
-					case AwardType.BiddingCompetition:
-						awardInfo.Cat = tgCat.Item51;
+					case AwardType.NegotiationProcurementWithoutPublicAnnouncement:
+						awardInfo.Cat = tgCat.NegProc;
 						break;
-					case AwardType.BiddingCompetitionForDesignContract:
-						awardInfo.Cat = tgCat.Item41;
+					case AwardType.NegotiationProcurement:
+						awardInfo.Cat = tgCat.NegProcOpen;
 						break;
-					case AwardType.NegotiatedAward:
-						awardInfo.Cat = tgCat.Item2;
+					case AwardType.OpenCall:
+						awardInfo.Cat = tgCat.OpenCall;
 						break;
-					case AwardType.UnsolicitedAward:
-						awardInfo.Cat = tgCat.Item71;
+					case AwardType.SelectedCallWithoutPublicCompetition:
+						awardInfo.Cat = tgCat.SelectCall;
 						break;
-					case AwardType.DesignContestAndAward:
-						awardInfo.Cat = tgCat.Item21;
+					case AwardType.SelectedCall:
+						awardInfo.Cat = tgCat.SelectCallPostOpen;
 						break;
-					case AwardType.PublicTender:
-						awardInfo.Cat = tgCat.Item1;
+					case AwardType.DirectAward:
+						awardInfo.Cat = tgCat.NegCont;
 						break;
-					case AwardType.SpontaneousAward:
-						awardInfo.Cat = tgCat.Item31;
+					case AwardType.InternationalNATOProcurement:
+						awardInfo.Cat = tgCat.IntNATO;
 						break;
-					case AwardType.FrameworkAgreement:
-						awardInfo.Cat = tgCat.Item61;
+					case AwardType.CompetitiveDialog:
+						awardInfo.Cat = tgCat.CompetDialog;
+						break;
+					case AwardType.InnovationPartnership:
+						awardInfo.Cat = tgCat.InnovationPartnership;
 						break;
 					default:
 						break;
@@ -117,14 +120,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 			// unmatched kinds leave SpecialType unset.
 			switch (servSpec.ProjectInformation.SpecialAwardKind)
 			{
-				case SpecialAwardKind.OnlyPriceComparison:
-					awardInfo.SpecialType = tgSpecialType.Item0;
+				case SpecialAwardKind.MaintenanceContract:
+					awardInfo.SpecialType = tgSpecialType.Maint;
 					break;
-				case SpecialAwardKind.ContractNegotiations:
-					awardInfo.SpecialType = tgSpecialType.Item1;
+				case SpecialAwardKind.OutlineContract:
+					awardInfo.SpecialType = tgSpecialType.MastAgree;
 					break;
-				case SpecialAwardKind.UseHourlyRates:
-					awardInfo.SpecialType = tgSpecialType.Item2;
+				case SpecialAwardKind.OutlineForMaintenanceContract:
+					awardInfo.SpecialType = tgSpecialType.MastMaintAgree;
 					break;
 				default:
 					break;

@@ -79,38 +79,38 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 // Award types not listed here leave the category unset.
                 switch (serviceSpecification.ProjectInformation.AwardType)
                 {
-                    case AwardType.EmergencyPackage:
-                        outputAwardInfo.Cat = tgCat.Item1;
+                    case AwardType.OpenProcurement:
+                        outputAwardInfo.Cat = tgCat.OpenProc;
                         break;
-                    case AwardType.Direct:
-                        outputAwardInfo.Cat = tgCat.Item10;
+                    case AwardType.ClosedProducrement:
+                        outputAwardInfo.Cat = tgCat.ClosedProc;
                         break;
-                    case AwardType.Specialist:
-                        outputAwardInfo.Cat = tgCat.Item7;
+                    case AwardType.NegotiationProcurementWithoutPublicAnnouncement:
+                        outputAwardInfo.Cat = tgCat.NegProc;
                         break;
-                    case AwardType.Restricted:
-                        outputAwardInfo.Cat = tgCat.Item6;
+                    case AwardType.NegotiationProcurement:
+                        outputAwardInfo.Cat = tgCat.NegProcOpen;
                         break;
-                    case AwardType.CompleteConstruction:
-                        outputAwardInfo.Cat = tgCat.Item2;
+                    case AwardType.OpenCall:
+                        outputAwardInfo.Cat = tgCat.OpenCall;
                         break;
-                    case AwardType.Negotiated:
-                        outputAwardInfo.Cat = tgCat.Item9;
+                    case AwardType.SelectedCallWithoutPublicCompetition:
+                        outputAwardInfo.Cat = tgCat.SelectCall;
                         break;
-                    case AwardType.Master:
-                        outputAwardInfo.Cat = tgCat.Item3;
+                    case AwardType.SelectedCall:
+                        outputAwardInfo.Cat = tgCat.SelectCallPostOpen;
                         break;
-                    case AwardType.Primary:
-                        outputAwardInfo.Cat = tgCat.Item0;
+                    case AwardType.DirectAward:
+                        outputAwardInfo.Cat = tgCat.NegCont;
                         break;
-                    case AwardType.Secondary:
-                        outputAwardInfo.Cat = tgCat.Item4;
+                    case AwardType.InternationalNATOProcurement:
+                        outputAwardInfo.Cat = tgCat.IntNATO;
                         break;
-                    case AwardType.Tertiary:
-                        outputAwardInfo.Cat = tgCat.Item5;
+                    case AwardType.CompetitiveDialog:
+                        outputAwardInfo.Cat = tgCat.CompetDialog;
                         break;
-                    case AwardType.SpecialAward:
-                        outputAwardInfo.Cat = tgCat.Item8;
+                    case AwardType.InnovationPartnership:
+                        outputAwardInfo.Cat = tgCat.InnovationPartnership;
                         break;
                 }
             }
@@ -119,14 +119,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // leave the type unset.
             switch (serviceSpecification.ProjectInformation.SpecialAwardKind)
             {
-                case SpecialAwardKind.GeneralContractor:
-                    outputAwardInfo.SpecialType = tgSpecialType.GW;
+                case SpecialAwardKind.MaintenanceContract:
+                    outputAwardInfo.SpecialType = tgSpecialType.Maint;
                     break;
-                case SpecialAwardKind.Government:
-                    outputAwardInfo.SpecialType = tgSpecialType.HA;
+                case SpecialAwardKind.OutlineContract:
+                    outputAwardInfo.SpecialType = tgSpecialType.MastAgree;
                     break;
-                case SpecialAwardKind.Management:
-                    outputAwardInfo.SpecialType = tgSpecialType.VA;
+                case SpecialAwardKind.OutlineForMaintenanceContract:
+                    outputAwardInfo.SpecialType = tgSpecialType.MastMaintAgree;
                     break;
             }
 

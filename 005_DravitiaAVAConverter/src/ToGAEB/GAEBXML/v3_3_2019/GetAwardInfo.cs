@@ -84,35 +84,38 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // Award types not listed here leave Cat unset.
                 switch (servSpec.ProjectInformation.AwardType)
                 {
-                    case AwardType.Bid:
-                        returnObject.Cat = tgCat.submission;
+                    case AwardType.OpenProcurement:
+                        returnObject.Cat = tgCat.OpenProc;
                         break;
-                    case AwardType.PublicTendering:
-                        returnObject.Cat = tgCat.tenderprocedureunspecified;
+                    case AwardType.ClosedProducrement:
+                        returnObject.Cat = tgCat.ClosedProc;
                         break;
-                    case AwardType.Assignment:
-                        returnObject.Cat = tgCat.transfer;
+                    case AwardType.NegotiationProcurementWithoutPublicAnnouncement:
+                        returnObject.Cat = tgCat.NegProc;
                         break;
-                    case AwardType.Negotiation:
-                        returnObject.Cat = tgCat.negotiation;
+                    case AwardType.NegotiationProcurement:
+                        returnObject.Cat = tgCat.NegProcOpen;
                         break;
-                    case AwardType.Call:
-                        returnObject.Cat = tgCat.participationpublicly;
+                    case AwardType.OpenCall:
+                        returnObject.Cat = tgCat.OpenCall;
                         break;
-                    case AwardType.Construction:
-                        returnObject.Cat = tgCat.order;
+                    case AwardType.SelectedCallWithoutPublicCompetition:
+                        returnObject.Cat = tgCat.SelectCall;
                         break;
-                    case AwardType.Offer:
-                        returnObject.Cat = tgCat.offerrequestpublic;
+                    case AwardType.SelectedCall:
+                        returnObject.Cat = tgCat.SelectCallPostOpen;
                         break;
-                    case AwardType.Proofing:
-                        returnObject.Cat = tgCat.proofing;
+                    case AwardType.DirectAward:
+                        returnObject.Cat = tgCat.NegCont;
                         break;
-                    case AwardType.Inquiry:
-                        returnObject.Cat = tgCat.offerrequestlimitedpubl;
+                    case AwardType.InternationalNATOProcurement:
+                        returnObject.Cat = tgCat.IntNATO;
                         break;
-                    case AwardType.Other:
-                        returnObject.Cat = tgCat.other;
+                    case AwardType.CompetitiveDialog:
+                        returnObject.Cat = tgCat.CompetDialog;
+                        break;
+                    case AwardType.InnovationPartnership:
+                        returnObject.Cat = tgCat.InnovationPartnership;
                         break;
                 }
             }
@@ -121,14 +124,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             // unset.
             switch (servSpec.ProjectInformation.SpecialAwardKind)
             {
-                case SpecialAwardKind.Collective:
-                    returnObject.SpecialType = tgSpecialType.withoutlotnonbinding;
+                case SpecialAwardKind.MaintenanceContract:
+                    returnObject.SpecialType = tgSpecialType.Maint;
                     break;
-                case SpecialAwardKind.GeindAgrVerdAuftrag:
-                    returnObject.SpecialType = tgSpecialType.collectiveagrinding;
+                case SpecialAwardKind.OutlineContract:
+                    returnObject.SpecialType = tgSpecialType.MastAgree;
                     break;
-                case SpecialAwardKind.VergabeFolgendenErweitert:
-                    returnObject.SpecialType = tgSpecialType.rollingaward;
+                case SpecialAwardKind.OutlineForMaintenanceContract:
+                    returnObject.SpecialType = tgSpecialType.MastMaintAgree;
                     break;
             }
 

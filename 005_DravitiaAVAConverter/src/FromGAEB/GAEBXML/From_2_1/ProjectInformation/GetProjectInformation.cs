@@ -237,26 +237,38 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ProjectInformation
                 {
                     switch (GaebFile.Item.AwardInfo.Cat)
                     {
-                        case tgAwardInfoCat.Item0:
-                            Project.ProjectInformation.AwardType = AwardType.Standard;
+                        case tgAwardInfoCat.OpenProc:
+                            Project.ProjectInformation.AwardType = AwardType.OpenProcurement;
                             break;
-                        case tgAwardInfoCat.Item1:
-                            Project.ProjectInformation.AwardType = AwardType.CreatedInAwardProcess;
+                        case tgAwardInfoCat.ClosedProc:
+                            Project.ProjectInformation.AwardType = AwardType.ClosedProducrement;
                             break;
-                        case tgAwardInfoCat.Item2:
-                            Project.ProjectInformation.AwardType = AwardType.TestBid;
+                        case tgAwardInfoCat.NegProc:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurementWithoutPublicAnnouncement;
                             break;
-                        case tgAwardInfoCat.Item3:
-                            Project.ProjectInformation.AwardType = AwardType.RetestBid;
+                        case tgAwardInfoCat.NegProcOpen:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurement;
                             break;
-                        case tgAwardInfoCat.Item4:
-                            Project.ProjectInformation.AwardType = AwardType.Sample;
+                        case tgAwardInfoCat.OpenCall:
+                            Project.ProjectInformation.AwardType = AwardType.OpenCall;
                             break;
-                        case tgAwardInfoCat.Item5:
-                            Project.ProjectInformation.AwardType = AwardType.CreatedInCommunicationPhase;
+                        case tgAwardInfoCat.SelectCall:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCallWithoutPublicCompetition;
                             break;
-                        case tgAwardInfoCat.Item6:
-                            Project.ProjectInformation.AwardType = AwardType.ProcurerCorrected;
+                        case tgAwardInfoCat.SelectCallPostOpen:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCall;
+                            break;
+                        case tgAwardInfoCat.NegCont:
+                            Project.ProjectInformation.AwardType = AwardType.DirectAward;
+                            break;
+                        case tgAwardInfoCat.IntNATO:
+                            Project.ProjectInformation.AwardType = AwardType.InternationalNATOProcurement;
+                            break;
+                        case tgAwardInfoCat.CompetDialog:
+                            Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
+                            break;
+                        case tgAwardInfoCat.InnovationPartnership:
+                            Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
                             break;
                         default:
                             break;
@@ -266,14 +278,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ProjectInformation
                 {
                     switch (GaebFile.Item.AwardInfo.SpecialType)
                     {
-                        case tgAwardInfoSpecialType.Item0:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.AwardInfoIsNotComplete;
+                        case tgAwardInfoSpecialType.Maint:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.MaintenanceContract;
                             break;
-                        case tgAwardInfoSpecialType.Item1:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.AwardWaiver;
+                        case tgAwardInfoSpecialType.MastAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineContract;
                             break;
-                        case tgAwardInfoSpecialType.Item2:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.AwardProhibited;
+                        case tgAwardInfoSpecialType.MastMaintAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineForMaintenanceContract;
                             break;
                         default:
                             break;

@@ -245,32 +245,38 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
                 {
                     switch (GaebFile.Award.AwardInfo.Cat)
                     {
-                        case tgAwardInfoCat.AcceptanceOfQuotation:
-                            Project.ProjectInformation.AwardType = AwardType.ContractAwardAnnouncement;
+                        case tgAwardInfoCat.OpenProc:
+                            Project.ProjectInformation.AwardType = AwardType.OpenProcurement;
                             break;
-
-                        case tgAwardInfoCat.QuotationPreparationExecution:
-                            Project.ProjectInformation.AwardType = AwardType.OrderSuspension;
+                        case tgAwardInfoCat.ClosedProc:
+                            Project.ProjectInformation.AwardType = AwardType.ClosedProducrement;
                             break;
-
-                        case tgAwardInfoCat.RequestForQuotation:
-                            Project.ProjectInformation.AwardType = AwardType.OrderIssue;
+                        case tgAwardInfoCat.NegProc:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurementWithoutPublicAnnouncement;
                             break;
-
-                        case tgAwardInfoCat.NoInvitationNegotiation:
-                            Project.ProjectInformation.AwardType = AwardType.ClosedInvitation;
+                        case tgAwardInfoCat.NegProcOpen:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurement;
                             break;
-
-                        case tgAwardInfoCat.OpenInvitationNegotiation:
-                            Project.ProjectInformation.AwardType = AwardType.OpenInvitation;
+                        case tgAwardInfoCat.OpenCall:
+                            Project.ProjectInformation.AwardType = AwardType.OpenCall;
                             break;
-
-                        case tgAwardInfoCat.NoAward:
-                            Project.ProjectInformation.AwardType = AwardType.NoAward;
+                        case tgAwardInfoCat.SelectCall:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCallWithoutPublicCompetition;
                             break;
-
-                        case tgAwardInfoCat.SupplementalTransmittal:
-                            Project.ProjectInformation.AwardType = AwardType.Supplemental;
+                        case tgAwardInfoCat.SelectCallPostOpen:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCall;
+                            break;
+                        case tgAwardInfoCat.NegCont:
+                            Project.ProjectInformation.AwardType = AwardType.DirectAward;
+                            break;
+                        case tgAwardInfoCat.IntNATO:
+                            Project.ProjectInformation.AwardType = AwardType.InternationalNATOProcurement;
+                            break;
+                        case tgAwardInfoCat.CompetDialog:
+                            Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
+                            break;
+                        case tgAwardInfoCat.InnovationPartnership:
+                            Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
                             break;
                     }
                 }
@@ -279,16 +285,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
                 {
                     switch (GaebFile.Award.AwardInfo.SpecialType)
                     {
-                        case tgAwardInfoSpecialType.ExternalPrequalification:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.PrequalificationExternal;
+                        case tgAwardInfoSpecialType.Maint:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.MaintenanceContract;
                             break;
-
-                        case tgAwardInfoSpecialType.InternalPrequalification:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.PrequalificationInternal;
+                        case tgAwardInfoSpecialType.MastAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineContract;
                             break;
-
-                        case tgAwardInfoSpecialType.TendersOpening:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.TendersOpening;
+                        case tgAwardInfoSpecialType.MastMaintAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineForMaintenanceContract;
                             break;
                     }
                 }

@@ -277,28 +277,38 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
                 {
                     switch (GaebFile.Award.AwardInfo.Cat)
                     {
-                        // The cases are listed out of enum order: A4 maps to OrderConfirmation and
-                        // A2 to Order.
-                        case tgAwardInfoCat.A0:
-                            Project.ProjectInformation.AwardType = AwardType.Tender;
+                        case tgAwardInfoCat.OpenProc:
+                            Project.ProjectInformation.AwardType = AwardType.OpenProcurement;
                             break;
-                        case tgAwardInfoCat.A1:
-                            Project.ProjectInformation.AwardType = AwardType.BidInvitation;
+                        case tgAwardInfoCat.ClosedProc:
+                            Project.ProjectInformation.AwardType = AwardType.ClosedProducrement;
                             break;
-                        case tgAwardInfoCat.A4:
-                            Project.ProjectInformation.AwardType = AwardType.OrderConfirmation;
+                        case tgAwardInfoCat.NegProc:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurementWithoutPublicAnnouncement;
                             break;
-                        case tgAwardInfoCat.A2:
-                            Project.ProjectInformation.AwardType = AwardType.Order;
+                        case tgAwardInfoCat.NegProcOpen:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurement;
                             break;
-                        case tgAwardInfoCat.A3:
-                            Project.ProjectInformation.AwardType = AwardType.Invoice;
+                        case tgAwardInfoCat.OpenCall:
+                            Project.ProjectInformation.AwardType = AwardType.OpenCall;
                             break;
-                        case tgAwardInfoCat.A5:
-                            Project.ProjectInformation.AwardType = AwardType.Cost;
+                        case tgAwardInfoCat.SelectCall:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCallWithoutPublicCompetition;
                             break;
-                        case tgAwardInfoCat.A6:
-                            Project.ProjectInformation.AwardType = AwardType.ReductionOrAddition;
+                        case tgAwardInfoCat.SelectCallPostOpen:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCall;
+                            break;
+                        case tgAwardInfoCat.NegCont:
+                            Project.ProjectInformation.AwardType = AwardType.DirectAward;
+                            break;
+                        case tgAwardInfoCat.IntNATO:
+                            Project.ProjectInformation.AwardType = AwardType.InternationalNATOProcurement;
+                            break;
+                        case tgAwardInfoCat.CompetDialog:
+                            Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
+                            break;
+                        case tgAwardInfoCat.InnovationPartnership:
+                            Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
                             break;
                         default:
                             break;
@@ -309,14 +319,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
                 {
                     switch (GaebFile.Award.AwardInfo.SpecialType)
                     {
-                        case tgAwardInfoSpecialType.Item1:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.AddOn;
+                        case tgAwardInfoSpecialType.Maint:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.MaintenanceContract;
                             break;
-                        case tgAwardInfoSpecialType.Item10:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.All;
+                        case tgAwardInfoSpecialType.MastAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineContract;
                             break;
-                        case tgAwardInfoSpecialType.Item11:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.Partial;
+                        case tgAwardInfoSpecialType.MastMaintAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineForMaintenanceContract;
                             break;
                         default:
                             break;

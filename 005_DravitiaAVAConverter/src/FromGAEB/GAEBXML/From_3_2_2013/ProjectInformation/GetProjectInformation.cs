@@ -287,35 +287,38 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
                 {
                     switch (GaebFile.Award.AwardInfo.Cat)
                     {
-                        case tgCat.Cat1:
-                            Project.ProjectInformation.AwardType = AwardType.DublicateCopyCat1;
+                        case tgCat.OpenProc:
+                            Project.ProjectInformation.AwardType = AwardType.OpenProcurement;
                             break;
-                        case tgCat.Cat10:
-                            Project.ProjectInformation.AwardType = AwardType.JointProcurementCat10;
+                        case tgCat.ClosedProc:
+                            Project.ProjectInformation.AwardType = AwardType.ClosedProducrement;
                             break;
-                        case tgCat.Cat7:
-                            Project.ProjectInformation.AwardType = AwardType.CompilationCat7;
+                        case tgCat.NegProc:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurementWithoutPublicAnnouncement;
                             break;
-                        case tgCat.Cat6:
-                            Project.ProjectInformation.AwardType = AwardType.InvitationCat6;
+                        case tgCat.NegProcOpen:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurement;
                             break;
-                        case tgCat.Cat3:
-                            Project.ProjectInformation.AwardType = AwardType.NegotiationCat3;
+                        case tgCat.OpenCall:
+                            Project.ProjectInformation.AwardType = AwardType.OpenCall;
                             break;
-                        case tgCat.Cat9:
-                            Project.ProjectInformation.AwardType = AwardType.MulticriteriaCat9;
+                        case tgCat.SelectCall:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCallWithoutPublicCompetition;
                             break;
-                        case tgCat.Cat4:
-                            Project.ProjectInformation.AwardType = AwardType.RestrictedInvitationCat4;
+                        case tgCat.SelectCallPostOpen:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCall;
                             break;
-                        case tgCat.Cat0:
-                            Project.ProjectInformation.AwardType = AwardType.UnknownAwardTypeCat0;
+                        case tgCat.NegCont:
+                            Project.ProjectInformation.AwardType = AwardType.DirectAward;
                             break;
-                        case tgCat.Cat5:
-                            Project.ProjectInformation.AwardType = AwardType.CostEstimateCat5;
+                        case tgCat.IntNATO:
+                            Project.ProjectInformation.AwardType = AwardType.InternationalNATOProcurement;
                             break;
-                        case tgCat.Cat8:
-                            Project.ProjectInformation.AwardType = AwardType.BidSolicitationCat8;
+                        case tgCat.CompetDialog:
+                            Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
+                            break;
+                        case tgCat.InnovationPartnership:
+                            Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
                             break;
                     }
                 }
@@ -323,14 +326,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
                 {
                     switch (GaebFile.Award.AwardInfo.SpecialType)
                     {
-                        case tgSpecialType.Minimum:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.Minimum;
+                        case tgSpecialType.Maint:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.MaintenanceContract;
                             break;
-                        case tgSpecialType.Maximum:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.Maximum;
+                        case tgSpecialType.MastAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineContract;
                             break;
-                        case tgSpecialType.NegotiatedElement:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.NegotiatedElements;
+                        case tgSpecialType.MastMaintAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineForMaintenanceContract;
                             break;
                     }
                 }

@@ -291,35 +291,38 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
                 {
                     switch (GaebFile.Award.AwardInfo.Cat)
                     {
-                        case tgCat.Item1: // Additional Offer -> "1" in GAEB XML
-                            Project.ProjectInformation.AwardType = AwardType.Nebenangebot;
+                        case tgCat.OpenProc:
+                            Project.ProjectInformation.AwardType = AwardType.OpenProcurement;
                             break;
-                        case tgCat.Item9: // Partial Work Performance -> "9" in GAEB XML
-                            Project.ProjectInformation.AwardType = AwardType.Teilausfuehrung;
+                        case tgCat.ClosedProc:
+                            Project.ProjectInformation.AwardType = AwardType.ClosedProducrement;
                             break;
-                        case tgCat.Item6: // Special Package -> "6" in GAEB XML
-                            Project.ProjectInformation.AwardType = AwardType.Sonderlos;
+                        case tgCat.NegProc:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurementWithoutPublicAnnouncement;
                             break;
-                        case tgCat.Item5: // Reaction Package -> "5" in GAEB XML
-                            Project.ProjectInformation.AwardType = AwardType.Wechsellos;
+                        case tgCat.NegProcOpen:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurement;
                             break;
-                        case tgCat.Item2: // Call Off -> "2" in GAEB XML
-                            Project.ProjectInformation.AwardType = AwardType.Abruf;
+                        case tgCat.OpenCall:
+                            Project.ProjectInformation.AwardType = AwardType.OpenCall;
                             break;
-                        case tgCat.Item8: // Pricing Documents -> "8" in GAEB XML
-                            Project.ProjectInformation.AwardType = AwardType.Preisanfrageunterlagen;
+                        case tgCat.SelectCall:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCallWithoutPublicCompetition;
                             break;
-                        case tgCat.Item3: // Pricing Basis -> "3" in GAEB XML
-                            Project.ProjectInformation.AwardType = AwardType.Preisgrundlage;
+                        case tgCat.SelectCallPostOpen:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCall;
                             break;
-                        case tgCat.Item0: // Request for Quotation -> "0" in GAEB XML
-                            Project.ProjectInformation.AwardType = AwardType.Anfrage;
+                        case tgCat.NegCont:
+                            Project.ProjectInformation.AwardType = AwardType.DirectAward;
                             break;
-                        case tgCat.Item4: // Package -> "4" in GAEB XML
-                            Project.ProjectInformation.AwardType = AwardType.Los;
+                        case tgCat.IntNATO:
+                            Project.ProjectInformation.AwardType = AwardType.InternationalNATOProcurement;
                             break;
-                        case tgCat.Item7: // Other Type -> "7" in GAEB XML
-                            Project.ProjectInformation.AwardType = AwardType.Sonstiges;
+                        case tgCat.CompetDialog:
+                            Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
+                            break;
+                        case tgCat.InnovationPartnership:
+                            Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
                             break;
                         default:
                             break;
@@ -330,14 +333,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
                 {
                     switch (GaebFile.Award.AwardInfo.SpecialType)
                     {
-                        case tgSpecialType.Item0:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.Sonderkosten;
+                        case tgSpecialType.Maint:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.MaintenanceContract;
                             break;
-                        case tgSpecialType.Item1:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.Skonto;
+                        case tgSpecialType.MastAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineContract;
                             break;
-                        case tgSpecialType.Item2:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.SonderkostenSkonto;
+                        case tgSpecialType.MastMaintAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineForMaintenanceContract;
                             break;
                         default:
                             break;

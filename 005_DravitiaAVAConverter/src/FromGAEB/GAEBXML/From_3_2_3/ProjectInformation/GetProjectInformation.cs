@@ -305,44 +305,38 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
                 {
                     switch (GaebFile.Award.AwardInfo.Cat)
                     {
-                        case tgCat.Item0:
-                            Project.ProjectInformation.AwardType = AwardType.InitialAward;
+                        case tgCat.OpenProc:
+                            Project.ProjectInformation.AwardType = AwardType.OpenProcurement;
                             break;
-
-                        case tgCat.Item1:
-                            Project.ProjectInformation.AwardType = AwardType.AmendedAward;
+                        case tgCat.ClosedProc:
+                            Project.ProjectInformation.AwardType = AwardType.ClosedProducrement;
                             break;
-
-                        case tgCat.Item2:
-                            Project.ProjectInformation.AwardType = AwardType.EstimateAccording1176;
+                        case tgCat.NegProc:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurementWithoutPublicAnnouncement;
                             break;
-
-                        case tgCat.Item3:
-                            Project.ProjectInformation.AwardType = AwardType.TenderAsQueryWithFinancialOffer;
+                        case tgCat.NegProcOpen:
+                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurement;
                             break;
-
-                        case tgCat.Item4:
-                            Project.ProjectInformation.AwardType = AwardType.PriceRequest;
+                        case tgCat.OpenCall:
+                            Project.ProjectInformation.AwardType = AwardType.OpenCall;
                             break;
-
-                        case tgCat.Item5:
-                            Project.ProjectInformation.AwardType = AwardType.TenderAsQueryWithoutFinancialOffer;
+                        case tgCat.SelectCall:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCallWithoutPublicCompetition;
                             break;
-
-                        case tgCat.Item6:
-                            Project.ProjectInformation.AwardType = AwardType.TechnicalOfferNoPriceNegotiations;
+                        case tgCat.SelectCallPostOpen:
+                            Project.ProjectInformation.AwardType = AwardType.SelectedCall;
                             break;
-
-                        case tgCat.Item7:
-                            Project.ProjectInformation.AwardType = AwardType.TechnicalOfferPriceNegotiations;
+                        case tgCat.NegCont:
+                            Project.ProjectInformation.AwardType = AwardType.DirectAward;
                             break;
-
-                        case tgCat.Item8:
-                            Project.ProjectInformation.AwardType = AwardType.PlanCompetition;
+                        case tgCat.IntNATO:
+                            Project.ProjectInformation.AwardType = AwardType.InternationalNATOProcurement;
                             break;
-
-                        case tgCat.Item9:
-                            Project.ProjectInformation.AwardType = AwardType.DesignCompetition;
+                        case tgCat.CompetDialog:
+                            Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
+                            break;
+                        case tgCat.InnovationPartnership:
+                            Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
                             break;
                     }
                 }
@@ -351,16 +345,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
                 {
                     switch (GaebFile.Award.AwardInfo.SpecialType)
                     {
-                        case tgSpecialType.Item0:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.ErrorFromPreviousAward;
+                        case tgSpecialType.Maint:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.MaintenanceContract;
                             break;
-
-                        case tgSpecialType.Item1:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.AlterationAward;
+                        case tgSpecialType.MastAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineContract;
                             break;
-
-                        case tgSpecialType.Item2:
-                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.ActualService;
+                        case tgSpecialType.MastMaintAgree:
+                            Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineForMaintenanceContract;
                             break;
                     }
                 }

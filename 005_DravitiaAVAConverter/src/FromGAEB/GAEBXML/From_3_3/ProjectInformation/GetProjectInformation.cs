@@ -346,48 +346,40 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation
                 {
                     switch (GaebFile.Award.AwardInfo.Cat)
                     {
-                        case tgCat.Item01:
-                            this.Project.ProjectInformation.AwardType = AwardType.AreaTendering;
+                        case tgCat.OpenProc:
+                            this.Project.ProjectInformation.AwardType = AwardType.OpenProcurement;
                             break;
-
-                        case tgCat.Item09:
-                            this.Project.ProjectInformation.AwardType = AwardType.SingleTradeAward;
+                        case tgCat.ClosedProc:
+                            this.Project.ProjectInformation.AwardType = AwardType.ClosedProducrement;
                             break;
-
-                        case tgCat.Item06:
-                            this.Project.ProjectInformation.AwardType = AwardType.CombinedPlusSeparatedAward;
+                        case tgCat.NegProc:
+                            this.Project.ProjectInformation.AwardType = AwardType.NegotiationProcurementWithoutPublicAnnouncement;
                             break;
-
-                        case tgCat.Item05:
-                            this.Project.ProjectInformation.AwardType = AwardType.CombinedAward;
+                        case tgCat.NegProcOpen:
+                            this.Project.ProjectInformation.AwardType = AwardType.NegotiationProcurement;
                             break;
-
-                        case tgCat.Item02:
-                            this.Project.ProjectInformation.AwardType = AwardType.PerformanceTendering;
+                        case tgCat.OpenCall:
+                            this.Project.ProjectInformation.AwardType = AwardType.OpenCall;
                             break;
-
-                        case tgCat.Item08:
-                            this.Project.ProjectInformation.AwardType = AwardType.GeneralContractorAward;
+                        case tgCat.SelectCall:
+                            this.Project.ProjectInformation.AwardType = AwardType.SelectedCallWithoutPublicCompetition;
                             break;
-
-                        case tgCat.Item03:
-                            this.Project.ProjectInformation.AwardType = AwardType.LumpSumTendering;
+                        case tgCat.SelectCallPostOpen:
+                            this.Project.ProjectInformation.AwardType = AwardType.SelectedCall;
                             break;
-
-                        case tgCat.@default:
-                            this.Project.ProjectInformation.AwardType = AwardType.GeneralTender;
+                        case tgCat.NegCont:
+                            this.Project.ProjectInformation.AwardType = AwardType.DirectAward;
                             break;
-
-                        case tgCat.Item04:
-                            this.Project.ProjectInformation.AwardType = AwardType.PlanningTender;
+                        case tgCat.IntNATO:
+                            this.Project.ProjectInformation.AwardType = AwardType.InternationalNATOProcurement;
                             break;
-
-                        case tgCat.Item07:
-                            this.Project.ProjectInformation.AwardType = AwardType.SeparatedAward;
+                        case tgCat.CompetDialog:
+                            this.Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
                             break;
-
-                        case tgCat.Item10:
-                            this.Project.ProjectInformation.AwardType = AwardType.ReverseAward;
+                        case tgCat.InnovationPartnership:
+                            this.Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
+                            break;
+                        default:
                             break;
                     }
                 }
@@ -397,15 +389,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation
                 {
                     switch (GaebFile.Award.AwardInfo.SpecialType)
                     {
-                        case tgSpecialType.TL:
-                            this.Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.ReferenceTender;
+                        case tgSpecialType.Maint:
+                            this.Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.MaintenanceContract;
                             break;
-
-                        case tgSpecialType.Item1:
-                            this.Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.AlternativeTender;
+                        case tgSpecialType.MastAgree:
+                            this.Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineContract;
                             break;
-                        case tgSpecialType.ÜSU:
-                            this.Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.CoordinatedTender;
+                        case tgSpecialType.MastMaintAgree:
+                            this.Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineForMaintenanceContract;
                             break;
                     }
                 }

@@ -311,35 +311,38 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ProjectInformati
                     {
                         switch (GaebFile.Award.AwardInfo.Cat)
                         {
-                            case tgCat.Tender:
-                                Project.ProjectInformation.AwardType = AwardType.Announcement;
+                            case tgCat.OpenProc:
+                                Project.ProjectInformation.AwardType = AwardType.OpenProcurement;
                                 break;
-                            case tgCat.ParticipationRequest:
-                                Project.ProjectInformation.AwardType = AwardType.ShortAnnouncement;
+                            case tgCat.ClosedProc:
+                                Project.ProjectInformation.AwardType = AwardType.ClosedProducrement;
                                 break;
-                            case tgCat.ShortTermAgreement:
-                                Project.ProjectInformation.AwardType = AwardType.FrameworkAgreement;
+                            case tgCat.NegProc:
+                                Project.ProjectInformation.AwardType = AwardType.NegotiationProcurementWithoutPublicAnnouncement;
                                 break;
-                            case tgCat.LongTermAgreement:
-                                Project.ProjectInformation.AwardType = AwardType.FrameworkAgreementLongTerm;
+                            case tgCat.NegProcOpen:
+                                Project.ProjectInformation.AwardType = AwardType.NegotiationProcurement;
                                 break;
-                            case tgCat.JobOffer:
-                                Project.ProjectInformation.AwardType = AwardType.InquiryByPrinciples;
+                            case tgCat.OpenCall:
+                                Project.ProjectInformation.AwardType = AwardType.OpenCall;
                                 break;
-                            case tgCat.SimilarityOffer:
-                                Project.ProjectInformation.AwardType = AwardType.InquiryByAnalogy;
+                            case tgCat.SelectCall:
+                                Project.ProjectInformation.AwardType = AwardType.SelectedCallWithoutPublicCompetition;
                                 break;
-                            case tgCat.NullificationTender:
-                                Project.ProjectInformation.AwardType = AwardType.AnAuctionIsCancelled;
+                            case tgCat.SelectCallPostOpen:
+                                Project.ProjectInformation.AwardType = AwardType.SelectedCall;
                                 break;
-                            case tgCat.Denial:
-                                Project.ProjectInformation.AwardType = AwardType.Complaint;
+                            case tgCat.NegCont:
+                                Project.ProjectInformation.AwardType = AwardType.DirectAward;
                                 break;
-                            case tgCat.PrequalificationProcedures:
-                                Project.ProjectInformation.AwardType = AwardType.PrequalificationProcedure;
+                            case tgCat.IntNATO:
+                                Project.ProjectInformation.AwardType = AwardType.InternationalNATOProcurement;
                                 break;
-                            case tgCat.CompetitiveDialog:
-                                Project.ProjectInformation.AwardType = AwardType.CompetitiveDialogue;
+                            case tgCat.CompetDialog:
+                                Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
+                                break;
+                            case tgCat.InnovationPartnership:
+                                Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
                                 break;
                         }
                     }
@@ -348,14 +351,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ProjectInformati
                     {
                         switch (GaebFile.Award.AwardInfo.SpecialType)
                         {
-                            case tgSpecialType.ConstructionPlan:
-                                Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.ConstructionPlan;
+                            case tgSpecialType.Maint:
+                                Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.MaintenanceContract;
                                 break;
-                            case tgSpecialType.ListOfMaterials:
-                                Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.ListOfMaterials;
+                            case tgSpecialType.MastAgree:
+                                Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineContract;
                                 break;
-                            case tgSpecialType.NameOfTheObject:
-                                Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.NameOfTheObject;
+                            case tgSpecialType.MastMaintAgree:
+                                Project.ProjectInformation.SpecialAwardKind = SpecialAwardKind.OutlineForMaintenanceContract;
                                 break;
                         }
                     }
