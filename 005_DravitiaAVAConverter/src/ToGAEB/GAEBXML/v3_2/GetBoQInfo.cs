@@ -286,7 +286,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
         /// <summary>
         /// Maps the labelled component to its GAEB type; unknown names and unmapped types both fall
-        /// back to Additional.
+        /// back to Unknown.
         /// </summary>
         private static tgUpCompType GetTypeForPriceComponent(string priceComponent, ServiceSpecification serviceSpecification)
         {
@@ -294,17 +294,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             {
                 switch (componentType)
                 {
-                    case PriceComponentType.Discount:
-                        return tgUpCompType.Discount;
-                    case PriceComponentType.DiscountPercent:
-                        return tgUpCompType.DiscountPercent;
-                    case PriceComponentType.Sales:
-                        return tgUpCompType.Sales;
-                    case PriceComponentType.Regular:
-                        return tgUpCompType.Normal;
+                    case PriceComponentType.Wages:
+                        return tgUpCompType.Wages;
+                    case PriceComponentType.Materials:
+                        return tgUpCompType.Materials;
+                    case PriceComponentType.Plant:
+                        return tgUpCompType.Plant;
+                    case PriceComponentType.Miscellaneous:
+                        return tgUpCompType.Miscellaneous;
                 }
             }
-            return tgUpCompType.Additional;
+            return tgUpCompType.Unknown;
         }
     }
 }

@@ -339,7 +339,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
 
         /// <summary>
         /// Looks up the component label in PriceComponentTypes. Labels that are not listed, and
-        /// types other than the four mapped here, become General.
+        /// types other than the four mapped here, become Unknown.
         /// </summary>
         private static tgUpCompType GetTypeForPriceComponent(string priceComponent, ServiceSpecification serviceSpecification)
         {
@@ -347,14 +347,18 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             {
                 switch (type)
                 {
-                    case PriceComponentType.Equipment: return tgUpCompType.Equipment;
-                    case PriceComponentType.ExternalServices: return tgUpCompType.OutsideServices;
-                    case PriceComponentType.Machines: return tgUpCompType.Machines;
-                    case PriceComponentType.Material: return tgUpCompType.Material;
+                    case PriceComponentType.Wages:
+                        return tgUpCompType.Wages;
+                    case PriceComponentType.Materials:
+                        return tgUpCompType.Materials;
+                    case PriceComponentType.Plant:
+                        return tgUpCompType.Plant;
+                    case PriceComponentType.Miscellaneous:
+                        return tgUpCompType.Miscellaneous;
                 }
             }
 
-            return tgUpCompType.General;
+            return tgUpCompType.Unknown;
         }
     }
 }

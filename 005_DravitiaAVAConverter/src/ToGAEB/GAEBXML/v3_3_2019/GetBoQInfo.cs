@@ -283,7 +283,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
         }
 
         /// <summary>
-        /// Components with no registered type, or of type Unknown, are exported as general price.
+        /// Components with no registered type, or of type Unknown, are exported as Unknown.
         /// </summary>
         private static tgUpCompType GetTypeForPriceComponent(string priceComponent, ServiceSpecification serviceSpecification)
         {
@@ -292,14 +292,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             {
                 switch (type)
                 {
-                    case PriceComponentType.Sub: return tgUpCompType.SubContractorPrice;
-                    case PriceComponentType.Material: return tgUpCompType.MaterialPrice;
-                    case PriceComponentType.Other: return tgUpCompType.OtherPrice;
-                    case PriceComponentType.Unknown:
-                    default: break;
+                    case PriceComponentType.Wages:
+                        return tgUpCompType.Wages;
+                    case PriceComponentType.Materials:
+                        return tgUpCompType.Materials;
+                    case PriceComponentType.Plant:
+                        return tgUpCompType.Plant;
+                    case PriceComponentType.Miscellaneous:
+                        return tgUpCompType.Miscellaneous;
                 }
             }
-            return tgUpCompType.GeneralPrice;
+            return tgUpCompType.Unknown;
         }
     }
 }

@@ -258,20 +258,20 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
             {
                 switch (priceComp.Type)
                 {
-                    case tgUpCompType.AdditionalItems:
-                        projectInformation.PriceComponentTypes.Add(priceCompText, PriceComponentType.AdditionalItems);
+                    case tgUpCompType.Wages:
+                        projectInformation.PriceComponentTypes.Add(priceCompText, PriceComponentType.Wages);
                         break;
-                    case tgUpCompType.ConstructionTime:
-                        projectInformation.PriceComponentTypes.Add(priceCompText, PriceComponentType.ConstructionTime);
+                    case tgUpCompType.Materials:
+                        projectInformation.PriceComponentTypes.Add(priceCompText, PriceComponentType.Materials);
                         break;
-                    case tgUpCompType.GuaranteeTime:
-                        projectInformation.PriceComponentTypes.Add(priceCompText, PriceComponentType.GuaranteeTime);
+                    case tgUpCompType.Plant:
+                        projectInformation.PriceComponentTypes.Add(priceCompText, PriceComponentType.Plant);
                         break;
-                    case tgUpCompType.OfficialFees:
-                        projectInformation.PriceComponentTypes.Add(priceCompText, PriceComponentType.OfficialFees);
+                    case tgUpCompType.Miscellaneous:
+                        projectInformation.PriceComponentTypes.Add(priceCompText, PriceComponentType.Miscellaneous);
                         break;
-                    case tgUpCompType.CompanyFees:
-                        projectInformation.PriceComponentTypes.Add(priceCompText, PriceComponentType.CompanyFees);
+                    case tgUpCompType.Unknown:
+                        projectInformation.PriceComponentTypes.Add(priceCompText, PriceComponentType.Unknown);
                         break;
                 }
             }

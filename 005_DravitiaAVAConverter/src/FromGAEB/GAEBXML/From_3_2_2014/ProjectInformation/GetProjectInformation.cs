@@ -251,29 +251,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
                 !string.IsNullOrWhiteSpace(priceCompString) &&
                 !projectInformation.PriceComponentTypes.ContainsKey(priceCompString))
             {
-                // Enum member names are one below the file codes, e.g. Item1 is code 2 and Item3
-                // is code 4; Item4 maps to the default component type. Unlisted values record no
-                // type.
+                // Unlisted values record no type.
                 switch (priceComp.Type)
                 {
-                    case tgUpCompType.Item0:
-                        projectInformation.PriceComponentTypes.Add(priceCompString, PriceComponentType.Freitext);
+                    case tgUpCompType.Wages:
+                        projectInformation.PriceComponentTypes.Add(priceCompString, PriceComponentType.Wages);
                         break;
-
-                    case tgUpCompType.Item1: // "2" in GAEB
-                        projectInformation.PriceComponentTypes.Add(priceCompString, PriceComponentType.Zahl);
+                    case tgUpCompType.Materials:
+                        projectInformation.PriceComponentTypes.Add(priceCompString, PriceComponentType.Materials);
                         break;
-
-                    case tgUpCompType.Item3: // "4" in GAEB
-                        projectInformation.PriceComponentTypes.Add(priceCompString, PriceComponentType.Datum);
+                    case tgUpCompType.Plant:
+                        projectInformation.PriceComponentTypes.Add(priceCompString, PriceComponentType.Plant);
                         break;
-
-                    case tgUpCompType.Item2:
-                        projectInformation.PriceComponentTypes.Add(priceCompString, PriceComponentType.Prozentsatz);
+                    case tgUpCompType.Miscellaneous:
+                        projectInformation.PriceComponentTypes.Add(priceCompString, PriceComponentType.Miscellaneous);
                         break;
-
-                    case tgUpCompType.Item4:
-                        projectInformation.PriceComponentTypes.Add(priceCompString, default(PriceComponentType));
+                    case tgUpCompType.Unknown:
+                        projectInformation.PriceComponentTypes.Add(priceCompString, PriceComponentType.Unknown);
                         break;
                 }
             }

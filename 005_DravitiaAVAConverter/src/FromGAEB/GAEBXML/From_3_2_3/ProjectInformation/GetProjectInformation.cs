@@ -268,24 +268,20 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
                 // Type values not listed below add no entry to PriceComponentTypes.
                 switch (priceComp.Type)
                 {
-                    case tgUpCompType.B:
-                        projectInformation.PriceComponentTypes.Add(cleanedPriceComponentValue, PriceComponentType.Labour);
+                    case tgUpCompType.Wages:
+                        projectInformation.PriceComponentTypes.Add(cleanedPriceComponentValue, PriceComponentType.Wages);
                         break;
-
-                    case tgUpCompType.E:
-                        projectInformation.PriceComponentTypes.Add(cleanedPriceComponentValue, PriceComponentType.Equipment);
+                    case tgUpCompType.Materials:
+                        projectInformation.PriceComponentTypes.Add(cleanedPriceComponentValue, PriceComponentType.Materials);
                         break;
-
-                    case tgUpCompType.G:
-                        projectInformation.PriceComponentTypes.Add(cleanedPriceComponentValue, PriceComponentType.General);
+                    case tgUpCompType.Plant:
+                        projectInformation.PriceComponentTypes.Add(cleanedPriceComponentValue, PriceComponentType.Plant);
                         break;
-
-                    case tgUpCompType.M:
-                        projectInformation.PriceComponentTypes.Add(cleanedPriceComponentValue, PriceComponentType.Material);
+                    case tgUpCompType.Miscellaneous:
+                        projectInformation.PriceComponentTypes.Add(cleanedPriceComponentValue, PriceComponentType.Miscellaneous);
                         break;
-
-                    case tgUpCompType.O:
-                        projectInformation.PriceComponentTypes.Add(cleanedPriceComponentValue, PriceComponentType.Other);
+                    case tgUpCompType.Unknown:
+                        projectInformation.PriceComponentTypes.Add(cleanedPriceComponentValue, PriceComponentType.Unknown);
                         break;
                 }
             }

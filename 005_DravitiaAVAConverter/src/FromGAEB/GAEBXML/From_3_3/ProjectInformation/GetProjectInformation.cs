@@ -310,24 +310,20 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation
                 // Component types not listed here leave the label without a type entry.
                 switch (priceComp.Type)
                 {
-                    case tgUpCompType.@default:
-                        projectInformation.PriceComponentTypes.Add(key, PriceComponentType.DeliveryInformation);
+                    case tgUpCompType.Wages:
+                        projectInformation.PriceComponentTypes.Add(key, PriceComponentType.Wages);
                         break;
-
-                    case tgUpCompType.mat:
-                        projectInformation.PriceComponentTypes.Add(key, PriceComponentType.Material);
+                    case tgUpCompType.Materials:
+                        projectInformation.PriceComponentTypes.Add(key, PriceComponentType.Materials);
                         break;
-
-                    case tgUpCompType.vendor:
-                        projectInformation.PriceComponentTypes.Add(key, PriceComponentType.Supplier);
+                    case tgUpCompType.Plant:
+                        projectInformation.PriceComponentTypes.Add(key, PriceComponentType.Plant);
                         break;
-
-                    case tgUpCompType.subcontr:
-                        projectInformation.PriceComponentTypes.Add(key, PriceComponentType.Subcontractor);
+                    case tgUpCompType.Miscellaneous:
+                        projectInformation.PriceComponentTypes.Add(key, PriceComponentType.Miscellaneous);
                         break;
-
-                    case tgUpCompType.time:
-                        projectInformation.PriceComponentTypes.Add(key, PriceComponentType.Time);
+                    case tgUpCompType.Unknown:
+                        projectInformation.PriceComponentTypes.Add(key, PriceComponentType.Unknown);
                         break;
                 }
             }

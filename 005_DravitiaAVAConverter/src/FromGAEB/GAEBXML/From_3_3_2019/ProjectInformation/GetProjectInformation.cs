@@ -278,20 +278,20 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ProjectInformati
                 // Component types not listed here get no entry in PriceComponentTypes.
                 switch (priceComp.Type)
                 {
+                    case tgUpCompType.Wages:
+                        projectInformation.PriceComponentTypes.Add(label, PriceComponentType.Wages);
+                        break;
                     case tgUpCompType.Materials:
                         projectInformation.PriceComponentTypes.Add(label, PriceComponentType.Materials);
                         break;
-                    case tgUpCompType.Supervision:
-                        projectInformation.PriceComponentTypes.Add(label, PriceComponentType.Supervision);
-                        break;
-                    case tgUpCompType.AdditionalCharges:
-                        projectInformation.PriceComponentTypes.Add(label, PriceComponentType.AdditionalCharges);
-                        break;
-                    case tgUpCompType.CapitalCost:
-                        projectInformation.PriceComponentTypes.Add(label, PriceComponentType.CapitalCost);
+                    case tgUpCompType.Plant:
+                        projectInformation.PriceComponentTypes.Add(label, PriceComponentType.Plant);
                         break;
                     case tgUpCompType.Miscellaneous:
                         projectInformation.PriceComponentTypes.Add(label, PriceComponentType.Miscellaneous);
+                        break;
+                    case tgUpCompType.Unknown:
+                        projectInformation.PriceComponentTypes.Add(label, PriceComponentType.Unknown);
                         break;
                 }
             }
