@@ -45,7 +45,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000
             // read, so it exists before any of their content.
             if (_importOptions.ReadOriginalComplementingPositionDataIntoCatalogues)
             {
-                project.ServiceSpecifications[0].ProjectCatalogues.Add(new Contents.Catalogue { CatalogueType = Contents.CatalogueType.Aggregated, Name = "Dravitia.AVA.Zuschlagspositionsdaten" });
+                project.ServiceSpecifications[0].ProjectCatalogues.Add(new Contents.Catalogue { CatalogueType = Contents.CatalogueType.Unknown, Name = "Dravitia.AVA.Zuschlagspositionsdaten" });
             }
 
             // The finalizer is bound to the placeholder specification created above, which is

@@ -41,7 +41,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90
             {
                 _project.ServiceSpecifications[0].ProjectCatalogues.Add(new Catalogue
                 {
-                    CatalogueType = CatalogueType.OriginalComplementingPositionData,
+                    CatalogueType = CatalogueType.Unknown,
                     Name = "Dravitia.AVA.Zuschlagspositionsdaten"
                 });
             }

@@ -56,7 +56,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
                 // Create a catalogue for a-posteriori information
                 projectToReturn.ServiceSpecifications.Single().ProjectCatalogues.Add(new Catalogue
                 {
-                    CatalogueType = CatalogueType.Standard,
+                    CatalogueType = CatalogueType.Unknown,
                     Name = "Dravitia.AVA.Zuschlagspositionsdaten",
                 });
             }

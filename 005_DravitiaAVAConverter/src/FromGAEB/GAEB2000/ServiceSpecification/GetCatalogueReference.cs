@@ -43,7 +43,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification
                     // the catalogue is created here.
                     avaCatalogue = new Contents.Catalogue
                     {
-                        CatalogueType = Contents.CatalogueType.Aggregated,
+                        CatalogueType = Contents.CatalogueType.Unknown,
                         Name = gaebKatZuord.KatNam,
                         Description = gaebKatZuord.KatBez
                     };

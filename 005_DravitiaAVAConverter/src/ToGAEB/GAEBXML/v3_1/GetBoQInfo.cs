@@ -162,10 +162,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1 {
                     }
                     ctlg.CtlgID = projectCatalogue.GaebXmlId ?? projectCatalogue.Id.ToString();
                     switch (projectCatalogue.CatalogueType) {
-                        case CatalogueType.FullDescriptionsAndResources:
+                        case CatalogueType.CostUnit:
                             ctlg.CtlgType = tgCtlgType.Item6;
                             break;
-                        case CatalogueType.Resources:
+                        case CatalogueType.DIN276:
                             //Example: VMEL
                             if (!String.IsNullOrWhiteSpace(projectCatalogue.CatalogueTypeDetail) && projectCatalogue.CatalogueTypeDetail.Contains("276") && Enum.TryParse<tgCtlgType>(projectCatalogue.CatalogueTypeDetail, out var catalogueType)) {
                                 ctlg.CtlgType = catalogueType;
@@ -173,10 +173,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1 {
                                 ctlg.CtlgType = tgCtlgType.Item3;
                             }
                             break;
-                        case CatalogueType.PriceCatalogue:
+                        case CatalogueType.Location:
                             ctlg.CtlgType = tgCtlgType.Item4;
                             break;
-                        case CatalogueType.FullDescriptions:
+                        case CatalogueType.WorkCategory:
                             ctlg.CtlgType = tgCtlgType.Item5;
                             break;
                         case CatalogueType.Unknown:

@@ -202,10 +202,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
                     switch (projCat.CatalogueType)
                     {
-                        case CatalogueType.CostCenter:
+                        case CatalogueType.CostUnit:
                             gaebXmlCatalogue.CtlgType = "cost unit";
                             break;
-                        case CatalogueType.CostGroup:
+                        case CatalogueType.DIN276:
                             if (!string.IsNullOrWhiteSpace(projCat.CatalogueTypeDetail))
                             {
                                 // The 2018 edition is matched by its text, not through
@@ -239,13 +239,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                                 gaebXmlCatalogue.CtlgType = "cost group DIN 276-1 2008-12";
                             }
                             break;
-                        case CatalogueType.LocationArea:
+                        case CatalogueType.Location:
                             gaebXmlCatalogue.CtlgType = "locality";
                             break;
                         case CatalogueType.WorkCategory:
                             gaebXmlCatalogue.CtlgType = "work category";
                             break;
-                        case CatalogueType.Miscellaneous:
+                        case CatalogueType.Unknown:
                         default:
                             if (string.IsNullOrWhiteSpace(projCat.CatalogueTypeDetail))
                             {

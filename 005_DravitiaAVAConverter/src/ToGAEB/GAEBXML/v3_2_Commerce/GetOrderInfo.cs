@@ -89,10 +89,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
                     // not predefined LV catalogues
                     switch (ctlg.CatalogueType)
                     {
-                        case CatalogueType.NrmCostUnit:
+                        case CatalogueType.CostUnit:
                             aCtlg.CtlgType = "cost unit";
                             break;
-                        case CatalogueType.DinCostGroupOrHoai1GenericBuildingType:
+                        case CatalogueType.DIN276:
                             if (!string.IsNullOrWhiteSpace(ctlg.CatalogueTypeDetail))
                             {
                                 tgCtlgType typeDetail;
@@ -137,8 +137,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
                         case CatalogueType.WorkCategory:
                             aCtlg.CtlgType = "work category";
                             break;
-                        case CatalogueType.CustomCatalogue:
-                        case CatalogueType.NotSet:
+                        case CatalogueType.Unknown:
                         default:
                             // Custom, unset and unknown catalogue types use the detail text when
                             // present, otherwise the generic "miscellaneous" label.

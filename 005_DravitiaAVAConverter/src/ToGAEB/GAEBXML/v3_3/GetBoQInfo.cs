@@ -245,10 +245,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                     gaebCatalogue.CtlgID = catalogue.GaebXmlId ?? catalogue.Id.ToString();
                     switch (catalogue.CatalogueType)
                     {
-                        case CatalogueType.Construction:
+                        case CatalogueType.CostUnit:
                             gaebCatalogue.CtlgType = "cost unit";
                             break;
-                        case CatalogueType.CostGroup:
+                        case CatalogueType.DIN276:
                             if (!string.IsNullOrWhiteSpace(catalogue.CatalogueTypeDetail))
                             {
                                 // An exact match, ignoring case, is checked first. Other spellings
@@ -293,13 +293,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                                 gaebCatalogue.CtlgType = "cost group DIN 276 2018-12";
                             }
                             break;
-                        case CatalogueType.LocalityCode:
+                        case CatalogueType.Location:
                             gaebCatalogue.CtlgType = "locality";
                             break;
-                        case CatalogueType.WorkCategories:
+                        case CatalogueType.WorkCategory:
                             gaebCatalogue.CtlgType = "work category";
                             break;
-                        case CatalogueType.Bim:
+                        case CatalogueType.BIM:
                             gaebCatalogue.CtlgType = "BIM";
                             break;
                         default:

@@ -220,11 +220,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
 
                     switch (projectCatalogue.CatalogueType)
                     {
-                        case CatalogueType.Ava:
+                        case CatalogueType.CostUnit:
                             catalogue.CtlgType = tgCtlgType.Item7;
                             break;
 
-                        case CatalogueType.Gaeb:
+                        case CatalogueType.DIN276:
                             // A Gaeb detail string is used only if it contains "276" and parses as
                             // an enum member name; anything else falls back to Item3.
                             if (!String.IsNullOrWhiteSpace(projectCatalogue.CatalogueTypeDetail)
@@ -239,11 +239,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                             }
                             break;
 
-                        case CatalogueType.File:
+                        case CatalogueType.Location:
                             catalogue.CtlgType = tgCtlgType.Item5;
                             break;
 
-                        case CatalogueType.Owner:
+                        case CatalogueType.WorkCategory:
                             catalogue.CtlgType = tgCtlgType.Item6;
                             break;
 

@@ -65,11 +65,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
                     newCtlg.CtlgID = cat.GaebXmlId ?? cat.Id.ToString();
                     switch (cat.CatalogueType)
                     {
-                        case CatalogueType.User:
+                        case CatalogueType.CostUnit:
                             newCtlg.CtlgType = tgCtlgType.Item7;
                             break;
 
-                        case CatalogueType.Manufacturer:
+                        case CatalogueType.DIN276:
                             // A manufacturer detail is used only if it contains 276 and parses as
                             // a catalogue type; anything else falls back to the plain manufacturer
                             // code.
@@ -85,16 +85,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
                             }
                             break;
 
-                        case CatalogueType.WholeSale:
+                        case CatalogueType.Location:
                             newCtlg.CtlgType = tgCtlgType.Item5;
                             break;
 
-                        case CatalogueType.Retail:
+                        case CatalogueType.WorkCategory:
                             newCtlg.CtlgType = tgCtlgType.Item6;
                             break;
 
                         // Unknown and unset catalogue types share one fallback code.
-                        case CatalogueType.NotSet:
+                        case CatalogueType.Unknown:
                         default:
                             newCtlg.CtlgType = tgCtlgType.Item8;
                             break;

@@ -81,7 +81,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
                         case Contents.CatalogueType.CostUnit:
                             newCatalogue.CtlgType = "cost unit";
                             break;
-                        case Contents.CatalogueType.CostGroup:
+                        case Contents.CatalogueType.DIN276:
                             // In case this is a 276, try to set a compatible string
                             if (!string.IsNullOrWhiteSpace(catalogue.CatalogueTypeDetail) && 
                                 catalogue.CatalogueTypeDetail.Contains("276"))
@@ -108,14 +108,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
                                 newCatalogue.CtlgType = "cost group DIN 276 2018-12";
                             }
                             break;
-                        case Contents.CatalogueType.Locality:
+                        case Contents.CatalogueType.Location:
                             newCatalogue.CtlgType = "locality";
                             break;
                         case Contents.CatalogueType.WorkCategory:
                             newCatalogue.CtlgType = "work category";
                             break;
-                        case Contents.CatalogueType.Miscellaneous:
-                        case Contents.CatalogueType.None:
+                        case Contents.CatalogueType.Unknown:
                         default:
                             newCatalogue.CtlgType = "miscellaneous";
                             break;

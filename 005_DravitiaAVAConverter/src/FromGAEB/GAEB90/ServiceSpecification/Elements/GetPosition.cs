@@ -206,13 +206,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                             // All cost centres share one catalogue on the first service
                             // specification, matched by type and name. It is created once and
                             // reused by later assignments.
-                            gaebBurdenCenterCatalogue = parentProject.ServiceSpecifications.First().ProjectCatalogues.FirstOrDefault(c => c.CatalogueType == CatalogueType.SubContractorCatalogue && c.Name == "GAEB 90 Kostenstelle");
+                            gaebBurdenCenterCatalogue = parentProject.ServiceSpecifications.First().ProjectCatalogues.FirstOrDefault(c => c.CatalogueType == CatalogueType.CostUnit && c.Name == "GAEB 90 Kostenstelle");
 
                             if (gaebBurdenCenterCatalogue == null)
                             {
                                 gaebBurdenCenterCatalogue = new Catalogue
                                 {
-                                    CatalogueType = CatalogueType.SubContractorCatalogue,
+                                    CatalogueType = CatalogueType.CostUnit,
                                     Name = "GAEB 90 Kostenstelle"
                                 };
                                 parentProject.ServiceSpecifications.First().ProjectCatalogues.Add(gaebBurdenCenterCatalogue);

@@ -44,23 +44,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                         case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.CostgroupDIN276_93:
                         case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.CostgroupDIN276_06:
                         case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.CostgroupDIN276_12:
-                            projectCatalogue.CatalogueType = CatalogueType.CostGroupDin276Catalogue;
+                            projectCatalogue.CatalogueType = CatalogueType.DIN276;
                             break;
 
                         case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.Costunit:
-                            projectCatalogue.CatalogueType = CatalogueType.CostUnitCatalogue;
+                            projectCatalogue.CatalogueType = CatalogueType.CostUnit;
                             break;
 
                         case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.Locality:
-                            projectCatalogue.CatalogueType = CatalogueType.LocalityCatalogue;
+                            projectCatalogue.CatalogueType = CatalogueType.Location;
                             break;
 
                         case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.Workcategory:
-                            projectCatalogue.CatalogueType = CatalogueType.WorkCategoryHandlingMethodClassification;
+                            projectCatalogue.CatalogueType = CatalogueType.WorkCategory;
                             break;
 
                         default:
-                            projectCatalogue.CatalogueType = CatalogueType.Undefined;
+                            projectCatalogue.CatalogueType = CatalogueType.Unknown;
                             break;
                     }
                 }
@@ -75,7 +75,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                         case "cost group din 276-06":
                         case "cost group din 276-1 2008-12":
                         case "cost group din 276 2018-12":
-                            projectCatalogue.CatalogueType = CatalogueType.CostGroupDin276Catalogue;
+                            projectCatalogue.CatalogueType = CatalogueType.DIN276;
                             // Removes spaces and hyphens, then drops the first 12 characters.
                             // "cost group din 276-81" becomes "costgroupdin27681" and then
                             // "costgroupDIN" + "27681".
@@ -83,19 +83,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                             break;
 
                         case "cost unit":
-                            projectCatalogue.CatalogueType = CatalogueType.CostUnitCatalogue;
+                            projectCatalogue.CatalogueType = CatalogueType.CostUnit;
                             break;
 
                         case "locality":
-                            projectCatalogue.CatalogueType = CatalogueType.LocalityCatalogue;
+                            projectCatalogue.CatalogueType = CatalogueType.Location;
                             break;
 
                         case "work category":
-                            projectCatalogue.CatalogueType = CatalogueType.WorkCategoryHandlingMethodClassification;
+                            projectCatalogue.CatalogueType = CatalogueType.WorkCategory;
                             break;
 
                         case "bim":
-                            projectCatalogue.CatalogueType = CatalogueType.BimCatalogue;
+                            projectCatalogue.CatalogueType = CatalogueType.BIM;
                             break;
 
                         default:
@@ -104,11 +104,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                             // text.
                             if ((gaebCatalogue.CtlgType?.IndexOf("DIN 276", StringComparison.InvariantCultureIgnoreCase) >= 0) || (gaebCatalogue.CtlgType?.IndexOf("DIN276", StringComparison.InvariantCultureIgnoreCase) >= 0))
                             {
-                                projectCatalogue.CatalogueType = CatalogueType.CostGroupDin276Catalogue;
+                                projectCatalogue.CatalogueType = CatalogueType.DIN276;
                             }
                             else
                             {
-                                projectCatalogue.CatalogueType = CatalogueType.Undefined;
+                                projectCatalogue.CatalogueType = CatalogueType.Unknown;
                             }
                             break;
                     }

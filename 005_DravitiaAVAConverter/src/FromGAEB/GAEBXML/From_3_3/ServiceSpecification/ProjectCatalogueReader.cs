@@ -48,21 +48,21 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
                         case "cost group din 276-06":
                         case "cost group din 276-1 2008-12":
                         case "cost group din 276 2018-12":
-                            catalogue.CatalogueType = CatalogueType.CostGroup;
+                            catalogue.CatalogueType = CatalogueType.DIN276;
                             break;
                         case "cost unit":
                         case "costunit":
                             catalogue.CatalogueType = CatalogueType.CostUnit;
                             break;
                         case "locality":
-                            catalogue.CatalogueType = CatalogueType.Locality;
+                            catalogue.CatalogueType = CatalogueType.Location;
                             break;
                         case "workcategory":
                         case "work category":
                             catalogue.CatalogueType = CatalogueType.WorkCategory;
                             break;
                         case "bim":
-                            catalogue.CatalogueType = CatalogueType.Bim;
+                            catalogue.CatalogueType = CatalogueType.BIM;
                             break;
                         default:
                             // Any other type text that contains DIN 276, with or without the
@@ -70,7 +70,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
                             if (gaebCatalogue.CtlgType?.IndexOf("DIN 276", StringComparison.InvariantCultureIgnoreCase) >= 0
                                 || gaebCatalogue.CtlgType?.IndexOf("DIN276", StringComparison.InvariantCultureIgnoreCase) >= 0)
                             {
-                                catalogue.CatalogueType = CatalogueType.CostGroup;
+                                catalogue.CatalogueType = CatalogueType.DIN276;
                             }
                             else
                             {

@@ -40,16 +40,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                     case tgCtlgType.LV:
                     case tgCtlgType.SV:
                     case tgCtlgType.UV:
-                        avaCatalogue.CatalogueType = CatalogueType.OrderCatalogue;
+                        avaCatalogue.CatalogueType = CatalogueType.DIN276;
                         break;
                     case tgCtlgType.SR:
-                        avaCatalogue.CatalogueType = CatalogueType.ClassificationCatalogue;
+                        avaCatalogue.CatalogueType = CatalogueType.CostUnit;
                         break;
                     case tgCtlgType.PZ:
-                        avaCatalogue.CatalogueType = CatalogueType.CostCenterCatalogue;
+                        avaCatalogue.CatalogueType = CatalogueType.Location;
                         break;
                     case tgCtlgType.SL:
-                        avaCatalogue.CatalogueType = CatalogueType.SurchargeCatalogue;
+                        avaCatalogue.CatalogueType = CatalogueType.WorkCategory;
                         break;
                     default:
                         avaCatalogue.CatalogueType = CatalogueType.Unknown;
