@@ -38,8 +38,8 @@ namespace Dravitia.AVA.Converter.ToGAEB
 
             if (serviceSpecification.ProjectItemNumberSchema.IsCorrectlyDefined())
             {
-                // A correctly defined schema is still rebuilt when it uses a division prefix tier.
-                return serviceSpecification.ProjectItemNumberSchema.Tiers.Any(t => t.TierType == ItemNumberSchemaTierType.DivisionPrefix);
+                // A correctly defined schema is still rebuilt when it has a tier of undefined type.
+                return serviceSpecification.ProjectItemNumberSchema.Tiers.Any(t => t.TierType == ItemNumberSchemaTierType.Undefined);
             }
             return true;
         }
@@ -127,16 +127,16 @@ namespace Dravitia.AVA.Converter.ToGAEB
             // an item prefix, otherwise divisions.
             if (serviceSpecification.Elements.OfType<ServiceSpecificationGroup>().Any(group => group.IsLot))
             {
-                newItemNumberSchema.Tiers[0].TierType = ItemNumberSchemaTierType.LotPrefix;
+                newItemNumberSchema.Tiers[0].TierType = ItemNumberSchemaTierType.Lot;
             }
             else if (!serviceSpecification.Elements.OfType<ServiceSpecificationGroup>().Any()
                 && serviceSpecification.Elements.OfType<Position>().Any())
             {
-                newItemNumberSchema.Tiers[0].TierType = ItemNumberSchemaTierType.ItemPrefix;
+                newItemNumberSchema.Tiers[0].TierType = ItemNumberSchemaTierType.Position;
             }
             else
             {
-                newItemNumberSchema.Tiers[0].TierType = ItemNumberSchemaTierType.Divisions;
+                newItemNumberSchema.Tiers[0].TierType = ItemNumberSchemaTierType.Group;
             }
             var positionAdded = false;
             var branchAdded = false;
@@ -165,16 +165,16 @@ namespace Dravitia.AVA.Converter.ToGAEB
                     // keep their default type. This depends on the dictionary's key order.
                     if (lengthsPerElementType[type].Types.Any(e => e == typeof(ServiceSpecificationGroup)))
                     {
-                        newItemNumberSchema.Tiers[type].TierType = ItemNumberSchemaTierType.Divisions;
+                        newItemNumberSchema.Tiers[type].TierType = ItemNumberSchemaTierType.Group;
                     }
                     else if (!positionAdded)
                     {
-                        newItemNumberSchema.Tiers[type].TierType = ItemNumberSchemaTierType.ItemPrefix;
+                        newItemNumberSchema.Tiers[type].TierType = ItemNumberSchemaTierType.Position;
                         positionAdded = true;
                     }
                     else if (!branchAdded)
                     {
-                        newItemNumberSchema.Tiers[type].TierType = ItemNumberSchemaTierType.BranchPrefix;
+                        newItemNumberSchema.Tiers[type].TierType = ItemNumberSchemaTierType.Index;
                         branchAdded = true;
                     }
                 }

@@ -46,17 +46,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
         {
             switch (tierType)
             {
-                case ItemNumberSchemaTierType.Positions:
-                    return LVGlied.Typ_Field.EnumerationItems.Number0;
-                case ItemNumberSchemaTierType.Chapters:
-                    return LVGlied.Typ_Field.EnumerationItems.Number1;
-                case ItemNumberSchemaTierType.Titles:
-                    return LVGlied.Typ_Field.EnumerationItems.Number2;
-                case ItemNumberSchemaTierType.Lots:
-                    return LVGlied.Typ_Field.EnumerationItems.Number3;
+                case ItemNumberSchemaTierType.Lot:
+                    return LVGlied.Typ_Field.EnumerationItems._Los;
+                case ItemNumberSchemaTierType.Group:
+                    return LVGlied.Typ_Field.EnumerationItems._LVStufe;
+                case ItemNumberSchemaTierType.Position:
+                    return LVGlied.Typ_Field.EnumerationItems._Position;
+                case ItemNumberSchemaTierType.Index:
+                    return LVGlied.Typ_Field.EnumerationItems._Index;
                 default:
                     // Any unlisted tier type is written as a chapter tier.
-                    return LVGlied.Typ_Field.EnumerationItems.Number1;
+                    return LVGlied.Typ_Field.EnumerationItems._LVStufe;
             }
         }
     }

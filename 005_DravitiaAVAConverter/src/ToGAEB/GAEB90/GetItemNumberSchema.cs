@@ -26,7 +26,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             {
                 switch (tier.TierType)
                 {
-                    case ItemNumberSchemaTierType.HierarchyLevel:
+                    case ItemNumberSchemaTierType.Group:
                         // Hierarchy tiers fill the first unused slot in order; a fifth one is
                         // ignored. A tier of length 0 leaves its slot free, so the next tier takes
                         // that slot.
@@ -48,7 +48,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         }
                         break;
                     // If several position or index tiers exist, the last one wins.
-                    case ItemNumberSchemaTierType.PositionId:
+                    case ItemNumberSchemaTierType.Position:
                         gaebSchema.PositionIdLength = tier.Length;
                         break;
                     case ItemNumberSchemaTierType.Index:

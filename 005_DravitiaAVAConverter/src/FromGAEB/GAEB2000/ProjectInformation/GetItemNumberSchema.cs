@@ -52,23 +52,22 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ProjectInformation
                     // A missing or unrecognised Typ leaves the tier type at the enum default.
                     switch (importSchemaTier.Typ?.Value)
                     {
-                        case Typ_Field.EnumerationItems.alpha:
-                            tierType = ItemNumberSchemaTierType.StringLowerCase;
+                        case Typ_Field.EnumerationItems._Los:
+                            tierType = ItemNumberSchemaTierType.Lot;
                             break;
-                        case Typ_Field.EnumerationItems.ALPHA:
-                            tierType = ItemNumberSchemaTierType.StringUpperCase;
+                        case Typ_Field.EnumerationItems._LVStufe:
+                            tierType = ItemNumberSchemaTierType.Group;
                             break;
-                        // Lower-case "num" maps to String and upper-case "NUM" maps to Digit.
-                        case Typ_Field.EnumerationItems.num:
-                            tierType = ItemNumberSchemaTierType.String;
+                        case Typ_Field.EnumerationItems._Position:
+                            tierType = ItemNumberSchemaTierType.Position;
                             break;
-                        case Typ_Field.EnumerationItems.NUM:
-                            tierType = ItemNumberSchemaTierType.Digit;
+                        case Typ_Field.EnumerationItems._Index:
+                            tierType = ItemNumberSchemaTierType.Index;
                             break;
                     }
                     // A tier without Laenge is treated as one character long.
                     var tierLength = importSchemaTier.Laenge == null ? 1 : (int)importSchemaTier.Laenge.Value;
-                    returnValue.Tiers.Add(new ItemNumberSchemaTier(tierLength, ItemNumberType.ItemTier, tierType));
+                    returnValue.Tiers.Add(new ItemNumberSchemaTier(tierLength, ItemNumberType.Numeric, tierType));
                     if (!string.IsNullOrWhiteSpace(importSchemaTier.Bez?.Value))
                     {
                         // The name is set on the tier just added, so the order of tiers follows

@@ -76,7 +76,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ProjectInformation
                 returnObject.Tiers.Add(new ItemNumberSchemaTier(
                     gaeb90ToReadFrom.ProjectInformation.Information.ItemNumberSchema.IndexLength,
                     ItemNumberType.Alphanumeric,
-                    ItemNumberSchemaTierType.Details));
+                    ItemNumberSchemaTierType.Index));
             }
 
             return returnObject;

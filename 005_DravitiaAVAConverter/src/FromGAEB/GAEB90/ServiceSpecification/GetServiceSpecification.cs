@@ -139,7 +139,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification
 
             if (containsBatches)
             {
-                var batchNumberSchemaTier = new ItemNumberSchemaTier(2, ItemNumberType.Numeric, ItemNumberSchemaTierType.FixedLength);
+                var batchNumberSchemaTier = new ItemNumberSchemaTier(2, ItemNumberType.Numeric, ItemNumberSchemaTierType.Lot);
                 // Inserted at index 0, so the two-digit lot tier becomes the outermost level of
                 // the project number schema. This has to happen before any ItemNumber is built
                 // from the schema.

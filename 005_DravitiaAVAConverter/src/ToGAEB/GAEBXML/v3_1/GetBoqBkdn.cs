@@ -81,15 +81,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
         {
             switch (tierType)
             {
-                case ItemNumberSchemaTierType.Delimiter:
+                case ItemNumberSchemaTierType.Lot:
                     return tgBoQBkdnType.Delimiter;
-                case ItemNumberSchemaTierType.Rubric:
+                case ItemNumberSchemaTierType.Group:
                     return tgBoQBkdnType.Rubric;
-                case ItemNumberSchemaTierType.Sorting:
+                case ItemNumberSchemaTierType.Position:
                     return tgBoQBkdnType.Sorting;
-                case ItemNumberSchemaTierType.Order:
+                case ItemNumberSchemaTierType.Index:
                     return tgBoQBkdnType.Order;
-                // Unknown tier types are exported as Rubric.
+                // Unknown tier types are exported as a group level.
                 default:
                     return tgBoQBkdnType.Rubric;
             }

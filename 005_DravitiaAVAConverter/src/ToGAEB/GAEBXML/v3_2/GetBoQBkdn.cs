@@ -76,8 +76,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
 			if (input.Alignment != ItemNumberSchemaTierAlignment.Left)
 			{
-				// Blocksatz maps to Item1, any other non-left alignment to Right.
-				result.Alignment = input.Alignment == ItemNumberSchemaTierAlignment.Blocksatz ? tgLeftRight.Item1 : tgLeftRight.Right;
+				// Any non-left alignment is written as right.
+				result.Alignment = input.Alignment == ItemNumberSchemaTierAlignment.Right ? tgLeftRight.Item1 : tgLeftRight.Right;
 			}
 
 			return result;
@@ -89,13 +89,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 			{
 				case ItemNumberSchemaTierType.Lot:
 					return tgBoQBkdnType.Item00;
-				case ItemNumberSchemaTierType.Trade:
+				case ItemNumberSchemaTierType.Group:
 					return tgBoQBkdnType.Item01;
-				case ItemNumberSchemaTierType.SubTrade:
+				case ItemNumberSchemaTierType.Position:
 					return tgBoQBkdnType.Item02;
-				case ItemNumberSchemaTierType.QuantityGroup:
+				case ItemNumberSchemaTierType.Index:
 					return tgBoQBkdnType.Item03;
-				// Unknown tier types fall back to the trade type.
+				// Unknown tier types fall back to the group level.
 				default:
 					return tgBoQBkdnType.Item01;
 			}

@@ -53,19 +53,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
                                 : ItemNumberType.Alphanumeric;
                 // Tiers without a known type default to Subposition; types not listed in the
                 // switch keep that default.
-                var itemNumberTierType = ItemNumberSchemaTierType.Subposition;
+                var itemNumberTierType = ItemNumberSchemaTierType.Undefined;
                 if (serviceSpecificationTier.ShouldSerializeType())
                 {
                     switch (serviceSpecificationTier.Type)
                     {
                         case tgBoQBkdnType.Main:
-                            itemNumberTierType = ItemNumberSchemaTierType.Title;
+                            itemNumberTierType = ItemNumberSchemaTierType.Group;
                             break;
                         case tgBoQBkdnType.Itemlist:
-                            itemNumberTierType = ItemNumberSchemaTierType.Itemlist;
+                            itemNumberTierType = ItemNumberSchemaTierType.Lot;
                             break;
                         case tgBoQBkdnType.Sub:
-                            itemNumberTierType = ItemNumberSchemaTierType.Subtitle;
+                            itemNumberTierType = ItemNumberSchemaTierType.Index;
                             break;
                         case tgBoQBkdnType.Pos:
                             itemNumberTierType = ItemNumberSchemaTierType.Position;
@@ -78,7 +78,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
                     // which we use here as hint
                     if (serviceSpecificationTier.LblBoQBkdn?.ToUpperInvariant() == "Titel".ToUpperInvariant())
                     {
-                        itemNumberTierType = ItemNumberSchemaTierType.Title;
+                        itemNumberTierType = ItemNumberSchemaTierType.Group;
                     }
                 };
 

@@ -57,16 +57,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
                     switch (tier.Type)
                     {
                         case tgBoQBkdnType.bigTitle:
-                            tierType = ItemNumberSchemaTierType.Title;
+                            tierType = ItemNumberSchemaTierType.Group;
                             break;
                         case tgBoQBkdnType.BT1:
-                            tierType = ItemNumberSchemaTierType.Group3;
+                            tierType = ItemNumberSchemaTierType.Lot;
                             break;
                         case tgBoQBkdnType.BT2:
-                            tierType = ItemNumberSchemaTierType.Group2;
+                            tierType = ItemNumberSchemaTierType.Index;
                             break;
                         case tgBoQBkdnType.BT3:
-                            tierType = ItemNumberSchemaTierType.Group1;
+                            tierType = ItemNumberSchemaTierType.Position;
                             break;
                     }
                 }
@@ -76,7 +76,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
                     // tier.
                     if (tier.LblBoQBkdn?.ToUpperInvariant() == "Titel".ToUpperInvariant())
                     {
-                        tierType = ItemNumberSchemaTierType.Title;
+                        tierType = ItemNumberSchemaTierType.Group;
                     }
                 }
                 returnObject.Tiers.Add(new ItemNumberSchemaTier(tierLength, type, tierType));

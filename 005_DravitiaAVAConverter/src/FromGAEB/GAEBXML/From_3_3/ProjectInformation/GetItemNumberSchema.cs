@@ -50,7 +50,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation
                     itemsLength = 1;
                 }
                 var isNumericTier = tier.Num == GAEBXML.tgYesNo.Yes ? Contents.ItemNumberType.Numeric : Contents.ItemNumberType.Alphanumeric;
-                var tierType = Contents.ItemNumberSchemaTierType.Normal;
+                var tierType = Contents.ItemNumberSchemaTierType.Undefined;
 
                 #region Set MeasuredTiers
                 if (tier.ShouldSerializeType())
@@ -58,13 +58,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation
                     switch (tier.Type)
                     {
                         case GAEBXML.tgBoQBkdnType.Grp:
-                            tierType = Contents.ItemNumberSchemaTierType.LabelAndTitleOnly;
+                            tierType = Contents.ItemNumberSchemaTierType.Group;
                             break;
                         case GAEBXML.tgBoQBkdnType.Lot:
-                            tierType = Contents.ItemNumberSchemaTierType.OrdinalText;
+                            tierType = Contents.ItemNumberSchemaTierType.Lot;
                             break;
                         case GAEBXML.tgBoQBkdnType.Div:
-                            tierType = Contents.ItemNumberSchemaTierType.SkippedTier;
+                            tierType = Contents.ItemNumberSchemaTierType.Index;
                             break;
                         case GAEBXML.tgBoQBkdnType.Pos:
                             tierType = Contents.ItemNumberSchemaTierType.Position;
@@ -79,7 +79,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation
                         // treated as a title tier.
                         if (tier.LblBoQBkdn?.ToUpperInvariant() == "Titel".ToUpperInvariant())
                         {
-                            tierType = Contents.ItemNumberSchemaTierType.LabelAndTitleOnly;
+                            tierType = Contents.ItemNumberSchemaTierType.Group;
                         }
                     }
                 }

@@ -60,7 +60,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ProjectInformati
 
                 // Step 3: Identify the kind of tier (Titel/...../Position)
                 //enum for the type of the current tier
-                ItemNumberSchemaTierType tierType = ItemNumberSchemaTierType.Default;
+                ItemNumberSchemaTierType tierType = ItemNumberSchemaTierType.Undefined;
 
                 // attribute type hat priority!
                 if (schemaLevel.ShouldSerializeType())
