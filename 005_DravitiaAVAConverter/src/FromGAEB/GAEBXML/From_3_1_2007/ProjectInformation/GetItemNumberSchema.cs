@@ -79,7 +79,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ProjectInformati
                 {
                     // Only an explicit R makes the tier right aligned; any other given value is
                     // left aligned.
-                    returnObject.Tiers.Last().Alignment = gaebBkdn.Alignment == tgLeftRight.R ? ItemNumberSchemaTierAlignment.RightAlignedWithZeroesBeforeNumber : ItemNumberSchemaTierAlignment.LeftAlignedWithZeroesAfterNumber;
+                    returnObject.Tiers.Last().Alignment = gaebBkdn.Alignment == tgLeftRight.R ? ItemNumberSchemaTierAlignment.Right : ItemNumberSchemaTierAlignment.Left;
                 }
 
                 // Add tier name if set

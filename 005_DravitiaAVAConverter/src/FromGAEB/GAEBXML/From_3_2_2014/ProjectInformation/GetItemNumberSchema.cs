@@ -91,8 +91,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
                 {
                     // Item1 means right alignment. Every other value means left or justified.
                     output.Tiers.Last().Alignment = gaebItemNumberSchemaTier.Alignment == tgLeftRight.Item1
-                        ? ItemNumberSchemaTierAlignment.AlignRight
-                        : ItemNumberSchemaTierAlignment.AlignLeftOrJustified;
+                        ? ItemNumberSchemaTierAlignment.Right
+                        : ItemNumberSchemaTierAlignment.Left;
                 }
 
                 if (gaebItemNumberSchemaTier.ShouldSerializeLblBoQBkdn()
