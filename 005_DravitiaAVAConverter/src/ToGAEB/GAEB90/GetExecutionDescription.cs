@@ -46,10 +46,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                     // the reference number.
                     switch (block.StandardizedDescription.StandardReferenceType)
                     {
-                        case Contents.StandardReferenceType.Other:
+                        case Contents.StandardReferenceType.StLB:
                             item.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.OtherStandardizedText;
                             break;
-                        case Contents.StandardReferenceType.ACA:
+                        case Contents.StandardReferenceType.StLK:
                             item.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.STLB_AMTExpansion;
                             break;
                         default:

@@ -56,10 +56,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                 newNoteText.Stlnr = input.StandardizedDescription.StandardReference.WithMaxLength(17);
                 switch (input.StandardizedDescription.StandardReferenceType)
                 {
-                    case Contents.StandardReferenceType.Other:
+                    case Contents.StandardReferenceType.StLB:
                         newNoteText.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.OtherStandardizedText;
                         break;
-                    case Contents.StandardReferenceType.ACA:
+                    case Contents.StandardReferenceType.StLK:
                         newNoteText.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.STLB_AMTExpansion;
                         break;
                     default:

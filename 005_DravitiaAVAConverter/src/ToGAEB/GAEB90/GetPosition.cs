@@ -247,10 +247,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         description.Stlnr = curr.StandardizedDescription.StandardReference.WithMaxLength(17);
                         switch (curr.StandardizedDescription.StandardReferenceType)
                         {
-                            case StandardReferenceType.Stlb:
+                            case StandardReferenceType.StLB:
                                 description.TextSystem = TextSystemType.Stlb;
                                 break;
-                            case StandardReferenceType.Stlk:
+                            case StandardReferenceType.StLK:
                                 description.TextSystem = TextSystemType.Stlk;
                                 break;
                         }
@@ -288,10 +288,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                 returnObject.Stlnr = input.StandardizedDescription.StandardReference.WithMaxLength(17);
                 switch (input.StandardizedDescription.StandardReferenceType)
                 {
-                    case StandardReferenceType.Stlb:
+                    case StandardReferenceType.StLB:
                         returnObject.TextSystem = TextSystemType.Stlb;
                         break;
-                    case StandardReferenceType.Stlk:
+                    case StandardReferenceType.StLK:
                         returnObject.TextSystem = TextSystemType.Stlk;
                         break;
                 }

@@ -37,10 +37,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007
                                 switch (standardReference.Type)
                                 {
                                     case tgStLNoType.DINVOB:
-                                        avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.DINVOB;
+                                        avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLB;
                                         break;
                                     case tgStLNoType.LVB:
-                                        avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.LVB;
+                                        avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLK;
                                         break;
                                     case tgStLNoType.Other:
                                         avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.Unknown;

@@ -33,13 +33,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009
                         switch (stlnoItem.Type)
                         {
                             case GAEB.GAEBXML.Schemas.V3_1_2009.tgStLNoType.Item1:
-                                avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.Wingq;
+                                avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLB;
                                 break;
                             case GAEB.GAEBXML.Schemas.V3_1_2009.tgStLNoType.Item2:
-                                avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.Herstellerstandardtext;
+                                avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLK;
                                 break;
                             case GAEB.GAEBXML.Schemas.V3_1_2009.tgStLNoType.Item:
-                                avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.Other;
+                                avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.Unknown;
                                 break;
                         }
                     }

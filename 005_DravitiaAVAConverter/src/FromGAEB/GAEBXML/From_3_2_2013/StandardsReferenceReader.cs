@@ -42,15 +42,15 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013
                 switch (stlnoDescription.Type)
                 {
                     case tgStLNoType.Item1:
-                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.Item1;
+                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLB;
                         break;
                     case tgStLNoType.Item2:
-                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.Item2;
+                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLK;
                         break;
                     // The unnumbered schema member maps to Item3; the names do not line up one to
                     // one, so keep this pairing when regenerating the schema classes.
                     case tgStLNoType.Item:
-                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.Item3;
+                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.STLBBauZ;
                         break;
                 }
                 return;

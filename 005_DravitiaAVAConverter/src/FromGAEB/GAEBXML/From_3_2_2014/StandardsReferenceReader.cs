@@ -32,13 +32,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014
                             switch (stlb.Type)
                             {
                                 case tgStLNoType.Item1:
-                                    avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StandardReferenceBase;
+                                    avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLB;
                                     break;
                                 case tgStLNoType.Item2:
-                                    avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.KatalogReference;
+                                    avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLK;
                                     break;
                                 case tgStLNoType.Item:
-                                    avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.DocumentReference;
+                                    avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.STLBBauZ;
                                     break;
                                 default:
                                     break;

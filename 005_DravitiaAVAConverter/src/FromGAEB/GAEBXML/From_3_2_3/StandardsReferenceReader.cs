@@ -32,15 +32,15 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3
                                 switch (stLeistungsnummer.Type)
                                 {
                                     case tgStLNoType.StLNB0160:
-                                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLNBatch160;
+                                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLB;
                                         break;
 
                                     case tgStLNoType.StLNB2000:
-                                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLNBatch2000;
+                                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLK;
                                         break;
 
                                     case tgStLNoType.Individuell:
-                                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.Individual;
+                                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.STLBBauZ;
                                         break;
                                 }
                             }

@@ -38,14 +38,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3
                 }
                 switch (stLNo.Type)
                 {
-                    case tgStLNoType.GAEB:
-                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.Gaeb;
+                    case tgStLNoType.StLB:
+                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLB;
                         return;
-                    case tgStLNoType.VOB:
-                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.Vob;
+                    case tgStLNoType.StLK:
+                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLK;
                         return;
-                    case tgStLNoType.Other:
-                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.Other;
+                    case tgStLNoType.STLBBauZ:
+                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.STLBBauZ;
                         return;
                     default:
                         return;

@@ -168,14 +168,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019
 
                 switch (stLNo.Type)
                 {
-                    case tgStLNoType.NPK:
-                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.NPK;
+                    case tgStLNoType.StLB:
+                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLB;
                         break;
-                    case tgStLNoType.OZ:
-                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.OZ;
+                    case tgStLNoType.StLK:
+                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLK;
                         break;
-                    case tgStLNoType.None:
-                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.Unknown;
+                    case tgStLNoType.STLBBauZ:
+                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.STLBBauZ;
                         break;
                     // Unlisted enum values leave the reference type at its default instead of
                     // failing.

@@ -224,13 +224,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 // Reference types without a case here leave Type unset.
                 switch (standardizedDescription.StandardReferenceType)
                 {
-                    case StandardReferenceType.GAEBCatalogues:
+                    case StandardReferenceType.StLB:
                         result.Type = tgStLNoType.GAEBCatalogueType;
                         break;
-                    case StandardReferenceType.German2006:
+                    case StandardReferenceType.StLK:
                         result.Type = tgStLNoType.German2006;
                         break;
-                    case StandardReferenceType.Swiss2019:
+                    case StandardReferenceType.STLBBauZ:
                         result.Type = tgStLNoType.Swiss2009;
                         break;
                 }

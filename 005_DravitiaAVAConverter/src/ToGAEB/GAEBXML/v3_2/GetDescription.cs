@@ -186,10 +186,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                     case Contents.StandardReferenceType.StLB:
                         standardReference.Type = tgStLNoType.StLB;
                         break;
-                    case Contents.StandardReferenceType.StLG_BKI:
+                    case Contents.StandardReferenceType.StLK:
                         standardReference.Type = tgStLNoType.VDBkP;
                         break;
-                    case Contents.StandardReferenceType.StLV:
+                    case Contents.StandardReferenceType.STLBBauZ:
                         standardReference.Type = tgStLNoType.StLV;
                         break;
                 }

@@ -174,16 +174,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 // Any reference type not listed here leaves Type at its default value.
                 switch (standardizedDescription.StandardReferenceType)
                 {
-                    case Contents.StandardReferenceType.LegalProvision:
-                        stleno.Type = tgStLNoType.DIN283;
+                    case Contents.StandardReferenceType.StLB:
+                        stleno.Type = tgStLNoType.StLB;
                         break;
 
-                    case Contents.StandardReferenceType.NotAvailable:
-                        stleno.Type = tgStLNoType.Item0;
+                    case Contents.StandardReferenceType.StLK:
+                        stleno.Type = tgStLNoType.StLK;
                         break;
 
-                    case Contents.StandardReferenceType.StandardDescriptionNumber:
-                        stleno.Type = tgStLNoType.DIN276;
+                    case Contents.StandardReferenceType.STLBBauZ:
+                        stleno.Type = tgStLNoType.STLBBauZ;
                         break;
                 }
                 return stleno;

@@ -167,14 +167,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // For any other reference type, Type is left at its default.
                 switch (avaSd.StandardReferenceType)
                 {
-                    case StandardReferenceType.GaebLangtext:
-                        reference.Type = tgStLNoType.GAEBStandardLangText;
+                    case StandardReferenceType.StLB:
+                        reference.Type = tgStLNoType.StLB;
                         break;
-                    case StandardReferenceType.GaebKurztext:
-                        reference.Type = tgStLNoType.GAEBStandardKurzText;
+                    case StandardReferenceType.StLK:
+                        reference.Type = tgStLNoType.StLK;
                         break;
-                    case StandardReferenceType.GaebPosition:
-                        reference.Type = tgStLNoType.GAEBStandardDataPosition;
+                    case StandardReferenceType.STLBBauZ:
+                        reference.Type = tgStLNoType.STLBBauZ;
                         break;
                 }
                 return reference;

@@ -58,12 +58,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                 {
                     case TextSystemType.GAEBStandardizedDescription:
                         {
-                            tempPosition.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.GAEBStandardizedDescription;
+                            tempPosition.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLB;
                             break;
                         }
                     case TextSystemType.BimOnlineKatalog:
                         {
-                            tempPosition.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.BimOnlineKatalog;
+                            tempPosition.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLK;
                             break;
                         }
                 }

@@ -55,12 +55,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                 {
                     case TextSystemType.GAEBStandardizedDescription:
                         {
-                            tempNoteText.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.GAEBStandardizedDescription;
+                            tempNoteText.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLB;
                             break;
                         }
                     case TextSystemType.BimOnlineKatalog:
                         {
-                            tempNoteText.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.BimOnlineKatalog;
+                            tempNoteText.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLK;
                             break;
                         }
                 }

@@ -476,10 +476,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                 switch (gaeb90Position.TextSystem)
                 {
                     case TextSystemType.Stlb:
-                        tempPosition.StandardizedDescription.StandardReferenceType = StandardReferenceType.Stlb;
+                        tempPosition.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLB;
                         break;
                     case TextSystemType.Stln:
-                        tempPosition.StandardizedDescription.StandardReferenceType = StandardReferenceType.Stln;
+                        tempPosition.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLK;
                         break;
                     default:
                         break;

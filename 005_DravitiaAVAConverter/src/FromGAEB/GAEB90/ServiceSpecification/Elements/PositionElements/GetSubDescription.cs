@@ -59,10 +59,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements.P
                 switch (gaeb90SubDescription.TextSystem)
                 {
                     case Dravitia.GAEB.GAEB90.GAEB.TextSystemType.Langtext:
-                        returnObject.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.Long;
+                        returnObject.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLB;
                         break;
                     case Dravitia.GAEB.GAEB90.GAEB.TextSystemType.Kurztext:
-                        returnObject.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.Short;
+                        returnObject.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLK;
                         break;
                     default:
                         break;
