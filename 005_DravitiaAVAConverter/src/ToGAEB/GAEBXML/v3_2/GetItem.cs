@@ -467,9 +467,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             if (position.HoldOutProperties.HoldOutType != HoldOutType.Unknown)
             {
                 // Any hold-out type not listed falls back to HeldOut.
-                gaebPosition.HoldOutType = position.HoldOutProperties.HoldOutType == HoldOutType.HeldOut ? tgHoldOutType.HeldOut
-                    : position.HoldOutProperties.HoldOutType == HoldOutType.Carried ? tgHoldOutType.Carried
-                    : position.HoldOutProperties.HoldOutType == HoldOutType.Reserved ? tgHoldOutType.Reserved
+                gaebPosition.HoldOutType = position.HoldOutProperties.HoldOutType == HoldOutType.Base ? tgHoldOutType.HeldOut
+                    : position.HoldOutProperties.HoldOutType == HoldOutType.Extension ? tgHoldOutType.Carried
+                    : position.HoldOutProperties.HoldOutType == HoldOutType.Rent ? tgHoldOutType.Reserved
                     : tgHoldOutType.HeldOut;
             }
 

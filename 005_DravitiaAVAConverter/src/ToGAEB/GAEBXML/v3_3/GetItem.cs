@@ -531,15 +531,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
 
             if (position.HoldOutProperties.HoldOutType != HoldOutType.Unknown)
             {
-                // Any hold-out type other than Normal, HoldOut or RelatedToDate is exported as
-                // Normal.
-                gaebPosition.HoldOutType = position.HoldOutProperties.HoldOutType == HoldOutType.Normal
-                    ? tgHoldOutType.Normal
-                    : (position.HoldOutProperties.HoldOutType == HoldOutType.HoldOut
-                        ? tgHoldOutType.HoldOut
-                        : (position.HoldOutProperties.HoldOutType == HoldOutType.RelatedToDate
-                            ? tgHoldOutType.RelDate
-                            : tgHoldOutType.Normal));
+                // Any hold-out type other than Base, Extension or Rent is exported as Base.
+                gaebPosition.HoldOutType = position.HoldOutProperties.HoldOutType == HoldOutType.Base
+                    ? tgHoldOutType.BaseUseItem
+                    : (position.HoldOutProperties.HoldOutType == HoldOutType.Extension
+                        ? tgHoldOutType.ExtUseItem
+                        : (position.HoldOutProperties.HoldOutType == HoldOutType.Rent
+                            ? tgHoldOutType.RentUseItem
+                            : tgHoldOutType.BaseUseItem));
             }
 
             // The duration is assigned whenever hold-out properties exist, even when no unit is
@@ -549,16 +548,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             {
                 // Unrecognized units fall back to months.
                 gaebPosition.UseDurLblTime = position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Days
-                    ? tgUseDurLblTime.D
+                    ? tgUseDurLblTime.day
                     : position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Hours
-                        ? tgUseDurLblTime.H
+                        ? tgUseDurLblTime.hour
                         : position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Months
-                            ? tgUseDurLblTime.Mo
+                            ? tgUseDurLblTime.month
                             : position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Weeks
-                                ? tgUseDurLblTime.Wo
-                                : position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Years
-                                    ? tgUseDurLblTime.Y
-                                    : tgUseDurLblTime.Mo;
+                                ? tgUseDurLblTime.week
+                                : position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Minutes
+                                    ? tgUseDurLblTime.minute
+                                    : tgUseDurLblTime.month;
             }
 
             if (position.HoldOutProperties.BasePositionReferences.Any())

@@ -571,10 +571,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // Any unmapped hold-out type falls back to the same value as CompleteAcceptance.
                 gaebPosition.HoldOutType = position.HoldOutProperties.HoldOutType switch
                 {
-                    HoldOutType.SpecialRevision => tgHoldOutType.Item2,
-                    HoldOutType.CompleteAcceptance => tgHoldOutType.Item0,
-                    HoldOutType.PartialAcceptance => tgHoldOutType.Item1,
-                    _ => tgHoldOutType.Item0,
+                    HoldOutType.Rent => tgHoldOutType.RentUseItem,
+                    HoldOutType.Base => tgHoldOutType.BaseUseItem,
+                    HoldOutType.Extension => tgHoldOutType.ExtUseItem,
+                    _ => tgHoldOutType.BaseUseItem,
                 };
             }
 
@@ -586,12 +586,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // Any unmapped duration unit falls back to the same value as Days.
                 gaebPosition.UseDurLblTime = position.HoldOutProperties.HoldOutDurationUnit switch
                 {
-                    HoldOutDurationUnit.Years => tgUseDurLblTime.Item0,
-                    HoldOutDurationUnit.Months => tgUseDurLblTime.Item1,
-                    HoldOutDurationUnit.Days => tgUseDurLblTime.Item2,
-                    HoldOutDurationUnit.Hours => tgUseDurLblTime.Item3,
-                    HoldOutDurationUnit.Minutes => tgUseDurLblTime.Item4,
-                    _ => tgUseDurLblTime.Item2,
+                    HoldOutDurationUnit.Weeks => tgUseDurLblTime.week,
+                    HoldOutDurationUnit.Months => tgUseDurLblTime.month,
+                    HoldOutDurationUnit.Days => tgUseDurLblTime.day,
+                    HoldOutDurationUnit.Hours => tgUseDurLblTime.hour,
+                    HoldOutDurationUnit.Minutes => tgUseDurLblTime.minute,
+                    _ => tgUseDurLblTime.day,
                 };
             }
             if (position.HoldOutProperties.BasePositionReferences.Any())

@@ -651,13 +651,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 switch (_gaebXmlPosition.HoldOutType)
                 {
                     case tgHoldOutType.Limitation:
-                        holoutProperties.HoldOutType = HoldOutType.Limitation;
+                        holoutProperties.HoldOutType = HoldOutType.Base;
                         break;
                     case tgHoldOutType.QuantityRepetition:
-                        holoutProperties.HoldOutType = HoldOutType.QuantityRepetition;
+                        holoutProperties.HoldOutType = HoldOutType.Extension;
                         break;
                     case tgHoldOutType.HoldBack:
-                        holoutProperties.HoldOutType = HoldOutType.HoldBack;
+                        holoutProperties.HoldOutType = HoldOutType.Rent;
                         break;
                     default:
                         holoutProperties.HoldOutType = HoldOutType.Unknown;
@@ -669,19 +669,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 switch (_gaebXmlPosition.UseDurLblTime)
                 {
                     case tgUseDurLblTime.Hour:
-                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Hour;
+                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Hours;
                         break;
                     case tgUseDurLblTime.Minute:
-                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Minute;
+                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Minutes;
                         break;
                     case tgUseDurLblTime.Day:
-                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Day;
+                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Days;
                         break;
                     case tgUseDurLblTime.Week:
-                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Week;
+                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Weeks;
                         break;
                     case tgUseDurLblTime.Month:
-                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Month;
+                        holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Months;
                         break;
                     default:
                         holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Unknown;

@@ -495,10 +495,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 // Any hold-out type that is not listed maps to NewPart.
                 _returnPosition.HoldOutProperties.HoldOutType = _gaebXmlPosition.HoldOutType switch
                 {
-                    tgHoldOutType.Recycling => HoldOutType.Recycling,
-                    tgHoldOutType.Reinstallation => HoldOutType.Reinstallation,
-                    tgHoldOutType.OldPart => HoldOutType.OldPart,
-                    _ => HoldOutType.NewPart,
+                    tgHoldOutType.Recycling => HoldOutType.Base,
+                    tgHoldOutType.Reinstallation => HoldOutType.Extension,
+                    tgHoldOutType.OldPart => HoldOutType.Rent,
+                    _ => HoldOutType.Unknown,
                 };
                 _returnPosition.HoldOutProperties.HoldOutDuration = _gaebXmlPosition.UseDur;
                 _returnPosition.HoldOutProperties.HoldOutDurationUnit = _gaebXmlPosition.UseDurLblTime switch
@@ -507,7 +507,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                     tgUseDurLblTime.Days => HoldOutDurationUnit.Days,
                     tgUseDurLblTime.Weeks => HoldOutDurationUnit.Weeks,
                     tgUseDurLblTime.Months => HoldOutDurationUnit.Months,
-                    tgUseDurLblTime.Years => HoldOutDurationUnit.Years,
+                    tgUseDurLblTime.Years => HoldOutDurationUnit.Minutes,
                     _ => HoldOutDurationUnit.Unknown,
                 };
 

@@ -693,9 +693,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 var holdOutProps = _returnPosition.HoldOutProperties;
                 holdOutProps.HoldOutType = _gaebXmlPosition.HoldOutType switch
                 {
-                    tgHoldOutType.Item2 => HoldOutType.BillForConsumptionLump,
-                    tgHoldOutType.Item1 => HoldOutType.BillForCalculatedConsumption,
-                    tgHoldOutType.Item0 => HoldOutType.HoldOut,
+                    tgHoldOutType.RentUseItem => HoldOutType.Rent,
+                    tgHoldOutType.ExtUseItem => HoldOutType.Extension,
+                    tgHoldOutType.BaseUseItem => HoldOutType.Base,
                     _ => HoldOutType.Unknown
                 };
 
@@ -705,11 +705,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
 
                 holdOutProps.HoldOutDurationUnit = _gaebXmlPosition.UseDurLblTime switch
                 {
-                    tgUseDurLblTime.Item0 => HoldOutDurationUnit.Hour,
-                    tgUseDurLblTime.Item1 => HoldOutDurationUnit.Day,
-                    tgUseDurLblTime.Item2 => HoldOutDurationUnit.Week,
-                    tgUseDurLblTime.Item3 => HoldOutDurationUnit.Month,
-                    tgUseDurLblTime.Item4 => HoldOutDurationUnit.Year,
+                    tgUseDurLblTime.minute => HoldOutDurationUnit.Minutes,
+                    tgUseDurLblTime.hour => HoldOutDurationUnit.Hours,
+                    tgUseDurLblTime.day => HoldOutDurationUnit.Days,
+                    tgUseDurLblTime.week => HoldOutDurationUnit.Weeks,
+                    tgUseDurLblTime.month => HoldOutDurationUnit.Months,
                     _ => HoldOutDurationUnit.Unknown
                 };
 

@@ -581,19 +581,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 _returnPosition.HoldOutProperties = new PositionHoldOutProperties();
                 _returnPosition.HoldOutProperties.HoldOutType = _gaebXmlPosition.HoldOutType switch
                 {
-                    tgHoldOutType.WorkStart => Contents.ServiceSpecificationContents.HoldOutType.WorkStart,
-                    tgHoldOutType.WorkEnd => Contents.ServiceSpecificationContents.HoldOutType.WorkEnd,
-                    tgHoldOutType.Period => Contents.ServiceSpecificationContents.HoldOutType.Period,
+                    tgHoldOutType.BaseUseItem => Contents.ServiceSpecificationContents.HoldOutType.Base,
+                    tgHoldOutType.ExtUseItem => Contents.ServiceSpecificationContents.HoldOutType.Extension,
+                    tgHoldOutType.RentUseItem => Contents.ServiceSpecificationContents.HoldOutType.Rent,
                     _ => Contents.ServiceSpecificationContents.HoldOutType.Unknown,
                 };
                 _returnPosition.HoldOutProperties.HoldOutDuration = _gaebXmlPosition.UseDur;
                 _returnPosition.HoldOutProperties.HoldOutDurationUnit = _gaebXmlPosition.UseDurLblTime switch
                 {
-                    tgUseDurLblTime.Fractions => HoldOutDurationUnit.Fractions,
-                    tgUseDurLblTime.Minutes => HoldOutDurationUnit.Minutes,
-                    tgUseDurLblTime.Hours => HoldOutDurationUnit.Hours,
-                    tgUseDurLblTime.Days => HoldOutDurationUnit.Days,
-                    tgUseDurLblTime.Weeks => HoldOutDurationUnit.Weeks,
+                    tgUseDurLblTime.month => HoldOutDurationUnit.Months,
+                    tgUseDurLblTime.minute => HoldOutDurationUnit.Minutes,
+                    tgUseDurLblTime.hour => HoldOutDurationUnit.Hours,
+                    tgUseDurLblTime.day => HoldOutDurationUnit.Days,
+                    tgUseDurLblTime.week => HoldOutDurationUnit.Weeks,
                     _ => HoldOutDurationUnit.Unknown,
                 };
                 if (_gaebXmlPosition.ShouldSerializeRefBaseItem())

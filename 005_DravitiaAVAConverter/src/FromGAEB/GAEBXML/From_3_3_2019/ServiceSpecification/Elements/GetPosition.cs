@@ -613,19 +613,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 // Unmapped XML values fall back to Undefined rather than throwing.
                 _returnPosition.HoldOutProperties.HoldOutType = _gaebXmlPosition.HoldOutType switch
                 {
-                    tgHoldOutType.Maximum => HoldOutType.Maximum,
-                    tgHoldOutType.Minimum => HoldOutType.Minimum,
-                    tgHoldOutType.Recommendation => HoldOutType.Recommended,
+                    tgHoldOutType.BaseUseItem => HoldOutType.Base,
+                    tgHoldOutType.ExtUseItem => HoldOutType.Extension,
+                    tgHoldOutType.RentUseItem => HoldOutType.Rent,
                     _ => HoldOutType.Unknown
                 };
                 _returnPosition.HoldOutProperties.HoldOutDuration = _gaebXmlPosition.UseDur;
                 _returnPosition.HoldOutProperties.HoldOutDurationUnit = _gaebXmlPosition.UseDurLblTime switch
                 {
-                    tgUseDurLblTime.Days => HoldOutDurationUnit.Days,
-                    tgUseDurLblTime.Hours => HoldOutDurationUnit.Hours,
-                    tgUseDurLblTime.Minutes => HoldOutDurationUnit.Minutes,
-                    tgUseDurLblTime.Months => HoldOutDurationUnit.Months,
-                    tgUseDurLblTime.Seconds => HoldOutDurationUnit.Seconds,
+                    tgUseDurLblTime.day => HoldOutDurationUnit.Days,
+                    tgUseDurLblTime.hour => HoldOutDurationUnit.Hours,
+                    tgUseDurLblTime.minute => HoldOutDurationUnit.Minutes,
+                    tgUseDurLblTime.month => HoldOutDurationUnit.Months,
+                    tgUseDurLblTime.week => HoldOutDurationUnit.Weeks,
                     _ => HoldOutDurationUnit.Unknown
                 };
                 if (_gaebXmlPosition.ShouldSerializeRefBaseItem())
