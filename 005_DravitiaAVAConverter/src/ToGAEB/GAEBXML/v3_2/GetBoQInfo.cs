@@ -202,10 +202,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
                     switch (projCat.CatalogueType)
                     {
-                        case CatalogueType.CostCenter:
+                        case CatalogueType.CostUnit:
                             gaebXmlCatalogue.CtlgType = "cost unit";
                             break;
-                        case CatalogueType.CostGroup:
+                        case CatalogueType.DIN276:
                             if (!string.IsNullOrWhiteSpace(projCat.CatalogueTypeDetail))
                             {
                                 // The 2018 edition is matched by its text, not through
@@ -239,13 +239,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                                 gaebXmlCatalogue.CtlgType = "cost group DIN 276-1 2008-12";
                             }
                             break;
-                        case CatalogueType.LocationArea:
+                        case CatalogueType.Location:
                             gaebXmlCatalogue.CtlgType = "locality";
                             break;
                         case CatalogueType.WorkCategory:
                             gaebXmlCatalogue.CtlgType = "work category";
                             break;
-                        case CatalogueType.Miscellaneous:
+                        case CatalogueType.Unknown:
                         default:
                             if (string.IsNullOrWhiteSpace(projCat.CatalogueTypeDetail))
                             {
@@ -286,7 +286,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
         /// <summary>
         /// Maps the labelled component to its GAEB type; unknown names and unmapped types both fall
-        /// back to Additional.
+        /// back to Unknown.
         /// </summary>
         private static tgUpCompType GetTypeForPriceComponent(string priceComponent, ServiceSpecification serviceSpecification)
         {
@@ -294,17 +294,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             {
                 switch (componentType)
                 {
-                    case PriceComponentType.Discount:
-                        return tgUpCompType.Discount;
-                    case PriceComponentType.DiscountPercent:
-                        return tgUpCompType.DiscountPercent;
-                    case PriceComponentType.Sales:
-                        return tgUpCompType.Sales;
-                    case PriceComponentType.Regular:
-                        return tgUpCompType.Normal;
+                    case PriceComponentType.Wages:
+                        return tgUpCompType.Wages;
+                    case PriceComponentType.Materials:
+                        return tgUpCompType.Materials;
+                    case PriceComponentType.Plant:
+                        return tgUpCompType.Plant;
+                    case PriceComponentType.Miscellaneous:
+                        return tgUpCompType.Miscellaneous;
                 }
             }
-            return tgUpCompType.Additional;
+            return tgUpCompType.Unknown;
         }
     }
 }
