@@ -6,6 +6,7 @@ using System.Text;
 using Dravitia.GAEB.GAEB90;
 using Dravitia.GAEB.GAEB90.GAEB;
 using Dravitia.GAEB.GAEB90.Reader;
+using Dravitia.GAEB.GAEB90.Writer;
 using Xunit;
 
 namespace Dravitia.GAEB.Tests
@@ -18,13 +19,19 @@ namespace Dravitia.GAEB.Tests
         }
 
         [Fact]
-        public void HandWrittenD83IsRead()
+        public void HandWrittenD83IsReadWrittenBackAndReadAgainEqual()
         {
             var original = ReadData("Kindergarten.D83");
 
             var file = GAEB_90_Reader.ReadGaeb90(new MemoryStream(original));
             AssertKindergarten(file);
 
+            var written = GAEB90_Writer.GetStream(file, null).ToArray();
+            Assert.Equal(original, written);
+
+            var readAgain = GAEB_90_Reader.ReadGaeb90(new MemoryStream(written));
+            AssertKindergarten(readAgain);
+            Assert.Equal(written, GAEB90_Writer.GetStream(readAgain, null).ToArray());
         }
 
         private static void AssertKindergarten(GAEB_File_90 file)
@@ -57,6 +64,36 @@ namespace Dravitia.GAEB.Tests
                 "Oberboden im Baufeld abtragen und seitlich lagern." + Environment.NewLine + "Abtragstärke 30 cm.",
                 "Planum für die Bodenplatte herstellen."
             }, positions.Select(p => p.LongTexts.Single().Text));
+        }
+
+        [Fact]
+        public void OfferD84GroupSumsTakeTheirPositionsAndPricesSurviveWritingAndReading()
+        {
+            var file = GAEB_90_Reader.ReadGaeb90(new MemoryStream(ReadData("Offer.D84")));
+            AssertOffer(file);
+
+            var written = GAEB90_Writer.GetStream(file, null);
+            AssertOffer(GAEB_90_Reader.ReadGaeb90(written));
+        }
+
+        private static void AssertOffer(GAEB_File_90 file)
+        {
+            Assert.Equal(GaebExchangePhase.Phase84, file.ExchangePhase);
+            Assert.Equal("A-17", file.ProjectInformation.Information.OpeningOfferIdBidder);
+            Assert.Equal("Bau GmbH", file.ProjectInformation.Information.LabelingBidder);
+            Assert.True(file.ProjectInformation.Information.ContainsPrices);
+            Assert.Equal(213.45m, file.ProjectInformation.FinishingDescription.TotalNetSum);
+            Assert.Equal(19m, file.ProjectInformation.FinishingDescription.Tax);
+
+            var groups = file.Elements.Cast<ServiceSpecGroup>().ToList();
+            Assert.Equal(new[] { "01", "02" }, groups.Select(g => g.ItemNumber));
+            Assert.Equal(new decimal?[] { 113.45m, 100m }, groups.Select(g => g.TotalNetSum));
+            var positions = groups.Select(g => g.Elements.Cast<Position>().ToList()).ToList();
+            Assert.Equal(new[] { "010010", "010020" }, positions[0].Select(p => p.ItemNumber));
+            Assert.Equal("020010", Assert.Single(positions[1]).ItemNumber);
+            Assert.Equal(new decimal?[] { 10m, -2m, 1m }, positions.SelectMany(p => p).Select(p => p.Amount));
+            Assert.Equal(new decimal?[] { 12.345m, 5m, 100m }, positions.SelectMany(p => p).Select(p => p.OfferedPrice));
+            Assert.Equal(new decimal?[] { 123.45m, -10m, 100m }, positions.SelectMany(p => p).Select(p => p.OfferedTotalPrice));
         }
 
         [Fact]
