@@ -6,6 +6,7 @@ using Dravitia.GAEB.GAEB2000;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using Dravitia.GAEB.ANTLR;
 using Dravitia.GAEB.GAEB2000.Reader;
+using Dravitia.GAEB.GAEB2000.Writer;
 using Dravitia.TextConverter.Rtf;
 using Xunit;
 
@@ -26,8 +27,22 @@ namespace Dravitia.GAEB.Tests
         [Fact]
         public void HandWrittenP83IsReadIntoItsElements()
         {
-            var file = Read(ReadData("Rohbau.P83"));
+            AssertRohbau(Read(ReadData("Rohbau.P83")));
+        }
 
+        [Fact]
+        public void HandWrittenP83IsWrittenAndReadsBackEqual()
+        {
+            var written = GAEB2000Writer.GetStream(Read(ReadData("Rohbau.P83")), includeBrandingComment: false, switchCreationDate: false).ToArray();
+
+            var readBack = Read(written);
+            AssertRohbau(readBack);
+            Assert.True(readBack.GAEB.Valid());
+            Assert.Equal(written, GAEB2000Writer.GetStream(readBack, includeBrandingComment: false, switchCreationDate: false).ToArray());
+        }
+
+        private static void AssertRohbau(GAEB_File_2000 file)
+        {
             Assert.Equal(GaebExchangePhase.Phase83, file.ExchangePhase);
             Assert.Equal("1.2", file.GAEB.GAEBInfo.Version.Value);
             Assert.Equal(new DateTime(2024, 3, 15), file.GAEB.GAEBInfo.Datum.Value);
