@@ -1,14 +1,11 @@
 using System.ComponentModel;
 using AutoMapper;
 using DevExpress.Mvvm;
-using DevExpress.Xpf.Data;
 using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.AirFlowController;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
-using Dorvolia.Logic.Dimensioning.Contracts.Filters;
-using Dorvolia.Logic.Dimensioning.Contracts.IDC;
 using Dorvolia.Logic.Dimensioning.Contracts.Silencer;
 using Dorvolia.Wpf.Dimensioning.Filtering;
 using WiParts.Contracts;
