@@ -85,7 +85,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 		public InstHaltInfo_Element InstHaltInfo { get; set; }
 
 		//Element
-		public RahmVertrInfo_Element RahmVertInfo { get; set; }
+		public RahmVertrInfo_Element RahmVertrInfo { get; set; }
 
 		public override bool Valid()
 		{
@@ -134,7 +134,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 					return false;
 			if (InstHaltInfo != null && !InstHaltInfo.Valid())
 				return false;
-			if (RahmVertInfo != null && !RahmVertInfo.Valid())
+			if (RahmVertrInfo != null && !RahmVertrInfo.Valid())
 				return false;
 
 			//Validating Order
@@ -183,8 +183,8 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 				keys.AddRange(NaInfo.Select(CurrentElementToCheck => new KeyValuePair<int, string>(CurrentElementToCheck.Order, "NaInfo")));
 			if (InstHaltInfo != null)
 				keys.Add(new KeyValuePair<int, string>(InstHaltInfo.Order, "InstHaltInfo"));
-			if (RahmVertInfo != null)
-				keys.Add(new KeyValuePair<int, string>(RahmVertInfo.Order, "RahmVertInfo"));
+			if (RahmVertrInfo != null)
+				keys.Add(new KeyValuePair<int, string>(RahmVertrInfo.Order, "RahmVertInfo"));
 
 			keys.Sort((KeyA, KeyB) => KeyA.Key.CompareTo(KeyB.Key));
 			if (!ElementOrderValidator.ValidateElement(keys.Aggregate("", (Current, KeyPair) => Current + KeyPair.Value), "VergabeInfo")) return false;
@@ -225,7 +225,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			if (GwlProz != null) returnValue.Add(GwlProz);
 			if (NaInfo != null) returnValue.AddRange(NaInfo);
 			if (InstHaltInfo != null) returnValue.Add(InstHaltInfo);
-			if (RahmVertInfo != null) returnValue.Add(RahmVertInfo);
+			if (RahmVertrInfo != null) returnValue.Add(RahmVertrInfo);
 
 			return returnValue
 				.Concat(AdditionalContent)
@@ -299,7 +299,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 			GwlProz = null;
 			NaInfo = null;
 			InstHaltInfo = null;
-			RahmVertInfo = null;
+			RahmVertrInfo = null;
 
 			var MyElementOrder = 0;
 
@@ -486,9 +486,9 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 
 				if (string.Equals(obj.Name, "RahmVertInfo", StringComparison.OrdinalIgnoreCase) && obj is GAEB2000ElementRaw)
 				{
-					//Setting the Element RahmVertInfo
-					RahmVertInfo = new RahmVertrInfo_Element(++MyElementOrder);
-					RahmVertInfo.SetFromRawObject((GAEB2000ElementRaw)obj);
+					//Setting the Element RahmVertrInfo
+					RahmVertrInfo = new RahmVertrInfo_Element(++MyElementOrder);
+					RahmVertrInfo.SetFromRawObject((GAEB2000ElementRaw)obj);
 					continue;
 				}
 			}
