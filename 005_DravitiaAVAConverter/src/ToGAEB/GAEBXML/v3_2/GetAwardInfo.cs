@@ -152,10 +152,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 					awardInfo.WarrDur = $"{servSpec.WarrantyDuration.Duration}";
 					switch (servSpec.WarrantyDuration.Unit)
 					{
-						case DurationUnit.Month:
+						case DurationUnit.Months:
 							awardInfo.WarrUnit = tgWarrUnit.M;
 							break;
-						case DurationUnit.Year:
+						case DurationUnit.Years:
 							awardInfo.WarrUnit = tgWarrUnit.Y;
 							break;
 						default:

@@ -142,15 +142,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 if (servSpec.WarrantyDuration != null)
                 {
                     awardInfo.WarrDur = $"{servSpec.WarrantyDuration.Duration}";
-                    // Only days and months map to a unit; any other unit writes the duration
+                    // Only years and months map to a unit; any other unit writes the duration
                     // without a unit.
                     switch (servSpec.WarrantyDuration.Unit)
                     {
-                        case DurationUnit.Days:
-                            awardInfo.WarrUnit = tgWarrUnit.Item1;
+                        case DurationUnit.Years:
+                            awardInfo.WarrUnit = tgWarrUnit.Years;
                             break;
                         case DurationUnit.Months:
-                            awardInfo.WarrUnit = tgWarrUnit.Item0;
+                            awardInfo.WarrUnit = tgWarrUnit.Months;
                             break;
                     }
                 }

@@ -151,12 +151,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     awardInfo.WarrDur = $"{servSpec.WarrantyDuration.Duration}";
                     switch (servSpec.WarrantyDuration.Unit)
                     {
-                        case DurationUnit.Days:
-                            awardInfo.WarrUnit = tgWarrUnit.days;
+                        case DurationUnit.Years:
+                            awardInfo.WarrUnit = tgWarrUnit.Years;
                             break;
 
                         case DurationUnit.Months:
-                            awardInfo.WarrUnit = tgWarrUnit.months;
+                            awardInfo.WarrUnit = tgWarrUnit.Months;
                             break;
                     }
                 }

@@ -321,7 +321,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrantyDuration,
-                                Unit = DurationUnit.Days
+                                Unit = DurationUnit.Months
                             };
                             break;
 

@@ -385,7 +385,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                         serviceSpecification.WarrantyDuration = new WarrantyDuration
                         {
                             Duration = warrantyDuration,
-                            Unit = DurationUnit.Month
+                            Unit = DurationUnit.Months
                         };
                         break;
 
@@ -393,7 +393,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                         serviceSpecification.WarrantyDuration = new WarrantyDuration
                         {
                             Duration = warrantyDuration,
-                            Unit = DurationUnit.Day
+                            Unit = DurationUnit.Years
                         };
                         break;
 

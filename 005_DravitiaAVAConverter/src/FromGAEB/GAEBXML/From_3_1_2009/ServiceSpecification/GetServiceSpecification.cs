@@ -387,14 +387,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = duration,
-                                Unit = DurationUnit.Year
+                                Unit = DurationUnit.Years
                             };
                             break;
                         case tgAwardInfoWarrUnit.M:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = duration,
-                                Unit = DurationUnit.Month
+                                Unit = DurationUnit.Months
                             };
                             break;
                     }

@@ -372,14 +372,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrDur,
-                                Unit = DurationUnit.Month
+                                Unit = DurationUnit.Months
                             };
                             break;
                         case tgWarrUnit.Y:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrDur,
-                                Unit = DurationUnit.Year
+                                Unit = DurationUnit.Years
                             };
                             break;
                     }

@@ -371,7 +371,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                     serviceSpecification.WarrantyDuration = new WarrantyDuration()
                     {
                         Duration = warrantyDuration,
-                        Unit = DurationUnit.Day
+                        Unit = DurationUnit.Years
                     };
                 }
                 // Months
@@ -380,7 +380,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                     serviceSpecification.WarrantyDuration = new WarrantyDuration()
                     {
                         Duration = warrantyDuration,
-                        Unit = DurationUnit.Month
+                        Unit = DurationUnit.Months
                     };
                 }
             }

@@ -359,7 +359,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrantyDuration,
-                                Unit = DurationUnit.Days
+                                Unit = DurationUnit.Years
                             };
                             break;
 

@@ -372,21 +372,21 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
                 }
             }
             // A warranty is kept only when the unit is present and the duration parses as an
-            // integer. Units other than days and years leave the warranty duration unset.
+            // integer. Units other than months and years leave the warranty duration unset.
             if (awardInfo.WarrUnitSpecified
                 && awardInfo.ShouldSerializeWarrDur()
                 && int.TryParse(awardInfo.WarrDur, out var warrantyDuration))
             {
                 switch (awardInfo.WarrUnit)
                 {
-                    case tgWarrUnit.d:
+                    case tgWarrUnit.Months:
                         serviceSpecification.WarrantyDuration = new WarrantyDuration()
                         {
                             Duration = warrantyDuration,
-                            Unit = DurationUnit.Days
+                            Unit = DurationUnit.Months
                         };
                         break;
-                    case tgWarrUnit.a:
+                    case tgWarrUnit.Years:
                         serviceSpecification.WarrantyDuration = new WarrantyDuration()
                         {
                             Duration = warrantyDuration,

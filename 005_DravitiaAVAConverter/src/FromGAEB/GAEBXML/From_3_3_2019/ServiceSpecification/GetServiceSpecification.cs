@@ -388,18 +388,18 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 {
                     switch (awardInfo.WarrUnit)
                     {
-                        case tgWarrUnit.WarrTime:
+                        case tgWarrUnit.Months:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrantyDuration,
                                 Unit = DurationUnit.Months
                             };
                             break;
-                        case tgWarrUnit.WarrTimeD:
+                        case tgWarrUnit.Years:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrantyDuration,
-                                Unit = DurationUnit.Days
+                                Unit = DurationUnit.Years
                             };
                             break;
                         default:
