@@ -55,15 +55,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             {
                 // Each shorthand is used only if the helper confirms that the complemented set
                 // matches it. Otherwise every complemented position is listed explicitly.
-                if (input.GaebComplementingType == PositionComplementingType.AllPreceding &&
+                if (input.GaebComplementingType == PositionComplementingType.AllPreviousPositions &&
                     ComplementingPositionHelper.CanExportAsAllPreviousPositions(input, complementedPositions, elementCacheHelper))
                 {
-                    returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems.Item1 };
+                    returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems._A };
                 }
-                else if (input.GaebComplementingType == PositionComplementingType.AllPreceedingMarked &&
+                else if (input.GaebComplementingType == PositionComplementingType.AllPreviousMarkedPositions &&
                     ComplementingPositionHelper.CanExportAsAllPreviousMarkedPositions(input, complementedPositions, elementCacheHelper))
                 {
-                    returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems.Item0 };
+                    returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems._Z };
                 }
                 else
                 {

@@ -160,12 +160,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     // The compact types for all ordered or all marked positions are used only when
                     // the helper confirms the complemented set matches them; otherwise every
                     // complemented position is listed explicitly.
-                    if (position.GaebComplementingType == PositionComplementingType.AllOrderedPositions &&
+                    if (position.GaebComplementingType == PositionComplementingType.AllPreviousPositions &&
                         ComplementingPositionHelper.CanExportAsAllPreviousPositions(position, complementedPositions, elementCacheHelper))
                     {
                         returnObject.MarkupType = tgMarkupItemMarkupType.Item1;
                     }
-                    else if (position.GaebComplementingType == PositionComplementingType.AllMarkedPositions &&
+                    else if (position.GaebComplementingType == PositionComplementingType.AllPreviousMarkedPositions &&
                              ComplementingPositionHelper.CanExportAsAllPreviousMarkedPositions(position, complementedPositions, elementCacheHelper))
                     {
                         returnObject.MarkupType = tgMarkupItemMarkupType.Item0;

@@ -167,12 +167,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                     // The compact markup types are used only when the helper confirms they
                     // describe the same set of positions; otherwise every position is listed
                     // explicitly.
-                    if (position.GaebComplementingType == PositionComplementingType.UnweightedAdded && ComplementingPositionHelper.CanExportAsAllPreviousPositions(position, complementedPositions, elementCacheHelper))
+                    if (position.GaebComplementingType == PositionComplementingType.AllPreviousPositions && ComplementingPositionHelper.CanExportAsAllPreviousPositions(position, complementedPositions, elementCacheHelper))
                     {
                         // Mark all previous positions
                         returnObject.MarkupType = tgMarkupType.AllInCat;
                     }
-                    else if (position.GaebComplementingType == PositionComplementingType.WeightedAdded && ComplementingPositionHelper.CanExportAsAllPreviousMarkedPositions(position, complementedPositions, elementCacheHelper))
+                    else if (position.GaebComplementingType == PositionComplementingType.AllPreviousMarkedPositions && ComplementingPositionHelper.CanExportAsAllPreviousMarkedPositions(position, complementedPositions, elementCacheHelper))
                     {
                         // Mark surcharged positions
                         returnObject.MarkupType = tgMarkupType.IdentAsMark;

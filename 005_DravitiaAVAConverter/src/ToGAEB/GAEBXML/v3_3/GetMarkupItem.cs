@@ -211,15 +211,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                     // The compact markup types are used only when the helper confirms the
                     // complemented set matches the declared numbering; otherwise every
                     // complemented position is listed.
-                    if (position.GaebComplementingType == PositionComplementingType.AbsolutePreviousItemNumbering &&
+                    if (position.GaebComplementingType == PositionComplementingType.AllPreviousPositions &&
                         ComplementingPositionHelper.CanExportAsAllPreviousPositions(position, positionsComplemented, elementCacheHelper))
                     {
-                        markupItem.MarkupType = tgMarkupType.Item1;
+                        markupItem.MarkupType = tgMarkupType.AllInCat;
                     }
-                    else if (position.GaebComplementingType == PositionComplementingType.AbsoluteMarkedItemNumbering &&
+                    else if (position.GaebComplementingType == PositionComplementingType.AllPreviousMarkedPositions &&
                         ComplementingPositionHelper.CanExportAsAllPreviousMarkedPositions(position, positionsComplemented, elementCacheHelper))
                     {
-                        markupItem.MarkupType = tgMarkupType.Item0;
+                        markupItem.MarkupType = tgMarkupType.IdentAsMark;
                     }
                     else
                     {

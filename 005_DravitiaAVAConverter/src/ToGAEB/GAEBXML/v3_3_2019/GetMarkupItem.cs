@@ -189,17 +189,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 if (complementedPositions.Any())
                 {
                     // AVA only supports bundled quantities, so if this is not bundled, export complemented positions explicitly.
-                    if (position.GaebComplementingType == PositionComplementingType.AllPrevious
+                    if (position.GaebComplementingType == PositionComplementingType.AllPreviousPositions
                         && ComplementingPositionHelper.CanExportAsAllPreviousPositions(position, complementedPositions, elementCacheHelper))
                     {
                         // All
-                        returnValue.MarkupType = tgMarkupType.MARKUPALL;
+                        returnValue.MarkupType = tgMarkupType.AllInCat;
                     }
-                    else if (position.GaebComplementingType == PositionComplementingType.AllPreviousMarked
+                    else if (position.GaebComplementingType == PositionComplementingType.AllPreviousMarkedPositions
                         && ComplementingPositionHelper.CanExportAsAllPreviousMarkedPositions(position, complementedPositions, elementCacheHelper))
                     {
                         // Flagged
-                        returnValue.MarkupType = tgMarkupType.MARKED;
+                        returnValue.MarkupType = tgMarkupType.IdentAsMark;
                     }
                     else
                     {
@@ -222,13 +222,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                                 currentSubQty.SubQty = quantityFor.Quantity;
                             }
                         }
-                        returnValue.MarkupType = tgMarkupType.MARKUPSUBQTY;
+                        returnValue.MarkupType = tgMarkupType.ListInSubQty;
                     }
                 }
                 else
                 {
                     // By default, if no previous Pos is given simply write MarkupSubQty
-                    returnValue.MarkupType = tgMarkupType.MARKUPSUBQTY;
+                    returnValue.MarkupType = tgMarkupType.ListInSubQty;
                 }
             }
 

@@ -557,12 +557,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
 
             if (_gaeb2000AddPosition.ZuschlArt != null)
             {
-                // Surcharge kinds other than global or quantity are mapped to the textual type.
+                // Surcharge kinds other than A (all previous) or Z (all marked) leave the type undefined.
                 _returnPosition.GaebComplementingType = _gaeb2000AddPosition.ZuschlArt.Value switch
                 {
-                    ZuschlPosition.ZuschlArt_Field.EnumerationItems.Globalzuschlag => Contents.ServiceSpecificationContents.PositionComplementingType.Global,
-                    ZuschlPosition.ZuschlArt_Field.EnumerationItems.Mengenzuschlag => Contents.ServiceSpecificationContents.PositionComplementingType.Quantity,
-                    _ => Contents.ServiceSpecificationContents.PositionComplementingType.Texual,
+                    ZuschlPosition.ZuschlArt_Field.EnumerationItems._A => Contents.ServiceSpecificationContents.PositionComplementingType.AllPreviousPositions,
+                    ZuschlPosition.ZuschlArt_Field.EnumerationItems._Z => Contents.ServiceSpecificationContents.PositionComplementingType.AllPreviousMarkedPositions,
+                    _ => Contents.ServiceSpecificationContents.PositionComplementingType.Undefined,
                 };
             }
 

@@ -763,14 +763,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             switch (this._gaebXmlAddPosition.MarkupType)
             {
                 case tgMarkupItemMarkupType.Item1:
-                    return PositionComplementingType.AdditionalPosition;
+                    return PositionComplementingType.AllPreviousPositions;
                 case tgMarkupItemMarkupType.Item0:
-                    return PositionComplementingType.CostReport;
+                    return PositionComplementingType.AllPreviousMarkedPositions;
                 case tgMarkupItemMarkupType.Item2:
-                    return PositionComplementingType.CostStatistics;
+                    return PositionComplementingType.Undefined;
                 // Any unmapped markup type is treated as cost statistics.
                 default:
-                    return PositionComplementingType.CostStatistics;
+                    return PositionComplementingType.Undefined;
             }
         }
 

@@ -657,9 +657,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
             {
                 _returnPosition.GaebComplementingType = _gaebXmlAddPosition.MarkupType switch
                 {
-                    tgMarkupItemMarkupType.add => PositionComplementingType.Add,
-                    tgMarkupItemMarkupType.deduct => PositionComplementingType.Deduct,
-                    _ => PositionComplementingType.Separate,
+                    tgMarkupItemMarkupType.add => PositionComplementingType.AllPreviousMarkedPositions,
+                    tgMarkupItemMarkupType.deduct => PositionComplementingType.AllPreviousPositions,
+                    _ => PositionComplementingType.Undefined,
                 };
             }
 

@@ -604,10 +604,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 // Unknown markup types map to AdditionalCostsToPrice, the same as Z.
                 _returnPosition.GaebComplementingType = _gaebXmlAddPosition.MarkupType switch
                 {
-                    tgMarkupItemMarkupType.M => PositionComplementingType.Costs,
-                    tgMarkupItemMarkupType.P => PositionComplementingType.PercentageSurchargeOnAmount,
-                    tgMarkupItemMarkupType.Z => PositionComplementingType.AdditionalCostsToPrice,
-                    _ => PositionComplementingType.AdditionalCostsToPrice
+                    tgMarkupItemMarkupType.M => PositionComplementingType.AllPreviousMarkedPositions,
+                    tgMarkupItemMarkupType.P => PositionComplementingType.AllPreviousPositions,
+                    tgMarkupItemMarkupType.Z => PositionComplementingType.Undefined,
+                    _ => PositionComplementingType.Undefined
                 };
             }
 

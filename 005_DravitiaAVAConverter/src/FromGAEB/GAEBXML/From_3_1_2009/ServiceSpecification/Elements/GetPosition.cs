@@ -674,10 +674,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 // MarkupType e, g and p map to percentage, total price and price per unit; any
                 // other value also becomes price per unit.
                 _returnPosition.GaebComplementingType =
-                        _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.e ? PositionComplementingType.PositionComplementPercentage : // 1
-                            _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.g ? PositionComplementingType.PositionComplementTotalPrice : // 0
-                                _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.p ? PositionComplementingType.PositionComplementPricePerUnit : // 2
-                                    PositionComplementingType.PositionComplementPricePerUnit; // default
+                        _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.e ? PositionComplementingType.AllPreviousPositions : // 1
+                            _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.g ? PositionComplementingType.AllPreviousMarkedPositions : // 0
+                                _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.p ? PositionComplementingType.Undefined : // 2
+                                    PositionComplementingType.Undefined; // default
             }
 
             return _returnPosition;

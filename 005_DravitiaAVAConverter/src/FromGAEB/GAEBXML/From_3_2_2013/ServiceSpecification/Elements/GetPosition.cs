@@ -827,10 +827,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 // Any markup type other than Deduct or Add is treated as item costs.
                 _returnPosition.GaebComplementingType =
                     _gaebXmlAddPosition.MarkupType == tgMarkupType.Deduct
-                        ? PositionComplementingType.Deduct
+                        ? PositionComplementingType.AllPreviousMarkedPositions
                         : _gaebXmlAddPosition.MarkupType == tgMarkupType.Add
-                            ? PositionComplementingType.Add
-                        : PositionComplementingType.ItemCosts;
+                            ? PositionComplementingType.AllPreviousPositions
+                        : PositionComplementingType.Undefined;
             }
 
             return _returnPosition;

@@ -616,9 +616,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             {
                 _returnPosition.GaebComplementingType = _gaebXmlAddPosition.MarkupType switch
                 {
-                    tgMarkupType.Mark_OZDT_absolut => PositionComplementingType.Absolute,
-                    tgMarkupType.Mark_OZDT_in_Prozent => PositionComplementingType.Percentage,
-                    _ => PositionComplementingType.None,
+                    tgMarkupType.Mark_OZDT_absolut => PositionComplementingType.AllPreviousMarkedPositions,
+                    tgMarkupType.Mark_OZDT_in_Prozent => PositionComplementingType.AllPreviousPositions,
+                    _ => PositionComplementingType.Undefined,
                 };
             }
             return _returnPosition;

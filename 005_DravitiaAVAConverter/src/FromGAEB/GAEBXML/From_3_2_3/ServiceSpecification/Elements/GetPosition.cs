@@ -843,9 +843,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             {
                 _returnPosition.GaebComplementingType = _gaebXmlAddPosition.MarkupType switch
                 {
-                    tgMarkupType.Item1 => PositionComplementingType.ComplementedPosition,
-                    tgMarkupType.Item0 => PositionComplementingType.SurchargePosition,
-                    tgMarkupType.Item2 => PositionComplementingType.Undefined,
+                    tgMarkupType.AllInCat => PositionComplementingType.AllPreviousPositions,
+                    tgMarkupType.IdentAsMark => PositionComplementingType.AllPreviousMarkedPositions,
+                    tgMarkupType.ListInSubQty => PositionComplementingType.Undefined,
                     _ => PositionComplementingType.Undefined
                 };
             }

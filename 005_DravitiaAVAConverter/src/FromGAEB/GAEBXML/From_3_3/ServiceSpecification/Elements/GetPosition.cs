@@ -717,10 +717,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             {
                 _returnPosition.GaebComplementingType = _gaebXmlAddPosition.MarkupType switch
                 {
-                    tgMarkupType.ArbOrZus => PositionComplementingType.Regulated,
-                    tgMarkupType.A => PositionComplementingType.StandardBidder,
-                    tgMarkupType.B => PositionComplementingType.AlternativeBidder,
-                    _ => PositionComplementingType.AlternativeBidder,
+                    tgMarkupType.IdentAsMark => PositionComplementingType.AllPreviousMarkedPositions,
+                    tgMarkupType.AllInCat => PositionComplementingType.AllPreviousPositions,
+                    tgMarkupType.ListInSubQty => PositionComplementingType.Undefined,
+                    _ => PositionComplementingType.Undefined,
                 };
             }
             return _returnPosition;

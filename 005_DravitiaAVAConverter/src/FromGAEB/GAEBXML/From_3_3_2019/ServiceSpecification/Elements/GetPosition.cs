@@ -750,10 +750,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             {
                 _returnPosition.GaebComplementingType = _gaebXmlAddPosition.MarkupType switch
                 {
-                    tgMarkupType.Perc100 => PositionComplementingType.OfGroupTotal,
-                    tgMarkupType.Perc => PositionComplementingType.OfPosition,
-                    tgMarkupType.Abs => PositionComplementingType.Absolute,
-                    _ => PositionComplementingType.Absolute,
+                    tgMarkupType.IdentAsMark => PositionComplementingType.AllPreviousMarkedPositions,
+                    tgMarkupType.AllInCat => PositionComplementingType.AllPreviousPositions,
+                    tgMarkupType.ListInSubQty => PositionComplementingType.Undefined,
+                    _ => PositionComplementingType.Undefined,
                 };
                 // There only exist different markup types in V 3.3
             }
