@@ -250,14 +250,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                             }
                         }
 
-                        markupItem.MarkupType = tgMarkupType.Item2;
+                        markupItem.MarkupType = tgMarkupType.ListInSubQty;
                     }
                 }
                 else
                 {
                     // With no complemented positions the individual type is still written, just
                     // with no sub quantity entries.
-                    markupItem.MarkupType = tgMarkupType.Item2;
+                    markupItem.MarkupType = tgMarkupType.ListInSubQty;
                 }
             }
 
