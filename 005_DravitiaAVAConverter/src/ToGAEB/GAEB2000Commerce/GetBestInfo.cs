@@ -27,16 +27,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
 
             // NotDefined is treated like a missing inquiry type, so no AnfrArt is written. Unknown
             // values fall back to _0.
-            if (servSpec.CommerceProperties?.InquiryType != null && servSpec.CommerceProperties?.InquiryType != AVA.Contents.CommerceInquiryType.NotDefined)
+            if (servSpec.CommerceProperties?.InquiryType != null && servSpec.CommerceProperties?.InquiryType != AVA.Contents.CommerceInquiryType.Unknown)
             {
                 result.AnfrArt = new BestInfo.AnfrArt_Field(subOrder++)
                 {
                     Value = servSpec.CommerceProperties.InquiryType switch
                     {
-                        AVA.Contents.CommerceInquiryType.BulkOrder => BestInfo.AnfrArt_Field.EnumerationItems._0,
-                        AVA.Contents.CommerceInquiryType.CallOff => BestInfo.AnfrArt_Field.EnumerationItems._1,
-                        AVA.Contents.CommerceInquiryType.ItemOrder => BestInfo.AnfrArt_Field.EnumerationItems._2,
-                        _ => BestInfo.AnfrArt_Field.EnumerationItems._0,
+                        AVA.Contents.CommerceInquiryType.Project => BestInfo.AnfrArt_Field.EnumerationItems._P,
+                        AVA.Contents.CommerceInquiryType.Immediate => BestInfo.AnfrArt_Field.EnumerationItems._S,
+                        AVA.Contents.CommerceInquiryType.Exhibition => BestInfo.AnfrArt_Field.EnumerationItems._A,
+                        _ => BestInfo.AnfrArt_Field.EnumerationItems._P,
                     },
                 };
 

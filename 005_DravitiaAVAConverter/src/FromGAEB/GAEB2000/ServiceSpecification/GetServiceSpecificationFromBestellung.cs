@@ -130,14 +130,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification
             if (props.AnfrArt != null)
             {
                 servSpec.CommerceProperties ??= new ServiceSpecificationCommerceProperties();
-                // Any inquiry type other than binding, free of commitment or internal maps to
-                // undefined.
+                // Any inquiry type other than project, immediate need or exhibition maps to
+                // unknown.
                 servSpec.CommerceProperties.InquiryType = props.AnfrArt.Value switch
                 {
-                    Dravitia.GAEB.GAEB2000.GAEB.Elements.BestInfo.AnfrArt_Field.EnumerationItems.Binding => CommerceInquiryType.Binding,
-                    Dravitia.GAEB.GAEB2000.GAEB.Elements.BestInfo.AnfrArt_Field.EnumerationItems.FreeOfCommitment => CommerceInquiryType.Informal,
-                    Dravitia.GAEB.GAEB2000.GAEB.Elements.BestInfo.AnfrArt_Field.EnumerationItems.Internal => CommerceInquiryType.Internal,
-                    _ => CommerceInquiryType.Undefined,
+                    Dravitia.GAEB.GAEB2000.GAEB.Elements.BestInfo.AnfrArt_Field.EnumerationItems._P => CommerceInquiryType.Project,
+                    Dravitia.GAEB.GAEB2000.GAEB.Elements.BestInfo.AnfrArt_Field.EnumerationItems._S => CommerceInquiryType.Immediate,
+                    Dravitia.GAEB.GAEB2000.GAEB.Elements.BestInfo.AnfrArt_Field.EnumerationItems._A => CommerceInquiryType.Exhibition,
+                    _ => CommerceInquiryType.Unknown,
                 };
             }
             if (props.BestNr != null)

@@ -235,22 +235,22 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
                 // current culture.
                 orderInfo.DeliveryNoteVoucherDate = props.DeliveryVoucherDate.Value.ToLongDateString();
             }
-            if (props.InquiryType != CommerceInquiryType.NotSet)
+            if (props.InquiryType != CommerceInquiryType.Unknown)
             {
-                // Offer and the default case both map to the same inquiry value, so unexpected
+                // Project and the default case both map to the same inquiry value, so unexpected
                 // enum values still produce a valid element.
                 switch (props.InquiryType)
                 {
-                    case CommerceInquiryType.Offer:
+                    case CommerceInquiryType.Project:
                         orderInfo.Inquiry = tgOrderInfoInquiry.Item0;
                         break;
-                    case CommerceInquiryType.Partly:
+                    case CommerceInquiryType.Immediate:
                         orderInfo.Inquiry = tgOrderInfoInquiry.Item1;
                         break;
-                    case CommerceInquiryType.CompleteOrder:
+                    case CommerceInquiryType.Exhibition:
                         orderInfo.Inquiry = tgOrderInfoInquiry.Item2;
                         break;
-                    case CommerceInquiryType.NotSet:
+                    case CommerceInquiryType.Unknown:
                     default:
                         orderInfo.Inquiry = tgOrderInfoInquiry.Item0;
                         break;

@@ -174,14 +174,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
                 orderInfo.DeliveryNoteVoucherDate = commerceProperties.DeliveryVoucherDate.Value.ToLongDateString();
             }
 
-            if (commerceProperties.InquiryType != CommerceInquiryType.NotSet)
+            if (commerceProperties.InquiryType != CommerceInquiryType.Unknown)
             {
                 // Any other inquiry type falls back to the binding code.
                 orderInfo.Inquiry = commerceProperties.InquiryType switch
                 {
-                    CommerceInquiryType.Binding => tgOrderInfoInquiry.Item01,
-                    CommerceInquiryType.NotBinding => tgOrderInfoInquiry.Item02,
-                    CommerceInquiryType.Alternative => tgOrderInfoInquiry.Item03,
+                    CommerceInquiryType.Project => tgOrderInfoInquiry.projectinquires,
+                    CommerceInquiryType.Immediate => tgOrderInfoInquiry.immediateneeds,
+                    CommerceInquiryType.Exhibition => tgOrderInfoInquiry.exhibition,
                     _ => tgOrderInfoInquiry.Item01
                 };
             }

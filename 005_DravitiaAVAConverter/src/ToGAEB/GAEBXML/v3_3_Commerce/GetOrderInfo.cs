@@ -207,22 +207,22 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
                 orderInfo.DeliveryNoteVoucherDate = comProp.DeliveryVoucherDate.Value.ToLongDateString();
             }
 
-            if (comProp.InquiryType != CommerceInquiryType.None)
+            if (comProp.InquiryType != CommerceInquiryType.Unknown)
             {
                 switch (comProp.InquiryType)
                 {
-                    case CommerceInquiryType.Venture:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.venture;
+                    case CommerceInquiryType.Project:
+                        orderInfo.Inquiry = tgOrderInfoInquiry.projectinquires;
                         break;
-                    case CommerceInquiryType.LimitedVenture:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.limitedVenture;
+                    case CommerceInquiryType.Immediate:
+                        orderInfo.Inquiry = tgOrderInfoInquiry.immediateneeds;
                         break;
-                    case CommerceInquiryType.Open:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.open;
+                    case CommerceInquiryType.Exhibition:
+                        orderInfo.Inquiry = tgOrderInfoInquiry.exhibition;
                         break;
-                    case CommerceInquiryType.None:
+                    case CommerceInquiryType.Unknown:
                     default:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.venture;
+                        orderInfo.Inquiry = tgOrderInfoInquiry.projectinquires;
                         break;
                 }
             }

@@ -267,16 +267,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 switch (orderInfo.Inquiry)
                 {
                     case tgOrderInfoInquiry.first:
-                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.First;
+                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Project;
                         break;
                     case tgOrderInfoInquiry.all:
-                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.All;
+                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Immediate;
                         break;
                     case tgOrderInfoInquiry.rest:
-                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Rest;
+                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Exhibition;
                         break;
                     default:
-                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.None;
+                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Unknown;
                         break;
                 }
             }

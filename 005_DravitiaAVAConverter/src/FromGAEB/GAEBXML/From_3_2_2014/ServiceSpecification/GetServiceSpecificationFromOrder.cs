@@ -215,16 +215,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 switch (gaebXmlOrderInfo.Inquiry)
                 {
                     case tgOrderInfoInquiry.PriceInquiry:
-                        inquiryType = CommerceInquiryType.PriceInquiry;
+                        inquiryType = CommerceInquiryType.Project;
                         break;
                     case tgOrderInfoInquiry.AvailabilityInquiry:
-                        inquiryType = CommerceInquiryType.AvailabilityInquiry;
+                        inquiryType = CommerceInquiryType.Immediate;
                         break;
                     case tgOrderInfoInquiry.PriceAndAvailabilityInquiry:
-                        inquiryType = CommerceInquiryType.PriceAndAvailabilityInquiry;
+                        inquiryType = CommerceInquiryType.Exhibition;
                         break;
                     default:
-                        inquiryType = CommerceInquiryType.None;
+                        inquiryType = CommerceInquiryType.Unknown;
                         break;
                 }
 

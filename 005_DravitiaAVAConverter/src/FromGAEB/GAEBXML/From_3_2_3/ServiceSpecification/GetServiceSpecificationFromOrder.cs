@@ -218,12 +218,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 servSpec.CommerceProperties = servSpec.CommerceProperties ?? new Contents.ServiceSpecificationCommerceProperties();
                 // Any inquiry value other than desired, inquiry or order maps to NoClassification.
                 servSpec.CommerceProperties.InquiryType = orderInfo.Inquiry == tgOrderInfoInquiry.desired
-                    ? CommerceInquiryType.AskForOffer
+                    ? CommerceInquiryType.Project
                     : orderInfo.Inquiry == tgOrderInfoInquiry.inquiry
-                        ? CommerceInquiryType.Inquiry
+                        ? CommerceInquiryType.Immediate
                         : orderInfo.Inquiry == tgOrderInfoInquiry.order
-                            ? CommerceInquiryType.Order
-                            : CommerceInquiryType.NoClassification;
+                            ? CommerceInquiryType.Exhibition
+                            : CommerceInquiryType.Unknown;
             }
 
             if (orderInfo.ShouldSerializeInquiryNo())

@@ -242,11 +242,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
             if (commerceInfo.ShouldSerializeInquiry())
             {
                 servSpec.CommerceProperties ??= new ServiceSpecificationCommerceProperties { };
-                // Any inquiry code other than AO, AV or VG maps to Unknown.
+                // Any other inquiry code maps to Unknown.
                 servSpec.CommerceProperties.InquiryType =
-                    commerceInfo.Inquiry == tgOrderInfoInquiry.AO ? CommerceInquiryType.Tendering :
-                    commerceInfo.Inquiry == tgOrderInfoInquiry.AV ? CommerceInquiryType.Order :
-                    commerceInfo.Inquiry == tgOrderInfoInquiry.VG ? CommerceInquiryType.Contract :
+                    commerceInfo.Inquiry == tgOrderInfoInquiry.projectinquires ? CommerceInquiryType.Project :
+                    commerceInfo.Inquiry == tgOrderInfoInquiry.immediateneeds ? CommerceInquiryType.Immediate :
+                    commerceInfo.Inquiry == tgOrderInfoInquiry.exhibition ? CommerceInquiryType.Exhibition :
                     CommerceInquiryType.Unknown;
             }
 

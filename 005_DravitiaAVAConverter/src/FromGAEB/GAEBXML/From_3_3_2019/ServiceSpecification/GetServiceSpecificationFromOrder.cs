@@ -267,10 +267,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 // Every Inquiry value that is not mapped, including Item1, falls back to Letter.
                 servSpec.CommerceProperties.InquiryType = orderInfo.Inquiry switch
                 {
-                    tgOrderInfoInquiry.Item2 => Contents.CommerceInquiryType.Telephone,
-                    tgOrderInfoInquiry.Item3 => Contents.CommerceInquiryType.Email,
-                    tgOrderInfoInquiry.Item4 => Contents.CommerceInquiryType.Notice,
-                    _ => Contents.CommerceInquiryType.Letter,
+                    tgOrderInfoInquiry.projectinquires => Contents.CommerceInquiryType.Project,
+                    tgOrderInfoInquiry.immediateneeds => Contents.CommerceInquiryType.Immediate,
+                    tgOrderInfoInquiry.exhibition => Contents.CommerceInquiryType.Exhibition,
+                    _ => Contents.CommerceInquiryType.Unknown,
                 };
             }
             
