@@ -105,18 +105,18 @@ public class AirFlowControllerListViewModel
 
         if (maxInflowVelocity > displayInflowVelocity || currentInflowVelocity <= displayInflowVelocity / 2)
         {
-            return PivotColor.Bad;
+            return PivotColor.Warning;
         }
 
         return PivotColor.Good;
     }
 
     /// <summary>
-    /// Outside the Volth context this returns 0, so only the filter value sets the reference.
+    /// Outside the air flow controller context this returns 0, so only the filter value sets the reference.
     /// </summary>
     private decimal UsualInflowValue(ModuleContext context, IProductClass product)
     {
-        if (context == ModuleContext.Volth)
+        if (context == ModuleContext.AirFlowController)
         {
             return product.Name.StartsWith("VRL1") ? 3 : 5;
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using AutoMapper;
-using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Grid;
 using Ninject;
 using Dorvolia.Configuration;
@@ -13,14 +12,11 @@ using Dorvolia.Literals;
 using Dorvolia.Logic.Automation.Contracts;
 using Dorvolia.Logic.Common;
 using Dorvolia.Logic.Dimensioning.Contracts;
-using Dorvolia.Logic.Dimensioning.Contracts.CircularAirDamper;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 using Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet;
 using Dorvolia.Logic.Export.Contracts;
-using Dorvolia.Logic.Export.Contracts.Enums;
 using Dorvolia.Wpf.Dimensioning.Core;
 using Dorvolia.Wpf.Dimensioning.Filtering;
-using Dorvolia.Wpf.Dimensioning.Modules.CircularAirDamper.EventArgs;
 using Dorvolia.Wpf.Dimensioning.ViewModels;
 using Dorvolia.Wpf.WiSel.Contracts;
 using Microsoft.Extensions.Logging;
@@ -157,7 +153,7 @@ public class DorvoliaNetDetailViewModel(Dorvolia.Wpf.Dimensioning.Modules.Dorvol
             // image folder.
             var uri = Dorvolia.Wpf.Images.WiImageHelper.GetImageUri($@"DorvoliaNet\{path}");
 
-            PictureDrawing = new PictureItemViewModel(Dorvolia.Literals.ModuleContext.DimensioningDorvoliaNet, uri);
+            PictureDrawing = new PictureItemViewModel(Dorvolia.Literals.ModuleContext.DorvoliaNet, uri);
         }
         catch (System.IO.IOException exception)
         {
@@ -219,7 +215,7 @@ public class DorvoliaNetDetailViewModel(Dorvolia.Wpf.Dimensioning.Modules.Dorvol
             Caption = "Dorvolia-Net",
             Count = 1,
             PositionType = ProjectPositionType.Parent,
-            SearchModuleContext = Dorvolia.Literals.ModuleContext.DimensioningDorvoliaNet,
+            SearchModuleContext = Dorvolia.Literals.ModuleContext.DorvoliaNet,
             SearchParametersJson = JsonConvert.SerializeObject(filter),
         };
         positionEntity.ChildPositions.AddRange(parentPositions);

@@ -14,7 +14,6 @@ using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm.UI;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid.DragDrop;
-using DevExpress.Xpf.Grid.TreeList;
 using Ninject;
 using Ninject.Parameters;
 using Dorvolia.Dimensioning.Entities;
@@ -29,7 +28,6 @@ using Dorvolia.Wpf.Dimensioning.Modules.Project.Dialogs;
 using Dorvolia.Wpf.Dimensioning.Modules.Project.Reports;
 using Dorvolia.Wpf.Dimensioning.Reports;
 using Dorvolia.Wpf.WiSel.Base.Commands;
-using Dorvolia.Wpf.WiSel.Base.Reporting;
 using Dorvolia.Wpf.WiSel.Base.ViewModels;
 using Dorvolia.Wpf.WiSel.Contracts;
 using Dorvolia.Wpf.WiSel.Contracts.DataClasses;
@@ -246,7 +244,7 @@ public class PositionTreeViewModel : BaseDetailEntityViewModel<ProjectPositionEn
             return;
         }
 
-        var navPar = navigationParameterFactory.Create(proPos.SearchModuleContext, null, ModuleContext.SelectProject, Region.MainRegion, Region.MainRegion, NavigationAction.Select, null);
+        var navPar = navigationParameterFactory.Create(proPos.SearchModuleContext, null, ModuleContext.Project, Region.MainRegion, Region.MainRegion, NavigationAction.Select, null);
         if (proPos.ParentPosition == null)
         {
             // The root stands for the project itself, so it navigates by project id. A negative id

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media.Animation;
-using DevExpress.XtraReports.Native;
 using Ninject;
 using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Literals;
@@ -51,7 +50,7 @@ public class FilterProductViewModel :
 
         ProductsDataSource = SharedPropertyProvider
             .ProductClassLocator
-            .GetProductClassesByModule(ModuleContext.AirOutletFilter)
+            .GetProductClassesByModule(ModuleContext.AirOutlet)
             .ToArray();
 
         SelectAllProducts();
@@ -94,7 +93,7 @@ public class FilterProductViewModel :
                 // The product locator is queried again because RestrictProduct depends on the
                 // shape, so the visible list has to be rebuilt whenever the shape changes.
                 ProductsDataSource = SharedPropertyProvider.ProductClassLocator
-                    .GetProductClassesByModule(ModuleContext.AirOutletFilter)
+                    .GetProductClassesByModule(ModuleContext.AirOutlet)
                     .ToArray();
 
                 SelectAllProducts();

@@ -1,0 +1,2 @@
+// The namespaces this stand-in project uses, for every file of it.
+global using WiParts.Contracts;
