@@ -1656,7 +1656,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007 {
         /// </returns>
         public virtual bool ShouldSerializeCOStatus() {
             return (this._shouldSerializeCOStatus 
-                        || (this.COStatus != tgCOStatus.Unverändert));
+                        || (this.COStatus != tgCOStatus.Recog));
         }
         
         /// <summary>
