@@ -5,6 +5,8 @@ global using Dorvolia.Wpf.WiSel.Base.Converters;
 global using Dorvolia.Wpf.WiSel.Base.DataClasses;
 global using Dorvolia.Wpf.WiSel.Base.Dialogs.PrintPreview;
 global using Dorvolia.Wpf.WiSel.Base.Dialogs.Project;
+global using Dorvolia.Wpf.WiSel.Base.Helper;
+global using Dorvolia.Wpf.WiSel.Base.Helper.ObjectExtension;
 global using Dorvolia.Wpf.WiSel.Base.Messages;
 global using Dorvolia.Wpf.WiSel.Base.Modules;
 global using Dorvolia.Wpf.WiSel.Base.ViewModels;

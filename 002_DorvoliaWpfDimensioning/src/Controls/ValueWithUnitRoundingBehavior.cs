@@ -34,12 +34,12 @@ public class ValueWithUnitRoundingBehavior : Behavior<PopupCalcEdit>
     /// These names must match the view model properties used by reflection and the change
     /// notifications.
     /// </summary>
-    private const string ValueRangePropertyName = nameof(ValueWithUnitViewModel.ValueRange);
-    private const string ValueListPropertyName = nameof(ValueWithUnitViewModel.ValueList);
-    private const string OperatorPropertyName = nameof(ValueWithUnitViewModel.Operator);
-    private const string CurrentUnitPropertyName = nameof(ValueWithUnitViewModel.CurrentUnit);
-    private const string DefaultUnitPropertyName = nameof(ValueWithUnitViewModel.DefaultUnit);
-    private const string UnitConverterPropertyName = nameof(ValueWithUnitViewModel.UnitConverter);
+    private const string ValueRangePropertyName = nameof(ValueWithUnitView.ValueRange);
+    private const string ValueListPropertyName = nameof(ValueWithUnitView.ValueList);
+    private const string OperatorPropertyName = nameof(ValueWithUnitView.Operator);
+    private const string CurrentUnitPropertyName = nameof(ValueWithUnitView.CurrentUnit);
+    private const string DefaultUnitPropertyName = nameof(ValueWithUnitView.DefaultUnit);
+    private const string UnitConverterPropertyName = nameof(ValueWithUnitView.UnitConverter);
 
     public DependencyObject TargetControl
     {

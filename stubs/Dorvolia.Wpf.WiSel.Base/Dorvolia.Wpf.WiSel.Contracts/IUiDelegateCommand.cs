@@ -3,4 +3,5 @@ namespace Dorvolia.Wpf.WiSel.Contracts;
 
 public interface IUiDelegateCommand : IDelegateCommand
 {
+    bool IsVisible(object parameter);
 }

@@ -1,6 +1,14 @@
-// Stand-in for the host program's Dorvolia.Wpf.WiSel.Base.ViewModels.BaseContextEntityViewModel`2 (compile-only, not served by any registry): base of a module's context: a list and a detail view model.
+// Stand-in for the host program's Dorvolia.Wpf.WiSel.Base.ViewModels.BaseContextEntityViewModel`2 (compile-only, not served by any registry): base of a module's context: the module, a list and a detail view model.
 namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
 
 public abstract class BaseContextEntityViewModel<TListItem, TDetailItem> : BaseViewModel
 {
+    protected BaseContextEntityViewModel(IDocumentModule module, BaseViewModel listViewModel, BaseViewModel detailViewModel) { Module = module; ModuleContext = module.ModuleContext; ListViewModel = listViewModel; DetailViewModel = detailViewModel; }
+    public IDocumentModule Module { get; }
+    public ModuleContext ModuleContext { get; protected set; }
+    public BaseViewModel ListViewModel { get; set; }
+    public BaseViewModel DetailViewModel { get; set; }
+    public BaseViewModel FilterViewModel { get; set; }
+    public virtual string Caption => null;
+    protected virtual void ListViewModel_SelectedItemChanged(object sender, DevExpress.Xpf.Core.ValueChangedEventArgs<TListItem> e) { }
 }

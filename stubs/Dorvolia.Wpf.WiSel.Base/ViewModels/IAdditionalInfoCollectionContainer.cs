@@ -3,4 +3,5 @@ namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
 
 public interface IAdditionalInfoCollectionContainer
 {
+    System.Collections.ICollection AdditionalInfoCollection { get; }
 }

@@ -1,0 +1,6 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Converter.OctaveStringConverter (compile-only, not served by any registry): converts octaves to and from text.
+namespace Dorvolia.Logic.Dimensioning.Converter;
+
+public class OctaveStringConverter : IOctaveStringConverter
+{
+}
