@@ -6,9 +6,13 @@ namespace DevExpress.Mvvm;
 
 public abstract class ViewModelBase : BindableBase, ISupportParentViewModel, ISupportParameter
 {
-    public object ParentViewModel { get; set; }
-    public object Parameter { get; set; }
+    public static bool IsInDesignMode => false;
+    private object parentViewModel;
+    private object parameter;
+    public object ParentViewModel { get => parentViewModel; set { parentViewModel = value; OnParentViewModelChanged(value); } }
+    public object Parameter { get => parameter; set { parameter = value; OnParameterChanged(value); } }
     protected virtual void OnParentViewModelChanged(object parentViewModel) { }
     protected virtual void OnParameterChanged(object parameter) { }
-    protected T GetService<T>() where T : class => null;
+    protected T GetService<T>() where T : class => ServiceContainer.Default.GetService<T>();
+    protected T GetService<T>(string key, ServiceSearchMode searchMode = ServiceSearchMode.PreferLocal) where T : class => ServiceContainer.Default.GetService<T>(key);
 }

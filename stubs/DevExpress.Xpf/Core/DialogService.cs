@@ -9,5 +9,5 @@ namespace DevExpress.Xpf.Core;
 
 public class DialogService : Behavior<FrameworkElement>, IDialogService
 {
-    public MessageResult ShowDialog(MessageButton dialogButtons, string title, string documentType, object viewModel, object parameter, object parentViewModel) => MessageResult.None;
+    public UICommand ShowDialog(IEnumerable<UICommand> dialogCommands, string title, string documentType, object viewModel, object parameter, object parentViewModel) => null;
 }

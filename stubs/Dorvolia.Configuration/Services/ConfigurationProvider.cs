@@ -3,4 +3,5 @@ namespace Dorvolia.Configuration.Services;
 
 public class ConfigurationProvider : IConfigurationProvider
 {
+    public Dorvolia.Configuration.DataClasses.AppConfiguration AppConfiguration { get; set; }
 }

@@ -3,4 +3,6 @@ namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
 
 public interface IMessageService
 {
+    void ShowMessage(string text, string caption, string details);
+    void ShowStatusMessage(string text, string caption);
 }

@@ -46,7 +46,7 @@ public class FilterProductViewModel :
     /// ProductsDataSource setter runs against a known shape.
     /// </summary>
     public void InitProducts() {
-        AirOutletFilter.FrontplateShape = FrontplateShape.Single;
+        AirOutletFilter.FrontplateShape = FrontplateShape.Quadratisch;
 
         ProductsDataSource = SharedPropertyProvider
             .ProductClassLocator
@@ -66,7 +66,7 @@ public class FilterProductViewModel :
 
         if (idProperty == 0) {
             if (overrideExistingValue)
-                AirOutletFilter.FrontplateShape = FrontplateShape.Single;
+                AirOutletFilter.FrontplateShape = FrontplateShape.Quadratisch;
 
             if (overrideExistingValue) {
                 SelectAllProducts();
@@ -185,13 +185,13 @@ public class FilterProductViewModel :
 
     private bool RestrictFrontplate(IValue arg) {
         switch (AirOutletFilter.FrontplateShape) {
-            case FrontplateShape.None:
+            case FrontplateShape.Rund:
                 return arg.UntypedValue.ToString() == "R0";
-            case FrontplateShape.Single:
+            case FrontplateShape.Quadratisch:
                 return new[] { "Q0", "G0", "H0" }.Contains(arg.UntypedValue.ToString());
-            case FrontplateShape.Narrow:
+            case FrontplateShape.DoppelseitigerSchlitzanschluss:
                 return arg.UntypedValue.ToString() == "Q1";
-            case FrontplateShape.Wide:
+            case FrontplateShape.Schlitz:
                 return arg.UntypedValue.ToString() == "Q_";
             default:
                 return false;
@@ -216,17 +216,17 @@ public class FilterProductViewModel :
         switch (product.Name) {
             // Several labels share one return. A product passes only when its name and the current
             // shape match one of these pairs; any other name is rejected.
-            case "DX" when AirOutletFilter.FrontplateShape == FrontplateShape.Single ||
-                           AirOutletFilter.FrontplateShape == FrontplateShape.Narrow || 
-                           AirOutletFilter.FrontplateShape == FrontplateShape.None:
-            case "LF" when AirOutletFilter.FrontplateShape == FrontplateShape.Wide:
-            case "DV-1" when AirOutletFilter.FrontplateShape == FrontplateShape.Single ||
-                             AirOutletFilter.FrontplateShape == FrontplateShape.None:
-            case "DT-1" when AirOutletFilter.FrontplateShape == FrontplateShape.Single ||
-                             AirOutletFilter.FrontplateShape == FrontplateShape.None:
-            case "DS" when AirOutletFilter.FrontplateShape == FrontplateShape.Narrow:
-            case "DF-2" when AirOutletFilter.FrontplateShape == FrontplateShape.Single ||
-                             AirOutletFilter.FrontplateShape == FrontplateShape.None:
+            case "DX" when AirOutletFilter.FrontplateShape == FrontplateShape.Quadratisch ||
+                           AirOutletFilter.FrontplateShape == FrontplateShape.DoppelseitigerSchlitzanschluss || 
+                           AirOutletFilter.FrontplateShape == FrontplateShape.Rund:
+            case "LF" when AirOutletFilter.FrontplateShape == FrontplateShape.Schlitz:
+            case "DV-1" when AirOutletFilter.FrontplateShape == FrontplateShape.Quadratisch ||
+                             AirOutletFilter.FrontplateShape == FrontplateShape.Rund:
+            case "DT-1" when AirOutletFilter.FrontplateShape == FrontplateShape.Quadratisch ||
+                             AirOutletFilter.FrontplateShape == FrontplateShape.Rund:
+            case "DS" when AirOutletFilter.FrontplateShape == FrontplateShape.DoppelseitigerSchlitzanschluss:
+            case "DF-2" when AirOutletFilter.FrontplateShape == FrontplateShape.Quadratisch ||
+                             AirOutletFilter.FrontplateShape == FrontplateShape.Rund:
                 return true;
             default:
                 return false;
