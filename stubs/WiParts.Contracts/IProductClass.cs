@@ -3,4 +3,8 @@ namespace WiParts.Contracts;
 
 public interface IProductClass
 {
+    int Id { get; }
+    string Name { get; }
+    string Family { get; }
+    IEnumerable<IProperty> Properties { get; }
 }

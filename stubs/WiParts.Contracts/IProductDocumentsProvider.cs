@@ -3,4 +3,5 @@ namespace WiParts.Contracts;
 
 public interface IProductDocumentsProvider
 {
+    string ProductPicture(IProductInstance product);
 }

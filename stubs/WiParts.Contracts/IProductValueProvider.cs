@@ -3,4 +3,8 @@ namespace WiParts.Contracts;
 
 public interface IProductValueProvider
 {
+    IValueOptions AllValuesFor(string family, int propertyId);
+    IValueOptions ValidValuesFor(IProductInstance productInstance, int propertyId);
+    IEnumerable<int> DependantProperties(string family, int propertyId);
+    IEnumerable<IAccessory> GetAccessories(IProductInstance product);
 }

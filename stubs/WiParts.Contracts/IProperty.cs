@@ -3,4 +3,7 @@ namespace WiParts.Contracts;
 
 public interface IProperty
 {
+    int Id { get; }
+    string Name { get; }
+    string Unit { get; }
 }

@@ -3,4 +3,5 @@ namespace WiParts.Contracts;
 
 public interface IValue<T> : IValue
 {
+    T Value { get; }
 }

@@ -4,4 +4,5 @@ namespace WiParts.Contracts;
 public interface IValue
 {
     object UntypedValue { get; }
+    string Text { get; }
 }

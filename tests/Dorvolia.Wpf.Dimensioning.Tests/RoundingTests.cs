@@ -12,6 +12,7 @@ namespace Dorvolia.Wpf.Dimensioning.Tests
         private sealed class Value(object value) : IValue
         {
             public object UntypedValue => value;
+            public string Text => value?.ToString();
         }
 
         private sealed class IntRange(int min, int max, int step) : IRange

@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Automation.Contracts;
 
 public interface ITcpHelper
 {
+    bool AnyActiveListenerOnPort(int port);
 }

@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Base.Contracts;
 
 public enum Language
 {
+    German,
+    English
 }

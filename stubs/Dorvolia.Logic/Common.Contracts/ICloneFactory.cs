@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Common.Contracts;
 
 public interface ICloneFactory
 {
+    T DeepClone<T>(T source);
 }

@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Common.Contracts;
 
 public interface IEqualityComparerFactory
 {
+    IEqualityComparer<T> CreateComparer<T, TKey>(Func<T, TKey> key);
 }

@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Common.Contracts;
 
 public interface IUniversalUnitConverter
 {
+    bool CanConvert(Unit from, Unit to);
+    decimal Convert(decimal value, Unit from, Unit to);
 }

@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.DataManager.Contracts;
 
 public interface IDefaultCommandInitializer<T>
 {
+    void Initialize(object viewModel, DataCommands commands = DataCommands.All);
 }

@@ -1,6 +1,8 @@
-// Stand-in for the host program's Dorvolia.Logic.DataManager.Contracts.IPriceListProvider (compile-only, not served by any registry): provides prices.
+// Stand-in for the host program's Dorvolia.Logic.DataManager.Contracts.IPriceListProvider (compile-only, not served by any registry): provides price lists.
 namespace Dorvolia.Logic.DataManager.Contracts;
 
 public interface IPriceListProvider
 {
+    IEnumerable<object> PriceLists { get; }
+    string SurchargeText(string priceList, DateTime date);
 }

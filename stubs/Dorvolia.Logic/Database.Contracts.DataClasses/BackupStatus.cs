@@ -3,4 +3,14 @@ namespace Dorvolia.Logic.Database.Contracts.DataClasses;
 
 public enum BackupStatus
 {
+    None,
+    NotStarted,
+    Initialized,
+    ReadyForBackup,
+    ReadyToRestore,
+    Running,
+    Performing,
+    Done,
+    Error,
+    Fail
 }

@@ -3,4 +3,8 @@ namespace Dorvolia.Logic.Database.Contracts;
 
 public interface IDatabaseBackupManager
 {
+    string BackupPathTemplate { get; }
+    IEnumerable<string> GetFilesToBackup();
+    string GetSafeBackupPath(string path);
+    void Backup(BackupData backupData);
 }

@@ -3,4 +3,8 @@ namespace Dorvolia.Logic.Database.Contracts;
 
 public interface IDatabaseRestoreManager
 {
+    string RestorePathTemplate { get; }
+    IEnumerable<string> GetFilesToBackup();
+    IEnumerable<FileInfo> GetExistingBackupFiles(string filePath, string restorePath);
+    void Restore(RestoreData restoreData);
 }

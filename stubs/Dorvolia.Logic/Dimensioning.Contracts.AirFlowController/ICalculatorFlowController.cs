@@ -3,4 +3,8 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.AirFlowController;
 
 public interface ICalculatorFlowController
 {
+    float PressureDropMin(AirFlowControllerInstance item, float volumeFlow);
+    float PressureDropMax(AirFlowControllerInstance item, float volumeFlow);
+    float VDotMin(AirFlowControllerInstance item);
+    float VDotMax(AirFlowControllerInstance item);
 }

@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.Converter;
 
 public interface IOctaveStringConverter
 {
+    string Convert(Octave octave);
+    Octave ConvertBack(string text);
 }

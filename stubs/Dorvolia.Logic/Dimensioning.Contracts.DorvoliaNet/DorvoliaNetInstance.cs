@@ -1,6 +1,9 @@
-// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet.DorvoliaNetInstance (compile-only, not served by any registry): a DorvoliaNet system found by the search.
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet.DorvoliaNetInstance (compile-only, not served by any registry): a DorvoliaNet module found by the calculation.
 namespace Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet;
 
 public class DorvoliaNetInstance : ProductInstance, IPositionInfo
 {
+    public int Count { get; set; }
+    public int CurrentMax { get; set; }
+    public IWiNetSelectionInfo SelectionInfo { get; set; }
 }

@@ -3,4 +3,7 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet;
 
 public interface ICalculatorDorvoliaNet
 {
+    IEnumerable<ProductInstance> GetProducts();
+    WiNetProductType GetTypeFor(ProductInstance instance);
+    IEnumerable<ProductInstance> ProductsNeeding(WiNetProductType productType);
 }

@@ -3,4 +3,7 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.Enums;
 
 public enum SoundPressureWeightingMode
 {
+    A,
+    SPWModeA,
+    DINE_ISO_226_2003E
 }

@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.Events;
 
 public class FoundItemEventArgs : EventArgs
 {
+    public FoundItemEventArgs(ProductInstance item) => Item = item;
+    public ProductInstance Item { get; }
 }

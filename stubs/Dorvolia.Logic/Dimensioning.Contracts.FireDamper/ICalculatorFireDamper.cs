@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.FireDamper;
 
 public interface ICalculatorFireDamper
 {
+    float VDotMax(FireDamperInstance item);
+    Range<decimal> VInflowLimits(IProductClass productClass);
 }

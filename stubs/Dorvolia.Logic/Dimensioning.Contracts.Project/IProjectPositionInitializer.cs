@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.Project;
 
 public interface IProjectPositionInitializer
 {
+    ProjectPositionEntity InitializePosition(ProjectEntity project);
 }

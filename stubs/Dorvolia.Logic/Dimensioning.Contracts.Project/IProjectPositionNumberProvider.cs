@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.Project;
 
 public interface IProjectPositionNumberProvider
 {
+    void RenumberPositions(IEnumerable<ProjectPositionEntity> positions);
+    void SetNewPositionNumber(ProjectPositionEntity position);
 }

@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.Sound;
 
 public interface IOctaveCalculator
 {
+    Octave CalculateWeighted(Octave octave, SoundPressureWeightingMode mode);
+    double PressureLevelSum(Octave octave);
 }

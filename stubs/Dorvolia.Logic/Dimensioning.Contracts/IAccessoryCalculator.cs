@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IAccessoryCalculator
 {
+    void RecalcMetaProperties(AccessoryInstance accessory);
 }

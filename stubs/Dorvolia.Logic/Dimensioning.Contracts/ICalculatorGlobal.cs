@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface ICalculatorGlobal
 {
+    IValueOptions AllShapes();
+    bool IsRectangular(IProductClass productClass);
 }

@@ -1,6 +1,7 @@
-// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.IFilterSerializer (compile-only, not served by any registry): reads and writes search filters as JSON.
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.IFilterSerializer (compile-only, not served by any registry): reads search filters from JSON.
 namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IFilterSerializer
 {
+    T DeserializeFilter<T>(string json);
 }

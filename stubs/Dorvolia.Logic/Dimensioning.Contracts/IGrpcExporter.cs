@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IGrpcExporter
 {
+    void Export(object parameter);
 }

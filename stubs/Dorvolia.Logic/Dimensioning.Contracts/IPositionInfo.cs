@@ -3,4 +3,11 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IPositionInfo
 {
+    string Family { get; }
+    ModuleContext ModuleContext { get; }
+    int Width { get; }
+    int Height { get; }
+    MetaProperties MetaProperties { get; }
+    GeneralPositionInfo GeneralPositionInfo { get; }
+    IList<IPositionInfo> Accessories { get; }
 }

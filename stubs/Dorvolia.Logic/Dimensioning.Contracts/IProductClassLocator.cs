@@ -1,6 +1,11 @@
-// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.IProductClassLocator (compile-only, not served by any registry): finds the product classes of a module.
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.IProductClassLocator (compile-only, not served by any registry): finds the product classes and properties of a module.
 namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IProductClassLocator
 {
+    IProductClass GetProductClassByFamily(string family);
+    IProductClass GetProductClassById(int id);
+    IEnumerable<IProductClass> GetProductClassesByModule(ModuleContext moduleContext);
+    IValue<string> GetProductGroupByModule(ModuleContext moduleContext);
+    IEnumerable<IProperty> GetPropertiesByModule(ModuleContext moduleContext);
 }

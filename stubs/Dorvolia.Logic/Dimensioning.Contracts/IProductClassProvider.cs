@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IProductClassProvider
 {
+    IEnumerable<IProductClass> GetProductClassesByGroup(string productGroup);
+    IEnumerable<string> ProductsInGroup(string productGroup, bool recursive, string filter);
 }

@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IProductGroupProvider
 {
+    IEnumerable<IValue<string>> AllProductGroups();
+    IEnumerable<IValue<string>> SubProductGroups(string productGroup);
 }

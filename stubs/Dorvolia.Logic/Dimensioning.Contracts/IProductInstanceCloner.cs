@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IProductInstanceCloner
 {
+    ProductInstance Clone(ProductInstance instance);
 }

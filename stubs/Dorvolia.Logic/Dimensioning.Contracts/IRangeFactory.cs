@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IRangeFactory
 {
+    IRangeWithStepsFloatingPoint Create(decimal minValue, decimal maxValue, decimal step);
 }

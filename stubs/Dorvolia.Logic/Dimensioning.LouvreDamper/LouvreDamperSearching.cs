@@ -1,6 +1,6 @@
 // Stand-in for the host program's Dorvolia.Logic.Dimensioning.LouvreDamper.LouvreDamperSearching (compile-only, not served by any registry): searches louvre dampers.
 namespace Dorvolia.Logic.Dimensioning.LouvreDamper;
 
-public class LouvreDamperSearching
+public abstract class LouvreDamperSearching : ProductSearching<LouvreDamperFilter>
 {
 }

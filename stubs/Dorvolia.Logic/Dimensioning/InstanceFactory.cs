@@ -1,6 +1,10 @@
-// Stand-in for the host program's Dorvolia.Logic.Dimensioning.InstanceFactory (compile-only, not served by any registry): creates product instances from positions.
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.InstanceFactory (compile-only, not served by any registry): creates product instances from project positions; a plain stand-in that finds no product.
 namespace Dorvolia.Logic.Dimensioning;
 
-public class InstanceFactory
+public class InstanceFactory : IInstanceFactory
 {
+    public bool ThrowExceptionWhenProductNotFound { get; set; } = true;
+    public ProductInstance Convert(ProjectPositionEntity position) => Convert(position, null);
+    public ProductInstance Convert(ProjectPositionEntity position, IProductClass productClass) => ThrowExceptionWhenProductNotFound ? throw new InvalidOperationException("no product data") : null;
+    public void RecalcMetaProperties(ProductInstance instance) { }
 }

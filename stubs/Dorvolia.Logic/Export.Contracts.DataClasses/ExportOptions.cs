@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Export.Contracts.DataClasses;
 
 public class ExportOptions
 {
+    public ProjectEntity Project { get; set; }
+    public ProjectExportFileType ExportFileType { get; set; }
 }

@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Export.Contracts;
 
 public interface IProjectExporterFactory
 {
+    IProjectExporter Create(ProjectExportFileType fileType);
 }

@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Export.Contracts;
 
 public interface IProjectImporter
 {
+    JsonExportWrapper Import(string file);
 }

@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Export.Contracts;
 
 public interface IWiParts1ToWiParts2ProjectConverter
 {
+    bool IsUpdateRequired(ProjectEntity project);
+    void Convert(ProjectEntity project);
 }

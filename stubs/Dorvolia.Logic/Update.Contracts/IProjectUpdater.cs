@@ -3,4 +3,7 @@ namespace Dorvolia.Logic.Update.Contracts;
 
 public interface IProjectUpdater
 {
+    bool NeedsUpdate(ProjectEntity project);
+    ProjectUpdateProtocol ProjectUpdateProtocol { get; }
+    void UpdateProject(ProjectEntity project, IEnumerable<ProjectPositionEntity> positions);
 }

@@ -135,7 +135,7 @@ public class SilencerListViewModel : WiSel.Base.ViewModels.BaseListEntityViewMod
     {
         return new System.Collections.Generic.List<WiSel.Base.DataClasses.GridColumnModel>()
         {
-            new WiSel.Base.DataClasses.GridColumnModel(){Name = nameof(Filter.SplitterThickness), DisplayName = nameof(Filter.SplitterThickness),AllowEditing = DevExpress.Utils.DefaultBoolean.False, GroupInterval = DevExpress.XtraGrid.ColumnGroupInterval.Alphabetical},
+            new WiSel.Base.DataClasses.GridColumnModel(){Name = nameof(SilencerInstance.SplitterThickness), DisplayName = nameof(SilencerInstance.SplitterThickness),AllowEditing = DevExpress.Utils.DefaultBoolean.False, GroupInterval = DevExpress.XtraGrid.ColumnGroupInterval.Alphabetical},
             new WiSel.Base.DataClasses.GridColumnModel(){Name = nameof(Filter.SplitterCount), DisplayName = nameof(Filter.SplitterCount),AllowEditing = DevExpress.Utils.DefaultBoolean.False, Width = 250, FixedWidth = true},
         };
     }
