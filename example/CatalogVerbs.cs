@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Threading.Tasks;
+using Dravitia.AVA.IO;
 using Dravitia.ProductData.BMEcat;
 using Dravitia.ProductData.Conversion;
 using Dravitia.ProductData.GLDF;
@@ -14,6 +15,23 @@ namespace Example
     /// </summary>
     public static partial class Program
     {
+        private static int IdsConnectToJson(string file, string jsonFile)
+        {
+            using var stream = File.OpenRead(file);
+            var project = IdsConnectReader.ReadFromStreamAsync(stream).GetAwaiter().GetResult().ToAva();
+            File.WriteAllText(jsonFile, JsonHelper.SerializeToJson(project));
+            return 0;
+        }
+
+        private static int JsonToIdsConnect(string jsonFile, string file)
+        {
+            var basket = JsonHelper.DeserializeFromJson(File.ReadAllText(jsonFile)).FromAva_V2_5();
+            using var stream = IdsConnectWriter.GetStream(basket);
+            using var output = File.Create(file);
+            stream.CopyTo(output);
+            return 0;
+        }
+
         private static int IdsConnectValidate(string file)
         {
             using var stream = File.OpenRead(file);

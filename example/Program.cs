@@ -8,7 +8,7 @@ namespace Example
     /// </summary>
     public static partial class Program
     {
-        private const string Usage = "usage: Example <verb> <args>; verbs: calc \"<expression>\", rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>, ids-validate <file>, bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>";
+        private const string Usage = "usage: Example <verb> <args>; verbs: calc \"<expression>\", rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>, ids2json <in> <out.json>, json2ids <in.json> <out>, ids-validate <file>, bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>";
 
         public static int Main(string[] args)
         {
@@ -28,6 +28,10 @@ namespace Example
                     return HtmlToPlainText(args[1]);
                 case "text2html" when args.Length == 2:
                     return PlainTextToHtml(args[1]);
+                case "ids2json" when args.Length == 3:
+                    return IdsConnectToJson(args[1], args[2]);
+                case "json2ids" when args.Length == 3:
+                    return JsonToIdsConnect(args[1], args[2]);
                 case "ids-validate" when args.Length == 2:
                     return IdsConnectValidate(args[1]);
                 case "bmecat-validate" when args.Length == 2:
