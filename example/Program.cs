@@ -8,7 +8,7 @@ namespace Example
     /// </summary>
     public static partial class Program
     {
-        private const string Usage = "usage: Example <verb> <args>; verbs: calc \"<expression>\", rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>, bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>";
+        private const string Usage = "usage: Example <verb> <args>; verbs: calc \"<expression>\", rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>, bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>, show <file.json>";
 
         public static int Main(string[] args)
         {
@@ -34,6 +34,8 @@ namespace Example
                     return BmeCatToGldf(args[1], args[2]);
                 case "gldf-validate" when args.Length == 2:
                     return GldfValidate(args[1]);
+                case "show" when args.Length == 2:
+                    return ShowProject(args[1]);
                 default:
                     return Fail(Usage);
             }

@@ -74,10 +74,10 @@ public static class IElementDtoExtensions
         // conversion can map to the same counterpart.
         return source switch
         {
-            Position position => position.ConvertToDto(referenceHandler),
-            NoteText noteText => noteText.ConvertToDto(referenceHandler),
-            ExecutionDescription executionDescription => executionDescription.ConvertToDto(referenceHandler),
-            ServiceSpecificationGroup serviceSpecificationGroup => serviceSpecificationGroup.ConvertToDto(referenceHandler),
+            Position position => PositionDtoExtensions.ConvertToDto(position, referenceHandler),
+            NoteText noteText => NoteTextDtoExtensions.ConvertToDto(noteText, referenceHandler),
+            ExecutionDescription executionDescription => ExecutionDescriptionDtoExtensions.ConvertToDto(executionDescription, referenceHandler),
+            ServiceSpecificationGroup serviceSpecificationGroup => ServiceSpecificationGroupDtoExtensions.ConvertToDto(serviceSpecificationGroup, referenceHandler),
             _ => throw new NotImplementedException($"The type {source.GetType()} can not be converted from DTO, since no mapping for the target class is defined."),
         };
     }
@@ -123,10 +123,10 @@ public static class IElementDtoExtensions
         // wording is mirrored in the other switch.
         return source switch
         {
-            PositionDto position => position.ConvertFromDto(fromDtoConversionOptions, referenceHandler),
-            NoteTextDto noteText => noteText.ConvertFromDto(fromDtoConversionOptions, referenceHandler),
-            ExecutionDescriptionDto executionDescription => executionDescription.ConvertFromDto(fromDtoConversionOptions, referenceHandler),
-            ServiceSpecificationGroupDto serviceSpecificationGroup => serviceSpecificationGroup.ConvertFromDto(fromDtoConversionOptions, referenceHandler),
+            PositionDto position => PositionDtoExtensions.ConvertFromDto(position, fromDtoConversionOptions, referenceHandler),
+            NoteTextDto noteText => NoteTextDtoExtensions.ConvertFromDto(noteText, fromDtoConversionOptions, referenceHandler),
+            ExecutionDescriptionDto executionDescription => ExecutionDescriptionDtoExtensions.ConvertFromDto(executionDescription, fromDtoConversionOptions, referenceHandler),
+            ServiceSpecificationGroupDto serviceSpecificationGroup => ServiceSpecificationGroupDtoExtensions.ConvertFromDto(serviceSpecificationGroup, fromDtoConversionOptions, referenceHandler),
             _ => throw new NotImplementedException($"The type {source.GetType()} can not be converted to DTO, since no mapping for the target class is defined."),
         };
     }

@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using Dravitia.AVA.Contents;
+using Dravitia.AVA.Contents.ServiceSpecificationContents;
+using Dravitia.AVA.Interfaces;
+using Xunit;
+
+namespace Dravitia.AVA.IO.Tests
+{
+    public class JsonRoundTripTests
+    {
+        [Fact]
+        public void ProjectSurvivesJsonRoundTrip()
+        {
+            var project = new Project();
+            var catalogue = new Catalogue { Name = "DIN 276", CatalogueType = CatalogueType.DIN276 };
+            project.ProjectInformation.Name = "Schule";
+            var servSpec = new ServiceSpecification { Name = "LV 1" };
+            project.ServiceSpecifications.Add(servSpec);
+            var group = new ServiceSpecificationGroup { ShortText = "Rohbau" };
+            group.ItemNumber.StringRepresentation = "01";
+            servSpec.Elements.Add(group);
+            var note = new NoteText { ShortText = "Hinweis", LongText = "Vorbemerkung" };
+            group.Elements.Add(note);
+            var position = new Position { ShortText = "Beton", UnitTag = "m3" };
+            position.ItemNumber.StringRepresentation = "01.0010";
+            position.QuantityComponents.Add(new Calculation { Formula = "2*1,5", Description = "Wand" });
+            position.QuantityComponents.Add(new Calculation { Formula = "4" });
+            position.SetUnitPrice(10m);
+            group.Elements.Add(position);
+            servSpec.ProjectCatalogues.Add(catalogue);
+            position.CatalogueReferences.Add(new CatalogueReference { CatalogueReferenceId = catalogue.Id, CatalogueReferenceKey = "300" });
+
+            var json = JsonHelper.SerializeToJson(project);
+            var read = JsonHelper.DeserializeFromJson(json);
+
+            var readSpec = Assert.Single(read.ServiceSpecifications);
+            Assert.Equal(project.Id, read.Id);
+            Assert.Equal("Schule", read.ProjectInformation.Name);
+            var readGroup = Assert.IsType<ServiceSpecificationGroup>(Assert.Single(readSpec.Elements));
+            Assert.Equal(group.Id, readGroup.Id);
+            Assert.Equal("01", readGroup.ItemNumber.StringRepresentation);
+            var readNote = Assert.IsType<NoteText>(readGroup.Elements[0]);
+            Assert.Equal(note.Id, readNote.Id);
+            Assert.Equal("Vorbemerkung", readNote.LongText);
+            var readPosition = Assert.IsType<Position>(readGroup.Elements[1]);
+            Assert.Equal(position.Id, readPosition.Id);
+            Assert.Equal("01.0010", readPosition.ItemNumber.StringRepresentation);
+            Assert.Equal(new[] { "2*1,5", "4" }, readPosition.QuantityComponents.Select(c => c.Formula));
+            Assert.Equal(7m, readPosition.Quantity);
+            Assert.Equal(70m, readPosition.TotalPrice);
+            Assert.Equal(70m, readSpec.TotalPrice);
+            var readCatalogue = Assert.Single(readSpec.ProjectCatalogues);
+            Assert.Equal(catalogue.Id, readCatalogue.Id);
+            var reference = Assert.Single(readPosition.CatalogueReferences);
+            Assert.Same(readCatalogue, reference.Catalogue);
+        }
+    }
+}
