@@ -8,7 +8,12 @@ namespace Example
     /// </summary>
     public static partial class Program
     {
-        private const string Usage = "usage: Example <verb> <args>; verbs: calc \"<expression>\", rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>, ids2json <in> <out.json>, json2ids <in.json> <out>, ids-validate <file>, bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>";
+        private const string Usage = "usage: Example <verb> <args>; verbs:"
+            + " calc \"<expression>\","
+            + " rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>,"
+            + " show <file.json>,"
+            + " ids2json <in> <out.json>, json2ids <in.json> <out>, ids-validate <file>,"
+            + " bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>";
 
         public static int Main(string[] args)
         {
@@ -40,6 +45,8 @@ namespace Example
                     return BmeCatToGldf(args[1], args[2]);
                 case "gldf-validate" when args.Length == 2:
                     return GldfValidate(args[1]);
+                case "show" when args.Length == 2:
+                    return ShowProject(args[1]);
                 default:
                     return Fail(Usage);
             }
