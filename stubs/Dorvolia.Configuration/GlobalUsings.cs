@@ -2,4 +2,3 @@
 global using Dorvolia.Configuration.DataClasses;
 global using Dorvolia.Configuration.DataClasses.FireDamper;
 global using Dorvolia.Configuration.Services;
-global using Dorvolia.Literals;

@@ -16,3 +16,5 @@ global using Dorvolia.Wpf.WiSel.Contracts.DataClasses;
 global using DevExpress.Mvvm;
 global using Dorvolia.Literals;
 global using System.ComponentModel;
+global using Dorvolia.Logic.DataManager.Contracts;
+global using Dorvolia.Dimensioning.Entities;

@@ -3,4 +3,10 @@ namespace Dorvolia.Configuration.DataClasses;
 
 public enum LogEventLevel
 {
+    Verbose,
+    Debug,
+    Information,
+    Warning,
+    Error,
+    Fatal
 }

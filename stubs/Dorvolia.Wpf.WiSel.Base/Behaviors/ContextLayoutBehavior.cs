@@ -3,4 +3,5 @@ namespace Dorvolia.Wpf.WiSel.Base.Behaviors;
 
 public class ContextLayoutBehavior
 {
+    public static string DefaultLayoutName(ModuleContext moduleContext) => moduleContext + "Layout";
 }

@@ -3,4 +3,5 @@ namespace Dorvolia.Wpf.WiSel.Base.Dialogs.Project;
 
 public class ProjectExportViewModel
 {
+    public Dorvolia.Logic.Export.Contracts.DataClasses.ExportOptions ExportOptions { get; } = new();
 }

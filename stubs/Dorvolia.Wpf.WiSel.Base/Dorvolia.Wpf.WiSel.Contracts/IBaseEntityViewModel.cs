@@ -3,4 +3,6 @@ namespace Dorvolia.Wpf.WiSel.Contracts;
 
 public interface IBaseEntityViewModel
 {
+    ViewModelPurpose Purpose { get; set; }
+    object SelectedItem { get; }
 }

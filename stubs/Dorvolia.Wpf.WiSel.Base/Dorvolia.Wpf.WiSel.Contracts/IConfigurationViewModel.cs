@@ -3,4 +3,5 @@ namespace Dorvolia.Wpf.WiSel.Contracts;
 
 public interface IConfigurationViewModel
 {
+    void ResetToDefault();
 }

@@ -3,4 +3,5 @@ namespace Dorvolia.Wpf.WiSel.Contracts;
 
 public interface INavigationParameterFactory
 {
+    NavigationParameter Create(ModuleContext targetModuleContext, long? targetId, ModuleContext sourceModuleContext = ModuleContext.None, Region targetRegion = Region.MainRegion, Region sourceRegion = Region.MainRegion, NavigationAction action = NavigationAction.None, object actionParameter = null);
 }

@@ -5,5 +5,9 @@ public enum ViewModelPurpose
 {
     Default,
     Search,
-    Detail
+    Detail,
+    EditOrSearchParameter,
+    ForPlanning,
+    ItemSearch,
+    Local
 }

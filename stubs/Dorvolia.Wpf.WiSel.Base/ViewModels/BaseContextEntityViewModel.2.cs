@@ -3,11 +3,12 @@ namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
 
 public abstract class BaseContextEntityViewModel<TListItem, TDetailItem> : BaseViewModel
 {
-    protected BaseContextEntityViewModel(IDocumentModule module, BaseViewModel listViewModel, BaseViewModel detailViewModel) { Module = module; ModuleContext = module.ModuleContext; ListViewModel = listViewModel; DetailViewModel = detailViewModel; }
+    protected BaseContextEntityViewModel(IDocumentModule module, BaseListEntityViewModel<TListItem> listViewModel, BaseDetailEntityViewModel<TDetailItem> detailViewModel) { Module = module; ModuleContext = module.ModuleContext; ListViewModel = listViewModel; DetailViewModel = detailViewModel; }
     public IDocumentModule Module { get; }
-    public ModuleContext ModuleContext { get; protected set; }
-    public BaseViewModel ListViewModel { get; set; }
-    public BaseViewModel DetailViewModel { get; set; }
+    public BaseListEntityViewModel<TListItem> ListViewModel { get; set; }
+    public BaseListEntityViewModel<TListItem> ListEntityViewModel => ListViewModel;
+    public BaseDetailEntityViewModel<TDetailItem> DetailViewModel { get; set; }
+    public BaseDetailEntityViewModel<TDetailItem> DetailEntityViewModel { get => DetailViewModel; set => DetailViewModel = value; }
     public BaseViewModel FilterViewModel { get; set; }
     public virtual string Caption => null;
     protected virtual void ListViewModel_SelectedItemChanged(object sender, DevExpress.Xpf.Core.ValueChangedEventArgs<TListItem> e) { }

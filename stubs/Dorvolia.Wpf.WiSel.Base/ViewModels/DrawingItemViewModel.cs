@@ -1,6 +1,14 @@
-// Stand-in for the host program's Dorvolia.Wpf.WiSel.Base.ViewModels.DrawingItemViewModel (compile-only, not served by any registry): a 3D drawing of a product.
+// Stand-in for the host program's Dorvolia.Wpf.WiSel.Base.ViewModels.DrawingItemViewModel (compile-only, not served by any registry): the 3D drawing of a product in a module's drawing panel.
 namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
 
-public class DrawingItemViewModel
+public class DrawingItemViewModel : IDisposable
 {
+    public DrawingItemViewModel(ModuleContext moduleContext, System.IO.MemoryStream geometryAndMaterials) { ModuleContext = moduleContext; GeometryAndMaterials = geometryAndMaterials; }
+    public ModuleContext ModuleContext { get; }
+    public System.IO.MemoryStream GeometryAndMaterials { get; }
+    public AirOutletArrangement Arrangement { get; set; }
+    public Room Room { get; set; }
+    public DisplayType DisplayType { get; set; }
+    public bool ZoomFitAfterDrawing { get; set; }
+    public void Dispose() => GeometryAndMaterials?.Dispose();
 }

@@ -3,4 +3,5 @@ namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
 
 public interface IPivotGridReloadService
 {
+    void ReloadData();
 }

@@ -3,4 +3,5 @@ namespace Dorvolia.Wpf.WiSel.Base.Views;
 
 public class ContextView : System.Windows.Controls.UserControl
 {
+    public object DetailControl { get; set; }
 }

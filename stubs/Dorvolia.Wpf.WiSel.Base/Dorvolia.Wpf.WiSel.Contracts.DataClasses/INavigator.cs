@@ -1,5 +1,5 @@
-// Stand-in for the host program's Dorvolia.Wpf.WiSel.Base.Helper.ObjectExtension.INavigator (compile-only, not served by any registry): navigates the host between modules and regions.
-namespace Dorvolia.Wpf.WiSel.Base.Helper.ObjectExtension;
+// Stand-in for the host program's Dorvolia.Wpf.WiSel.Contracts.DataClasses.INavigator (compile-only, not served by any registry): navigates the host between modules and regions.
+namespace Dorvolia.Wpf.WiSel.Contracts.DataClasses;
 
 public interface INavigator
 {
