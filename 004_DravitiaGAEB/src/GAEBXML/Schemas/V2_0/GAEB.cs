@@ -6,7 +6,6 @@ using System.IO;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using Dravitia.GAEB.Xml;
 namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]

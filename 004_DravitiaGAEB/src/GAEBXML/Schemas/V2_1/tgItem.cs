@@ -1302,7 +1302,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1 {
             if (this._shouldSerializeCOStatus == true) {
                 return true;
             }
-            return (this._cOStatus != tgCOStatus.Item0);
+            return (this._cOStatus != tgCOStatus.Recog);
         }
         
         /// <remarks/>

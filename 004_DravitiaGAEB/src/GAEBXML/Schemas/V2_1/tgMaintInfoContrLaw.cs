@@ -1,0 +1,16 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum tgMaintInfoContrLaw {
+
+        OwnForOwn,
+
+        OwnForThi,
+
+        ThiForThi,
+    }
+}

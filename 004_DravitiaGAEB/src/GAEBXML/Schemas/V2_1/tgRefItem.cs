@@ -1,0 +1,27 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
+{
+    using System.Xml.Serialization;
+    using System;
+    using System.Collections.Generic;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gaeb.de/GAEB_DA_XML/20030611")]
+    public class tgRefItem {
+
+        private string _iDRef;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREF")]
+        public string IDRef {
+            get {
+                return this._iDRef;
+            }
+            set {
+                this._iDRef = value;
+            }
+        }
+
+        public virtual bool ShouldSerializeIDRef() {
+            return (this._iDRef != null);
+        }
+    }
+}

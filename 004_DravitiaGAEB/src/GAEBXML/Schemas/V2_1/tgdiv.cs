@@ -1,0 +1,118 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
+{
+    using System.Xml.Serialization;
+    using System;
+    using System.Collections.Generic;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gaeb.de/GAEB_DA_XML/20030611")]
+    public class tgdiv {
+        
+        private System.Collections.Generic.List<object> _items;
+        
+        private string _style;
+        
+        private System.Collections.Generic.List<string> _text;
+        
+        private static System.Xml.Serialization.XmlSerializer serializer;
+        
+        [System.Xml.Serialization.XmlElementAttribute("p", typeof(tgp))]
+        [System.Xml.Serialization.XmlElementAttribute("div", typeof(tgdiv))]
+        [System.Xml.Serialization.XmlElementAttribute("span", typeof(tgspan))]
+        [System.Xml.Serialization.XmlElementAttribute("br", typeof(string), DataType="normalizedString")]
+        public System.Collections.Generic.List<object> Items {
+            get {
+                if ((this._items == null)) {
+                    this._items = new System.Collections.Generic.List<object>();
+                }
+                return this._items;
+            }
+            set {
+                this._items = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="normalizedString")]
+        public string style {
+            get {
+                return this._style;
+            }
+            set {
+                this._style = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public System.Collections.Generic.List<string> Text {
+            get {
+                if ((this._text == null)) {
+                    this._text = new System.Collections.Generic.List<string>();
+                }
+                return this._text;
+            }
+            set {
+                this._text = value;
+            }
+        }
+        
+        private static System.Xml.Serialization.XmlSerializer Serializer {
+            get {
+                if ((serializer == null)) {
+                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgdiv));
+                }
+                return serializer;
+            }
+        }
+        
+        public virtual bool ShouldSerializeItems() {
+            return ((this._items != null) 
+                        && (this._items.Count > 0));
+        }
+        
+        public virtual bool ShouldSerializestyle() {
+            return (this._style != null);
+        }
+        
+        public virtual bool ShouldSerializeText() {
+            return ((this._text != null) 
+                        && (this._text.Count > 0));
+        }
+        
+        public virtual string Serialize() {
+            System.IO.StreamReader streamReader = null;
+            System.IO.MemoryStream memoryStream = null;
+            try {
+                memoryStream = new System.IO.MemoryStream();
+                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
+                xmlWriterSettings.Indent = true;
+                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
+                Serializer.Serialize(xmlWriter, this);
+                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
+                streamReader = new System.IO.StreamReader(memoryStream);
+                return streamReader.ReadToEnd();
+            }
+            finally {
+                if ((streamReader != null)) {
+                    streamReader.Dispose();
+                }
+                if ((memoryStream != null)) {
+                    memoryStream.Dispose();
+                }
+            }
+        }
+        
+        public static tgdiv Deserialize(string input) {
+            System.IO.StringReader stringReader = null;
+            try {
+                stringReader = new System.IO.StringReader(input);
+                return ((tgdiv)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
+            }
+            finally {
+                if ((stringReader != null)) {
+                    stringReader.Dispose();
+                }
+            }
+        }
+    }
+}

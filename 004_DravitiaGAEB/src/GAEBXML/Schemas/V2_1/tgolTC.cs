@@ -1,0 +1,126 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
+{
+    using System.Xml.Serialization;
+    using System;
+    using System.Collections.Generic;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gaeb.de/GAEB_DA_XML/20030611")]
+    public class tgolTC {
+
+        private System.Collections.Generic.List<tgliTC> _li;
+
+        private string _class;
+
+        private string _style;
+
+        private string _start;
+
+        private static System.Xml.Serialization.XmlSerializer serializer;
+
+        [System.Xml.Serialization.XmlElementAttribute("li")]
+        public System.Collections.Generic.List<tgliTC> li {
+            get {
+                if ((this._li == null)) {
+                    this._li = new System.Collections.Generic.List<tgliTC>();
+                }
+                return this._li;
+            }
+            set {
+                this._li = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute("class", DataType="normalizedString")]
+        public string @class {
+            get {
+                return this._class;
+            }
+            set {
+                this._class = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="normalizedString")]
+        public string style {
+            get {
+                return this._style;
+            }
+            set {
+                this._style = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string start {
+            get {
+                return this._start;
+            }
+            set {
+                this._start = value;
+            }
+        }
+
+        private static System.Xml.Serialization.XmlSerializer Serializer {
+            get {
+                if ((serializer == null)) {
+                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgolTC));
+                }
+                return serializer;
+            }
+        }
+
+        public virtual bool ShouldSerializeli() {
+            return ((this._li != null) 
+                        && (this._li.Count > 0));
+        }
+
+        public virtual bool ShouldSerializeclass() {
+            return (this._class != null);
+        }
+
+        public virtual bool ShouldSerializestyle() {
+            return (this._style != null);
+        }
+
+        public virtual bool ShouldSerializestart() {
+            return (this._start != null);
+        }
+
+        public virtual string Serialize() {
+            System.IO.StreamReader streamReader = null;
+            System.IO.MemoryStream memoryStream = null;
+            try {
+                memoryStream = new System.IO.MemoryStream();
+                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
+                xmlWriterSettings.Indent = true;
+                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
+                Serializer.Serialize(xmlWriter, this);
+                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
+                streamReader = new System.IO.StreamReader(memoryStream);
+                return streamReader.ReadToEnd();
+            }
+            finally {
+                if ((streamReader != null)) {
+                    streamReader.Dispose();
+                }
+                if ((memoryStream != null)) {
+                    memoryStream.Dispose();
+                }
+            }
+        }
+
+        public static tgolTC Deserialize(string input) {
+            System.IO.StringReader stringReader = null;
+            try {
+                stringReader = new System.IO.StringReader(input);
+                return ((tgolTC)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
+            }
+            finally {
+                if ((stringReader != null)) {
+                    stringReader.Dispose();
+                }
+            }
+        }
+    }
+}

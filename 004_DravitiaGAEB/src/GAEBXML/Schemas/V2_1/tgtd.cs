@@ -1,0 +1,283 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gaeb.de/GAEB_DA_XML/20030611")]
+    public class tgtd {
+
+        private bool shouldSerializeValignField;
+
+        private bool shouldSerializeAlignField;
+
+        private System.Collections.Generic.List<object> itemsField;
+
+        private string classField;
+
+        private string styleField;
+
+        private System.Nullable<tgAttAlign> alignField;
+
+        private string colspanField;
+
+        private string rowspanField;
+
+        private System.Nullable<tgAttValign> valignField;
+
+        private static System.Xml.Serialization.XmlSerializer serializer;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("br", typeof(string), DataType="normalizedString")]
+        [System.Xml.Serialization.XmlElementAttribute("div", typeof(tgdiv))]
+        [System.Xml.Serialization.XmlElementAttribute("ol", typeof(tgol))]
+        [System.Xml.Serialization.XmlElementAttribute("p", typeof(tgp))]
+        [System.Xml.Serialization.XmlElementAttribute("span", typeof(tgspan))]
+        [System.Xml.Serialization.XmlElementAttribute("table", typeof(tgtable))]
+        [System.Xml.Serialization.XmlElementAttribute("ul", typeof(tgul))]
+        public System.Collections.Generic.List<object> Items {
+            get {
+                if ((this.itemsField == null)) {
+                    this.itemsField = new System.Collections.Generic.List<object>();
+                }
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="normalizedString")]
+        public string @class {
+            get {
+                return this.classField;
+            }
+            set {
+                this.classField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="normalizedString")]
+        public string style {
+            get {
+                return this.styleField;
+            }
+            set {
+                this.styleField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public tgAttAlign align {
+            get
+            {
+                if (this.alignField.HasValue) {
+                    return this.alignField.Value;
+                }
+                return tgAttAlign.left;
+            }
+            set
+            {
+                this.alignField = value;
+                this.shouldSerializeAlignField = true;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool alignSpecified {
+            get {
+                return this.alignField.HasValue;
+            }
+            set {
+                if (!value) {
+                    this.alignField = null;
+                }
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string colspan {
+            get {
+                return this.colspanField;
+            }
+            set {
+                this.colspanField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string rowspan {
+            get {
+                return this.rowspanField;
+            }
+            set {
+                this.rowspanField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public tgAttValign valign {
+            get
+            {
+                if (this.valignField.HasValue) {
+                    return this.valignField.Value;
+                }
+                return tgAttValign.bottom;
+            }
+            set
+            {
+                this.valignField = value;
+                this.shouldSerializeValignField = true;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool valignSpecified {
+            get {
+                return this.valignField.HasValue;
+            }
+            set {
+                if (!value) {
+                    this.valignField = null;
+                }
+            }
+        }
+
+        private static System.Xml.Serialization.XmlSerializer Serializer {
+            get {
+                if ((serializer == null)) {
+                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgtd));
+                }
+                return serializer;
+            }
+        }
+
+        public virtual bool ShouldSerializeItems() {
+            return this.Items != null && this.Items.Count > 0;
+        }
+
+        public virtual bool ShouldSerializealign() {
+            if (this.shouldSerializeAlignField) {
+                return true;
+            }
+            return this.alignField != tgAttAlign.left;
+        }
+
+        public virtual bool ShouldSerializevalign() {
+            if (this.shouldSerializeValignField) {
+                return true;
+            }
+            return this.valignField != tgAttValign.bottom;
+        }
+
+        public virtual bool ShouldSerializeclass() {
+            return !string.IsNullOrEmpty(this.@class);
+        }
+
+        public virtual bool ShouldSerializestyle() {
+            return !string.IsNullOrEmpty(this.style);
+        }
+
+        public virtual bool ShouldSerializecolspan() {
+            return !string.IsNullOrEmpty(this.colspan);
+        }
+
+        public virtual bool ShouldSerializerowspan() {
+            return !string.IsNullOrEmpty(this.rowspan);
+        }
+
+        public virtual string Serialize() {
+            using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream()) {
+                System.Xml.XmlWriterSettings settings = new System.Xml.XmlWriterSettings();
+                settings.Indent = true;
+                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, settings);
+                Serializer.Serialize(xmlWriter, this);
+                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(memoryStream)) {
+                    return streamReader.ReadToEnd();
+                }
+            }
+        }
+
+        public static bool Deserialize(string input, out tgtd obj, out System.Exception exception) {
+            exception = null;
+            obj = null;
+            try {
+                obj = Deserialize(input);
+                return true;
+            }
+            catch (System.Exception ex) {
+                exception = ex;
+                return false;
+            }
+        }
+
+        public static bool Deserialize(string input, out tgtd obj) {
+            System.Exception exception = null;
+            return Deserialize(input, out obj, out exception);
+        }
+
+        public static tgtd Deserialize(string input) {
+            using (System.IO.StringReader stringReader = new System.IO.StringReader(input)) {
+                return ((tgtd)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
+            }
+        }
+
+        public static tgtd Deserialize(System.IO.Stream s) {
+            return ((tgtd)(Serializer.Deserialize(s)));
+        }
+
+        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
+            exception = null;
+            try {
+                this.SaveToFile(fileName);
+                return true;
+            }
+            catch (System.Exception ex) {
+                exception = ex;
+                return false;
+            }
+        }
+
+        public virtual void SaveToFile(string fileName) {
+            string xmlString = this.Serialize();
+            System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
+            using (System.IO.StreamWriter streamWriter = xmlFile.CreateText()) {
+                streamWriter.WriteLine(xmlString);
+            }
+        }
+
+        public static bool LoadFromFile(string fileName, out tgtd obj, out System.Exception exception) {
+            exception = null;
+            obj = null;
+            try {
+                obj = LoadFromFile(fileName);
+                return true;
+            }
+            catch (System.Exception ex) {
+                exception = ex;
+                return false;
+            }
+        }
+
+        public static bool LoadFromFile(string fileName, out tgtd obj) {
+            System.Exception exception = null;
+            return LoadFromFile(fileName, out obj, out exception);
+        }
+
+        public static tgtd LoadFromFile(string fileName) {
+            string xmlString;
+            using (System.IO.FileStream file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            using (System.IO.StreamReader streamReader = new System.IO.StreamReader(file)) {
+                xmlString = streamReader.ReadToEnd();
+            }
+            return Deserialize(xmlString);
+        }
+    }
+}
