@@ -1,15 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.Schema;
 using System.Xml.XPath;
-using Dravitia.GAEB.Helpers;
-using Dravitia.GAEB.Models.GAEBXML._30Beta;
-using Dravitia.GAEB.Models.GAEBXML._31;
-using Dravitia.GAEB.Models.GAEBXML._32;
-using Dravitia.GAEB.Models.GAEBXML._33;
-using Dravitia.GAEB.Models.GAEBXML._33_2021;
-using Dravitia.GAEB.Validation.GAEBXML.Models;
-using Boundary = Dravitia.GAEB.Validation.GAEBXML.Models.Boundary;
-using ValidationRule = Dravitia.GAEB.Validation.GAEBXML.Models.ValidationRule;
 
 namespace Dravitia.GAEB.Validation.GAEBXML
 {

@@ -2,7 +2,6 @@ using System.IO;
 using System.Net;
 using System.Reflection;
 using System.Xml;
-using Boundary = Dravitia.GAEB.Validation.GAEBXML.Models.Boundary;
 
 namespace Dravitia.GAEB.Validation.GAEBXML
 {
