@@ -46,8 +46,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
         /// <remarks/>
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
         [System.SerializableAttribute()]
-        [System.Diagnostics.DebuggerStepThroughAttribute()]
-        [System.ComponentModel.DesignerCategoryAttribute("code")]
         [System.Xml.Serialization.XmlTypeAttribute(TypeName="bestOf.total.Type", Namespace="http://www.gaeb.de/GAEB_DA_XML/DA81/3.3")]
         public enum Total {
             

@@ -1,28 +1,20 @@
 namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
 {
-    using System.Xml.Serialization;
-
+    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gaeb.de/GAEB_DA_XML/20030611")]
     public enum ItemsChoiceType {
-
-        Image,
-
-        br,
-
-        div,
-
-        ol,
-
-        p,
-
-        page,
-
-        span,
-
-        table,
-
-        ul,
+        
+        /// <remarks/>
+        DiscountAmt,
+        
+        /// <remarks/>
+        DiscountPcnt,
+        
+        /// <remarks/>
+        TotAfterDisc,
+        
+        /// <remarks/>
+        TotalLSUM,
     }
 }

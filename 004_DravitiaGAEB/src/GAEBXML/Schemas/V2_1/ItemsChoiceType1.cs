@@ -1,18 +1,35 @@
 namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
 {
-    using System.Xml.Serialization;
-
+    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gaeb.de/GAEB_DA_XML/20030611")]
     public enum ItemsChoiceType1 {
-
-        DiscountAmt,
-
-        DiscountPcnt,
-
-        TotAfterDisc,
-
-        TotalLSUM,
+        
+        /// <remarks/>
+        Image,
+        
+        /// <remarks/>
+        br,
+        
+        /// <remarks/>
+        div,
+        
+        /// <remarks/>
+        ol,
+        
+        /// <remarks/>
+        p,
+        
+        /// <remarks/>
+        page,
+        
+        /// <remarks/>
+        span,
+        
+        /// <remarks/>
+        table,
+        
+        /// <remarks/>
+        ul,
     }
 }

@@ -10,7 +10,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
 
         private object[] _items;
 
-        private ItemsChoiceType[] _itemsElementName;
+        private ItemsChoiceType1[] _itemsElementName;
 
         private static System.Xml.Serialization.XmlSerializer serializer;
 
@@ -34,7 +34,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
         }
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ItemsChoiceType[] ItemsElementName {
+        public ItemsChoiceType1[] ItemsElementName {
             get {
                 return this._itemsElementName;
             }

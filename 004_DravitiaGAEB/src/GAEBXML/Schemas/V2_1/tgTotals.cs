@@ -25,7 +25,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
 
         private decimal[] _items;
 
-        private ItemsChoiceType1[] _itemsElementName;
+        private ItemsChoiceType[] _itemsElementName;
 
         private System.Nullable<decimal> _vAT;
 
@@ -67,7 +67,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
 
         [System.Xml.Serialization.XmlElementAttribute("ItemsElementName")]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ItemsChoiceType1[] ItemsElementName {
+        public ItemsChoiceType[] ItemsElementName {
             get {
                 return this._itemsElementName;
             }

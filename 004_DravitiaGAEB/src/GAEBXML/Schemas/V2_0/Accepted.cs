@@ -1,0 +1,15 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum Accepted {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("AltAccept")]
+        Acceptedforalternatecategoryonly,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("BasReject")]
+        Basicitemrejected,
+    }
+}

@@ -1,0 +1,109 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
+{
+    using System.Xml.Serialization;
+    using System;
+    using System.Collections.Generic;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public class Description {
+        
+        private object _item;
+        
+        private ItemChoiceType _itemElementName;
+        
+        private object _item1;
+        
+        private static System.Xml.Serialization.XmlSerializer serializer;
+        
+        [System.Xml.Serialization.XmlElementAttribute("StLNo", typeof(string), DataType="normalizedString")]
+        [System.Xml.Serialization.XmlElementAttribute("STLBBau", typeof(STLBBauType))]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        public object Item {
+            get {
+                return this._item;
+            }
+            set {
+                this._item = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType ItemElementName {
+            get {
+                return this._itemElementName;
+            }
+            set {
+                this._itemElementName = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("CompleteText", typeof(DescriptionCompleteText))]
+        [System.Xml.Serialization.XmlElementAttribute("OutlineText", typeof(OutlineText))]
+        public object Item1 {
+            get {
+                return this._item1;
+            }
+            set {
+                this._item1 = value;
+            }
+        }
+        
+        private static System.Xml.Serialization.XmlSerializer Serializer {
+            get {
+                if ((serializer == null)) {
+                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(Description));
+                }
+                return serializer;
+            }
+        }
+        
+        public virtual bool ShouldSerializeItem() {
+            return (this._item != null);
+        }
+        
+        public virtual bool ShouldSerializeItemElementName() {
+            return (this._item != null);
+        }
+        
+        public virtual bool ShouldSerializeItem1() {
+            return (this._item1 != null);
+        }
+        
+        public virtual string Serialize() {
+            System.IO.StreamReader streamReader = null;
+            System.IO.MemoryStream memoryStream = null;
+            try {
+                memoryStream = new System.IO.MemoryStream();
+                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
+                xmlWriterSettings.Indent = true;
+                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
+                Serializer.Serialize(xmlWriter, this);
+                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
+                streamReader = new System.IO.StreamReader(memoryStream);
+                return streamReader.ReadToEnd();
+            }
+            finally {
+                if ((streamReader != null)) {
+                    streamReader.Dispose();
+                }
+                if ((memoryStream != null)) {
+                    memoryStream.Dispose();
+                }
+            }
+        }
+        
+        public static Description Deserialize(string input) {
+            System.IO.StringReader stringReader = null;
+            try {
+                stringReader = new System.IO.StringReader(input);
+                return ((Description)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
+            }
+            finally {
+                if ((stringReader != null)) {
+                    stringReader.Dispose();
+                }
+            }
+        }
+    }
+}

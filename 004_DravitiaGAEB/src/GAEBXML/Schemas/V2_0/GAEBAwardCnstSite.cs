@@ -1,0 +1,81 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
+{
+    using System.Xml.Serialization;
+    using System;
+    using System.Collections.Generic;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public class GAEBAwardCnstSite {
+        
+        private AddressType _address;
+        
+        private string _cnstSiteIDNo;
+        
+        private string _cnstSiteName;
+        
+        private System.Collections.Generic.List<Text> _addText;
+        
+        public AddressType Address {
+            get {
+                if ((this._address == null)) {
+                    this._address = new AddressType();
+                }
+                return this._address;
+            }
+            set {
+                this._address = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
+        public string CnstSiteIDNo {
+            get {
+                return this._cnstSiteIDNo;
+            }
+            set {
+                this._cnstSiteIDNo = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
+        public string CnstSiteName {
+            get {
+                return this._cnstSiteName;
+            }
+            set {
+                this._cnstSiteName = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("AddText")]
+        public System.Collections.Generic.List<Text> AddText {
+            get {
+                if ((this._addText == null)) {
+                    this._addText = new System.Collections.Generic.List<Text>();
+                }
+                return this._addText;
+            }
+            set {
+                this._addText = value;
+            }
+        }
+        
+        public virtual bool ShouldSerializeAddress() {
+            return (this._address != null);
+        }
+        
+        public virtual bool ShouldSerializeCnstSiteIDNo() {
+            return (this._cnstSiteIDNo != null);
+        }
+        
+        public virtual bool ShouldSerializeCnstSiteName() {
+            return (this._cnstSiteName != null);
+        }
+        
+        public virtual bool ShouldSerializeAddText() {
+            return ((this._addText != null) 
+                        && (this._addText.Count > 0));
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.4.0.7")]
+    public enum ItemChoiceType5 {
+        
+        /// <remarks/>
+        MastAgrEnd,
+        
+        /// <remarks/>
+        MastAgrDur,
+    }
+}
