@@ -8,7 +8,7 @@ namespace Example
     /// </summary>
     public static partial class Program
     {
-        private const string Usage = "usage: Example <verb> <args>; verbs: calc \"<expression>\", rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>, bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>, show <file.json>";
+        private const string Usage = "usage: Example <verb> <args>; verbs: calc \"<expression>\", rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>, bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>, show <file.json>, reb <file>";
 
         public static int Main(string[] args)
         {
@@ -36,6 +36,8 @@ namespace Example
                     return GldfValidate(args[1]);
                 case "show" when args.Length == 2:
                     return ShowProject(args[1]);
+                case "reb" when args.Length == 2:
+                    return RebRows(args[1]);
                 default:
                     return Fail(Usage);
             }

@@ -121,11 +121,11 @@ namespace Dravitia.REB.Formulas
         {
             return new string[]
             {
-                formula.Value1?.ToCultureInvariantString(),
-                formula.Value2?.ToCultureInvariantString(),
-                formula.Value3?.ToCultureInvariantString(),
-                formula.Value4?.ToCultureInvariantString(),
-                formula.Value5?.ToCultureInvariantString()
+                formula.Value1?.HasValue == true ? formula.Value1.ToCultureInvariantString() : null,
+                formula.Value2?.HasValue == true ? formula.Value2.ToCultureInvariantString() : null,
+                formula.Value3?.HasValue == true ? formula.Value3.ToCultureInvariantString() : null,
+                formula.Value4?.HasValue == true ? formula.Value4.ToCultureInvariantString() : null,
+                formula.Value5?.HasValue == true ? formula.Value5.ToCultureInvariantString() : null
             };
         }
 

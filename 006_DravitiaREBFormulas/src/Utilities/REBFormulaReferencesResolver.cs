@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Dravitia.AVA;
 using Dravitia.AVA.Contents;
+using ServiceSpecificationContents = Dravitia.AVA.Contents.ServiceSpecificationContents;
 
 namespace Dravitia.REB.Formulas.Utilities
 {
