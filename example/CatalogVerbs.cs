@@ -1,18 +1,43 @@
 using System;
 using System.IO;
 using System.Threading.Tasks;
+using Dravitia.AVA.IO;
 using Dravitia.ProductData.BMEcat;
 using Dravitia.ProductData.Conversion;
 using Dravitia.ProductData.GLDF;
+using Dravitia.ProductData.IdsConnect;
 using Dravitia.ProductData.Shared.Validation.XML;
 
 namespace Example
 {
     /// <summary>
-    /// Verbs of 009 ProductData for product catalogues: BMEcat and GLDF.
+    /// Verbs of 009 ProductData for shopping baskets and product catalogues: IDS Connect, BMEcat and GLDF.
     /// </summary>
     public static partial class Program
     {
+        private static int IdsConnectToJson(string file, string jsonFile)
+        {
+            using var stream = File.OpenRead(file);
+            var project = IdsConnectReader.ReadFromStreamAsync(stream).GetAwaiter().GetResult().ToAva();
+            File.WriteAllText(jsonFile, JsonHelper.SerializeToJson(project));
+            return 0;
+        }
+
+        private static int JsonToIdsConnect(string jsonFile, string file)
+        {
+            var basket = JsonHelper.DeserializeFromJson(File.ReadAllText(jsonFile)).FromAva_V2_5();
+            using var stream = IdsConnectWriter.GetStream(basket);
+            using var output = File.Create(file);
+            stream.CopyTo(output);
+            return 0;
+        }
+
+        private static int IdsConnectValidate(string file)
+        {
+            using var stream = File.OpenRead(file);
+            return PrintValidation(IdsConnectValidator.ValidateIdsConnectFileAsync(stream).GetAwaiter().GetResult());
+        }
+
         private static int BmeCatValidate(string file)
         {
             using var stream = File.OpenRead(file);

@@ -1,7 +1,8 @@
-// The namespaces of this stand-in project, for every file of it.
+// The namespaces this stand-in project uses, for every file of it.
 global using Dorvolia.Logic.Automation.Contracts;
 global using Dorvolia.Logic.Base.Contracts;
 global using Dorvolia.Logic.Common.Contracts;
+global using Dorvolia.Logic.Common.Contracts.Extensions;
 global using Dorvolia.Logic.DataManager.Contracts;
 global using Dorvolia.Logic.Database.Contracts;
 global using Dorvolia.Logic.Database.Contracts.DataClasses;
@@ -11,15 +12,18 @@ global using Dorvolia.Logic.Dimensioning.AirOutlet;
 global using Dorvolia.Logic.Dimensioning.Contracts;
 global using Dorvolia.Logic.Dimensioning.Contracts.AirFlowController;
 global using Dorvolia.Logic.Dimensioning.Contracts.AirOutlet;
+global using Dorvolia.Logic.Dimensioning.Contracts.Converter;
 global using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 global using Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet;
 global using Dorvolia.Logic.Dimensioning.Contracts.Enums;
 global using Dorvolia.Logic.Dimensioning.Contracts.Events;
+global using Dorvolia.Logic.Dimensioning.Contracts.Extensions;
 global using Dorvolia.Logic.Dimensioning.Contracts.FireDamper;
 global using Dorvolia.Logic.Dimensioning.Contracts.LouvreDamper;
 global using Dorvolia.Logic.Dimensioning.Contracts.Project;
 global using Dorvolia.Logic.Dimensioning.Contracts.Silencer;
 global using Dorvolia.Logic.Dimensioning.Contracts.Sound;
+global using Dorvolia.Logic.Dimensioning.Converter;
 global using Dorvolia.Logic.Dimensioning.LouvreDamper;
 global using Dorvolia.Logic.Dimensioning.Project;
 global using Dorvolia.Logic.Dimensioning.Silencer;

@@ -158,14 +158,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                 // value, including an empty string, leaves AddendumStatus unset.
                 var addendumStatus = _gaeb2000Position.NachtrStatus.Value switch
                 {
-                    "1" => Contents.AddendumStatus.New,
-                    "2" => Contents.AddendumStatus.Changed,
-                    "3" => Contents.AddendumStatus.Quantities_Changed,
-                    "4" => Contents.AddendumStatus.Unit_Changed,
-                    "5" => Contents.AddendumStatus.New_with_reference,
-                    "6" => Contents.AddendumStatus.Changed_with_reference,
-                    "7" => Contents.AddendumStatus.Quantities_Changed_with_reference,
-                    "8" => Contents.AddendumStatus.Unit_Changed_with_reference,
+                    "1" => Contents.AddendumStatus.Recognized,
+                    "2" => Contents.AddendumStatus.Filed,
+                    "3" => Contents.AddendumStatus.Offered,
+                    "4" => Contents.AddendumStatus.Withdrawn,
+                    "5" => Contents.AddendumStatus.Rejected,
+                    "6" => Contents.AddendumStatus.RejectionObjected,
+                    "7" => Contents.AddendumStatus.FormallyAcknowledged,
+                    "8" => Contents.AddendumStatus.Approved,
                     _ => Contents.AddendumStatus.Unknown
                 };
                 if (addendumStatus != Contents.AddendumStatus.Unknown)
@@ -557,12 +557,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
 
             if (_gaeb2000AddPosition.ZuschlArt != null)
             {
-                // Surcharge kinds other than global or quantity are mapped to the textual type.
+                // Surcharge kinds other than A (all previous) or Z (all marked) leave the type undefined.
                 _returnPosition.GaebComplementingType = _gaeb2000AddPosition.ZuschlArt.Value switch
                 {
-                    ZuschlPosition.ZuschlArt_Field.EnumerationItems.Globalzuschlag => Contents.ServiceSpecificationContents.PositionComplementingType.Global,
-                    ZuschlPosition.ZuschlArt_Field.EnumerationItems.Mengenzuschlag => Contents.ServiceSpecificationContents.PositionComplementingType.Quantity,
-                    _ => Contents.ServiceSpecificationContents.PositionComplementingType.Texual,
+                    ZuschlPosition.ZuschlArt_Field.EnumerationItems._A => Contents.ServiceSpecificationContents.PositionComplementingType.AllPreviousPositions,
+                    ZuschlPosition.ZuschlArt_Field.EnumerationItems._Z => Contents.ServiceSpecificationContents.PositionComplementingType.AllPreviousMarkedPositions,
+                    _ => Contents.ServiceSpecificationContents.PositionComplementingType.Undefined,
                 };
             }
 
