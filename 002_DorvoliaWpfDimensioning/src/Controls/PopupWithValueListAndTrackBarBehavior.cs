@@ -10,6 +10,7 @@ using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm.UI;
 using DevExpress.Mvvm.UI.Interactivity;
 using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Editors.Internal;
 using DevExpress.Xpf.Grid;
 using Dorvolia.Literals;
 using WiParts.Contracts;

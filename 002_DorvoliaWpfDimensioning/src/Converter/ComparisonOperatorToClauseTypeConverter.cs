@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Data;
 using System.Windows.Media;
 using DevExpress.Data.Filtering.Helpers;
+using DevExpress.Xpf.Editors.Filtering;
+using Dorvolia.Logic.Common.Contracts.Exceptions;
 using Dorvolia.Literals;
 
 namespace Dorvolia.Wpf.Dimensioning.Converter

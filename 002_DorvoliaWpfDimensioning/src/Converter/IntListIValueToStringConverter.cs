@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Data;
 using Dorvolia.Glossary;
+using Dorvolia.Logic.Common.Contracts.Exceptions;
 
 namespace Dorvolia.Wpf.Dimensioning.Converter
 {

@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
+using Dorvolia.Logic.Common.Contracts.Exceptions;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
+using Dorvolia.Logic.Dimensioning.Converter;
 
 namespace Dorvolia.Wpf.Dimensioning.Converter
 {

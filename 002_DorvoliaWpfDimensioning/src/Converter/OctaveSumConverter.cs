@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
+using Dorvolia.Logic.Common.Contracts.Exceptions;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 using Dorvolia.Logic.Dimensioning.Contracts.Enums;
 using Dorvolia.Logic.Dimensioning.Contracts.Sound;

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Media;
 using Dorvolia.Glossary;
+using Dorvolia.Logic.Common.Contracts.Exceptions;
 using Dorvolia.Wpf.Images;
 
 namespace Dorvolia.Wpf.Dimensioning.Converter

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Data;
 using WiParts.Contracts;
+using Dorvolia.Logic.Common.Contracts.Exceptions;
 using Dorvolia.Wpf.WiSel.Base.Converters;
 
 namespace Dorvolia.Wpf.Dimensioning.Converter

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Data;
 using Dorvolia.Glossary;
+using Dorvolia.Logic.Common.Contracts.Exceptions;
 using Dorvolia.Logic.Dimensioning.Contracts.Sound;
 using Dorvolia.Logic.Dimensioning.Contracts.Enums;
 

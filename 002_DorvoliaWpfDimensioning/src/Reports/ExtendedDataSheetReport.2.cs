@@ -9,6 +9,7 @@ namespace Dorvolia.Wpf.Dimensioning.Reports
     using DevExpress.XtraPrinting.Drawing;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraRichEdit;
+    using DevExpress.XtraRichEdit.API.Native;
 
     #region ExtendedDataSheetReport
 

@@ -1,5 +1,6 @@
 using DevExpress.XtraReports.UI;
 using System;
+using DevExpress.XtraRichEdit.API.Native;
 using Dorvolia.Configuration;
 using Dorvolia.Glossary;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Dorvolia.Logic.Common.Version;
 
 namespace Dorvolia.Wpf.Dimensioning.Reports.Builder
 {

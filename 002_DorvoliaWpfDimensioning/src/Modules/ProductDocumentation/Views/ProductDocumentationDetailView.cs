@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Bars;
+using DevExpress.Xpf.Core.Native;
 using DevExpress.Xpf.PdfViewer;
 
 namespace Dorvolia.Wpf.Dimensioning.Modules.ProductDocumentation.Views;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Data;
 using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Literals;
+using Dorvolia.Logic.Common.Contracts.Exceptions;
 
 namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Converters;
 

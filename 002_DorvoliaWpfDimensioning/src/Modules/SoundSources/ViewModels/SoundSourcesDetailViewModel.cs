@@ -8,6 +8,7 @@ using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.DataManager.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 using Dorvolia.Logic.Dimensioning.Contracts.Sound;
+using Dorvolia.Logic.Dimensioning.Converter;
 using Dorvolia.Wpf.Dimensioning.Converter;
 using Dorvolia.Wpf.Dimensioning.Core;
 using Dorvolia.Wpf.Dimensioning.Filtering;

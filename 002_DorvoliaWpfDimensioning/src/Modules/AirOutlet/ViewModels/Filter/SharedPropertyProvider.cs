@@ -10,6 +10,7 @@ using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.AirOutlet;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
+using Dorvolia.Logic.Dimensioning.ValueProvider;
 using Dorvolia.Wpf.Dimensioning.Filtering;
 using WiParts.Contracts;
 

@@ -8,6 +8,7 @@ using Dorvolia.Literals;
 using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 using Dorvolia.Logic.Dimensioning.Contracts.FireDamper;
+using Dorvolia.Logic.Dimensioning.Contracts.Grille.Interfaces;
 using Dorvolia.Wpf.Dimensioning.Filtering;
 using Dorvolia.Wpf.WiSel.Base.ViewModels;
 using WiParts;

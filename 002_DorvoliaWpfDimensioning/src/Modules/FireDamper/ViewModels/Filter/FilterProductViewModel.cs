@@ -3,6 +3,7 @@ using Dorvolia.Logic.Dimensioning;
 using Dorvolia.Logic.Dimensioning.Contracts.FireDamper;
 using Dorvolia.Wpf.Dimensioning.Filtering;
 using WiParts.Contracts;
+using WiParts.Contracts.PropertyHandler;
 
 namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
 {

@@ -4,6 +4,7 @@ using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Literals;
 using Dorvolia.Logic.Common;
 using Dorvolia.Logic.Dimensioning;
+using Dorvolia.Wpf.Dimensioning.Presentation;
 using Dorvolia.Logic.Dimensioning.Contracts.Silencer;
 using Dorvolia.Wpf.Dimensioning.Filtering;
 using IRange = WiParts.Contracts.IRange;

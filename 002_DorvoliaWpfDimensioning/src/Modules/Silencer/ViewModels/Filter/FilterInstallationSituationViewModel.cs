@@ -5,6 +5,7 @@ using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Logic.Dimensioning.Contracts.Silencer;
 using Dorvolia.Wpf.Dimensioning.Filtering;
 using Dorvolia.Wpf.Dimensioning.DataClasses;
+using Dorvolia.Wpf.Dimensioning.Presentation;
 using WiParts.Contracts;
 using IValue = WiParts.Contracts.IValue;
 
