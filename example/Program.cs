@@ -8,7 +8,12 @@ namespace Example
     /// </summary>
     public static partial class Program
     {
-        private const string Usage = "usage: Example <verb> <args>; verbs: calc \"<expression>\"";
+        private const string Usage = "usage: Example <verb> <args>; verbs:"
+            + " calc \"<expression>\","
+            + " rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>,"
+            + " show <file.json>, reb <file>,"
+            + " ids2json <in> <out.json>, json2ids <in.json> <out>, ids-validate <file>,"
+            + " bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>";
 
         public static int Main(string[] args)
         {
@@ -20,6 +25,30 @@ namespace Example
             {
                 case "calc" when args.Length == 2:
                     return Calc(args[1]);
+                case "rtf2text" when args.Length == 2 || (args.Length == 3 && args[2] == "segments"):
+                    return RtfToPlainText(args[1], args.Length == 3);
+                case "text2rtf" when args.Length == 2:
+                    return PlainTextToRtf(args[1]);
+                case "html2text" when args.Length == 2:
+                    return HtmlToPlainText(args[1]);
+                case "text2html" when args.Length == 2:
+                    return PlainTextToHtml(args[1]);
+                case "ids2json" when args.Length == 3:
+                    return IdsConnectToJson(args[1], args[2]);
+                case "json2ids" when args.Length == 3:
+                    return JsonToIdsConnect(args[1], args[2]);
+                case "ids-validate" when args.Length == 2:
+                    return IdsConnectValidate(args[1]);
+                case "bmecat-validate" when args.Length == 2:
+                    return BmeCatValidate(args[1]);
+                case "bmecat2gldf" when args.Length == 3:
+                    return BmeCatToGldf(args[1], args[2]);
+                case "gldf-validate" when args.Length == 2:
+                    return GldfValidate(args[1]);
+                case "show" when args.Length == 2:
+                    return ShowProject(args[1]);
+                case "reb" when args.Length == 2:
+                    return RebRows(args[1]);
                 default:
                     return Fail(Usage);
             }

@@ -10,8 +10,6 @@ using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Core.Native;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Internal;
-using DevExpress.Xpf.Editors.RangeControl;
-using DevExpress.Xpf.Editors.Settings;
 using WiParts.Contracts;
 using Dorvolia.Literals;
 using Dorvolia.Logic.Common.Contracts;

@@ -1,4 +1,5 @@
 using Dravitia.GAEB.GAEB2000;
+using Dravitia.GAEB.GAEB2000.GAEB;
 using Dravitia.GAEB.GAEB2000.Writer;
 using Dravitia.GAEB.GAEB90;
 using Dravitia.GAEB.GAEB90.Writer;
@@ -12,56 +13,10 @@ using System.Xml.Linq;
 namespace Dravitia.GAEB.Writer
 {
     /// <summary>
-    /// Options that control how GAEB files are serialized
-    /// </summary>
-    public class GaebSerializationOptions
-    {
-        /// <summary>
-        /// Specifies a custom GAEB program name. If this is set, branding will
-        /// be entirely overwritten, and if a transformer is specified this will
-        /// be included as the program name instead of e.g. 'Some product, version ...'
-        /// </summary>
-        public string CustomGaebProgName { get; set; } = null;
-        /// <summary>
-        /// Defines the default options for any serialization, which include branding
-        /// </summary>
-        public static GaebSerializationOptions DefaultOptions => new GaebSerializationOptions();
-        /// <summary>
-        /// The branding application URL displayed in file exports. Defaults to www.dravitia.example.
-        /// </summary>
-        public string BrandingUrl { get; set; } = GAEBWriter.DEFAULT_APPLICATION_PROGRAMM_URL;
-        /// <summary>
-        /// Specifies if Dravitia GAEB inserts a comment with the Dravitia GAEB URL into the GAEB file. Defaults to true.
-        /// </summary>
-        public bool IncludeBrandingComment { get; set; } = true;
-        /// <summary>
-        /// Specifies if Dravitia GAEB inserts the current UTC date/time into the creation date. The spec has the date/time as 'local', so this might
-        /// not be a helpful setting when offering a free online GAEB service and the date/time is displayed in other systems/viewers. Defaults to true.
-        /// </summary>
-        public bool SwitchCreationDate { get; set; } = true;
-        /// <summary>
-        /// When writing GAEB 90 files, numerical price components like Einheitspreis or Gesamtpreis must not include non-numerical
-        /// text elements like "Pauschal". Setting this value to true will check for such elements and throw an exception if
-        /// such a component is serialized. Defaults to false
-        /// </summary>
-        public bool Gaeb90StrictNumericalPriceComponents { get; set; } = false;
-        /// <summary>
-        /// An optional IGaeb2000OutputTransformer which allows modifying the serialized XDocument before
-        /// being written to the outputstream.
-        /// </summary>
-        public IGaeb2000OutputTransformer Gaeb2000OutputTransformer { get; set; } = null;
-    }
-
-    /// <summary>
     /// Use this Class to convert any GAEb Object to a Stream Containing GAEB Xml data
     /// </summary>
-    public static class GAEBWriter
+    public static partial class GAEBWriter
     {
-        /// <summary>
-        /// The $"default application programm url" value is "www.dravitia.example"
-        /// </summary>
-        public const string DEFAULT_APPLICATION_PROGRAMM_URL = "www.dravitia.example";
-
         /// <summary>
         /// Gets a Memory Stream that Contains all Xml Data of the GAEB File
         /// </summary>
@@ -161,35 +116,6 @@ namespace Dravitia.GAEB.Writer
 
             // Any GAEB_File subtype other than the three handled above ends here.
             throw new ArgumentException(Resources.GAEBWriter_GetStream_The_file_is_neither_GAEB_90__2000_or_XML__Write_operation_failed);
-        }
-
-        /// <summary>
-        /// Gets the comment with <see cref="brandingUrl"/> that is included by default into the GAEB file
-        /// when exporting with a library that didn't offer the option to disable the comment.
-        /// This method can also be used to check the comment and if it was yet created/removed
-        /// by another application.</summary>
-        /// <param name="brandingUrl">The branding URL to be included into the comment, defaults to the Dravitia GAEB URL</param>
-        /// <returns></returns>
-        public static string GetBrandingCommentText(string brandingUrl = DEFAULT_APPLICATION_PROGRAMM_URL)
-        {
-            // DateTime.Now.Year is read at call time, so the comment text differs between calendar
-            // years. Code that compares existing comments with this text must produce it for the
-            // same year.
-            return string.Format(Resources.GAEBBrandingComment, DateTime.Now.Year, brandingUrl, FileVersionProvider.FileVersion, FileVersionProvider.BuildDateUtc.ToString("dd.MM.yyyy HH:mm"));
-        }
-
-        /// <summary>
-        /// Gets the default prog system text when exporting a file with a library that allows overwriting it.
-        /// This method can also be used to check the prog system and if it was yet created/removed
-        /// by another application.
-        /// </summary>
-        /// <param name="brandingUrl">The branding URL to be included into the program system, defaults to the Dravitia GAEB URL</param>
-        /// <returns></returns>
-        public static string GetProgSystemText(string brandingUrl = DEFAULT_APPLICATION_PROGRAMM_URL)
-        {
-            // Unlike the branding comment, this text has no time-dependent part, so the same URL
-            // always gives the same result.
-            return string.Format(Resources.GAEBProgSystem, brandingUrl, FileVersionProvider.FileVersion);
         }
     }
 }

@@ -1,6 +1,7 @@
 using Dravitia.GAEB.GAEB90.GAEB;
 using Dravitia.GAEB.GAEB90.Reader.ReadElements;
 using Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions;
+using Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadLTElements;
 using Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines;
 using Dravitia.GAEB.GAEB90.LineClasses;
 using System;
@@ -224,6 +225,11 @@ namespace Dravitia.GAEB.GAEB90.Reader
                     foreach (List<GAEB90_File_Element> singleHierarchy in seperatedHierarchies)
                     {
                         var highestLevelContainer = singleHierarchy.First() as Batch;
+                        if (singleHierarchy.Count == 1)
+                        {
+                            // A batch without groups after it keeps the elements it was read with
+                            continue;
+                        }
                         for (int i = singleHierarchy.Count - 1; i > 0; i--)
                         {
                             // Every ServSpecGroup takes over the elements of the container before it

@@ -37,7 +37,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             var internOrder = 0;
 
             // Without a target exchange phase in the export options, the one of the document is used
-            var exchangePhase = gaebExportOptions.TargetExchangePhase == ExchangePhase.Default
+            var exchangePhase = gaebExportOptions.TargetExchangePhase == ExchangePhase.Undefined
                 ? servSpec.ExchangePhase
                 : gaebExportOptions.TargetExchangePhase;
 
@@ -97,33 +97,33 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 
         /// <summary>
         /// Maps the exchange phase to its GAEB 2000 code; phases without a match, including
-        /// Default, fall back to VVBAA.
+        /// Undefined, fall back to 81.
         /// </summary>
         private static Vergabe.DP_Field GetDp(int order, ExchangePhase input)
         {
             var result = new Vergabe.DP_Field(order);
             switch (input)
             {
-                case ExchangePhase.SubmissionQuantitiesOrBenchmark:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.VVBAA;
+                case ExchangePhase.Base:
+                    result.Value = Vergabe.DP_Field.EnumerationItems._81;
                     break;
-                case ExchangePhase.FinalTenderOrBenchmarkBid:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.AVBAA;
+                case ExchangePhase.CostEstimate:
+                    result.Value = Vergabe.DP_Field.EnumerationItems._82;
                     break;
-                case ExchangePhase.Rationalization:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.RPOS;
+                case ExchangePhase.OfferRequest:
+                    result.Value = Vergabe.DP_Field.EnumerationItems._83;
                     break;
-                case ExchangePhase.Acceptance:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.ABR;
+                case ExchangePhase.Offer:
+                    result.Value = Vergabe.DP_Field.EnumerationItems._84;
                     break;
-                case ExchangePhase.FinalBill:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.ENDABR;
+                case ExchangePhase.SideOffer:
+                    result.Value = Vergabe.DP_Field.EnumerationItems._85;
                     break;
-                case ExchangePhase.LOI:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.ADV;
+                case ExchangePhase.Grant:
+                    result.Value = Vergabe.DP_Field.EnumerationItems._86;
                     break;
                 default:
-                    result.Value = Vergabe.DP_Field.EnumerationItems.VVBAA;
+                    result.Value = Vergabe.DP_Field.EnumerationItems._81;
                     break;
             }
 

@@ -42,9 +42,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 
             // Only Confirmed and Unconfirmed produce a Beauftragt field. Removed is written
             // through Entf instead.
-            returnObject.Beauftragt = input.ComissionStatus == ComissionStatus.Confirmed
+            returnObject.Beauftragt = input.ComissionStatus == ComissionStatus.Commissioned
                 ? new Beauftragt_Field(fieldOrder++) { Value = Beauftragt_Field.EnumerationItems.mit }
-                : input.ComissionStatus == ComissionStatus.Unconfirmed
+                : input.ComissionStatus == ComissionStatus.Postponed
                     ? new Beauftragt_Field(fieldOrder++) { Value = Beauftragt_Field.EnumerationItems.ohne }
                     : null;
             returnObject.Entf = input.ComissionStatus == ComissionStatus.Removed ? new Entf_Field(fieldOrder++) { Value = true } : null;
@@ -55,15 +55,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             {
                 // Each shorthand is used only if the helper confirms that the complemented set
                 // matches it. Otherwise every complemented position is listed explicitly.
-                if (input.GaebComplementingType == PositionComplementingType.AllPreceding &&
+                if (input.GaebComplementingType == PositionComplementingType.AllPreviousPositions &&
                     ComplementingPositionHelper.CanExportAsAllPreviousPositions(input, complementedPositions, elementCacheHelper))
                 {
-                    returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems.Item1 };
+                    returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems._A };
                 }
-                else if (input.GaebComplementingType == PositionComplementingType.AllPreceedingMarked &&
+                else if (input.GaebComplementingType == PositionComplementingType.AllPreviousMarkedPositions &&
                     ComplementingPositionHelper.CanExportAsAllPreviousMarkedPositions(input, complementedPositions, elementCacheHelper))
                 {
-                    returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems.Item0 };
+                    returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems._Z };
                 }
                 else
                 {
@@ -99,7 +99,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                 returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems.Item2 };
             }
 
-            if (input.ServiceType == ServiceType.OfferingPosition)
+            if (input.ServiceType == ServiceType.HourlyPaidWork)
             {
                 returnObject.StPos = new ZuschlPosition.StPos_Field(fieldOrder++) { Value = true };
             }
@@ -108,7 +108,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             {
                 // Lump-sum positions count toward the base only when confirmed; every other price
                 // type always counts.
-                var complementedTotalPrice = complementedPositions.Where(cp => cp.PriceType != Interfaces.PriceType.Lumpsum || cp.ComissionStatus == ComissionStatus.Confirmed).Sum(p => p.DeductedPrice);
+                var complementedTotalPrice = complementedPositions.Where(cp => cp.PriceType != Interfaces.PriceType.WithoutTotal || cp.ComissionStatus == ComissionStatus.Commissioned).Sum(p => p.DeductedPrice);
                 // The base and percentage are written only when the position has price or labour
                 // values of its own.
                 if (input.PriceComponents.Any(comp => comp.Values.Any()) || input.LabourComponents.Values.Any())
@@ -245,7 +245,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             ref int currentOrder, ElementCacheHelper elementCacheHelper)
         {
             // tBedarf : Always 0 for Lumpsum
-            if (input.PositionType == Interfaces.PositionType.Complement)
+            if (input.PositionType == Interfaces.PositionType.Optional)
             {
                 // Complement positions are classified by price type. WithTotal maps to Item1 and
                 // every other price type to Item0.

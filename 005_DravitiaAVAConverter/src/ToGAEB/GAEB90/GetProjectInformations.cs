@@ -199,18 +199,18 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             {
                 case ExchangePhase.Undefined:
                     return DataExchangePhase.Undefined;
-                case ExchangePhase.DA11:
-                    return DataExchangePhase.DA11;
-                case ExchangePhase.DP21:
-                    return DataExchangePhase.DP21;
-                case ExchangePhase.DA31:
-                    return DataExchangePhase.DA31;
-                case ExchangePhase.DP31:
-                    return DataExchangePhase.DP31;
-                case ExchangePhase.DA81:
-                    return DataExchangePhase.DA81;
-                case ExchangePhase.DP83:
-                    return DataExchangePhase.DP83;
+                case ExchangePhase.Base:
+                    return DataExchangePhase.D81;
+                case ExchangePhase.CostEstimate:
+                    return DataExchangePhase.D82;
+                case ExchangePhase.OfferRequest:
+                    return DataExchangePhase.D83;
+                case ExchangePhase.Offer:
+                    return DataExchangePhase.D84;
+                case ExchangePhase.SideOffer:
+                    return DataExchangePhase.D85;
+                case ExchangePhase.Grant:
+                    return DataExchangePhase.D86;
                 default:
                     return DataExchangePhase.Undefined;
             }

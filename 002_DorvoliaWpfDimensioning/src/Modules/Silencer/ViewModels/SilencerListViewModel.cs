@@ -69,12 +69,12 @@ public class SilencerListViewModel : WiSel.Base.ViewModels.BaseListEntityViewMod
     /// </summary>
     private PivotColor ColorFunction(SilencerInstance arg)
     {
-        // For any context other than SilencerCalculation the usual value is 0, so the band is
+        // For any context other than Silencer the usual value is 0, so the band is
         // empty and every cell is orange.
         decimal usualInflowValue = UsualInflowValue(arg.ModuleContext, arg.ProductClass);
         decimal result = (decimal)arg.MetaProperties.InflowVelocity;
 
-        return result <= usualInflowValue && result > usualInflowValue / 2 ? PivotColor.Green : PivotColor.Orange;
+        return result <= usualInflowValue && result > usualInflowValue / 2 ? PivotColor.Good : PivotColor.Warning;
     }
 
     /// <summary>
@@ -84,7 +84,7 @@ public class SilencerListViewModel : WiSel.Base.ViewModels.BaseListEntityViewMod
     {
         switch (context)
         {
-            case ModuleContext.SilencerCalculation: return 5;
+            case ModuleContext.Silencer: return 5;
             default: return 0;
         }
     }
@@ -135,7 +135,7 @@ public class SilencerListViewModel : WiSel.Base.ViewModels.BaseListEntityViewMod
     {
         return new System.Collections.Generic.List<WiSel.Base.DataClasses.GridColumnModel>()
         {
-            new WiSel.Base.DataClasses.GridColumnModel(){Name = nameof(Filter.SplitterThickness), DisplayName = nameof(Filter.SplitterThickness),AllowEditing = DevExpress.Utils.DefaultBoolean.False, GroupInterval = DevExpress.XtraGrid.ColumnGroupInterval.Alphabetical},
+            new WiSel.Base.DataClasses.GridColumnModel(){Name = nameof(SilencerInstance.SplitterThickness), DisplayName = nameof(SilencerInstance.SplitterThickness),AllowEditing = DevExpress.Utils.DefaultBoolean.False, GroupInterval = DevExpress.XtraGrid.ColumnGroupInterval.Alphabetical},
             new WiSel.Base.DataClasses.GridColumnModel(){Name = nameof(Filter.SplitterCount), DisplayName = nameof(Filter.SplitterCount),AllowEditing = DevExpress.Utils.DefaultBoolean.False, Width = 250, FixedWidth = true},
         };
     }

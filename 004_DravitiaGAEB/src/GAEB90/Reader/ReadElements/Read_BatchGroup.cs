@@ -8,8 +8,8 @@ using Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadLTElements;
 namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
 {
     /// <summary>
-    /// Builds a BatchGroup from its header line; other lines in the element are not turned into
-    /// children.
+    /// Builds a BatchGroup from its header line and the batch numbers of its call lines; other
+    /// lines in the element are not turned into children.
     /// </summary>
     internal static class Read_BatchGroup
     {
@@ -24,7 +24,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
             {
                 switch (currentLine.LineType)
                 {
-                    case LineTypes.lt_34_Header_of_Batch_Group_EVM:
+                    case LineTypeDefinitions.LineType_34:
                         // Only the first header line is read; repeated headers are ignored.
                         if (!batchGroupHeaderRead)
                         {
@@ -33,12 +33,13 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadElements
                         }
                         break;
 
-                    case LineTypes.lt_35_Call_to_Batch:
-                        // The call line is only noted, its content is not read into the group.
+                    case LineTypeDefinitions.LineType_35:
+                        // Every call line adds its batch numbers to the group.
                         if (!batchGroupClosingLineRead)
                         {
                             batchGroupClosingLineRead = true;
                         }
+                        GAEB_90_LineReader.ReadLineType_35(currentLine, resultBatchGroup);
                         break;
                 }
             }

@@ -75,8 +75,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ProjectInformation
                 // number.
                 returnObject.Tiers.Add(new ItemNumberSchemaTier(
                     gaeb90ToReadFrom.ProjectInformation.Information.ItemNumberSchema.IndexLength,
-                    ItemNumberType.Alphabetic,
-                    ItemNumberSchemaTierType.Details));
+                    ItemNumberType.Alphanumeric,
+                    ItemNumberSchemaTierType.Index));
             }
 
             return returnObject;

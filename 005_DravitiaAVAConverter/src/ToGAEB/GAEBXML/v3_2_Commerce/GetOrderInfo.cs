@@ -89,10 +89,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
                     // not predefined LV catalogues
                     switch (ctlg.CatalogueType)
                     {
-                        case CatalogueType.NrmCostUnit:
+                        case CatalogueType.CostUnit:
                             aCtlg.CtlgType = "cost unit";
                             break;
-                        case CatalogueType.DinCostGroupOrHoai1GenericBuildingType:
+                        case CatalogueType.DIN276:
                             if (!string.IsNullOrWhiteSpace(ctlg.CatalogueTypeDetail))
                             {
                                 tgCtlgType typeDetail;
@@ -137,8 +137,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
                         case CatalogueType.WorkCategory:
                             aCtlg.CtlgType = "work category";
                             break;
-                        case CatalogueType.CustomCatalogue:
-                        case CatalogueType.NotSet:
+                        case CatalogueType.Unknown:
                         default:
                             // Custom, unset and unknown catalogue types use the detail text when
                             // present, otherwise the generic "miscellaneous" label.
@@ -236,22 +235,22 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
                 // current culture.
                 orderInfo.DeliveryNoteVoucherDate = props.DeliveryVoucherDate.Value.ToLongDateString();
             }
-            if (props.InquiryType != CommerceInquiryType.NotSet)
+            if (props.InquiryType != CommerceInquiryType.Unknown)
             {
-                // Offer and the default case both map to the same inquiry value, so unexpected
+                // Project and the default case both map to the same inquiry value, so unexpected
                 // enum values still produce a valid element.
                 switch (props.InquiryType)
                 {
-                    case CommerceInquiryType.Offer:
+                    case CommerceInquiryType.Project:
                         orderInfo.Inquiry = tgOrderInfoInquiry.Item0;
                         break;
-                    case CommerceInquiryType.Partly:
+                    case CommerceInquiryType.Immediate:
                         orderInfo.Inquiry = tgOrderInfoInquiry.Item1;
                         break;
-                    case CommerceInquiryType.CompleteOrder:
+                    case CommerceInquiryType.Exhibition:
                         orderInfo.Inquiry = tgOrderInfoInquiry.Item2;
                         break;
-                    case CommerceInquiryType.NotSet:
+                    case CommerceInquiryType.Unknown:
                     default:
                         orderInfo.Inquiry = tgOrderInfoInquiry.Item0;
                         break;

@@ -81,7 +81,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
                         case Contents.CatalogueType.CostUnit:
                             newCatalogue.CtlgType = "cost unit";
                             break;
-                        case Contents.CatalogueType.CostGroup:
+                        case Contents.CatalogueType.DIN276:
                             // In case this is a 276, try to set a compatible string
                             if (!string.IsNullOrWhiteSpace(catalogue.CatalogueTypeDetail) && 
                                 catalogue.CatalogueTypeDetail.Contains("276"))
@@ -108,14 +108,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
                                 newCatalogue.CtlgType = "cost group DIN 276 2018-12";
                             }
                             break;
-                        case Contents.CatalogueType.Locality:
+                        case Contents.CatalogueType.Location:
                             newCatalogue.CtlgType = "locality";
                             break;
                         case Contents.CatalogueType.WorkCategory:
                             newCatalogue.CtlgType = "work category";
                             break;
-                        case Contents.CatalogueType.Miscellaneous:
-                        case Contents.CatalogueType.None:
+                        case Contents.CatalogueType.Unknown:
                         default:
                             newCatalogue.CtlgType = "miscellaneous";
                             break;
@@ -208,22 +207,22 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
                 orderInfo.DeliveryNoteVoucherDate = comProp.DeliveryVoucherDate.Value.ToLongDateString();
             }
 
-            if (comProp.InquiryType != CommerceInquiryType.None)
+            if (comProp.InquiryType != CommerceInquiryType.Unknown)
             {
                 switch (comProp.InquiryType)
                 {
-                    case CommerceInquiryType.Venture:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.venture;
+                    case CommerceInquiryType.Project:
+                        orderInfo.Inquiry = tgOrderInfoInquiry.projectinquires;
                         break;
-                    case CommerceInquiryType.LimitedVenture:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.limitedVenture;
+                    case CommerceInquiryType.Immediate:
+                        orderInfo.Inquiry = tgOrderInfoInquiry.immediateneeds;
                         break;
-                    case CommerceInquiryType.Open:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.open;
+                    case CommerceInquiryType.Exhibition:
+                        orderInfo.Inquiry = tgOrderInfoInquiry.exhibition;
                         break;
-                    case CommerceInquiryType.None:
+                    case CommerceInquiryType.Unknown:
                     default:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.venture;
+                        orderInfo.Inquiry = tgOrderInfoInquiry.projectinquires;
                         break;
                 }
             }

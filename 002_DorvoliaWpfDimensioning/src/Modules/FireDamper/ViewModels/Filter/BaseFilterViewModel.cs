@@ -10,7 +10,6 @@ using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 using Dorvolia.Logic.Dimensioning.Contracts.FireDamper;
 using Dorvolia.Logic.Dimensioning.Contracts.Grille.Interfaces;
 using Dorvolia.Wpf.Dimensioning.Filtering;
-using Dorvolia.Wpf.Images.Objects.Factory;
 using Dorvolia.Wpf.WiSel.Base.ViewModels;
 using WiParts;
 using WiParts.Contracts;

@@ -158,14 +158,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                 // value, including an empty string, leaves AddendumStatus unset.
                 var addendumStatus = _gaeb2000Position.NachtrStatus.Value switch
                 {
-                    "1" => Contents.AddendumStatus.New,
-                    "2" => Contents.AddendumStatus.Changed,
-                    "3" => Contents.AddendumStatus.Quantities_Changed,
-                    "4" => Contents.AddendumStatus.Unit_Changed,
-                    "5" => Contents.AddendumStatus.New_with_reference,
-                    "6" => Contents.AddendumStatus.Changed_with_reference,
-                    "7" => Contents.AddendumStatus.Quantities_Changed_with_reference,
-                    "8" => Contents.AddendumStatus.Unit_Changed_with_reference,
+                    "1" => Contents.AddendumStatus.Recognized,
+                    "2" => Contents.AddendumStatus.Filed,
+                    "3" => Contents.AddendumStatus.Offered,
+                    "4" => Contents.AddendumStatus.Withdrawn,
+                    "5" => Contents.AddendumStatus.Rejected,
+                    "6" => Contents.AddendumStatus.RejectionObjected,
+                    "7" => Contents.AddendumStatus.FormallyAcknowledged,
+                    "8" => Contents.AddendumStatus.Approved,
                     _ => Contents.AddendumStatus.Unknown
                 };
                 if (addendumStatus != Contents.AddendumStatus.Unknown)
@@ -454,7 +454,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
             // Commission status
             if (_gaeb2000Position.Entf == true)
             {
-                _returnPosition.ComissionStatus = Contents.ServiceSpecificationContents.ComissionStatus.OnlyPartiallyCommissioned;
+                _returnPosition.ComissionStatus = Contents.ServiceSpecificationContents.ComissionStatus.Postponed;
             }
 
             // Quantity assignments
@@ -557,12 +557,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
 
             if (_gaeb2000AddPosition.ZuschlArt != null)
             {
-                // Surcharge kinds other than global or quantity are mapped to the textual type.
+                // Surcharge kinds other than A (all previous) or Z (all marked) leave the type undefined.
                 _returnPosition.GaebComplementingType = _gaeb2000AddPosition.ZuschlArt.Value switch
                 {
-                    ZuschlPosition.ZuschlArt_Field.EnumerationItems.Globalzuschlag => Contents.ServiceSpecificationContents.PositionComplementingType.Global,
-                    ZuschlPosition.ZuschlArt_Field.EnumerationItems.Mengenzuschlag => Contents.ServiceSpecificationContents.PositionComplementingType.Quantity,
-                    _ => Contents.ServiceSpecificationContents.PositionComplementingType.Texual,
+                    ZuschlPosition.ZuschlArt_Field.EnumerationItems._A => Contents.ServiceSpecificationContents.PositionComplementingType.AllPreviousPositions,
+                    ZuschlPosition.ZuschlArt_Field.EnumerationItems._Z => Contents.ServiceSpecificationContents.PositionComplementingType.AllPreviousMarkedPositions,
+                    _ => Contents.ServiceSpecificationContents.PositionComplementingType.Undefined,
                 };
             }
 
@@ -831,31 +831,31 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
             // over the unit-price-only exchange phase rule.
             if (_gaeb2000Position.StPos == true)
             {
-                _returnPosition.ServiceType = Contents.ServiceSpecificationContents.ServiceType.Provisional_Sum;
+                _returnPosition.ServiceType = Contents.ServiceSpecificationContents.ServiceType.HourlyPaidWork;
             }
             if (_gaeb2000Position.Bedarf?.Value == Position.Bedarf_Field.EnumerationItems.ja)
             {
-                _returnPosition.PriceType = Interfaces.PriceType.Obligatory_Position;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
             }
             else if (_gaeb2000Position.ZZLfdNr?.Value > 0)
             {
-                _returnPosition.PriceType = Interfaces.PriceType.Obligatory_Position;
-                _returnPosition.PositionType = Interfaces.PositionType.Alternative_Position;
+                _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
+                _returnPosition.PositionType = Interfaces.PositionType.Alternative;
             }
-            else if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.LV_with_unit_prices_or_times
+            else if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest
                 && _gaeb2000Position.GB == null)
             {
                 // If the position only has an unit price in GB2000-X83, declare price as Obligatory if it's not a complementing position
                 if (_gaeb2000AddPosition?.GBZuschl == null)
                 {
-                    _returnPosition.PriceType = Interfaces.PriceType.Obligatory_Position;
+                    _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                 }
             }
             // Any Bedarf field, even "nein" or one with no value, marks the position as offered.
             // This can override Alternative_Position set above.
             if (_gaeb2000Position.Bedarf != null)
             {
-                _returnPosition.PositionType = Interfaces.PositionType.Offered_Position;
+                _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
 
             if (_gaeb2000Position.ZZGruppeNr?.Value != null)

@@ -72,7 +72,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             givenServiceSpecification.CreationDate = GaebFileXml.GAEBInfo?.Date.AddSeconds(GaebFileXml.GAEBInfo.Time.TimeOfDay.TotalSeconds) ?? default(DateTime);
             // Combines the info date with the info time of day, so a date of 2013-05-02 and a time
             // of 14:30 give 2013-05-02 14:30:00. Without info the default DateTime is used.
-            givenServiceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.GAEB;
+            givenServiceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.GaebXml;
             givenServiceSpecification.ExchangePhase = GetExchangePhase.Get(gaebOrder.DP);
 
             // Set Tax rate, if given
@@ -267,16 +267,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 switch (orderInfo.Inquiry)
                 {
                     case tgOrderInfoInquiry.first:
-                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.First;
+                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Project;
                         break;
                     case tgOrderInfoInquiry.all:
-                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.All;
+                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Immediate;
                         break;
                     case tgOrderInfoInquiry.rest:
-                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Rest;
+                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Exhibition;
                         break;
                     default:
-                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.None;
+                        servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Unknown;
                         break;
                 }
             }

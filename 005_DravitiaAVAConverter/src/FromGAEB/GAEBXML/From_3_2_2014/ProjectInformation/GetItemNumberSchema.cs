@@ -50,7 +50,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
 
                 // Num equal to Item0 marks an alphanumeric tier. Any other value, including an
                 // absent one, is treated as numeric.
-                var type = gaebItemNumberSchemaTier.Num == tgYesNo.Item0 ? ItemNumberType.Alpha : ItemNumberType.Numeric;
+                var type = gaebItemNumberSchemaTier.Num == tgYesNo.Item0 ? ItemNumberType.Alphanumeric : ItemNumberType.Numeric;
 
                 ItemNumberSchemaTierType tierType = ItemNumberSchemaTierType.Default;
                 if (gaebItemNumberSchemaTier.ShouldSerializeType())
@@ -91,8 +91,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
                 {
                     // Item1 means right alignment. Every other value means left or justified.
                     output.Tiers.Last().Alignment = gaebItemNumberSchemaTier.Alignment == tgLeftRight.Item1
-                        ? ItemNumberSchemaTierAlignment.AlignRight
-                        : ItemNumberSchemaTierAlignment.AlignLeftOrJustified;
+                        ? ItemNumberSchemaTierAlignment.Right
+                        : ItemNumberSchemaTierAlignment.Left;
                 }
 
                 if (gaebItemNumberSchemaTier.ShouldSerializeLblBoQBkdn()

@@ -64,7 +64,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             // date of midnight plus 14:30:00 adds 52200 seconds. With no GAEBInfo the date stays
             // default(DateTime).
             givenServiceSpecification.CreationDate = GaebFileXml.GAEBInfo?.Date.AddSeconds(GaebFileXml.GAEBInfo.Time.TimeOfDay.TotalSeconds) ?? default(DateTime);
-            givenServiceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.Gaeb;
+            givenServiceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.GaebXml;
             givenServiceSpecification.ExchangePhase = GetExchangePhase.Get(gaebOrder.DP);
 
             if (gaebOrder.ShouldSerializeOrderInfo())
@@ -218,12 +218,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 servSpec.CommerceProperties = servSpec.CommerceProperties ?? new Contents.ServiceSpecificationCommerceProperties();
                 // Any inquiry value other than desired, inquiry or order maps to NoClassification.
                 servSpec.CommerceProperties.InquiryType = orderInfo.Inquiry == tgOrderInfoInquiry.desired
-                    ? CommerceInquiryType.AskForOffer
+                    ? CommerceInquiryType.Project
                     : orderInfo.Inquiry == tgOrderInfoInquiry.inquiry
-                        ? CommerceInquiryType.Inquiry
+                        ? CommerceInquiryType.Immediate
                         : orderInfo.Inquiry == tgOrderInfoInquiry.order
-                            ? CommerceInquiryType.Order
-                            : CommerceInquiryType.NoClassification;
+                            ? CommerceInquiryType.Exhibition
+                            : CommerceInquiryType.Unknown;
             }
 
             if (orderInfo.ShouldSerializeInquiryNo())

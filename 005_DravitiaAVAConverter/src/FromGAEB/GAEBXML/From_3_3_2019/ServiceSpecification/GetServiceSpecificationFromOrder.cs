@@ -79,7 +79,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             // example, a date of midnight and a time of 14:30:00 add 52200 seconds. Without
             // GAEBInfo the default DateTime is used.
             givenServiceSpecification.CreationDate = GaebFileXml.GAEBInfo?.Date.AddSeconds(GaebFileXml.GAEBInfo.Time.TimeOfDay.TotalSeconds) ?? default;
-            givenServiceSpecification.Origin = Origin.Accounting;
+            givenServiceSpecification.Origin = Origin.GaebXml;
             // The origin is always Accounting for order files, whatever the file says.
             givenServiceSpecification.ExchangePhase = GetExchangePhase.Get(order.DP);
 
@@ -267,10 +267,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 // Every Inquiry value that is not mapped, including Item1, falls back to Letter.
                 servSpec.CommerceProperties.InquiryType = orderInfo.Inquiry switch
                 {
-                    tgOrderInfoInquiry.Item2 => Contents.CommerceInquiryType.Telephone,
-                    tgOrderInfoInquiry.Item3 => Contents.CommerceInquiryType.Email,
-                    tgOrderInfoInquiry.Item4 => Contents.CommerceInquiryType.Notice,
-                    _ => Contents.CommerceInquiryType.Letter,
+                    tgOrderInfoInquiry.projectinquires => Contents.CommerceInquiryType.Project,
+                    tgOrderInfoInquiry.immediateneeds => Contents.CommerceInquiryType.Immediate,
+                    tgOrderInfoInquiry.exhibition => Contents.CommerceInquiryType.Exhibition,
+                    _ => Contents.CommerceInquiryType.Unknown,
                 };
             }
             
