@@ -52,6 +52,24 @@ namespace Dravitia.GAEB.GAEBXML
         }
 
         /// <summary>
+        /// Writer form for versions whose model serializes its own namespace: the document keeps
+        /// the namespace of its root element and the time values are trimmed.
+        /// </summary>
+        public static string TransformFileToCorrectGaebXmlOutput(string fileAsXml)
+        {
+            return TransformFileToCorrectGaebXmlOutput(fileAsXml, XDocument.Parse(fileAsXml).Root.Name.NamespaceName);
+        }
+
+        /// <summary>
+        /// Writer form: the document is moved into the given namespace and the time values are
+        /// trimmed to hh:mm:ss.
+        /// </summary>
+        public static string TransformFileToCorrectGaebXmlOutput(string fileAsXml, string newNamespace)
+        {
+            return TransformFileToCorrectGaebXmlOutput(fileAsXml, newNamespace, true);
+        }
+
+        /// <summary>
         /// The set is filled by RemoveNamespace and then tells CloneElementToNamespace which
         /// element namespaces to leave alone, so removal must run before cloning.
         /// </summary>
