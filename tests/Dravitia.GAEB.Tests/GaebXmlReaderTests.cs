@@ -1,0 +1,99 @@
+using Dravitia.GAEB.GAEBXML;
+using Dravitia.GAEB.GAEBXML.Reader;
+using Dravitia.GAEB.Writer;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Xunit;
+
+namespace Dravitia.GAEB.Tests
+{
+    public class GaebXmlReaderTests
+    {
+        private static GAEB_File_XML Read(string fileName)
+        {
+            using (var stream = File.OpenRead(Path.Combine("Data", "GaebXml", fileName)))
+            {
+                return GAEB_XML_Reader.ReadGaebxml(stream);
+            }
+        }
+
+        /// <summary>
+        /// The model as the version's own classes serialize it, so every asserted value has gone
+        /// through the model.
+        /// </summary>
+        private static XDocument SerializeModel(GAEB_File_XML file)
+        {
+            var xml = (string)file.GetType().GetMethod("Serialize", System.Type.EmptyTypes).Invoke(file, null);
+            return XDocument.Parse(xml);
+        }
+
+        private static XElement Award(XDocument document)
+        {
+            return document.Root.Elements().Single(e => e.Name.LocalName == "Award");
+        }
+
+        private static XElement Child(XElement element, string localName)
+        {
+            return element.Elements().Single(e => e.Name.LocalName == localName);
+        }
+
+        [Theory]
+        [InlineData("V2_0.X83", "Dravitia.GAEB.GAEBXML.Schemas.V2_0.GAEB")]
+        [InlineData("V2_1.X83", "Dravitia.GAEB.GAEBXML.Schemas.V2_1.GAEB")]
+        [InlineData("V3_0Beta.X83", "Dravitia.GAEB.GAEBXML.Schemas.V3_0.GAEB")]
+        [InlineData("V3_0.X83", "Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgGAEB")]
+        [InlineData("V3_1_2007.X83", "Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007.tgGAEB")]
+        [InlineData("V3_1_2009.X83", "Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgGAEB")]
+        [InlineData("V3_2_3.X83", "Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgGAEB")]
+        [InlineData("V3_2_2013.X83", "Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgGAEB")]
+        [InlineData("V3_2_2014.X83", "Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014.tgGAEB")]
+        [InlineData("V3_3_2019.X83", "Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019.tgGAEB")]
+        [InlineData("V3_3.X83", "Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgGAEB")]
+        public void ReadsEveryVersionIntoItsModelAndWritesItBackEqual(string fileName, string modelTypeName)
+        {
+            var file = Read(fileName);
+
+            Assert.Equal(modelTypeName, file.GetType().FullName);
+            Assert.Equal(GaebExchangePhase.Phase83, file.ExchangePhase);
+
+            var award = Award(SerializeModel(file));
+            Assert.Equal("EUR", Child(Child(award, "AwardInfo"), "Cur").Value);
+
+            var category = award.Descendants().Single(e => e.Name.LocalName == "BoQCtgy");
+            Assert.Equal("01", category.Attribute("RNoPart").Value);
+            Assert.Equal("Excavation", Child(category, "LblTx").Value);
+
+            var items = category.Descendants().Where(e => e.Name.LocalName == "Item" && e.Attribute("RNoPart") != null).ToList();
+            Assert.Equal(new[] { "0010", "0020" }, items.Select(i => i.Attribute("RNoPart").Value));
+            Assert.Equal(new[] { 125.5m, 40m }, items.Select(i => decimal.Parse(Child(i, "Qty").Value, CultureInfo.InvariantCulture)));
+            Assert.Equal(new[] { "m3", "m2" }, items.Select(i => Child(i, "QU").Value));
+            Assert.Equal(new[] { "Soil excavation", "Subgrade" },
+                items.Select(i => i.Descendants().Single(e => e.Name.LocalName == "OutlineText").Value));
+            Assert.Equal(new[] { "Excavate soil and store it beside the pit.", "Compact the subgrade." },
+                items.Select(i => i.Descendants().Single(e => e.Name.LocalName == "DetailTxt").Value));
+
+            GAEB_File_XML readBack;
+            using (var written = GAEBWriter.GetStream(file))
+            {
+                readBack = GAEB_XML_Reader.ReadGaebxml(written);
+            }
+            Assert.Equal(file.GetType(), readBack.GetType());
+            Assert.Equal(award.ToString(), Award(SerializeModel(readBack)).ToString());
+        }
+
+        [Theory]
+        [InlineData("V3_3_Repair.X83")]
+        [InlineData("V3_3_2019_Repair.X83")]
+        public void RepairsLowerCaseEnumerationValueAndDecimalComma(string fileName)
+        {
+            var file = Read(fileName);
+
+            var award = Award(SerializeModel(file));
+            Assert.Equal("OpenCall", Child(Child(award, "AwardInfo"), "Cat").Value);
+            var quantities = award.Descendants().Where(e => e.Name.LocalName == "Qty").Select(e => e.Value);
+            Assert.Equal(new[] { "125.5", "40" }, quantities);
+        }
+    }
+}
