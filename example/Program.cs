@@ -11,7 +11,7 @@ namespace Example
         private const string Usage = "usage: Example <verb> <args>; verbs:"
             + " calc \"<expression>\","
             + " rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>,"
-            + " show <file.json>,"
+            + " show <file.json>, reb <file>,"
             + " ids2json <in> <out.json>, json2ids <in.json> <out>, ids-validate <file>,"
             + " bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>";
 
@@ -47,6 +47,8 @@ namespace Example
                     return GldfValidate(args[1]);
                 case "show" when args.Length == 2:
                     return ShowProject(args[1]);
+                case "reb" when args.Length == 2:
+                    return RebRows(args[1]);
                 default:
                     return Fail(Usage);
             }
