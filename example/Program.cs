@@ -12,6 +12,7 @@ namespace Example
             + " calc \"<expression>\","
             + " rtf2text <file> [segments], text2rtf <file>, html2text <file>, text2html <file>,"
             + " show <file.json>,"
+            + " datanorm2json <in> <out.json>, json2datanorm <in.json> <V4|V5> <out>, ugl2json <in> <out.json>, json2ugl <in.json> <V4|V5> <out>,"
             + " ids2json <in> <out.json>, json2ids <in.json> <out>, ids-validate <file>,"
             + " bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>";
 
@@ -33,6 +34,14 @@ namespace Example
                     return HtmlToPlainText(args[1]);
                 case "text2html" when args.Length == 2:
                     return PlainTextToHtml(args[1]);
+                case "datanorm2json" when args.Length == 3:
+                    return DatanormToJson(args[1], args[2]);
+                case "json2datanorm" when args.Length == 4 && (args[2] == "V4" || args[2] == "V5"):
+                    return JsonToDatanorm(args[1], args[2], args[3]);
+                case "ugl2json" when args.Length == 3:
+                    return UglToJson(args[1], args[2]);
+                case "json2ugl" when args.Length == 4 && (args[2] == "V4" || args[2] == "V5"):
+                    return JsonToUgl(args[1], args[2], args[3]);
                 case "ids2json" when args.Length == 3:
                     return IdsConnectToJson(args[1], args[2]);
                 case "json2ids" when args.Length == 3:
