@@ -1,5 +1,4 @@
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.GAEB.Contracts;
 using System;
 
 namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer

@@ -1,3 +1,4 @@
+using Dravitia.AVA.Abstracts;
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements.ZuschlPosition;

@@ -6,8 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using static Dravitia.AVA.Converter.ToGAEB.GAEB2000.GetGaebElement;
-using static Dravitia.GAEB.GAEB2000.GAEB.Elements.ZuschlPosition;
+using Dravitia.GAEB.GAEB2000.GAEB.Elements.ZuschlPosition;
 
 #pragma warning disable CS1587
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000

@@ -1,7 +1,6 @@
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ProjectInformation;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecification;
-using Dravitia.AVA.Converter.Shared.FormattingConverter;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007;
 using System;
 

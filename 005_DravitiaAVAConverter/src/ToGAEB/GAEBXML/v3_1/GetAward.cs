@@ -87,7 +87,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
 
             // An explicit target phase in the options overrides the specification's own phase;
             // Unknown means no override.
-            var exchangePhase = gaebExportOptions.TargetExchangePhase == ServiceSpecificationContents.ExchangePhase.Undefined
+            var exchangePhase = gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Undefined
                                 ? mainServiceSpecification.ExchangePhase
                                 : gaebExportOptions.TargetExchangePhase;
             toReturn.DP = GetDP.Get(exchangePhase);

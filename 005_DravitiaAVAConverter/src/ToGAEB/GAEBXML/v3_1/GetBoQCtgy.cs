@@ -48,13 +48,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1 {
                 // In this case unaccepted base groups are set to "not applicable"
                 // as their alternatives might be accepted instead
                 if (input.ComissionStatus == ComissionStatus.Commissioned) {
-                    returnObject.Accepted = tgAccepted.Item0;
+                    returnObject.Accepted = tgAccepted.AltAccept;
                 } else if (input.ComissionStatus == ComissionStatus.Removed) {
-                    returnObject.Accepted = tgAccepted.Item1;
+                    returnObject.Accepted = tgAccepted.BasReject;
                 }
             } else {
                 if (input.ComissionStatus == ComissionStatus.Removed) {
-                    returnObject.NotApplBoQ = tgYesNo.Item0;
+                    returnObject.NotApplBoQ = tgYesNo.Yes;
                 }
             }
 

@@ -1,5 +1,4 @@
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.AVA.Converter.ToGAEB.GAEBXML.ExtensionMethods;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009;
 using HtmlAgilityPack;
 using System;
@@ -152,9 +151,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             // ComplTSA is Item0 when at least one buyer text addition was written, or when the
             // item is a lead text. Otherwise it is Item1. The flag has to be set after the loop
             // because it depends on every element.
-            result.ComplTSA = isBuyerCommentContained || input.AdditionType == AdditionType.ByBuyer ? tgYesNo.Item0 : tgYesNo.Item1;
+            result.ComplTSA = isBuyerCommentContained || input.AdditionType == AdditionType.ByBuyer ? tgYesNo.Yes : tgYesNo.No;
             // ComplTSB follows the same rule for bidder text additions and title items.
-            result.ComplTSB = isBidderCommentContained || input.AdditionType == AdditionType.ByBidder ? tgYesNo.Item0 : tgYesNo.Item1;
+            result.ComplTSB = isBidderCommentContained || input.AdditionType == AdditionType.ByBidder ? tgYesNo.Yes : tgYesNo.No;
             //Adding the outline text, but no detail text makes no sense, we then only return the outline text, or null
             if (!result.ShouldSerializeOutlineText() && result.DetailTxt.Count == 0 && input.AdditionType == AdditionType.None)
             {
@@ -1420,7 +1419,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             // Only lead texts set OutlTSA. For all other items it is left unset.
             if (input.AdditionType == AdditionType.ByBuyer)
             {
-                outlineResult.OutlTSA = tgYesNo.Item0;
+                outlineResult.OutlTSA = tgYesNo.Yes;
             }
             return outlineResult;
         }

@@ -78,7 +78,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
 
             if (position.IsMainPosition)
             {
-                returnObject.KeyIt = tgYesNo.Items0;
+                returnObject.KeyIt = tgYesNo.Yes;
             }
 
             // Alternative, optional and base positions report the commission decision through
@@ -92,11 +92,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     // Position is alternative, optional or a base position
                     if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
-                        returnObject.Accepted = tgAccepted.Items1;
+                        returnObject.Accepted = tgAccepted.AltAccept;
                     }
                     else if (position.ComissionStatus == ComissionStatus.Removed)
                     {
-                        returnObject.Accepted = tgAccepted.Items0;
+                        returnObject.Accepted = tgAccepted.BasReject;
                     }
                 }
                 else
@@ -104,7 +104,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     // Position is none of the above
                     if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
-                        returnObject.NotAppl = tgYesNo.Items0;
+                        returnObject.NotAppl = tgYesNo.Yes;
                     }
                 }
             }
@@ -144,7 +144,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
 
             if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
-                returnObject.HourIt = tgYesNo.Items0;
+                returnObject.HourIt = tgYesNo.Yes;
             }
 
             // Export Deduction only if deducted price is available. This is not
@@ -219,13 +219,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 // For "Open to edit" positions, need to write an "OpenItems"
                 // field
                 returnObject.Items = returnObject.Items ?? new List<object>();
-                returnObject.Items.Add(tgYes.Items0);
+                returnObject.Items.Add(tgYes.Yes);
             }
 
             if (position.Complemented  // Only make position markable when it has complementation information
                 && gaebExportOptions.GaebxmlV32Options.IncludeComplementedInformation) // Make sure complementation information is actually allowed
             {
-                returnObject.MarkupIt = tgYesNo.Items0;
+                returnObject.MarkupIt = tgYesNo.Yes;
             }
 
             if (gaebExportOptions.GaebxmlV32Options.IncludeClassification)
@@ -268,7 +268,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     {
                         // GAEB needs to know there's at least one sub description for
                         // this position
-                        returnObject.SumDescr = tgYes.Items0;
+                        returnObject.SumDescr = tgYes.Yes;
                     }
 
                     returnObject.SubDescr = new List<tgSubDescr>();
@@ -295,7 +295,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                             && gaebExportOptions.GaebxmlV32Options.IncludeAmountToBeEnteredByBidder)
                         {
                             gaebSubDescription.ItemElementName = ItemChoiceType2.OpenItems;
-                            gaebSubDescription.Item = tgYes.Items0;
+                            gaebSubDescription.Item = tgYes.Yes;
                         }
 
                         // Descriptions
@@ -328,7 +328,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             {
                 // Items0 and Items1 stand for yes and no here, matching the flags set elsewhere
                 // with Items0 for yes.
-                returnObject.UPBkdn = position.PriceCompositionRequired ? tgYesNo.Items0 : tgYesNo.Items1;
+                returnObject.UPBkdn = position.PriceCompositionRequired ? tgYesNo.Yes : tgYesNo.No;
             }
 
             // Only the first six price components map to UPComp1 to UPComp6; further components
@@ -388,7 +388,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
 
             if (position.IsLumpSum)
             {
-                returnObject.LumpSumItem = tgYesNo.Items0;
+                returnObject.LumpSumItem = tgYesNo.Yes;
             }
 
             if (gaebExportOptions.GaebxmlV32Options.IncludeProjectCatalogues && position.CatalogueReferences.Any())
@@ -586,7 +586,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 if (basePosition != null)
                 {
                     var gaebXmlRef = basePosition.GetGaebXmlId();
-                    returnObject.RefDescr = tgItemRefDescr.Items1;
+                    returnObject.RefDescr = tgItemRefDescr.Rep;
                     returnObject.Item = new tgRefItem { IDRef = gaebXmlRef };
                     returnObject.ItemElementName = ItemChoiceType.IDRef;
                     return;
@@ -594,7 +594,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             }
             else if (elementCacheHelper.PositionIsBaseForRepetition(input.Id))
             {
-                returnObject.RefDescr = tgItemRefDescr.Items0;
+                returnObject.RefDescr = tgItemRefDescr.Ref;
             }
         }
 

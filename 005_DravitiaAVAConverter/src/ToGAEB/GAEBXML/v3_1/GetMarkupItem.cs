@@ -82,12 +82,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 // status writes neither.
                 if (position.ComissionStatus == ComissionStatus.Commissioned)
                 {
-                    returnObject.Accepted = tgAccepted.Item1;
-                    returnObject.NotAppl = tgYesNo.Item0;
+                    returnObject.Accepted = tgAccepted.AltAccept;
+                    returnObject.NotAppl = tgYesNo.Yes;
                 }
                 else if (position.ComissionStatus == ComissionStatus.Removed)
                 {
-                    returnObject.Accepted = tgAccepted.Item0;
+                    returnObject.Accepted = tgAccepted.BasReject;
                 }
             }
 
@@ -114,7 +114,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
 
             if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
-                returnObject.HourIt = tgYesNo.Item0;
+                returnObject.HourIt = tgYesNo.Yes;
             }
 
             if (position.DeductionFactor != 0 && gaebExportOptions.IncludePrices)

@@ -1,8 +1,6 @@
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_0;
 using Dravitia.AVA.Interfaces;
-using Dravitia.GAEB.GAEBXML.Defaults;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013;
 using System.Collections.Generic;
 using System.Linq;

@@ -59,11 +59,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 // Any other commission status leaves Accepted unset, so no attribute is written.
                 if (input.ComissionStatus == ComissionStatus.Commissioned)
                 {
-                    groupToReturn.Accepted = tgAccepted.Yes;
+                    groupToReturn.Accepted = tgAccepted.AltAccept;
                 }
                 else if (input.ComissionStatus == ComissionStatus.Removed)
                 {
-                    groupToReturn.Accepted = tgAccepted.No;
+                    groupToReturn.Accepted = tgAccepted.BasReject;
                 }
             }
             else

@@ -1,6 +1,5 @@
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.AVA.Converter.Helpers;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013;
 using System;
 using System.Linq;

@@ -92,8 +92,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
             // ComplTSA and ComplTSB are set to YES either when a buyer or bidder text addition
             // appears in the long text, or when the addition type itself demands it.
-            output.ComplTSA = hasBuyerTextAddition || input.AdditionType == AdditionType.ByBuyer ? tgYesNo.YES : tgYesNo.NO;
-            output.ComplTSB = hasBidderTextAddition || input.AdditionType == AdditionType.ByBidder ? tgYesNo.YES : tgYesNo.NO;
+            output.ComplTSA = hasBuyerTextAddition || input.AdditionType == AdditionType.ByBuyer ? tgYesNo.Yes : tgYesNo.No;
+            output.ComplTSB = hasBidderTextAddition || input.AdditionType == AdditionType.ByBidder ? tgYesNo.Yes : tgYesNo.No;
 
             // Both text parts may turn out empty after conversion, for example when the long text
             // is only whitespace nodes. An element with no text and no addition type is then
@@ -1660,7 +1660,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             // unset.
             if (input.AdditionType == AdditionType.ByBuyer)
             {
-                output.OutlTSA = tgYesNo.YES;
+                output.OutlTSA = tgYesNo.Yes;
             }
 
             return output;

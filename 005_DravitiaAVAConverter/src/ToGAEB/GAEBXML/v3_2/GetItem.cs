@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.AVA.Converter.Utilities.GAEB;
 using Dravitia.AVA.Converter.Utilities.GAEBXML;
 using Dravitia.AVA.Interfaces;
 using Dravitia.AVA.Utilities;
@@ -73,11 +72,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 {
                     if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
-                        returnObject.Accepted = tgAccepted.Yes;
+                        returnObject.Accepted = tgAccepted.AltAccept;
                     }
                     else if (position.ComissionStatus == ComissionStatus.Removed)
                     {
-                        returnObject.Accepted = tgAccepted.No;
+                        returnObject.Accepted = tgAccepted.BasReject;
                     }
                 }
                 else

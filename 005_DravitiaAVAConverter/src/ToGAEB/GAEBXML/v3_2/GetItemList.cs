@@ -1,5 +1,4 @@
 using Dravitia.AVA.Contents;
-using Dravitia.GAEB.Abstracts;
 using System;
 using System.Collections.Generic;
 using Dravitia.AVA.Interfaces;

@@ -85,12 +85,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 // status writes neither flag.
                 if (position.ComissionStatus == ComissionStatus.Removed)
                 {
-                    returnObject.Accepted = tgAccepted.No;
+                    returnObject.Accepted = tgAccepted.BasReject;
                     returnObject.NotAppl = tgYesNo.Yes;
                 }
                 else if (position.ComissionStatus == ComissionStatus.Commissioned)
                 {
-                    returnObject.Accepted = tgAccepted.Yes;
+                    returnObject.Accepted = tgAccepted.AltAccept;
                 }
             }
 

@@ -1,5 +1,4 @@
 using Dravitia.AVA.Abstracts;
-using Dravitia.AVA.Converter.Plugins.Abstract;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_3;
 using System;
 using System.Collections.Generic;

@@ -58,17 +58,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             }
 
             // Alternative and base groups express their commission state through the acceptance
-            // flag. Added becomes not accepted and removed becomes accepted. Other groups only
-            // mark removal as not applicable.
+            // flag. Other groups only mark removal as not applicable.
             if (input.AlternativeTo != null || elementCacheHelper.IsBaseGroup(input.Id))
             {
                 if (input.ComissionStatus == ComissionStatus.Commissioned)
                 {
-                    returnObject.Accepted = tgAccepted.NotAccepted;
+                    returnObject.Accepted = tgAccepted.AltAccept;
                 }
                 else if (input.ComissionStatus == ComissionStatus.Removed)
                 {
-                    returnObject.Accepted = tgAccepted.Accepted;
+                    returnObject.Accepted = tgAccepted.BasReject;
                 }
             }
             else

@@ -80,7 +80,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             }
             if (position.IsMainPosition)
             {
-                returnObject.KeyIt = tgYesNo.YES;
+                returnObject.KeyIt = tgYesNo.Yes;
             }
 
             if (gaebExportOptions.GaebxmlV32Options.IncludeCommissionStatus)
@@ -91,16 +91,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 {
                     if (position.ComissionStatus == Contents.ServiceSpecificationContents.ComissionStatus.Removed)
                     {
-                        returnObject.Accepted = tgAccepted.DirectlyCommissioned;
+                        returnObject.Accepted = tgAccepted.BasReject;
                     }
                     else if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
-                        returnObject.Accepted = tgAccepted.Commissioned;
+                        returnObject.Accepted = tgAccepted.AltAccept;
                     }
                 }
                 else if (position.ComissionStatus == Contents.ServiceSpecificationContents.ComissionStatus.Removed)
                 {
-                    returnObject.NotAppl = tgYesNo.YES;
+                    returnObject.NotAppl = tgYesNo.Yes;
                 }
             }
 
@@ -157,12 +157,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
 
             if (gaebExportOptions.GaebxmlV32Options.IncludeServiceType && position.ServiceType == Contents.ServiceSpecificationContents.ServiceType.HourlyPaidWork)
             {
-                returnObject.HourIt = tgYesNo.YES;
+                returnObject.HourIt = tgYesNo.Yes;
             }
 
             if (position.NotOffered && gaebExportOptions.GaebxmlV32Options.IncludeNotOfferedStatus)
             {
-                returnObject.NotOffered = tgYes.YES;
+                returnObject.NotOffered = tgYes.Yes;
             }
 
             // DiscountPcnt
@@ -286,12 +286,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 // Insert at index 0 so the "to be entered by bidder" marker comes before the
                 // quantity already added to Items, keeping the element order this choice list
                 // serializes in.
-                returnObject.Items.Insert(0, tgYes.YES);
+                returnObject.Items.Insert(0, tgYes.Yes);
             }
 
             if (position.Complemented && gaebExportOptions.GaebxmlV32Options.IncludeComplementedInformation)
             {
-                returnObject.MarkupIt = tgYesNo.YES;
+                returnObject.MarkupIt = tgYesNo.Yes;
             }
 
             // Optional value
@@ -325,7 +325,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             {
                 if (gaebExportOptions.GaebxmlV32Options.IncludeSubDescriptionIndicator)
                 {
-                    returnObject.SumDescr = tgYes.YES;
+                    returnObject.SumDescr = tgYes.Yes;
                 }
                 returnObject.SubDescr = new List<tgSubDescr>();
 
@@ -349,7 +349,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
 
                     if (curr.AmountToBeEnteredByBidder && gaebExportOptions.GaebxmlV32Options.IncludeAmountToBeEnteredByBidder)
                     {
-                        subDescr.QtyTBD = tgYes.YES;
+                        subDescr.QtyTBD = tgYes.Yes;
                     }
 
                     // EItemData
@@ -401,7 +401,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             if(gaebExportOptions.GaebxmlV32Options.IncludeUpBkdn)
             {
                 // When enabled, the flag is always written explicitly, as YES or NO.
-                returnObject.UPBkdn = position.PriceCompositionRequired ? tgYesNo.YES : tgYesNo.NO;
+                returnObject.UPBkdn = position.PriceCompositionRequired ? tgYesNo.Yes : tgYesNo.No;
             }
 
             // EKlr
@@ -461,7 +461,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
 
             if (gaebExportOptions.GaebxmlV32Options.IncludePositionLumpSumIndicator && position.IsLumpSum)
             {
-                returnObject.LumpSumItem = tgYesNo.YES;
+                returnObject.LumpSumItem = tgYesNo.Yes;
             }
 
             if (gaebExportOptions.GaebxmlV32Options.IncludeProjectCatalogues && position.CatalogueReferences.Any())
@@ -728,7 +728,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 if (repetitionBasePosition != null)
                 {
                     var exportId = repetitionBasePosition.GetGaebXmlId();
-                    returnObject.RefDescr = tgRefDescr.ByRefItem;
+                    returnObject.RefDescr = tgRefDescr.Rep;
                     returnObject.Item = new tgRefItem { IDRef = exportId };
                     returnObject.ItemElementName = ItemChoiceType.RefItRdT;
                 }
@@ -739,7 +739,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 // repetitions.
                 if (elementCacheHelper.PositionIsBaseForRepetition(input.Id))
                 {
-                    returnObject.RefDescr = tgRefDescr.BaseForMultipleCosting;
+                    returnObject.RefDescr = tgRefDescr.Ref;
                 }
             }
         }

@@ -101,12 +101,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 // ones only get Accepted set, and other statuses write neither field.
                 if (position.ComissionStatus == ComissionStatus.Commissioned)
                 {
-                    markupItem.Accepted = tgAccepted.Item1;
-                    markupItem.NotAppl = tgYesNo.Item0;
+                    markupItem.Accepted = tgAccepted.AltAccept;
+                    markupItem.NotAppl = tgYesNo.Yes;
                 }
                 else if (position.ComissionStatus == ComissionStatus.Removed)
                 {
-                    markupItem.Accepted = tgAccepted.Item0;
+                    markupItem.Accepted = tgAccepted.BasReject;
                 }
             }
 
@@ -151,7 +151,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             {
                 // This must be set to false in order for the position
                 // to be interpreted correctly as appendix hour index
-                markupItem.HourIt = tgYesNo.Item0;
+                markupItem.HourIt = tgYesNo.Yes;
             }
 
             // DeductionFactor is a fraction, so 0.05 is written as a DiscountPcnt of 5.

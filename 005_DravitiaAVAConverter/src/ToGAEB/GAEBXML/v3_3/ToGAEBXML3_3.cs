@@ -11,7 +11,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         /// Converts a project that has exactly one service specification; any other count, or a
         /// null project, throws.
         /// </summary>
-        public static tgGAEB Get(Contents.Project project, string brandingUrl, IConverterPlugin exportPlugin = null, GAEBExportOptions gaebExportOptions = null, string customGaebProgName = null)
+        public static tgGAEB Get(Project project, string brandingUrl, IConverterPlugin exportPlugin = null, GAEBExportOptions gaebExportOptions = null, string customGaebProgName = null)
         {
             if (project == null)
             {
@@ -57,7 +57,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         /// Does nothing unless descriptions are included; only top-level note texts of the first
         /// service specification are considered.
         /// </summary>
-        private static void AddOpeningAndClosingTexts(tgGAEB returnObject, Contents.Project project, GAEBExportOptions gaebExportOptions)
+        private static void AddOpeningAndClosingTexts(tgGAEB returnObject, Project project, GAEBExportOptions gaebExportOptions)
         {
             if (!gaebExportOptions.IncludeDescription)
             {

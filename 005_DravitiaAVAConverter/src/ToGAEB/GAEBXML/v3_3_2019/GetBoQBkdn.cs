@@ -62,7 +62,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             var returnObject = new tgBoQBkdn
             {
                 Length = input.Length.ToString(),
-                Num = input.Type == ItemNumberType.Numeric ? tgYesNo.Item0 : tgYesNo.Item1,
+                Num = input.Type == ItemNumberType.Numeric ? tgYesNo.Yes : tgYesNo.No,
                 Type = ToGaebXmlTierType(input.TierType),
             };
             if (!string.IsNullOrWhiteSpace(input.TierName))

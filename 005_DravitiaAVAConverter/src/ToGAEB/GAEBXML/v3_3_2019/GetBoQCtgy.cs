@@ -53,11 +53,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // the alternative items nevertheless
                 if (input.ComissionStatus == ComissionStatus.Commissioned)
                 {
-                    returnObject.Accepted = tgAccepted.Item0;
+                    returnObject.Accepted = tgAccepted.AltAccept;
                 }
                 else if (input.ComissionStatus == ComissionStatus.Removed)
                 {
-                    returnObject.Accepted = tgAccepted.Item1;
+                    returnObject.Accepted = tgAccepted.BasReject;
                 }
             }
             else
@@ -68,7 +68,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 {
                     // Other groups receive only this not-applicable flag, and only when they are
                     // not commissioned.
-                    returnObject.NotApplBoQ = tgYesNo.Item0;
+                    returnObject.NotApplBoQ = tgYesNo.Yes;
                 }
             }
             if (!string.IsNullOrWhiteSpace(input.AddendumNumber))

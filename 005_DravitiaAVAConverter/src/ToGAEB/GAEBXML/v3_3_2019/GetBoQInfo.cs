@@ -5,7 +5,6 @@ using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Abstracts;
 using Dravitia.AVA.Interfaces;
-using Dravitia.GAEB.GAEBXML.Schemas.Helpers;
 using System.Collections.Generic;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019

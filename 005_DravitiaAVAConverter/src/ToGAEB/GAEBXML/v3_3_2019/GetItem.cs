@@ -85,7 +85,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             // Main position properties
             if (position.IsMainPosition)
             {
-                returnObject.KeyIt = tgYesNo.Item0;
+                returnObject.KeyIt = tgYesNo.Yes;
             }
             if (gaebExportOptions.GaebxmlV32Options.IncludeCommissionStatus)
             {
@@ -98,11 +98,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     // Base and alternative positions use "accepted", as they may also be part of a QTO
                     if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
-                        returnObject.Accepted = tgAccepted.Item1;
+                        returnObject.Accepted = tgAccepted.AltAccept;
                     }
                     else if (position.ComissionStatus == ComissionStatus.Removed)
                     {
-                        returnObject.Accepted = tgAccepted.Item0;
+                        returnObject.Accepted = tgAccepted.BasReject;
                     }
                 }
                 else
@@ -110,7 +110,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     // "Normal" positions use the NotAppl value
                     if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
-                        returnObject.NotAppl = tgYesNo.Item0;
+                        returnObject.NotAppl = tgYesNo.Yes;
                     }
                 }
             }
@@ -174,13 +174,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             if (gaebExportOptions.GaebxmlV32Options.IncludeServiceType &&
                 position.ServiceType == ServiceType.HourlyPaidWork)
             {
-                returnObject.HourIt = tgYesNo.Item0;
+                returnObject.HourIt = tgYesNo.Yes;
             }
 
             if (position.NotOffered &&
                 gaebExportOptions.GaebxmlV32Options.IncludeNotOfferedStatus)
             {
-                returnObject.NotOffered = tgYes.Item0;
+                returnObject.NotOffered = tgYes.Yes;
             }
 
             if (position.DeductionFactor != 0m &&
@@ -305,13 +305,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // Inserted at index 0 so the to-be-entered flag comes before the quantity added
                 // earlier, whatever else Items already holds. Quantity assignments are appended
                 // later, so the final order is flag, quantity, then splits.
-                returnObject.Items.Insert(0, tgYes.Item0);
+                returnObject.Items.Insert(0, tgYes.Yes);
             }
 
             // Whether it's complemented or not
             if (position.Complemented && gaebExportOptions.GaebxmlV32Options.IncludeComplementedInformation)
             {
-                returnObject.MarkupIt = tgYesNo.Item0;
+                returnObject.MarkupIt = tgYesNo.Yes;
             }
 
             // Alternative and basic positions
@@ -350,7 +350,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 {
                     if (gaebExportOptions.GaebxmlV32Options.IncludeSubDescriptionIndicator)
                     {
-                        returnObject.SumDescr = tgYes.Item0;
+                        returnObject.SumDescr = tgYes.Yes;
                     }
                     returnObject.SubDescr = new List<tgSubDescr>();
                     foreach (var subDescription in position.SubDescriptions.Where(curr => !curr.IsEmpty()))
@@ -375,7 +375,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                         if (subDescription.AmountToBeEnteredByBidder
                             && gaebExportOptions.GaebxmlV32Options.IncludeAmountToBeEnteredByBidder)
                         {
-                            subDescriptionObject.QtyTBD = tgYes.Item0;
+                            subDescriptionObject.QtyTBD = tgYes.Yes;
                         }
 
                         // The same rule as for the position applies here: texts are forced for
@@ -431,7 +431,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // UPBkdn is written for both cases whenever the option is on, not only when a
                 // breakdown is required.
                 returnObject.UPBkdn = position.PriceCompositionRequired ?
-                    tgYesNo.Item0 : tgYesNo.Item1;
+                    tgYesNo.Yes : tgYesNo.No;
             }
 
             if (position.PriceCompositionRequired && gaebExportOptions.IncludePrices)
@@ -490,7 +490,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             if (gaebExportOptions.GaebxmlV32Options.IncludePositionLumpSumIndicator &&
                 position.IsLumpSum)
             {
-                returnObject.LumpSumItem = tgYesNo.Item0;
+                returnObject.LumpSumItem = tgYesNo.Yes;
             }
 
             // Catalogue references
@@ -768,7 +768,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 if (referencedPosition != null)
                 {
                     var referenceId = referencedPosition.GetGaebXmlId();
-                    returnObject.RefDescr = tgRefDescr.LV;
+                    returnObject.RefDescr = tgRefDescr.Rep;
                     returnObject.Item = new tgRefItem
                     {
                         IDRef = referenceId
@@ -781,7 +781,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // Update Status
                 if (elementCacheHelper.PositionIsBaseForRepetition(input.Id))
                 {
-                    returnObject.RefDescr = tgRefDescr.Item0;
+                    returnObject.RefDescr = tgRefDescr.Ref;
                 }
             }
         }

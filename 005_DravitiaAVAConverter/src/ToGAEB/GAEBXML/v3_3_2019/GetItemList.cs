@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019.ValuesConversion;
-using Dravitia.AVA.Converter.ToGAEB.Utilities.v3_3_2019.ValuesConversion;
 using Dravitia.AVA.Converter.Utilities.GAEBXML;
 using Dravitia.AVA.Interfaces;
 using Dravitia.GAEB;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019.ValuesConversion;
 using Dravitia.AVA.Converter.Utilities.GAEBXML;
 using Dravitia.AVA.Interfaces;
 using Dravitia.AVA.Utilities;
@@ -88,13 +87,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 if (position.ComissionStatus == ComissionStatus.Commissioned)
                 {
                     // ACCEPTED - client accepts
-                    returnValue.Accepted = tgAccepted.YES;
+                    returnValue.Accepted = tgAccepted.AltAccept;
                     // NOTAPPL - client didn't to commission check
-                    returnValue.NotAppl = tgYesNo.NO;
+                    returnValue.NotAppl = tgYesNo.Yes;
                 }
                 else if (position.ComissionStatus == ComissionStatus.Removed)
                 {
-                    returnValue.Accepted = tgAccepted.NO;
+                    returnValue.Accepted = tgAccepted.BasReject;
                 }
             }
 
@@ -139,8 +138,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             // Service Type
             if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
-                // An hourly service still writes HourIt as NO. This is kept as the code has it.
-                returnValue.HourIt = tgYesNo.NO;
+                returnValue.HourIt = tgYesNo.Yes;
             }
 
             // DeductionFactor

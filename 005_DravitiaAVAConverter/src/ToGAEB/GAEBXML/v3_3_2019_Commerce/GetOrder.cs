@@ -1,4 +1,4 @@
-using Project = Dravitia.AVA.Contents.Project;
+using Project = Dravitia.AVA.Project;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using System;

@@ -88,7 +88,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
             if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
                 // This is a service position
-                result.Service = tgYesNo.Item0;
+                result.Service = tgYesNo.Yes;
             }
 
             if (position.ItemNumber.Identifiers.Count > 1)

@@ -1,6 +1,4 @@
-using Dravitia.AVA.Converter.CustomExtensions;
 using Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3;
-using Dravitia.AVA.Converter.ToGAEB.Helpers;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_3;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
 using Dravitia.AVA.Converter.FromGAEB.GAEB2000.ReadSpecificGAEB2000Element;
 using Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements.PositionElements;
-using Dravitia.AVA.Converter.More;
-using Dravitia.AVA.Converter.Plugins;
 using Dravitia.AVA.Converter.Shared;
 using Dravitia.GAEB.GAEB2000.GAEB;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;

@@ -12,24 +12,24 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
         /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
         /// becomes Undefined.
         /// </summary>
-        internal static ServiceSpecificationContents.ExchangePhase Get(gaebXml.tgAwardDP givenExchangePhase)
+        internal static Contents.ServiceSpecificationContents.ExchangePhase Get(gaebXml.tgAwardDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
                 case gaebXml.tgAwardDP.Item81:
-                    return ServiceSpecificationContents.ExchangePhase.Base;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Base;
                 case gaebXml.tgAwardDP.Item82:
-                    return ServiceSpecificationContents.ExchangePhase.CostEstimate;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.CostEstimate;
                 case gaebXml.tgAwardDP.Item83:
-                    return ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest;
                 case gaebXml.tgAwardDP.Item84:
-                    return ServiceSpecificationContents.ExchangePhase.Offer;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Offer;
                 case gaebXml.tgAwardDP.Item85:
-                    return ServiceSpecificationContents.ExchangePhase.SideOffer;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.SideOffer;
                 case gaebXml.tgAwardDP.Item86:
-                    return ServiceSpecificationContents.ExchangePhase.Grant;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Grant;
                 default:
-                    return ServiceSpecificationContents.ExchangePhase.Undefined;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
             }
         }
     }

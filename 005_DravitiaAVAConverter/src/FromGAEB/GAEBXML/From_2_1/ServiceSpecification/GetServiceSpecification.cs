@@ -1,12 +1,11 @@
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.Elements;
-using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.Positions;
 using Dravitia.AVA.Converter.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static Dravitia.AVA.Contents.ServiceSpecificationContents;
+using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using gaebXml = Dravitia.GAEB.GAEBXML.Schemas.V2_1;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
@@ -50,7 +49,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                 return;
             }
             SetBeginingAddTexts(givenServiceSpecification);
-            givenServiceSpecification.Origin = ServiceSpecificationContents.Origin.GaebXml;
+            givenServiceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.GaebXml;
             if (!string.IsNullOrWhiteSpace(GaebFileXml.Item?.BoQ?.BoQInfo?.CONo))
             {
                 givenServiceSpecification.AddendumNumber = GaebFileXml.Item.BoQ.BoQInfo.CONo;
@@ -74,7 +73,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                 givenServiceSpecification.GaebXmlId = GaebFileXml.Item.BoQ.ID;
             }
             // Without a DP element the phase is Unset, which the tax rate branch below relies on.
-            givenServiceSpecification.ExchangePhase = GaebFileXml?.Item?.ShouldSerializeDP() ?? false ? GetExchangePhase.Get(GaebFileXml.Item.DP) : ServiceSpecificationContents.ExchangePhase.Undefined;
+            givenServiceSpecification.ExchangePhase = GaebFileXml?.Item?.ShouldSerializeDP() ?? false ? GetExchangePhase.Get(GaebFileXml.Item.DP) : Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
             if ((GaebFileXml?.Item?.BoQ?.BoQInfo?.ShouldSerializeTotals() ?? false) && GaebFileXml.Item.BoQ.BoQInfo.Totals.VATSpecified)
             {
                 // GAEB gives VAT as a percentage, stored here as a fraction, e.g. 19 becomes 0.19.

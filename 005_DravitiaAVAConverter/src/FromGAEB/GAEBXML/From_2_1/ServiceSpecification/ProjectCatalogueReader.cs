@@ -4,7 +4,7 @@ using Dravitia.GAEB.GAEBXML.Schemas.V2_1;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static Dravitia.AVA.Contents.ServiceSpecificationContents;
+using Dravitia.AVA.Contents.ServiceSpecificationContents;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
 {

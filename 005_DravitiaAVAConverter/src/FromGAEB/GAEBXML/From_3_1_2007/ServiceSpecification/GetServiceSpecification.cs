@@ -3,7 +3,6 @@ using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecification.Elements;
-using Dravitia.AVA.Converter.PluginSystem;
 using Dravitia.AVA.Interfaces;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007;
 using System;

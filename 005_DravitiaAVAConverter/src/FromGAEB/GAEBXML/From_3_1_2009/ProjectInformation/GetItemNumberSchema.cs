@@ -51,7 +51,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
                 }
 
                 // Only Num = Item0 makes a tier alphanumeric; an unset flag counts as numeric.
-                ItemNumberType itemNumberType = itemNumberPart.Num == tgYesNo.Item0
+                ItemNumberType itemNumberType = itemNumberPart.Num == tgYesNo.No
                     ? ItemNumberType.Alphanumeric
                     : ItemNumberType.Numeric;
 

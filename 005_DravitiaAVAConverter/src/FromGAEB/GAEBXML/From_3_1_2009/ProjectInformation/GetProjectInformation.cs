@@ -1,5 +1,4 @@
 using Dravitia.AVA.Converter.Shared;
-using Dravitia.Common.Extensions;
 using System;
 using System.Linq;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009;

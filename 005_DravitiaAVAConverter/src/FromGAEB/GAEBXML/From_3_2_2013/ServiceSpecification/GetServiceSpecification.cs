@@ -6,9 +6,6 @@ using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecification.Elements.BasePositions;
-using Dravitia.AVA.Model;
-using Dravitia.AVA.Services;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecification
 {

@@ -50,7 +50,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
 
                 // Num equal to Item0 marks an alphanumeric tier. Any other value, including an
                 // absent one, is treated as numeric.
-                var type = gaebItemNumberSchemaTier.Num == tgYesNo.Item0 ? ItemNumberType.Alphanumeric : ItemNumberType.Numeric;
+                var type = gaebItemNumberSchemaTier.Num == tgYesNo.No ? ItemNumberType.Alphanumeric : ItemNumberType.Numeric;
 
                 ItemNumberSchemaTierType tierType = ItemNumberSchemaTierType.Default;
                 if (gaebItemNumberSchemaTier.ShouldSerializeType())

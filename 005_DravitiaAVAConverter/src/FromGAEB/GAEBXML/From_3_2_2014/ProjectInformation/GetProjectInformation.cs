@@ -226,11 +226,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
             }
             // Item0 of the yes/no enums is treated as "yes"; otherwise the flags keep their
             // defaults.
-            if (GaebFile.PrjInfo != null && GaebFile.PrjInfo.BidCommPermSpecified && GaebFile.PrjInfo.BidCommPerm == tgYesNo.Item0)
+            if (GaebFile.PrjInfo != null && GaebFile.PrjInfo.BidCommPermSpecified && GaebFile.PrjInfo.BidCommPerm == tgYesNo.Yes)
             {
                 Project.ProjectInformation.BidderCommentAllowed = true;
             }
-            if (GaebFile.PrjInfo != null && GaebFile.PrjInfo.AlterBidPermSpecified && GaebFile.PrjInfo.AlterBidPerm == tgYes.Item0)
+            if (GaebFile.PrjInfo != null && GaebFile.PrjInfo.AlterBidPermSpecified && GaebFile.PrjInfo.AlterBidPerm == tgYes.Yes)
             {
                 Project.ProjectInformation.SideOffersAllowed = true;
             }

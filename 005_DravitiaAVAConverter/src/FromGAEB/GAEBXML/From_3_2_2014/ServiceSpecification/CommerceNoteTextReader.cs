@@ -5,7 +5,7 @@ using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014;
 using System;
 using System.Linq;
 using System.Xml.Linq;
-using static Dravitia.AVA.Contents.ServiceSpecificationContents;
+using Dravitia.AVA.Contents.ServiceSpecificationContents;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecification
 {
@@ -77,7 +77,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                         //To order the elements, the existing Notetext should be added before the position
                         var positionsBeforeItems = servSpec.Elements
                             .Select((e, i) => new { e, i })
-                            .Where(x => x.e is ServiceSpecificationContents.Position)
+                            .Where(x => x.e is Contents.ServiceSpecificationContents.Position)
                             .Select(x => x.i)
                             .ToList();
                         //Index out of bounds could happen if there's Notetext elements after the last OrderItem

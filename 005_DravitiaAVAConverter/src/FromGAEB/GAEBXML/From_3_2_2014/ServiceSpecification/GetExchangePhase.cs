@@ -9,24 +9,24 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
         /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
         /// becomes Undefined.
         /// </summary>
-        internal static ServiceSpecificationContents.ExchangePhase Get(tgDP givenExchangePhase)
+        internal static Contents.ServiceSpecificationContents.ExchangePhase Get(tgDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
                 case tgDP.Item81:
-                    return ServiceSpecificationContents.ExchangePhase.Base;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Base;
                 case tgDP.Item82:
-                    return ServiceSpecificationContents.ExchangePhase.CostEstimate;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.CostEstimate;
                 case tgDP.Item83:
-                    return ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest;
                 case tgDP.Item84:
-                    return ServiceSpecificationContents.ExchangePhase.Offer;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Offer;
                 case tgDP.Item85:
-                    return ServiceSpecificationContents.ExchangePhase.SideOffer;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.SideOffer;
                 case tgDP.Item86:
-                    return ServiceSpecificationContents.ExchangePhase.Grant;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Grant;
                 default:
-                    return ServiceSpecificationContents.ExchangePhase.Undefined;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
             }
         }
 
@@ -34,18 +34,18 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
         /// Maps the order phases 93 (request), 94 (offer) and 96 (order) onto the exchange phases;
         /// any other code becomes Undefined.
         /// </summary>
-        internal static ServiceSpecificationContents.ExchangePhase Get(tgOrderDP givenExchangePhase)
+        internal static Contents.ServiceSpecificationContents.ExchangePhase Get(tgOrderDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
                 case tgOrderDP.Item93:
-                    return ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest;
                 case tgOrderDP.Item94:
-                    return ServiceSpecificationContents.ExchangePhase.Offer;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Offer;
                 case tgOrderDP.Item96:
-                    return ServiceSpecificationContents.ExchangePhase.Grant;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Grant;
                 default:
-                    return ServiceSpecificationContents.ExchangePhase.Undefined;
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
             }
         }
     }

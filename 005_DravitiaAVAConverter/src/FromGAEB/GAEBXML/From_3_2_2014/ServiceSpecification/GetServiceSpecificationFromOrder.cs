@@ -2,7 +2,6 @@ using Dravitia.AVA.Abstracts;
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
-using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.Common;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecification.Elements;
 using Dravitia.AVA.Interfaces;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014;

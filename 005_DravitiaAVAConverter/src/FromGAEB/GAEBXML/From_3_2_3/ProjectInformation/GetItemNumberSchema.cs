@@ -47,7 +47,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
                     // A missing or non-numeric length falls back to one character.
                     tierLength = 1;
                 }
-                var type = tier.Num == tgYesNo.Item0 ? ItemNumberType.Alphanumeric : ItemNumberType.Numeric;
+                var type = tier.Num == tgYesNo.No ? ItemNumberType.Alphanumeric : ItemNumberType.Numeric;
                 // Tiers without a type or a title label count as position tiers.
                 var tierType = ItemNumberSchemaTierType.Position;
                 if (tier.ShouldSerializeType())

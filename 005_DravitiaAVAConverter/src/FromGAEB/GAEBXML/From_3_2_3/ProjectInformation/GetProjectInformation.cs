@@ -238,12 +238,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
             }
 
             // PrjInfo is used here without the null check applied earlier, so it must be present.
-            if (GaebFile.PrjInfo.BidCommPermSpecified && GaebFile.PrjInfo.BidCommPerm == tgYesNo.Item0)
+            if (GaebFile.PrjInfo.BidCommPermSpecified && GaebFile.PrjInfo.BidCommPerm == tgYesNo.Yes)
             {
                 Project.ProjectInformation.BidderCommentAllowed = true;
             }
 
-            if (GaebFile.PrjInfo.AlterBidPermSpecified && GaebFile.PrjInfo.AlterBidPerm == tgYes.Item0)
+            if (GaebFile.PrjInfo.AlterBidPermSpecified && GaebFile.PrjInfo.AlterBidPerm == tgYes.Yes)
             {
                 Project.ProjectInformation.SideOffersAllowed = true;
             }

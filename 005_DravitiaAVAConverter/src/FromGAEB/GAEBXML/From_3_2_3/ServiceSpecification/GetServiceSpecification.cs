@@ -33,7 +33,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
 
         private Finalizer Finalizer { get; }
 
-        internal void Set(Dravitia.AVA.Contents.ServiceSpecification givenServiceSpecification, Interfaces.IConverterPlugin importPlugin = null)
+        internal void Set(Dravitia.AVA.Contents.ServiceSpecification givenServiceSpecification, IConverterPlugin importPlugin = null)
         {
             // This check only runs against a value the constructor already rejects when null.
             if (GaebFileXml == null)
@@ -65,7 +65,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 givenServiceSpecification.GaebXmlId = GaebFileXml.Award.BoQ.ID;
             }
 
-            givenServiceSpecification.Origin = ServiceSpecificationContents.Origin.GaebXml;
+            givenServiceSpecification.Origin = Contents.ServiceSpecificationContents.Origin.GaebXml;
             if (!string.IsNullOrWhiteSpace(GaebFileXml.Award?.BoQ?.BoQInfo?.Name))
             {
                 givenServiceSpecification.Name = GaebFileXml.Award.BoQ.BoQInfo.Name.TrimEnd();
@@ -79,7 +79,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             // Without a DP element the phase is Invalid, which also keeps the tax-rate fallback
             // below from applying.
             givenServiceSpecification.ExchangePhase = GaebFileXml?.Award?.ShouldSerializeDP() != true
-                ? ServiceSpecificationContents.ExchangePhase.Undefined
+                ? Contents.ServiceSpecificationContents.ExchangePhase.Undefined
                 : GetExchangePhase.Get(GaebFileXml.Award.DP);
             if (GaebFileXml?.Award?.BoQ?.BoQInfo?.ShouldSerializeTotals() == true
                 && GaebFileXml.Award.BoQ.BoQInfo.Totals.VATSpecified)
@@ -88,9 +88,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 // 19 becomes 0.19.
                 givenServiceSpecification.PriceInformation.TaxRate = GaebFileXml.Award.BoQ.BoQInfo.Totals.VAT * 0.01m;
             }
-            else if (givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.Offer
-                || givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.SideOffer
-                || givenServiceSpecification.ExchangePhase == ServiceSpecificationContents.ExchangePhase.Grant)
+            else if (givenServiceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Offer
+                || givenServiceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.SideOffer
+                || givenServiceSpecification.ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Grant)
             {
                 givenServiceSpecification.PriceInformation.HasUnsetTaxRate = true;
             }
@@ -158,7 +158,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 {
                     // Only top-level elements of Elements are searched here.
                     var basePosition = givenServiceSpecification.Elements
-                        .OfType<ServiceSpecificationContents.Position>()
+                        .OfType<Contents.ServiceSpecificationContents.Position>()
                         .FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
                     // Base references are resolved by GaebXmlId only after all elements are added,
                     // because a repetition may appear before its base. A position pointing at
@@ -230,7 +230,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                     // creating empty notes.
                     if (!string.IsNullOrWhiteSpace(textDescription.HtmlShortText) || !string.IsNullOrWhiteSpace(textDescription.HtmlLongText))
                     {
-                        givenServiceSpecification.Elements.Add(new ServiceSpecificationContents.NoteText
+                        givenServiceSpecification.Elements.Add(new Contents.ServiceSpecificationContents.NoteText
                         {
                             HtmlShortText = textDescription.HtmlShortText,
                             HtmlLongText = textDescription.HtmlLongText,
@@ -254,7 +254,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                     var textDescription = _gaebHtmlReader.DeserializeDescription(serializedItem);
                     if (!string.IsNullOrWhiteSpace(textDescription.HtmlShortText) || !string.IsNullOrWhiteSpace(textDescription.HtmlLongText))
                     {
-                        givenServiceSpecification.Elements.Add(new ServiceSpecificationContents.NoteText
+                        givenServiceSpecification.Elements.Add(new Contents.ServiceSpecificationContents.NoteText
                         {
                             HtmlShortText = textDescription.HtmlShortText,
                             HtmlLongText = textDescription.HtmlLongText,

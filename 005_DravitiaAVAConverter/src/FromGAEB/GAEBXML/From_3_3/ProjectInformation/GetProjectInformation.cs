@@ -283,12 +283,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation
             // This reads PrjInfo without a null check, so the file must have PrjInfo by this
             // point. The enum member Item0 is the one that enables the flag; otherwise the flag
             // keeps its default.
-            if (GaebFile.PrjInfo.BidCommPermSpecified && GaebFile.PrjInfo.BidCommPerm == tgYesNo.Item0)
+            if (GaebFile.PrjInfo.BidCommPermSpecified && GaebFile.PrjInfo.BidCommPerm == tgYesNo.Yes)
             {
                 this.Project.ProjectInformation.BidderCommentAllowed = true;
             }
 
-            if (GaebFile.PrjInfo.AlterBidPermSpecified && GaebFile.PrjInfo.AlterBidPerm == tgYes.Item0)
+            if (GaebFile.PrjInfo.AlterBidPermSpecified && GaebFile.PrjInfo.AlterBidPerm == tgYes.Yes)
             {
                 this.Project.ProjectInformation.SideOffersAllowed = true;
             }

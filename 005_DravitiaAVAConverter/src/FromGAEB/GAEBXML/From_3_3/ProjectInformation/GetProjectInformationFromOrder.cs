@@ -1,4 +1,3 @@
-using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation.Elements;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_3;
 using System;
 using System.Linq;

@@ -2,12 +2,10 @@ using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.Elements;
-using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.Schluessel;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_3;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ExchangePhase = Dravitia.GAEB.GAEBXML.Schemas.V3_3.ExchangePhase;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
 {

@@ -1,5 +1,4 @@
 using Dravitia.AVA.Converter.Utilities;
-using Dravitia.AVA.Converter.Utilities.DocumentHandler;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019;
 using System;
 using System.Linq;

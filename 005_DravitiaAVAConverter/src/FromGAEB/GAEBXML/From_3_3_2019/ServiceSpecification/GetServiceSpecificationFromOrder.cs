@@ -1,12 +1,11 @@
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecification.Elements;
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
-using Dravitia.AVA.Converter.GaebFileHelpers;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static Dravitia.AVA.Contents.ServiceSpecificationContents;
+using Dravitia.AVA.Contents.ServiceSpecificationContents;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecification
 {

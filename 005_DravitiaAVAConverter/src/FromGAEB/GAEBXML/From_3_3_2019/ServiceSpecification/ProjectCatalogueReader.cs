@@ -68,14 +68,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
         /// still copied. When several catalogues share the same id, the first one wins. A null
         /// assignment list throws.
         /// </summary>
-        public static List<ServiceSpecificationContents.CatalogueReference> ReadCatalogueReferences(
+        public static List<Contents.ServiceSpecificationContents.CatalogueReference> ReadCatalogueReferences(
             List<tgCtlgAssign> gaebCatalogues,
             IList<Catalogue> projectCatalogues)
         {
-            var assignments = new List<ServiceSpecificationContents.CatalogueReference>();
+            var assignments = new List<Contents.ServiceSpecificationContents.CatalogueReference>();
             foreach (var ctlAssign in gaebCatalogues)
             {
-                var assignment = new ServiceSpecificationContents.CatalogueReference();
+                var assignment = new Contents.ServiceSpecificationContents.CatalogueReference();
                 var projectCatalogue = projectCatalogues.FirstOrDefault(c => c.GaebXmlId == ctlAssign.CtlgID);
                 if (projectCatalogue != null)
                 {

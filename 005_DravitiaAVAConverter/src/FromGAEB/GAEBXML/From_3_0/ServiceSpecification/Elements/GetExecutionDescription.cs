@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using tgPerfDescr = Dravitia.GAEB.GAEBXML.Schemas.V3_0.tgPerfDescr;
 using Dravitia.AVA.Contents;
-using Dravitia.TextConverter.FromGaebToHtml;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.Elements
 {

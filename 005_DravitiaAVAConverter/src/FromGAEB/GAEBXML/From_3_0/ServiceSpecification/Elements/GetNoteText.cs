@@ -2,7 +2,6 @@ using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using System;
 using tgRemark = Dravitia.GAEB.GAEBXML.Schemas.V3_0.tgRemark;
 using Dravitia.AVA.Contents;
-using Dravitia.TextConverter.FromGaebToHtml;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.Elements
 {

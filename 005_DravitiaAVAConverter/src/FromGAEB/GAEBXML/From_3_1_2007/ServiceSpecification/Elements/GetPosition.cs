@@ -4,7 +4,6 @@ using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecification.Elements.PositionElements;
 using Dravitia.AVA.Interfaces;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007;
-using Dravitia.TextConverter.Abstracts;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -11,16 +11,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
     {
         internal static ComissionStatus Get(tgAccepted givenGaebxmlComissionStatus)
         {
-            if (givenGaebxmlComissionStatus == tgAccepted.Item0)
+            if (givenGaebxmlComissionStatus == tgAccepted.AltAccept)
             {
                 return ComissionStatus.Commissioned;
             }
-            if (givenGaebxmlComissionStatus == tgAccepted.Item1)
+            if (givenGaebxmlComissionStatus == tgAccepted.BasReject)
             {
                 return ComissionStatus.Removed;
             }
 
-            // Any value other than Item0 or Item1 aborts the import.
+            // Any other value aborts the import.
             throw new NotImplementedException("GAEB XML 3.1 2009 comission status not recognized and supported.");
         }
     }

@@ -3,7 +3,6 @@ using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecification
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009;
-using Dravitia.Common.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -96,7 +95,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
         /// matters: price components and labour time must exist before quantity, lump sum and total
         /// price handling, which derive values from them.
         /// </summary>
-        internal Position Get(Interfaces.IConverterPlugin importPlugin = null)
+        internal Position Get(IConverterPlugin importPlugin = null)
         {
             _returnPosition = new Position
             {
@@ -258,10 +257,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 // Other values of Accepted leave the commission status unchanged.
                 switch (_gaebXmlPosition.Accepted)
                 {
-                    case tgAccepted.No:
+                    case tgAccepted.BasReject:
                         _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
-                    case tgAccepted.Yes:
+                    case tgAccepted.AltAccept:
                         _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
                 }
@@ -657,7 +656,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
         /// Only reads values that aren't available in Phase 37
         /// </summary>
         /// <returns></returns>
-        private Position CastAddPositionToRegular(Interfaces.IConverterPlugin importPlugin)
+        private Position CastAddPositionToRegular(IConverterPlugin importPlugin)
         {
             CastFromAddPosition();
             Get(importPlugin);
@@ -789,11 +788,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 _gaebXmlPosition.RefDescrSpecified = _gaebXmlAddPosition.RefDescrSpecified;
                 switch (_gaebXmlAddPosition.RefDescr)
                 {
-                    case tgRefDescr.Yes:
-                        _gaebXmlPosition.RefDescr = tgItemRefDescr.Yes;
+                    case tgRefDescr.Ref:
+                        _gaebXmlPosition.RefDescr = tgItemRefDescr.Ref;
                         break;
-                    case tgRefDescr.No:
-                        _gaebXmlPosition.RefDescr = tgItemRefDescr.No;
+                    case tgRefDescr.Rep:
+                        _gaebXmlPosition.RefDescr = tgItemRefDescr.Rep;
                         break;
                 }
             }
@@ -915,14 +914,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 if (_gaebXmlPosition.RefDescrSpecified)
                 {
                     // Detect Base Position for Position Repetitions
-                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Yes)
+                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Ref)
                     {
                         _repetitionPositionHelper.LastEncounteredBasePositionId = _returnPosition.Id;
                         return;
                     }
 
                     // Detect Position Repetition
-                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.No
+                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Rep
                         && _gaebXmlPosition.ShouldSerializeItem()
                         && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1)
                     {
@@ -934,7 +933,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                         }
                     }
 
-                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.No && _repetitionPositionHelper.LastEncounteredBasePositionId != null)
+                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Rep && _repetitionPositionHelper.LastEncounteredBasePositionId != null)
                     {
                         _returnPosition.RepetitionTo = _repetitionPositionHelper.LastEncounteredBasePositionId;
                         return;

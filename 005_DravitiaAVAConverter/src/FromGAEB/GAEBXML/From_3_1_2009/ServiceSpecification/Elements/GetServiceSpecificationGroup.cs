@@ -111,7 +111,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             }
             // Applied after Accepted, so a NotApplBoQ flag of Item0 overrides the commission
             // status read from Accepted.
-            if (_gaebXmlServSpecGroup.NotApplBoQSpecified && _gaebXmlServSpecGroup.NotApplBoQ == tgYesNo.Item0)
+            if (_gaebXmlServSpecGroup.NotApplBoQSpecified && _gaebXmlServSpecGroup.NotApplBoQ == tgYesNo.Yes)
             {
                 _returnObject.ComissionStatus = ComissionStatus.Removed;
             }

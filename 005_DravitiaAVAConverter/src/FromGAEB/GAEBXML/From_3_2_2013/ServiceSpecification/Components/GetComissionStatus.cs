@@ -10,13 +10,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
     {
         internal static ComissionStatus Get(tgAccepted givenGaebxmlComissionStatus)
         {
-            if (givenGaebxmlComissionStatus == tgAccepted.No)
+            if (givenGaebxmlComissionStatus == tgAccepted.BasReject)
             {
                 return ComissionStatus.Removed;
             }
-            if (givenGaebxmlComissionStatus == tgAccepted.Yes)
+            if (givenGaebxmlComissionStatus == tgAccepted.AltAccept)
             {
-                return ComissionStatus.Removed;
+                return ComissionStatus.Commissioned;
             }
             throw new System.NotImplementedException("GAEB XML 3.2 2013 comission status not recognized and supported.");
         }

@@ -234,13 +234,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             {
                 switch (_gaebXmlPosition.Accepted)
                 {
-                    case tgAccepted.Accepted:
+                    case tgAccepted.AltAccept:
                         // Accepted and rejected positions map to the commission statuses shown
                         // here. Other values leave the status unchanged.
-                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
+                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
 
-                    case tgAccepted.Rejected:
+                    case tgAccepted.BasReject:
                         _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
@@ -950,11 +950,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 _gaebXmlPosition.RefDescrSpecified = _gaebXmlAddPosition.RefDescrSpecified;
                 switch (_gaebXmlAddPosition.RefDescr)
                 {
-                    case tgRefDescr.Yes:
-                        _gaebXmlPosition.RefDescr = tgRefDescr.Yes;
+                    case tgRefDescr.Ref:
+                        _gaebXmlPosition.RefDescr = tgRefDescr.Ref;
                         break;
-                    case tgRefDescr.No:
-                        _gaebXmlPosition.RefDescr = tgRefDescr.No;
+                    case tgRefDescr.Rep:
+                        _gaebXmlPosition.RefDescr = tgRefDescr.Rep;
                         break;
                 }
             }
@@ -1079,14 +1079,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 {
                     // At this stage we cannot get the unique identifier of the referenced position.
                     // Save position in base positions list, create and store repetition for dealing with it later
-                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Yes)
+                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Ref)
                     {
                         // A referenced description marks a base position, and the following
                         // repetition positions link to its Id.
                         _repetitionPositionHelper.LastEncounteredBasePositionId = _returnPosition.Id;
                         return;
                     }
-                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.No && _gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1)
+                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep && _gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1)
                     {
                         if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
                         {
@@ -1098,7 +1098,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                     }
                     // Without an explicit reference, the repetition links to the most recent base
                     // position before it.
-                    if (_gaebXmlPosition.RefDescr == tgRefDescr.No && _repetitionPositionHelper.LastEncounteredBasePositionId.HasValue)
+                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep && _repetitionPositionHelper.LastEncounteredBasePositionId.HasValue)
                     {
                         _returnPosition.RepetitionTo = _repetitionPositionHelper.LastEncounteredBasePositionId;
                     }

@@ -5,7 +5,7 @@ using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013;
 using Dravitia.AVA.Interfaces;
 using Dravitia.TextConverter;
-using Project = Dravitia.AVA.Contents.Project;
+using Project = Dravitia.AVA.Project;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecification.Elements
 {
@@ -47,7 +47,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             #endregion
             #region ServiceType
             // An explicit "no" for Service marks the item as not part of the tender.
-            if (_gaebXmlPosition.ServiceSpecified && _gaebXmlPosition.Service == tgYesNo.Item0)
+            if (_gaebXmlPosition.ServiceSpecified && _gaebXmlPosition.Service == tgYesNo.Yes)
             {
                 _returnPosition.ServiceType = Contents.ServiceSpecificationContents.ServiceType.HourlyPaidWork;
             }

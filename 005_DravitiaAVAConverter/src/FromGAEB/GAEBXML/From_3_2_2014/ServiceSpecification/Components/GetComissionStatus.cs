@@ -12,11 +12,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
     {
         internal static ComissionStatus Get(tgAccepted givenGaebxmlComissionStatus)
         {
-            if (givenGaebxmlComissionStatus == tgAccepted.Item0)
+            if (givenGaebxmlComissionStatus == tgAccepted.BasReject)
             {
-                return ComissionStatus.Undefined;
+                return ComissionStatus.Removed;
             }
-            if (givenGaebxmlComissionStatus == tgAccepted.Item1)
+            if (givenGaebxmlComissionStatus == tgAccepted.AltAccept)
             {
                 return ComissionStatus.Commissioned;
             }

@@ -1,7 +1,6 @@
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
-using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.Common;
 using Dravitia.AVA.Interfaces;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014;
 using System;

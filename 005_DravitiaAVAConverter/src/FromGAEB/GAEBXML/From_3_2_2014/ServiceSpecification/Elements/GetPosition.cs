@@ -219,10 +219,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             {
                 switch (_gaebXmlPosition.Accepted)
                 {
-                    case tgAccepted.No:
+                    case tgAccepted.BasReject:
                         _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
-                    case tgAccepted.Yes:
+                    case tgAccepted.AltAccept:
                         _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
                 }
@@ -739,11 +739,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 _gaebXmlPosition.RefDescrSpecified = _gaebXmlAddPosition.RefDescrSpecified;
                 switch (_gaebXmlAddPosition.RefDescr)
                 {
-                    case tgRefDescr.None:
-                        _gaebXmlPosition.RefDescr = tgRefDescr.None;
+                    case tgRefDescr.Ref:
+                        _gaebXmlPosition.RefDescr = tgRefDescr.Ref;
                         break;
-                    case tgRefDescr.Item:
-                        _gaebXmlPosition.RefDescr = tgRefDescr.Item;
+                    case tgRefDescr.Rep:
+                        _gaebXmlPosition.RefDescr = tgRefDescr.Rep;
                         break;
                 }
             }
@@ -855,7 +855,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             {
                 if (_gaebXmlPosition.RefDescrSpecified)
                 {
-                    if (_gaebXmlPosition.RefDescr == tgRefDescr.None)
+                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Ref)
                     {
                         // New base position
                         _repetitionPositionHelper.LastEncounteredBasePositionId = _returnPosition.Id;
@@ -863,7 +863,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                         // repetition block if it has to run for every position.
                         return;
                     }
-                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Item &&
+                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep &&
                         _gaebXmlPosition.ShouldSerializeItem() &&
                         _gaebXmlPosition.ItemElementName == ItemChoiceType.Quantity2)
                     {
@@ -874,7 +874,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                             return;
                         }
                     }
-                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Item &&
+                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep &&
                         _repetitionPositionHelper.LastEncounteredBasePositionId != null)
                     {
                         // Repetition Item (as per GAEB specification), implicit reference

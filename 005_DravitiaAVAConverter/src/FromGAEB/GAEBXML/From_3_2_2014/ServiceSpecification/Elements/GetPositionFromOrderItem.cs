@@ -47,7 +47,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             // Article numbers etc.
             AddCommerceProperties();
             // Fremdleistung Handling
-            if (_gaebXmlPosition.ServiceSpecified && _gaebXmlPosition.Service == tgYesNo.Item0)
+            if (_gaebXmlPosition.ServiceSpecified && _gaebXmlPosition.Service == tgYesNo.Yes)
             {
                 _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }

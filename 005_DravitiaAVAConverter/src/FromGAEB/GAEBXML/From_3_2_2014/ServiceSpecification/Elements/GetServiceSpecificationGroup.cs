@@ -4,7 +4,6 @@ using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecification.Components;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014;
-using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014;
-using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -7,17 +7,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
     internal static class GetComissionStatus
     {
         /// <summary>
-        /// Only Item0 and Item1 are mapped; any other value stops the import.
+        /// Only the two known values are mapped; any other value stops the import.
         /// </summary>
         internal static ComissionStatus Get(tgAccepted givenGaebxmlComissionStatus)
         {
-            if (givenGaebxmlComissionStatus == tgAccepted.Item0)
+            if (givenGaebxmlComissionStatus == tgAccepted.BasReject)
             {
-                return ComissionStatus.Undefined;
+                return ComissionStatus.Removed;
             }
-            else if (givenGaebxmlComissionStatus == tgAccepted.Item1)
+            else if (givenGaebxmlComissionStatus == tgAccepted.AltAccept)
             {
-                 return ComissionStatus.Removed;
+                 return ComissionStatus.Commissioned;
             }
             
             throw new NotImplementedException("GAEB XML 3.2.3 comission status not recognized and supported.");

@@ -145,7 +145,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
 
             // Item0 of tgYesNo stands for "yes" here; the same mapping is used for every tgYesNo
             // switch below.
-            if(_gaebXmlPosition.KeyItSpecified && _gaebXmlPosition.KeyIt == tgYesNo.Item0)
+            if(_gaebXmlPosition.KeyItSpecified && _gaebXmlPosition.KeyIt == tgYesNo.Yes)
             {
                 _returnPosition.IsMainPosition = true;
             }
@@ -208,7 +208,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
 
             // Should the position not be offered, additional setting
             if (_gaebXmlPosition.NotOfferedSpecified
-                && _gaebXmlPosition.NotOffered == tgYes.Item0)
+                && _gaebXmlPosition.NotOffered == tgYes.Yes)
             {
                 _returnPosition.NotOffered = true;
             }
@@ -269,24 +269,24 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             {
                 switch (_gaebXmlPosition.Accepted)
                 {
-                    case tgAccepted.Item0:
+                    case tgAccepted.BasReject:
                         _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
 
-                    case tgAccepted.Item1:
+                    case tgAccepted.AltAccept:
                         _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
                 }
             }
 
             // Only "yes" is mapped; "no" leaves any status set from Accepted unchanged, and a
-            // "yes" here overrides a Requested status from Accepted.
+            // "yes" here overrides a status from Accepted.
             if (_gaebXmlPosition.NotApplSpecified)
             {
                 switch (_gaebXmlPosition.NotAppl)
                 {
-                    case tgYesNo.Item0:
-                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
+                    case tgYesNo.Yes:
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
             }
@@ -344,11 +344,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             {
                 switch (_gaebXmlPosition.MarkupIt)
                 {
-                    case tgYesNo.Item0:
+                    case tgYesNo.Yes:
                         _returnPosition.Complemented = true;
                         break;
 
-                    case tgYesNo.Item1:
+                    case tgYesNo.No:
                         _returnPosition.Complemented = false;
                         break;
                 }
@@ -359,11 +359,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             {
                 switch(_gaebXmlPosition.UPBkdn)
                 {
-                    case tgYesNo.Item0:
+                    case tgYesNo.Yes:
                         _returnPosition.PriceCompositionRequired = true;
                         break;
 
-                    case tgYesNo.Item1:
+                    case tgYesNo.No:
                         _returnPosition.PriceCompositionRequired = false;
                         break;
                 }
@@ -451,7 +451,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             }
 
             // Whether an item is a flat rate
-            if(_gaebXmlPosition.LumpSumItemSpecified && _gaebXmlPosition.LumpSumItem == tgYesNo.Item0)
+            if(_gaebXmlPosition.LumpSumItemSpecified && _gaebXmlPosition.LumpSumItem == tgYesNo.Yes)
             {
                 _returnPosition.IsLumpSum = true;
 
@@ -975,12 +975,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 _gaebXmlPosition.RefDescrSpecified = _gaebXmlAddPosition.RefDescrSpecified;
                 switch (_gaebXmlAddPosition.RefDescr)
                 {
-                    case tgRefDescr.Item0:
-                        _gaebXmlPosition.RefDescr = tgRefDescr.Item0;
+                    case tgRefDescr.Ref:
+                        _gaebXmlPosition.RefDescr = tgRefDescr.Ref;
                         break;
 
-                    case tgRefDescr.Item1:
-                        _gaebXmlPosition.RefDescr = tgRefDescr.Item1;
+                    case tgRefDescr.Rep:
+                        _gaebXmlPosition.RefDescr = tgRefDescr.Rep;
                         break;
                 }
             }
@@ -993,7 +993,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
         {
             // HourIt
             if (_gaebXmlPosition.HourItSpecified
-                && _gaebXmlPosition.HourIt == tgYesNo.Item0)
+                && _gaebXmlPosition.HourIt == tgYesNo.Yes)
             {
                 _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
@@ -1107,13 +1107,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 {
                     // A base position is remembered so later reference items without an explicit
                     // ID can point to it.
-                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Item0)
+                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Ref)
                     {
                         // Basis Position!
                         _repetitionPositionHelper.LastEncounteredBasePositionId = _returnPosition.Id;
                         return;
                     }
-                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.Item1)
+                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep)
                     {
                         // Already has a reference by ID
                         if (_gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1)

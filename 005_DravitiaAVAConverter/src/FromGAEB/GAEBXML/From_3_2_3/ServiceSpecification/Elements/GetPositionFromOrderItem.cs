@@ -1,6 +1,5 @@
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.AVA.Converter.Contracts;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_2_3;
 using System;
 using System.Globalization;
@@ -55,7 +54,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             {
                 // Only an explicit Y marks a service; N or an unspecified flag leaves the default
                 // service type.
-                if (_gaebXmlPosition.Service == tgYesNo.Y)
+                if (_gaebXmlPosition.Service == tgYesNo.Yes)
                 {
                     _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
                 }

@@ -8,14 +8,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
     internal static class GetComissionStatus
     {
         /// <summary>
-        /// Only Yes and No are mapped. Any other value throws, so callers must check that Accepted
+        /// Only the two known values are mapped. Any other value throws, so callers must check that Accepted
         /// is specified first.
         /// </summary>
         internal static Contents.ServiceSpecificationContents.ComissionStatus Get(GAEBXML.tgAccepted givenGaebxmlComissionStatus)
         {
-            if (givenGaebxmlComissionStatus == GAEBXML.tgAccepted.Yes)
+            if (givenGaebxmlComissionStatus == GAEBXML.tgAccepted.AltAccept)
             { return Contents.ServiceSpecificationContents.ComissionStatus.Commissioned; }
-            if (givenGaebxmlComissionStatus == GAEBXML.tgAccepted.No)
+            if (givenGaebxmlComissionStatus == GAEBXML.tgAccepted.BasReject)
             { return Contents.ServiceSpecificationContents.ComissionStatus.Removed; }
             throw new NotImplementedException("GAEB XML 3.3 comission status not recognized and supported.");
         }

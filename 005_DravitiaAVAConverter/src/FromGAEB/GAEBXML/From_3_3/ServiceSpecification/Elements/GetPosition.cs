@@ -98,7 +98,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
 
             // In this schema tgYesNo.Item0 stands for yes, as in the MarkupIt and UPBkdn switches
             // further down.
-            if (_gaebXmlPosition.KeyItSpecified && _gaebXmlPosition.KeyIt == tgYesNo.Item0)
+            if (_gaebXmlPosition.KeyItSpecified && _gaebXmlPosition.KeyIt == tgYesNo.Yes)
             {
                 _returnPosition.IsMainPosition = true;
             }
@@ -151,7 +151,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 GaebComplementingPositionCatalogueUtility.AddComplementingPositionDataCatalogue(_returnPosition, _finalizer, it, itMarkup, markup);
             }
 
-            if (_gaebXmlPosition.NotOfferedSpecified && _gaebXmlPosition.NotOffered == tgYes.Item0)
+            if (_gaebXmlPosition.NotOfferedSpecified && _gaebXmlPosition.NotOffered == tgYes.Yes)
             {
                 _returnPosition.NotOffered = true;
             }
@@ -205,24 +205,24 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             {
                 switch (_gaebXmlPosition.Accepted)
                 {
-                    case tgAccepted.Item0:
+                    case tgAccepted.BasReject:
                         _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
-                    case tgAccepted.Item1:
+                    case tgAccepted.AltAccept:
                         _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
                 }
             }
-            // NotAppl is read after Accepted, so NotAppl Item0 overrides a NotCommissioned status
-            // taken from Accepted. NotAppl Item1 leaves the status unchanged.
+            // NotAppl is read after Accepted, so NotAppl Yes overrides a status taken from
+            // Accepted. NotAppl No leaves the status unchanged.
             if (_gaebXmlPosition.NotApplSpecified)
             {
                 switch (_gaebXmlPosition.NotAppl)
                 {
-                    case tgYesNo.Item0:
-                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
+                    case tgYesNo.Yes:
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
-                    case tgYesNo.Item1:
+                    case tgYesNo.No:
                         break;
                 }
             }
@@ -281,10 +281,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             {
                 switch (_gaebXmlPosition.MarkupIt)
                 {
-                    case tgYesNo.Item0:
+                    case tgYesNo.Yes:
                         _returnPosition.Complemented = true;
                         break;
-                    case tgYesNo.Item1:
+                    case tgYesNo.No:
                         _returnPosition.Complemented = false;
                         break;
                 }
@@ -294,10 +294,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             {
                 switch (_gaebXmlPosition.UPBkdn)
                 {
-                    case tgYesNo.Item0:
+                    case tgYesNo.Yes:
                         _returnPosition.PriceCompositionRequired = true;
                         break;
-                    case tgYesNo.Item1:
+                    case tgYesNo.No:
                         _returnPosition.PriceCompositionRequired = false;
                         break;
                 }
@@ -378,7 +378,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
 
             // A lump sum is held as quantity 1 with the whole price as unit price, unless the
             // options allow differing quantities.
-            if (_gaebXmlPosition.LumpSumItemSpecified && _gaebXmlPosition.LumpSumItem == tgYesNo.Item0)
+            if (_gaebXmlPosition.LumpSumItemSpecified && _gaebXmlPosition.LumpSumItem == tgYesNo.Yes)
             {
                 _returnPosition.IsLumpSum = true;
 
@@ -838,11 +838,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 _gaebXmlPosition.RefDescrSpecified = _gaebXmlAddPosition.RefDescrSpecified;
                 switch (_gaebXmlAddPosition.RefDescr)
                 {
-                    case tgRefDescr.Item0:
-                        _gaebXmlPosition.RefDescr = tgRefDescr.Item0;
+                    case tgRefDescr.Ref:
+                        _gaebXmlPosition.RefDescr = tgRefDescr.Ref;
                         break;
-                    case tgRefDescr.Item1:
-                        _gaebXmlPosition.RefDescr = tgRefDescr.Item1;
+                    case tgRefDescr.Rep:
+                        _gaebXmlPosition.RefDescr = tgRefDescr.Rep;
                         break;
                 }
             }
@@ -857,7 +857,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
         /// </summary>
         private void ReadPositionClassification()
         {
-            if (_gaebXmlPosition.HourItSpecified && _gaebXmlPosition.HourIt == tgYesNo.Item0)
+            if (_gaebXmlPosition.HourItSpecified && _gaebXmlPosition.HourIt == tgYesNo.Yes)
             {
                 _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
@@ -965,13 +965,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 // It's the main position, not an additional one
                 if (_gaebXmlPosition.RefDescrSpecified)
                 {
-                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Item0)
+                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Ref)
                     {
                         // Set as basic position
                         _repetitionPositionHelper.LastEncounteredBasePositionId = _returnPosition.Id;
                         return;
                     }
-                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.Item1 && _gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1)
+                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep && _gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1)
                     {
                         // Is refDescr attribute, and item element is valid, for referencing another one
                         if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
@@ -986,7 +986,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
 
                     // A repetition without a usable reference links to the most recent base. If
                     // there is none, it stays unlinked.
-                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Item1 && _repetitionPositionHelper.LastEncounteredBasePositionId != null)
+                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep && _repetitionPositionHelper.LastEncounteredBasePositionId != null)
                     {
                         // Repetition for most recent basic position
                         _returnPosition.RepetitionTo = _repetitionPositionHelper.LastEncounteredBasePositionId;

@@ -6,7 +6,6 @@ using Dravitia.AVA.Interfaces;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.Components;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.Elements.PositionElements;
-using Dravitia.AVA.Converter.FromGAEB.ServiceSpecificationElements.AvaElements.GAEBHtmlObjects;
 using Dravitia.AVA.Contents;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.Elements

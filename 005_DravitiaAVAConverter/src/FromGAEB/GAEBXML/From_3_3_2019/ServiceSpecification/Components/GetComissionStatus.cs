@@ -12,11 +12,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
     {
         internal static ComissionStatus Get(tgAccepted givenGaebxmlComissionStatus)
         {
-            if (givenGaebxmlComissionStatus == tgAccepted.Completely)
+            if (givenGaebxmlComissionStatus == tgAccepted.AltAccept)
             {
                 return ComissionStatus.Commissioned;
             }
-            else if (givenGaebxmlComissionStatus == tgAccepted.IncompletelyDueToModification)
+            else if (givenGaebxmlComissionStatus == tgAccepted.BasReject)
             {
                 return ComissionStatus.Removed;
             }

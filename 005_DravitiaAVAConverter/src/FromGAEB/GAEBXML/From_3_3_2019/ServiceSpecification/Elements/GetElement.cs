@@ -1,5 +1,4 @@
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
-using Dravitia.AVA.Converter.GaebFileHelpers;
 using Dravitia.AVA.Interfaces;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019;
 using System;

@@ -1,9 +1,8 @@
 using Dravitia.AVA.Contents;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019;
-using Dravitia.REB.Formulas.Converter.Plugin;
 using System;
 using System.Linq;
-using static Dravitia.AVA.Contents.ServiceSpecificationContents;
+using Dravitia.AVA.Contents.ServiceSpecificationContents;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecification.Elements
 {

@@ -227,10 +227,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             {
                 switch (_gaebXmlPosition.Accepted)
                 {
-                    case tgAccepted.accepted: // position was comissioned Z1
+                    case tgAccepted.AltAccept: // position was comissioned Z1
                         _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
-                    case tgAccepted.open: // position was not comissioned Z0
+                    case tgAccepted.BasReject: // position was not comissioned Z0
                         _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                     default:
@@ -873,11 +873,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 _gaebXmlPosition.RefDescrSpecified = _gaebXmlAddPosition.RefDescrSpecified;
                 switch (_gaebXmlAddPosition.RefDescr)
                 {
-                    case tgRefDescr.No:
-                        _gaebXmlPosition.RefDescr = tgRefDescr.No;
+                    case tgRefDescr.Ref:
+                        _gaebXmlPosition.RefDescr = tgRefDescr.Ref;
                         break;
-                    case tgRefDescr.Yes:
-                        _gaebXmlPosition.RefDescr = tgRefDescr.Yes;
+                    case tgRefDescr.Rep:
+                        _gaebXmlPosition.RefDescr = tgRefDescr.Rep;
                         break;
                     default:
                         break;
@@ -983,14 +983,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 // refdescr No = Basis positions
                 if (_gaebXmlPosition.RefDescrSpecified)
                 {
-                    if (_gaebXmlPosition.RefDescr == tgRefDescr.No)
+                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Ref)
                     {
                         // A base description ends the classification here and becomes the target
                         // for following repetition positions.
                         _repetitionPositionHelper.LastEncounteredBasePositionId = _returnPosition.Id;
                         return;
                     }
-                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.Yes
+                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep
                         && _gaebXmlPosition.ShouldSerializeItem()
                         && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1
                         )
@@ -1007,7 +1007,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                     }
 
                     // This is a repetition position, if refDescr = Yes and there is no item idref to reference
-                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Yes && _repetitionPositionHelper.LastEncounteredBasePositionId != null)
+                    if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep && _repetitionPositionHelper.LastEncounteredBasePositionId != null)
                     {
                         _returnPosition.RepetitionTo = _repetitionPositionHelper.LastEncounteredBasePositionId;
                     }

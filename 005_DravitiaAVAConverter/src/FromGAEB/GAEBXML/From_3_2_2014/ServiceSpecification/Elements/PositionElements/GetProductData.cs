@@ -1,5 +1,4 @@
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.Common;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014;
 using System;
 

@@ -1,5 +1,4 @@
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.Common;
 using Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014;
 using System;
 using System.Globalization;
@@ -45,7 +44,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
 
             // Only tgYes.Item0 sets the flag. When QtyTBD is absent the flag keeps its default.
             if (_gaebXmlSubDescription.QtyTBDSpecified
-                && _gaebXmlSubDescription.QtyTBD == tgYes.Item0)
+                && _gaebXmlSubDescription.QtyTBD == tgYes.Yes)
             {
                 description.AmountToBeEnteredByBidder = true;
             }

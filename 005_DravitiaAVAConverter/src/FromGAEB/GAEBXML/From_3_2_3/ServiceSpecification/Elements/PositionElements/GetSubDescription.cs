@@ -37,7 +37,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 subDescription.HtmlShortText = deserializedDescription.HtmlShortText;
                 subDescription.AdditionType = deserializedDescription.AdditionType;
             }
-            if (_gaebXmlSubDescription.QtyTBDSpecified && _gaebXmlSubDescription.QtyTBD == tgYes.Item0)
+            if (_gaebXmlSubDescription.QtyTBDSpecified && _gaebXmlSubDescription.QtyTBD == tgYes.Yes)
             {
                 subDescription.AmountToBeEnteredByBidder = true;
             }

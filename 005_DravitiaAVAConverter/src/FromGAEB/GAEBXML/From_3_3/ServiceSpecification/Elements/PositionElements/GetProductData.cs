@@ -1,7 +1,6 @@
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation;
 using Dravitia.AVA.Contents;
-using Dravitia.AVA.Converter.FromGAEB.ServiceSpecificationElements.AvaElements.GAEBHtmlObjects;
 using System;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.Elements.PositionElements

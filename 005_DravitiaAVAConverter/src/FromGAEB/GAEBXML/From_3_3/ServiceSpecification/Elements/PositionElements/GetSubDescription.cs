@@ -1,5 +1,4 @@
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
-using Dravitia.AVA.Converter.FromGAEB.ServiceSpecificationElements.AvaElements.GAEBHtmlObjects;
 using System;
 using System.Globalization;
 
