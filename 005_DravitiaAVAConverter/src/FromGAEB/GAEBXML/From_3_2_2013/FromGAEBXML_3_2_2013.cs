@@ -101,69 +101,21 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013
                     return true;
                 }
 
-                // The trailing comments give the phase codes; enum member numbers do not match
-                // them, e.g. Item9 stands for 0091.
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item2) // 0082
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item3) // 0083
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item4) // 0084
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item5) // 0085
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item7) // 0087
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item9) // 0091
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item10) // 0111
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item13) // 0124
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item15) // 0126
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item16) // 0127
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item17) // 0128
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item18) // 0129
-                {
-                    return true;
-                }
-
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item19) // 0130
+                // Only the listed phases are accepted; they are the ones GetExchangePhase maps or
+                // the commerce phases.
+                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item81
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item82
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item83
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item84
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item85
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item86
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item89
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item93
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item94
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item96
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item97
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item98
+                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item99)
                 {
                     return true;
                 }

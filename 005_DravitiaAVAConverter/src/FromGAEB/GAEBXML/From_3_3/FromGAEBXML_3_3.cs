@@ -95,55 +95,21 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3
                     return true;
                 }
 
-                if (_gaebXmlFile.Award.DP == tgDP.Item51)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item52)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item53)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item54)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item56)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item60)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item61)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item70)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item80)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item81)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item82)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item83)
-                {
-                    return true;
-                }
-                if (_gaebXmlFile.Award.DP == tgDP.Item84)
+                // Only the listed phases are accepted; they are the ones GetExchangePhase maps or
+                // the commerce phases.
+                if (_gaebXmlFile.Award.DP == tgDP.Item81
+                    || _gaebXmlFile.Award.DP == tgDP.Item82
+                    || _gaebXmlFile.Award.DP == tgDP.Item83
+                    || _gaebXmlFile.Award.DP == tgDP.Item84
+                    || _gaebXmlFile.Award.DP == tgDP.Item85
+                    || _gaebXmlFile.Award.DP == tgDP.Item86
+                    || _gaebXmlFile.Award.DP == tgDP.Item89
+                    || _gaebXmlFile.Award.DP == tgDP.Item93
+                    || _gaebXmlFile.Award.DP == tgDP.Item94
+                    || _gaebXmlFile.Award.DP == tgDP.Item96
+                    || _gaebXmlFile.Award.DP == tgDP.Item97
+                    || _gaebXmlFile.Award.DP == tgDP.Item98
+                    || _gaebXmlFile.Award.DP == tgDP.Item99)
                 {
                     return true;
                 }
