@@ -21,23 +21,23 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             if (input.AbsoluteDeduction != null)
             {
                 items.Add(input.AbsoluteDeduction.Value);
-                itemsElementName.Add(ItemsChoiceType1.DedAbsVal);
+                itemsElementName.Add(ItemsChoiceType1.DiscountAmt);
                 // Each deduction is paired with the net value after it; Items and ItemsElementName
                 // must stay the same length and order.
                 items.Add(Math.Round(input.DeductedPrice, 2, MidpointRounding.AwayFromZero));
-                itemsElementName.Add(ItemsChoiceType1.DedNetVal);
+                itemsElementName.Add(ItemsChoiceType1.TotAfterDisc);
             } else if (input.DeductionFactor != 0)
             {
                 // The factor is stored as a fraction, so 0.035 becomes 3.5 percent.
                 items.Add(Math.Round(input.DeductionFactor * 100, 2, MidpointRounding.AwayFromZero));
-                itemsElementName.Add(ItemsChoiceType1.DedPerc);
+                itemsElementName.Add(ItemsChoiceType1.DiscountPcnt);
                 items.Add(Math.Round(input.DeductedPrice, 2, MidpointRounding.AwayFromZero));
-                itemsElementName.Add(ItemsChoiceType1.DedNetVal);
+                itemsElementName.Add(ItemsChoiceType1.TotAfterDisc);
             }
             if (input is ServiceSpecification spec && spec.PriceInformation.FlatSum != 0)
             {
                 items.Add(Math.Round(spec.PriceInformation.FlatSum, 2, MidpointRounding.AwayFromZero));
-                itemsElementName.Add(ItemsChoiceType1.AddFlatFee);
+                itemsElementName.Add(ItemsChoiceType1.TotalLSUM);
             }
             // Both arrays stay null when nothing was added, so no empty choice list is written.
             if(items.Count > 0)

@@ -31,24 +31,24 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             if (input.AbsoluteDeduction.HasValue)
             {
                 subTotalItems.Add(input.AbsoluteDeduction.Value);
-                subTotalItemTypes.Add(ItemsChoiceType1.AbsRedNo);
+                subTotalItemTypes.Add(ItemsChoiceType1.DiscountAmt);
                 subTotalItems.Add(Math.Round(input.DeductedPrice, 2, MidpointRounding.AwayFromZero));
-                subTotalItemTypes.Add(ItemsChoiceType1.SubTotal);
+                subTotalItemTypes.Add(ItemsChoiceType1.TotAfterDisc);
             }
             else if (input.DeductionFactor != 0)
             {
                 // The factor is a fraction, so 0.035 is written as 3.5 percent.
                 subTotalItems.Add(Math.Round(input.DeductionFactor * 100, 2, MidpointRounding.AwayFromZero));
-                subTotalItemTypes.Add(ItemsChoiceType1.NetDdctPcnt);
+                subTotalItemTypes.Add(ItemsChoiceType1.DiscountPcnt);
                 subTotalItems.Add(Math.Round(input.DeductedPrice, 2, MidpointRounding.AwayFromZero));
-                subTotalItemTypes.Add(ItemsChoiceType1.SubTotal);
+                subTotalItemTypes.Add(ItemsChoiceType1.TotAfterDisc);
             }
 
             // Only a whole specification has a flat sum; other containers never add one.
             if (input is ServiceSpecification specification && specification.PriceInformation.FlatSum != 0)
             {
                 subTotalItems.Add(Math.Round(specification.PriceInformation.FlatSum, 2, MidpointRounding.AwayFromZero));
-                subTotalItemTypes.Add(ItemsChoiceType1.AlterSum);
+                subTotalItemTypes.Add(ItemsChoiceType1.TotalLSUM);
             }
 
             // With nothing to add, Items stays null and no subtotal entries are written.

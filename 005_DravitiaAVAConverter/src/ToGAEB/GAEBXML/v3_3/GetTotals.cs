@@ -30,9 +30,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             if (input.AbsoluteDeduction != null)
             {
                 specialPriceLine.Add(input.AbsoluteDeduction.Value);
-                specialPriceLineType.Add(ItemsChoiceType1.DiscountAbs);
+                specialPriceLineType.Add(ItemsChoiceType1.DiscountAmt);
                 specialPriceLine.Add(Math.Round(input.DeductedPrice, 2, MidpointRounding.AwayFromZero));
-                specialPriceLineType.Add(ItemsChoiceType1.TotalNetDisc);
+                specialPriceLineType.Add(ItemsChoiceType1.TotAfterDisc);
             }
             else if (input.DeductionFactor != 0)
             {
@@ -41,7 +41,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 specialPriceLineType.Add(ItemsChoiceType1.DiscountPcnt);
 
                 specialPriceLine.Add(Math.Round(input.DeductedPrice, 2, MidpointRounding.AwayFromZero));
-                specialPriceLineType.Add(ItemsChoiceType1.TotalNetDisc);
+                specialPriceLineType.Add(ItemsChoiceType1.TotAfterDisc);
             }
 
             var serviceSpecification = input as ServiceSpecification;
@@ -50,7 +50,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 && serviceSpecification.PriceInformation.FlatSum != 0)
             {
                 specialPriceLine.Add(Math.Round(serviceSpecification.PriceInformation.FlatSum, 2, MidpointRounding.AwayFromZero));
-                specialPriceLineType.Add(ItemsChoiceType1.TotalNetLS);
+                specialPriceLineType.Add(ItemsChoiceType1.TotalLSUM);
             }
 
             // Items and their element names are parallel arrays and must be filled in the same

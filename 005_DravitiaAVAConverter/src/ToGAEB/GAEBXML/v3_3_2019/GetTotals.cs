@@ -28,24 +28,24 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             if(input.AbsoluteDeduction != null)
             {
                 items.Add(input.AbsoluteDeduction.Value);
-                itemsType.Add(ItemsChoiceType1.DiscAbsolute);
+                itemsType.Add(ItemsChoiceType1.DiscountAmt);
                 items.Add(Math.Round(input.DeductedPrice, 2, MidpointRounding.AwayFromZero));
-                itemsType.Add(ItemsChoiceType1.TotalWithDisc);
+                itemsType.Add(ItemsChoiceType1.TotAfterDisc);
             }
             else if(input.DeductionFactor != 0)
             {
                 // The factor is stored as a fraction and written as percent, e.g. 0.035 becomes
                 // 3.5.
                 items.Add(Math.Round(input.DeductionFactor * 100, 2, MidpointRounding.AwayFromZero));
-                itemsType.Add(ItemsChoiceType1.DiscPcnt);
+                itemsType.Add(ItemsChoiceType1.DiscountPcnt);
                 items.Add(Math.Round(input.DeductedPrice, 2, MidpointRounding.AwayFromZero));
-                itemsType.Add(ItemsChoiceType1.TotalWithDisc);
+                itemsType.Add(ItemsChoiceType1.TotAfterDisc);
             }
 
             if (input is ServiceSpecification serviceSpecification && serviceSpecification.PriceInformation.FlatSum != 0)
             {
                 items.Add(Math.Round(serviceSpecification.PriceInformation.FlatSum, 2, MidpointRounding.AwayFromZero));
-                itemsType.Add(ItemsChoiceType1.TotalWithDiscF);
+                itemsType.Add(ItemsChoiceType1.TotalLSUM);
             }
 
             // Both arrays are filled in step, so each value lines up with its element name by

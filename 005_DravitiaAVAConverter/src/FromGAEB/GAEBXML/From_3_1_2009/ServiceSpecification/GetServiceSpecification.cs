@@ -178,16 +178,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                     switch (GaebFileXml.Award.BoQ.BoQInfo.Totals.ItemsElementName[i])
                     {
                         // An absolute deduction with this name is read but not stored.
-                        case ItemsChoiceType1.DeductAbs:
+                        case ItemsChoiceType1.TotAfterDisc:
                             break;
-                        case ItemsChoiceType1.AddDeduct:
+                        case ItemsChoiceType1.DiscountAmt:
                             givenServiceSpecification.AbsoluteDeduction = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;
-                        case ItemsChoiceType1.AddDeductPcnt:
+                        case ItemsChoiceType1.DiscountPcnt:
                             // Percent becomes a factor: 3 becomes 0.03.
                             givenServiceSpecification.PriceInformation.DeductionFactor = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i] / 100;
                             break;
-                        case ItemsChoiceType1.AddDeductSum:
+                        case ItemsChoiceType1.TotalLSUM:
                             givenServiceSpecification.PriceInformation.FlatSum = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;
                         default:

@@ -173,17 +173,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 {
                     switch (GaebFileXml.Award.BoQ.BoQInfo.Totals.ItemsElementName[i])
                     {
-                        case ItemsChoiceType1.DiscPcnt:
+                        case ItemsChoiceType1.TotAfterDisc:
                             // A discount percentage is read but not taken over.
                             break;
-                        case ItemsChoiceType1.DiscVal:
+                        case ItemsChoiceType1.DiscountAmt:
                             givenServiceSpecification.AbsoluteDeduction = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;
-                        case ItemsChoiceType1.Pcnt:
+                        case ItemsChoiceType1.DiscountPcnt:
                             // Percent to fraction, e.g. 3 becomes 0.03.
                             givenServiceSpecification.PriceInformation.DeductionFactor = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i] / 100;
                             break;
-                        case ItemsChoiceType1.Val:
+                        case ItemsChoiceType1.TotalLSUM:
                             givenServiceSpecification.PriceInformation.FlatSum = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;
                         default:

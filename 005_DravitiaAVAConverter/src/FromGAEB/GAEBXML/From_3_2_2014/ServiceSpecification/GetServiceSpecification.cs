@@ -179,23 +179,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 {
                     switch (GaebFileXml.Award.BoQ.BoQInfo.Totals.ItemsElementName[i])
                     {
-                        case ItemsChoiceType1.BidderDiscShare:
+                        case ItemsChoiceType1.TotAfterDisc:
                         {
                             // Not possible (according to docs): The converter supports 0-100 sales, whereas Dravitia Vergaben only supports 0-1 sales
                             break;
                         }
-                        case ItemsChoiceType1.BidderDiscPcnt:
+                        case ItemsChoiceType1.DiscountAmt:
                         {
                             givenServiceSpecification.AbsoluteDeduction = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;
                         }
-                        case ItemsChoiceType1.BidderDiscPcntFactor:
+                        case ItemsChoiceType1.DiscountPcnt:
                         {
                             // The percentage factor is divided by 100, so 3.5 becomes 0.035.
                             givenServiceSpecification.PriceInformation.DeductionFactor = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i] / 100; // Conversion
                             break;
                         }
-                        case ItemsChoiceType1.BidderSum:
+                        case ItemsChoiceType1.TotalLSUM:
                         {
                             givenServiceSpecification.PriceInformation.FlatSum = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;

@@ -183,18 +183,18 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
                 {
                     switch (GaebFileXml.Award.BoQ.BoQInfo.Totals.ItemsElementName[i])
                     {
-                        case ItemsChoiceType1.TaxAmt:
+                        case ItemsChoiceType1.TotAfterDisc:
                             // Deliberately discarding tax amounts, they're recalculated from resulting taxrate
                             break;
-                        case ItemsChoiceType1.AbsoluteDeduction:
+                        case ItemsChoiceType1.DiscountAmt:
                             givenServiceSpecification.AbsoluteDeduction = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;
-                        case ItemsChoiceType1.RelativeDeduction:
+                        case ItemsChoiceType1.DiscountPcnt:
                             // A relative deduction arrives as a percentage and is stored as a
                             // factor, so 3 becomes 0.03.
                             givenServiceSpecification.PriceInformation.DeductionFactor = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i] / 100;
                             break;
-                        case ItemsChoiceType1.FlatLumpSum:
+                        case ItemsChoiceType1.TotalLSUM:
                             givenServiceSpecification.PriceInformation.FlatSum = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;
                         // Any total kind other than these four aborts the whole import instead of

@@ -184,20 +184,20 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                     switch (GaebFileXml.Award.BoQ.BoQInfo.Totals.ItemsElementName[i])
                     {
                         // PartialTotal
-                        case ItemsChoiceType1.BasicTotal:
+                        case ItemsChoiceType1.TotAfterDisc:
                             // Can be skipped, as it will be provided while reading the elements
                             break;
                         // AbsoluteDeduction
-                        case ItemsChoiceType1.BidDiscount:
+                        case ItemsChoiceType1.DiscountAmt:
                             givenServiceSpecification.AbsoluteDeduction = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;
                         // PercentageDeduction
-                        case ItemsChoiceType1.PcntBidDiscount:
+                        case ItemsChoiceType1.DiscountPcnt:
                             // For example, PcntBidDiscount 2.5 becomes a DeductionFactor of 0.025.
                             givenServiceSpecification.PriceInformation.DeductionFactor = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i] / 100m;
                             break;
                         // TotalSum
-                        case ItemsChoiceType1.Total:
+                        case ItemsChoiceType1.TotalLSUM:
                             givenServiceSpecification.PriceInformation.FlatSum = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;
                         // Any other kind of total aborts the whole import rather than being

@@ -241,13 +241,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 {
                     switch (_gaebXmlServSpecGroup.Totals.ItemsElementName[i])
                     {
-                        case ItemsChoiceType1.VAT:
+                        case ItemsChoiceType1.TotalLSUM:
                             // tgBoQCtgy doesn't support VAT, we read tgTotals/VAT
                             break;
 
                         // Deduction from the BDC value is applied only while no factor has been
                         // set, so a BDP earlier in the list wins.
-                        case ItemsChoiceType1.BDC:
+                        case ItemsChoiceType1.DiscountAmt:
                             // Deduction
                             // Only evaluated if DeductionFactor is 0, priority is given to DeductionFactor
                             if (_returnObject.DeductionFactor == 0)
@@ -256,7 +256,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                                 decimal deductionValue = default(decimal);
                                 for (int j = 0; j < _gaebXmlServSpecGroup.Totals.ItemsElementName.Length; j++)
                                 {
-                                    if (_gaebXmlServSpecGroup.Totals.ItemsElementName[j] == ItemsChoiceType1.DlSum)
+                                    if (_gaebXmlServSpecGroup.Totals.ItemsElementName[j] == ItemsChoiceType1.TotAfterDisc)
                                     {
                                         deductionValue = _gaebXmlServSpecGroup.Totals.Items[j];
                                     }
@@ -279,12 +279,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                             }
                             break;
 
-                        case ItemsChoiceType1.BDP:
+                        case ItemsChoiceType1.DiscountPcnt:
                             // Deduction factor
                             _returnObject.DeductionFactor = _gaebXmlServSpecGroup.Totals.Items[i] / (decimal)100;
                             break;
 
-                        case ItemsChoiceType1.DlSum:
+                        case ItemsChoiceType1.TotAfterDisc:
                             // Only evaluated if DeductionFactor is 0, priority is given to BDP and BDC
                             SetDeductionFactorFromTotalsSum(_returnObject, _gaebXmlServSpecGroup.Totals.Items[i]);
                             break;

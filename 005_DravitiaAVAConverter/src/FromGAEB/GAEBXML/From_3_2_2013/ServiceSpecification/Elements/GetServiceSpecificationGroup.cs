@@ -169,10 +169,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 {
                     switch (_gaebXmlServSpecGroup.Totals.ItemsElementName[i])
                     {
-                        case ItemsChoiceType1.CA:
+                        case ItemsChoiceType1.TotalLSUM:
                             // Not supported atm
                             break;
-                        case ItemsChoiceType1.AbsolutDeduction:
+                        case ItemsChoiceType1.DiscountAmt:
                             {
                                 // An absolute deduction is ignored once a percentage or
                                 // totals-derived factor has been set earlier in the list.
@@ -182,7 +182,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                                     var totalPrice = 0M;
                                     for (int t = 0; t < _gaebXmlServSpecGroup.Totals.ItemsElementName.Length; t++)
                                     {
-                                        if (_gaebXmlServSpecGroup.Totals.ItemsElementName[t] == ItemsChoiceType1.Total)
+                                        if (_gaebXmlServSpecGroup.Totals.ItemsElementName[t] == ItemsChoiceType1.TotAfterDisc)
                                         {
                                             totalPrice = _gaebXmlServSpecGroup.Totals.Items[t];
                                         }
@@ -204,11 +204,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                                 }
                                 break;
                             }
-                        case ItemsChoiceType1.DeductionPercent:
+                        case ItemsChoiceType1.DiscountPcnt:
                             // Percent is stored as a fraction: 5 becomes 0.05.
                             _returnObject.DeductionFactor = _gaebXmlServSpecGroup.Totals.Items[i] / 100;
                             break;
-                        case ItemsChoiceType1.Total:
+                        case ItemsChoiceType1.TotAfterDisc:
                             SetDeductionFactorFromTotalsSum(_returnObject, _gaebXmlServSpecGroup.Totals.Items[i]);
                             break;
                         default:

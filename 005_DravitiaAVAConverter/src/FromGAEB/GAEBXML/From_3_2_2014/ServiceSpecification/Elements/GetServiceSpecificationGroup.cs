@@ -198,11 +198,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 {
                     switch (_gaebXmlServSpecGroup.Totals.ItemsElementName[totalsIndex])
                     {
-                        case ItemsChoiceType1.Surcharge:
+                        case ItemsChoiceType1.TotalLSUM:
                             // We ignore this setting on all levels, since it'll break the
                             // price calculation
                             break;
-                        case ItemsChoiceType1.Deduct:
+                        case ItemsChoiceType1.DiscountAmt:
                             // An absolute deduction is taken only when DeductPercent or TotalNet
                             // earlier in the same Totals list has not already produced a factor,
                             // so the order of the Totals entries matters.
@@ -213,7 +213,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                                 var totalsNetSum = default(decimal);
                                 for (var totalsIndexesForNetSum = 0; totalsIndexesForNetSum < _gaebXmlServSpecGroup.Totals.ItemsElementName.Length; totalsIndexesForNetSum++)
                                 {
-                                    if (_gaebXmlServSpecGroup.Totals.ItemsElementName[totalsIndexesForNetSum] == ItemsChoiceType1.TotalNet)
+                                    if (_gaebXmlServSpecGroup.Totals.ItemsElementName[totalsIndexesForNetSum] == ItemsChoiceType1.TotAfterDisc)
                                     {
                                         totalsNetSum = _gaebXmlServSpecGroup.Totals.Items[totalsIndexesForNetSum];
                                     }
@@ -231,11 +231,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                                 _returnObject.AbsoluteDeduction = _gaebXmlServSpecGroup.Totals.Items[totalsIndex];
                             }
                             break;
-                        case ItemsChoiceType1.DeductPercent:
+                        case ItemsChoiceType1.DiscountPcnt:
                             // A percentage becomes a fraction, so 5 gives a factor of 0.05.
                             _returnObject.DeductionFactor = _gaebXmlServSpecGroup.Totals.Items[totalsIndex] / 100;
                             break;
-                        case ItemsChoiceType1.TotalNet:
+                        case ItemsChoiceType1.TotAfterDisc:
                             // TotalNet is turned into a factor against the calculated price of the
                             // children, which therefore have to be read first.
                             SetDeductionFactorFromTotalsSum(_returnObject, _gaebXmlServSpecGroup.Totals.Items[totalsIndex]);

@@ -184,23 +184,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                     var elementName = _gaebXmlServSpecGroup.Totals.ItemsElementName[i];
                     switch (elementName)
                     {
-                        case ItemsChoiceType1.DiscEmployAmt:
+                        case ItemsChoiceType1.TotalLSUM:
                             // Discount Employer at the moment not implemented. If adjusting here, be careful with setting the discount incorrectly.
                             break;
                         // Relies on element order: a DiscPrct read later still sets the factor,
                         // but an earlier one blocks this absolute markdown.
-                        case ItemsChoiceType1.MarkDnAmt:
+                        case ItemsChoiceType1.DiscountAmt:
                             // Group markdown, should only apply if it is not shown in the form of a deduction value
                             if (_returnObject.DeductionFactor == 0)
                             {
                                 _returnObject.AbsoluteDeduction = _gaebXmlServSpecGroup.Totals.Items[i];
                             }
                             break;
-                        case ItemsChoiceType1.DiscPrct:
+                        case ItemsChoiceType1.DiscountPcnt:
                             // Group discount as factor
                             _returnObject.DeductionFactor = _gaebXmlServSpecGroup.Totals.Items[i] / 100;
                             break;
-                        case ItemsChoiceType1.TotalHigherAmount:
+                        case ItemsChoiceType1.TotAfterDisc:
                             // TotalPrice here already reflects the imported children, so this must
                             // stay after the child loop.
                             SetDeductionFactorFromTotalsSum(_returnObject, _gaebXmlServSpecGroup.Totals.Items[i]);

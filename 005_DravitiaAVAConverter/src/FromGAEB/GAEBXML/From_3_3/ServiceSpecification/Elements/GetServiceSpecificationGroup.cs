@@ -187,9 +187,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 {
                     switch (_gaebXmlServSpecGroup.Totals.ItemsElementName[i])
                     {
-                        case GAEBXML.ItemsChoiceType1.VAT:
+                        case GAEBXML.ItemsChoiceType1.TotalLSUM:
                             break;
-                        case GAEBXML.ItemsChoiceType1.Discount:
+                        case GAEBXML.ItemsChoiceType1.DiscountAmt:
                             // An absolute discount is ignored once a deduction factor already
                             // exists, for example from an earlier UP entry in the same list.
                             if (_returnObject.DeductionFactor == 0)
@@ -198,12 +198,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                                 _returnObject.AbsoluteDeduction = _gaebXmlServSpecGroup.Totals.Items[i];
                             }
                             break;
-                        case GAEBXML.ItemsChoiceType1.UP:
+                        case GAEBXML.ItemsChoiceType1.DiscountPcnt:
                             // UP is given as a percentage, so 3 becomes a deduction factor of
                             // 0.03.
                             _returnObject.DeductionFactor = _gaebXmlServSpecGroup.Totals.Items[i] / 100;
                             break;
-                        case GAEBXML.ItemsChoiceType1.Total:
+                        case GAEBXML.ItemsChoiceType1.TotAfterDisc:
                             SetDeductionFactorFromTotalsSum(givenServSpecGroup: _returnObject, givenTotalsSum: _gaebXmlServSpecGroup.Totals.Items[i]);
                             break;
                         default:

@@ -197,7 +197,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                     // with its element kind.
                     switch (_gaebXmlServSpecGroup.Totals.ItemsElementName[i])
                     {
-                        case ItemsChoiceType1.TotLSUM:
+                        case ItemsChoiceType1.TotalLSUM:
                             break;
 
                         case ItemsChoiceType1.DiscountAmt:
