@@ -5,6 +5,7 @@ using Dravitia.AVA.Contents;
 using Dravitia.AVA.Converter.Utilities;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements.Adresse;
+using Bank = Dravitia.GAEB.GAEB2000.GAEB.Elements.Bank;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 {

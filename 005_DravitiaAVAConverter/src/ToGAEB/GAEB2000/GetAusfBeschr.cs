@@ -3,6 +3,7 @@ using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using Dravitia.TextConverter;
 using System;
 using System.Collections.Generic;
+using AusfBeschr = Dravitia.GAEB.GAEB2000.GAEB.Elements.AusfBeschr;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 {

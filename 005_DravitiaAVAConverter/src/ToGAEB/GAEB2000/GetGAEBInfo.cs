@@ -54,7 +54,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                 // Noncertified GAEB 2000 is UTF-8
                 Zeichensatz = new GAEBInfo.Zeichensatz_Field(8)
                 {
-                    Value = GAEBInfo.Zeichensatz_Field.EnumerationItems._3_454__Combined_Unicode_UTF_8_UTF_16_UTF_32_
+                    Value = GAEBInfo.Zeichensatz_Field.EnumerationItems._UNICODE
                 }
             };
             return gaebInfo;

@@ -57,10 +57,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             // Both texts present gives BOTH; no long text gives SHORT, which also covers the case
             // where neither text exists anywhere; otherwise LONG.
             lvInfo.KurzLang = !noShortExists && !noLongExists
-                ? new KurzLang_Field(fieldCounter++) {Value = KurzLang_Field.EnumerationItems.BOTH}
+                ? new KurzLang_Field(fieldCounter++) {Value = KurzLang_Field.EnumerationItems._3}
                 : noLongExists
-                    ? new KurzLang_Field(fieldCounter++) {Value = KurzLang_Field.EnumerationItems.SHORT}
-                    : new KurzLang_Field(fieldCounter++) {Value = KurzLang_Field.EnumerationItems.LONG};
+                    ? new KurzLang_Field(fieldCounter++) {Value = KurzLang_Field.EnumerationItems._1}
+                    : new KurzLang_Field(fieldCounter++) {Value = KurzLang_Field.EnumerationItems._2};
 
             lvInfo.LVGlied = new List<LVGlied_Element>();
 
@@ -170,13 +170,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 
             return new List<LVGlied_Element>
             {
-                new LVGlied_Element(currentOrder++) { Typ = new LVGlied.Typ_Field(0) { Value = LVGlied.Typ_Field.EnumerationItems.OrdinalTitle },
+                new LVGlied_Element(currentOrder++) { Typ = new LVGlied.Typ_Field(0) { Value = LVGlied.Typ_Field.EnumerationItems._LVStufe },
                     Laenge = new LVGlied.Laenge_Field(1) { Value = groupLength } },
-                new LVGlied_Element(currentOrder++) { Typ = new LVGlied.Typ_Field(0) { Value = LVGlied.Typ_Field.EnumerationItems.OrdinalTitle },
+                new LVGlied_Element(currentOrder++) { Typ = new LVGlied.Typ_Field(0) { Value = LVGlied.Typ_Field.EnumerationItems._LVStufe },
                     Laenge = new LVGlied.Laenge_Field(1) { Value = groupLength } },
-                new LVGlied_Element(currentOrder++) { Typ = new LVGlied.Typ_Field(0) { Value = LVGlied.Typ_Field.EnumerationItems.OrdinalTitle },
+                new LVGlied_Element(currentOrder++) { Typ = new LVGlied.Typ_Field(0) { Value = LVGlied.Typ_Field.EnumerationItems._LVStufe },
                     Laenge = new LVGlied.Laenge_Field(1) { Value = groupLength } },
-                new LVGlied_Element(currentOrder++) { Typ = new LVGlied.Typ_Field(0) { Value = LVGlied.Typ_Field.EnumerationItems.Position },
+                new LVGlied_Element(currentOrder++) { Typ = new LVGlied.Typ_Field(0) { Value = LVGlied.Typ_Field.EnumerationItems._Position },
                     Laenge = new LVGlied.Laenge_Field(1) { Value = positionLength } }
             };
         }

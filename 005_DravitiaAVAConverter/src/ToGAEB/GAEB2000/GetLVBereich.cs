@@ -3,6 +3,7 @@ using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using System;
 using System.Linq;
+using LVBereich = Dravitia.GAEB.GAEB2000.GAEB.Elements.LVBereich;
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 {
     /// <summary>
@@ -48,8 +49,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             // leaves the field out.
             result.Beauftragt = input.ComissionStatus switch
             {
-                var x when x == ComissionStatus.Commissioned => new LVBereich.Beauftragt_Field(currentOrder++) { Value = LVBereich.Beauftragt_Field.EnumerationItems.V },
-                var x when x == ComissionStatus.Postponed => new LVBereich.Beauftragt_Field(currentOrder++) { Value = LVBereich.Beauftragt_Field.EnumerationItems.A },
+                var x when x == ComissionStatus.Commissioned => new LVBereich.Beauftragt_Field(currentOrder++) { Value = LVBereich.Beauftragt_Field.EnumerationItems._B },
+                var x when x == ComissionStatus.Postponed => new LVBereich.Beauftragt_Field(currentOrder++) { Value = LVBereich.Beauftragt_Field.EnumerationItems._Z },
                 _ => null,
             };
 

@@ -1,5 +1,6 @@
 using Dravitia.AVA.Contents;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
+using LVGlied = Dravitia.GAEB.GAEB2000.GAEB.Elements.LVGlied;
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 {
     internal static class GetLVGlied

@@ -2,6 +2,7 @@ using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using System;
 using System.Linq;
+using Mengensplit = Dravitia.GAEB.GAEB2000.GAEB.Elements.Mengensplit;
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 {
     internal static class GetMengenSplit

@@ -66,11 +66,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             // Handle commission status
             retVal.Beauftragt = input.ComissionStatus == ComissionStatus.Commissioned ? new GAEB2000_Position.Beauftragt_Field(currentOrder++)
             {
-                Value = GAEB2000_Position.Beauftragt_Field.EnumerationItems.JaZumAbrechnen
+                Value = GAEB2000_Position.Beauftragt_Field.EnumerationItems._B
             } : input.ComissionStatus == ComissionStatus.Postponed ?
                 new GAEB2000_Position.Beauftragt_Field(currentOrder++)
                 {
-                    Value = GAEB2000_Position.Beauftragt_Field.EnumerationItems.JaInformationOhneAbrechnung
+                    Value = GAEB2000_Position.Beauftragt_Field.EnumerationItems._Z
                 } : null;
 
             retVal.Entf = input.ComissionStatus == ComissionStatus.Removed ? new GAEB2000_Position.Entf_Field(currentOrder++)
@@ -449,10 +449,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                 // type gets OptionalPositionForCheck.
                 returnObject.Bedarf = input.PriceType == PriceType.WithTotal ? new GAEB2000_Position.Bedarf_Field(currentOrder++)
                 {
-                    Value = GAEB2000_Position.Bedarf_Field.EnumerationItems.OptionalPosition
+                    Value = GAEB2000_Position.Bedarf_Field.EnumerationItems._M
                 } : new GAEB2000_Position.Bedarf_Field(currentOrder++)
                 {
-                    Value = GAEB2000_Position.Bedarf_Field.EnumerationItems.OptionalPositionForCheck
+                    Value = GAEB2000_Position.Bedarf_Field.EnumerationItems._E
                 };
             }
         }
@@ -496,7 +496,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                 {
                     returnObject.BezugBeschr = new GAEB2000_Position.BezugBeschr_Field(currentOrder++)
                     {
-                        Value = GAEB2000_Position.BezugBeschr_Field.EnumerationItems.SeeReferencePosition
+                        Value = GAEB2000_Position.BezugBeschr_Field.EnumerationItems._W
                     };
 
                     if (!string.IsNullOrWhiteSpace(repetitionTarget.ItemNumber.StringRepresentation))
@@ -513,7 +513,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             {
                 returnObject.BezugBeschr = new GAEB2000_Position.BezugBeschr_Field(currentOrder++)
                 {
-                    Value = GAEB2000_Position.BezugBeschr_Field.EnumerationItems.ContainsReference
+                    Value = GAEB2000_Position.BezugBeschr_Field.EnumerationItems._B
                 };
             }
         }

@@ -3,6 +3,7 @@ using Dravitia.GAEB.GAEB2000.GAEB;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using Dravitia.AVA.Contents;
+using PrjInfo = Dravitia.GAEB.GAEB2000.GAEB.Elements.PrjInfo;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 {

@@ -4,6 +4,7 @@ using Dravitia.GAEB.GAEB2000.GAEB;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using Dravitia.TextConverter;
+using UnterBeschr = Dravitia.GAEB.GAEB2000.GAEB.Elements.UnterBeschr;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 {

@@ -3,6 +3,13 @@ using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using Dravitia.TextConverter;
 using System.Linq;
+using AG = Dravitia.GAEB.GAEB2000.GAEB.Elements.AG;
+using AN = Dravitia.GAEB.GAEB2000.GAEB.Elements.AN;
+using Vergabe = Dravitia.GAEB.GAEB2000.GAEB.Elements.Vergabe;
+using ZusText = Dravitia.GAEB.GAEB2000.GAEB.Elements.ZusText;
+using AusfOrt = Dravitia.GAEB.GAEB2000.GAEB.Elements.AusfOrt;
+using Bedarfstraeger = Dravitia.GAEB.GAEB2000.GAEB.Elements.Bedarfstraeger;
+using BenachOrt = Dravitia.GAEB.GAEB2000.GAEB.Elements.BenachOrt;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 {

@@ -1,6 +1,7 @@
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements.VergabeInfo;
 using System;
+using VergabeInfo = Dravitia.GAEB.GAEB2000.GAEB.Elements.VergabeInfo;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 {

@@ -6,8 +6,9 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using static Dravitia.AVA.Converter.ToGAEB.GAEB2000.GetGaebElement;
-using static Dravitia.GAEB.GAEB2000.GAEB.Elements.ZuschlPosition;
+using Dravitia.GAEB.GAEB2000.GAEB.Elements.ZuschlPosition;
+using KatZuord = Dravitia.GAEB.GAEB2000.GAEB.Elements.KatZuord;
+using ZuschlPosition = Dravitia.GAEB.GAEB2000.GAEB.Elements.ZuschlPosition;
 
 #pragma warning disable CS1587
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
@@ -43,9 +44,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             // Only Confirmed and Unconfirmed produce a Beauftragt field. Removed is written
             // through Entf instead.
             returnObject.Beauftragt = input.ComissionStatus == ComissionStatus.Commissioned
-                ? new Beauftragt_Field(fieldOrder++) { Value = Beauftragt_Field.EnumerationItems.mit }
+                ? new Beauftragt_Field(fieldOrder++) { Value = Beauftragt_Field.EnumerationItems._B }
                 : input.ComissionStatus == ComissionStatus.Postponed
-                    ? new Beauftragt_Field(fieldOrder++) { Value = Beauftragt_Field.EnumerationItems.ohne }
+                    ? new Beauftragt_Field(fieldOrder++) { Value = Beauftragt_Field.EnumerationItems._Z }
                     : null;
             returnObject.Entf = input.ComissionStatus == ComissionStatus.Removed ? new Entf_Field(fieldOrder++) { Value = true } : null;
 
@@ -91,12 +92,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                         }
                     }
 
-                    returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems.Item2 };
+                    returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems._P };
                 }
             }
             else
             {
-                returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems.Item2 };
+                returnObject.ZuschlArt = new ZuschlPosition.ZuschlArt_Field(fieldOrder++) { Value = ZuschlPosition.ZuschlArt_Field.EnumerationItems._P };
             }
 
             if (input.ServiceType == ServiceType.HourlyPaidWork)
@@ -251,11 +252,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                 // every other price type to Item0.
                 if (input.PriceType == Interfaces.PriceType.WithTotal)
                 {
-                    returnObject.Bedarf = new Bedarf_Field(currentOrder++) { Value = Bedarf_Field.EnumerationItems.Item1 };
+                    returnObject.Bedarf = new Bedarf_Field(currentOrder++) { Value = Bedarf_Field.EnumerationItems._M };
                 }
                 else
                 {
-                    returnObject.Bedarf = new Bedarf_Field(currentOrder++) { Value = Bedarf_Field.EnumerationItems.Item0 };
+                    returnObject.Bedarf = new Bedarf_Field(currentOrder++) { Value = Bedarf_Field.EnumerationItems._E };
                 }
             }
 

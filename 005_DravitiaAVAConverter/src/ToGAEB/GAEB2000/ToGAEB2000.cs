@@ -3,6 +3,7 @@ using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using Dravitia.TextConverter;
 using System;
 using System.Linq;
+using ZusText = Dravitia.GAEB.GAEB2000.GAEB.Elements.ZusText;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 {

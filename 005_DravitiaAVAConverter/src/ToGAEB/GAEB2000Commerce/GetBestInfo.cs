@@ -1,6 +1,7 @@
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
 using System.Linq;
 using ServiceSpecification = Dravitia.AVA.Contents.ServiceSpecification;
+using BestInfo = Dravitia.GAEB.GAEB2000.GAEB.Elements.BestInfo;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
 {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
@@ -81,9 +82,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
 
             // OZ
             if(!string.IsNullOrWhiteSpace(input.CommerceProperties?.CustomerBaseItemNumber))
-                element.OZ = new OZ_Field(fieldOrder++) { Value = input.CommerceProperties.CustomerBaseItemNumber };
+                element.OZ = new List<OZ_Field> { new OZ_Field(fieldOrder++) { Value = input.CommerceProperties.CustomerBaseItemNumber } };
             else if (!string.IsNullOrWhiteSpace(input.ItemNumber.StringRepresentation))
-                element.OZ = new OZ_Field(fieldOrder++) { Value = input.ItemNumber.StringRepresentation };
+                element.OZ = new List<OZ_Field> { new OZ_Field(fieldOrder++) { Value = input.ItemNumber.StringRepresentation } };
 
             // ME and AME both receive the unit cut to at most four characters, e.g. "Stück"
             // becomes "Stüc"; shorter units pass through unchanged.
@@ -101,28 +102,28 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
             if (input.PositionType == Interfaces.PositionType.Regular && input.PriceType == Interfaces.PriceType.WithoutTotal)
             {
                 // This should never happen, but if it does, preserve at least the Price type from the selected value
-                element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems.Optional };
+                element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems._M };
             }
             else if (input.PositionType == Interfaces.PositionType.Alternative && input.PriceType == Interfaces.PriceType.WithoutTotal)
             {
                 // Bedarfsposition (= Alternative)
-                element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems.Alternative };
+                element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems._A };
             }
             else if (input.PositionType == Interfaces.PositionType.Optional && input.PriceType == Interfaces.PriceType.WithoutTotal)
             {
                 // This should never happen, but if it does, preserve at least the Price type from the selected value
-                element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems.Optional };
+                element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems._M };
             }
             // There is no normal or group type for options in GAEB, this is the closest
             else if (input.PriceType == Interfaces.PriceType.WithoutTotal)
             {
                 // This should never happen, but if it does, preserve at least the Price type from the selected value
-                element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems.Optional };
+                element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems._M };
             }
             else
             {
                 // Use this for Positions and groups, for GAEB Commerce, there is no distinction between those two
-                element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems.Normal };
+                element.PosKennZ = new PosKennZ_Field(fieldOrder++) { Value = PosKennZ_Field.EnumerationItems._N };
             }
 
             // Prices are only written when some price or labour component actually has values, so
@@ -187,7 +188,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
             int fieldOrder = 0;
             if (element.LfdNr != null) element.LfdNr.Order = fieldOrder++;
             if (element.PosKennZ != null) element.PosKennZ.Order = fieldOrder++;
-            if (element.OZ != null) element.OZ.Order = fieldOrder++;
+            if (element.OZ != null) element.OZ.ForEach(oz => oz.Order = fieldOrder++);
             if (element.UnterPosNr != null) element.UnterPosNr.Order = fieldOrder++;
             if (element.LiefKennZ != null) element.LiefKennZ.Order = fieldOrder++;
             if (element.EAN != null) element.EAN.Order = fieldOrder++;

@@ -6,6 +6,10 @@ using System.Linq;
 using NoteText = Dravitia.AVA.Contents.ServiceSpecificationContents.NoteText;
 using PartyInformation = Dravitia.AVA.Contents.PartyInformation;
 using Position = Dravitia.AVA.Contents.ServiceSpecificationContents.Position;
+using BestKunde = Dravitia.GAEB.GAEB2000.GAEB.Elements.BestKunde;
+using BestLieferant = Dravitia.GAEB.GAEB2000.GAEB.Elements.BestLieferant;
+using BestLieferort = Dravitia.GAEB.GAEB2000.GAEB.Elements.BestLieferort;
+using Bestellung = Dravitia.GAEB.GAEB2000.GAEB.Elements.Bestellung;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
 {

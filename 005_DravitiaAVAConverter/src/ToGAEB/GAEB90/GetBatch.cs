@@ -4,6 +4,8 @@ using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.GAEB.GAEB90;
 using Dravitia.GAEB.GAEB90.GAEB;
+using ExecutionDescription = Dravitia.AVA.Contents.ServiceSpecificationContents.ExecutionDescription;
+using NoteText = Dravitia.AVA.Contents.ServiceSpecificationContents.NoteText;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
 {

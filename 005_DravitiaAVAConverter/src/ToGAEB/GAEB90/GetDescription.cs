@@ -93,11 +93,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                                     // addition type, so the offer filter below drops them.
                                     if (tas.LongTextAdditionType == LongTextAdditionType.ByBidder)
                                     {
-                                        longtext.LongTextAdditionType = LongTextAdditionTypes.BIETERZUSATZ;
+                                        longtext.LongTextAdditionType = LongTextAdditionTypes.ByBidder;
                                     }
                                     else if (tas.LongTextAdditionType == LongTextAdditionType.ByBuyer)
                                     {
-                                        longtext.LongTextAdditionType = LongTextAdditionTypes.BIETERALTERNATIV;
+                                        longtext.LongTextAdditionType = LongTextAdditionTypes.ByBuyer;
                                     }
                                     return longtext;
                                 }
@@ -137,7 +137,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         {
                             // Only bidder addition texts are kept; plain paragraphs have no
                             // addition type and are removed.
-                            longtexts = longtexts.Where(lt => lt.LongTextAdditionType.HasValue && lt.LongTextAdditionType != LongTextAdditionTypes.BERUECKSICHTIGT).ToList();
+                            longtexts = longtexts.Where(lt => lt.LongTextAdditionType.HasValue && lt.LongTextAdditionType != LongTextAdditionTypes.ByBuyer).ToList();
                         }
                     }
 

@@ -47,10 +47,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                     switch (block.StandardizedDescription.StandardReferenceType)
                     {
                         case Contents.StandardReferenceType.StLB:
-                            item.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.OtherStandardizedText;
+                            item.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.StLB;
                             break;
                         case Contents.StandardReferenceType.StLK:
-                            item.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.STLB_AMTExpansion;
+                            item.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.STLK;
                             break;
                         default:
                             break;

@@ -46,7 +46,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
 
             // A note holding a bidder addition is flagged as buyer text whatever its own addition
             // type.
-            if (newNoteText.LongTexts?.Any(l => l.LongTextAdditionType == LongTextAdditionTypes.BIETERZUSATZ) == true)
+            if (newNoteText.LongTexts?.Any(l => l.LongTextAdditionType == LongTextAdditionTypes.ByBidder) == true)
             {
                 newNoteText.IsBuyerText = true;
             }
@@ -57,10 +57,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                 switch (input.StandardizedDescription.StandardReferenceType)
                 {
                     case Contents.StandardReferenceType.StLB:
-                        newNoteText.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.OtherStandardizedText;
+                        newNoteText.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.StLB;
                         break;
                     case Contents.StandardReferenceType.StLK:
-                        newNoteText.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.STLB_AMTExpansion;
+                        newNoteText.TextSystemType = GAEB.GAEB90.GAEB.TextSystemType.STLK;
                         break;
                     default:
                         break;

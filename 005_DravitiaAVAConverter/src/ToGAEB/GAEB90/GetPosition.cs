@@ -135,20 +135,20 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             // complementing role it might also have.
             if (input.Complemented)
             {
-                returnObject.AdditionType = AdditionTypes.Grunddaten;
+                returnObject.AdditionType = AdditionTypes.BaseType;
             }
             else if (elementCacheHelper.PositionComplementsOthers(input))
             {
                 var complementedPositions = elementCacheHelper.PositionsThatAreComplemented(input).ToList();
                 if (complementedPositions.Count > 0)
                 {
-                    returnObject.AdditionType = AdditionTypes.Zuschlag;
+                    returnObject.AdditionType = AdditionTypes.Addition;
                 }
                 else
                 {
                     // A complementing position that has no complemented positions in the cache
                     // falls back to the plain type.
-                    returnObject.AdditionType = AdditionTypes.Anschluss;
+                    returnObject.AdditionType = AdditionTypes.None;
                 }
 
                 // Additions
@@ -186,7 +186,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             }
             else
             {
-                returnObject.AdditionType = AdditionTypes.Anschluss;
+                returnObject.AdditionType = AdditionTypes.None;
             }
 
             // Repetition
@@ -195,19 +195,19 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                 var originPosition = elementCacheHelper.GetPositionById(input.RepetitionTo.Value);
                 if (originPosition != null)
                 {
-                    returnObject.RepeatEnum = PositionRepeatEnum.BasedOnAPreviousPosition;
+                    returnObject.RepeatEnum = PositionRepeatEnum.RepeatPosition;
                     returnObject.RepeatBaseItemNumber = originPosition.ToGaeb90ItemNumber();
                 }
             }
             else if (elementCacheHelper.PositionIsBaseForRepetition(input.Id))
             {
-                returnObject.RepeatEnum = PositionRepeatEnum.RepetitionBasePosition;
+                returnObject.RepeatEnum = PositionRepeatEnum.BasePosition;
             }
 
             // Positiontype
             returnObject.PositionType = input.SubDescriptions.Any()
-                ? PositionTypeEnum.Lv
-                : PositionTypeEnum.NormalPosition;
+                ? PositionTypeEnum.LeadPosition
+                : PositionTypeEnum.RegularPosition;
 
             // Subdescriptions
             returnObject.SubDescriptions = input.SubDescriptions.Count == 0
@@ -248,10 +248,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         switch (curr.StandardizedDescription.StandardReferenceType)
                         {
                             case StandardReferenceType.StLB:
-                                description.TextSystem = TextSystemType.Stlb;
+                                description.TextSystem = TextSystemType.StLB;
                                 break;
                             case StandardReferenceType.StLK:
-                                description.TextSystem = TextSystemType.Stlk;
+                                description.TextSystem = TextSystemType.STLK;
                                 break;
                         }
                     }
@@ -289,10 +289,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                 switch (input.StandardizedDescription.StandardReferenceType)
                 {
                     case StandardReferenceType.StLB:
-                        returnObject.TextSystem = TextSystemType.Stlb;
+                        returnObject.TextSystem = TextSystemType.StLB;
                         break;
                     case StandardReferenceType.StLK:
-                        returnObject.TextSystem = TextSystemType.Stlk;
+                        returnObject.TextSystem = TextSystemType.STLK;
                         break;
                 }
             }
@@ -305,7 +305,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                     returnObject.RepeatRefExecDescr = executionDescriptionIdentifier;
                     // This runs after the repetition handling, so an execution-description
                     // reference overrides any repetition marker set earlier.
-                    returnObject.RepeatEnum = PositionRepeatEnum.ExecutionDescriptionReference;
+                    returnObject.RepeatEnum = PositionRepeatEnum.ReferencesExecutionDescription;
                 }
             }
 
@@ -357,22 +357,22 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             {
                 // This may be overwritten below, because an alternative classification takes
                 // priority in the same field.
-                returnObject.PositionKind1 = PositionKindOneEnum.Stundenlohnarbeiten;
+                returnObject.PositionKind1 = PositionKindOneEnum.LabourPosition;
             }
 
             switch (input.PositionType)
             {
                 case PositionType.Alternative:
-                    returnObject.PositionKind1 = PositionKindOneEnum.Alternativposition;
+                    returnObject.PositionKind1 = PositionKindOneEnum.AlternativePosition;
                     break;
                 case PositionType.Optional:
                     if (input.PriceType == PriceType.WithTotal)
                     {
-                        returnObject.PositionKind2 = PositionKindTwoEnum.BedarfspositionMitGb;
+                        returnObject.PositionKind2 = PositionKindTwoEnum.NecessityPositionWithSum;
                     }
                     else
                     {
-                        returnObject.PositionKind2 = PositionKindTwoEnum.BedarfspositionOhneGb;
+                        returnObject.PositionKind2 = PositionKindTwoEnum.NecessityPosition;
                     }
                     break;
                 default:
@@ -380,7 +380,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                     // item without a total amount.
                     if (input.PriceType == PriceType.WithoutTotal)
                     {
-                        returnObject.PositionKind2 = PositionKindTwoEnum.BedarfspositionOhneGb;
+                        returnObject.PositionKind2 = PositionKindTwoEnum.NecessityPosition;
                     }
                     break;
             }
@@ -404,7 +404,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         BasicAlternativeGroup = $"{(baseIndex > 999 ? 999 : baseIndex):000}",
                         IDofAlternative = input.AlternativeIdentifier > 9 ? 9 : input.AlternativeIdentifier
                     };
-                    returnObject.PositionKind1 = PositionKindOneEnum.Alternativposition;
+                    returnObject.PositionKind1 = PositionKindOneEnum.AlternativePosition;
                 }
             }
             else
@@ -416,7 +416,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         IDofAlternative = input.AlternativeIdentifier ?? 1,
                         BasicAlternativeGroup = input.AlternativeGroupIdentifier.HasValue ? string.Format("{0}", input.AlternativeGroupIdentifier) : "000"
                     };
-                    returnObject.PositionKind1 = PositionKindOneEnum.Alternativposition;
+                    returnObject.PositionKind1 = PositionKindOneEnum.AlternativePosition;
                 }
                 else
                 {
@@ -429,7 +429,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         {
                             BasicAlternativeGroup = $"{(baseIndex > 999 ? 999 : baseIndex):000}"
                         };
-                        returnObject.PositionKind1 = PositionKindOneEnum.Grundposition;
+                        returnObject.PositionKind1 = PositionKindOneEnum.BasePosition;
                     }
                     else
                     {

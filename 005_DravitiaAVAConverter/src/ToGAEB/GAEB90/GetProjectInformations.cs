@@ -6,6 +6,7 @@ using Dravitia.GAEB.GAEB90.GAEB.ProjectInfo;
 using Dravitia.GAEB.GAEB90.GAEB.ProjectInfo.Info;
 using System;
 using System.Linq;
+using Position = Dravitia.AVA.Contents.ServiceSpecificationContents.Position;
 
 namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
 {

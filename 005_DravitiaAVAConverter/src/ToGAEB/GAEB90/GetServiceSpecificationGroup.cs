@@ -73,9 +73,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                   .TierName?.WithMaxLength(14)
               : null;
             returnObject.Label = input.ShortText;
-            returnObject.Type = input.PriceType == AVA.Interfaces.PriceType.WithoutTotal
-                ? ServSepcGroupType.NormalGroupNotPriced
-                : ServSepcGroupType.EvenGroupPriced;
+            returnObject.Type = ServSepcGroupType.RegularGroup;
             // The list is created only when the source has elements, so an empty group leaves
             // Elements unset.
             if (input.Elements?.Any() == true && returnObject.Elements == null)
@@ -104,7 +102,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         }                        
                     }
 
-                    returnObject.Elements.Add(GetElements.GetSingleElement(element, baseServSpec, ref textAdditionMarker, elementCacheHelper: elementCacheHelper, exportPlugin: exportPlugin, gaebExportOptions: gaebExportOptions));
+                    returnObject.Elements.Add(GetElements.GetSingleElement(element, baseServSpec, ref textAdditionMarker, isTopLevel: false, elementCacheHelper: elementCacheHelper, exportPlugin: exportPlugin, gaebExportOptions: gaebExportOptions));
                 }
             }
 
@@ -132,7 +130,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         BasicAlternativeGroup = $"{(baseGroupPos > 999 ? 999 : baseGroupPos):000}",
                         IDofAlternative = input.AlternativeIdentifier.GetValueOrDefault() > 9 ? 9 : input.AlternativeIdentifier // IDOfAlternative can only be one digit
                     };
-                    returnObject.Type = ServSepcGroupType.EvenGroupPriced;
+                    returnObject.Type = ServSepcGroupType.AlternateGroup;
                 }
 
                 // Alternatives return here, so the base group and group identifier rules below
@@ -155,7 +153,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                 {
                     BasicAlternativeGroup = $"{alternativeNumber:000}"
                 };
-                returnObject.Type = ServSepcGroupType.NormalGroupPriced;
+                returnObject.Type = ServSepcGroupType.BasicGroup;
                 return;
             }
 
@@ -163,7 +161,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             if(input.AlternativeIdentifier != null)
             {
                 returnObject.AlternativeDescriptorServSpecGroup = new AlternativeDescriptor { IDofAlternative = input.AlternativeIdentifier };
-                returnObject.Type = ServSepcGroupType.EvenGroupPriced;
+                returnObject.Type = ServSepcGroupType.AlternateGroup;
             }
 
             // The group is not a basic group, but has an ID. Therefore is an alternative basic group
@@ -176,9 +174,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
 
                 // Group with alternative identifier should not get the basic alternative group type
                 // It seems, WinAVA exports alternatives from the upload all with group type 2
-                if (returnObject.Type == ServSepcGroupType.NormalGroupPriced)
+                if (returnObject.Type == ServSepcGroupType.RegularGroup)
                 {
-                    returnObject.Type = ServSepcGroupType.BasicAlternativeGroupPriced;
+                    returnObject.Type = ServSepcGroupType.BasicGroup;
                 }
             }
         }

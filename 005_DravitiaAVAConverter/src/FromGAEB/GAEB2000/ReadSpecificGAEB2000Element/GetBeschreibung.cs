@@ -87,7 +87,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ReadSpecificGAEB2000Element
                         var descriptionWithReplacedTextAdditions = Gaeb2000PlainTextAdditionReader.DeserializeGaeb2000PlainTextAdditionsToHtml(avaDescription.LongText).Segments;
                         // The HTML from the RTF pass is only replaced once parsing and HTML
                         // building have both succeeded.
-                        var htmlLongText = HtmlLongTextUtility.ToHtmlLongText(GetGroupedsegments(descriptionWithReplacedTextAdditions), postProcessText: false, inlineImages: true, imageConverter: _imageConverter);
+                        var htmlLongText = HtmlLongTextUtility.ToHtmlLongText(GetGroupedsegments(descriptionWithReplacedTextAdditions), insertLineBreaksAfterSegments: false, imageConverter: _imageConverter);
                         avaDescription.HtmlLongText = htmlLongText;
                     }
                     catch
@@ -231,7 +231,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ReadSpecificGAEB2000Element
                 .FirstOrDefault();
 
             var htmlLongText = HtmlLongTextUtility
-                .ToHtmlLongText(groupedSegments, postProcessText: false, inlineImages: true, imageConverter: imageConverter);
+                .ToHtmlLongText(groupedSegments, insertLineBreaksAfterSegments: false, imageConverter: imageConverter);
             return htmlLongText;
         }
 

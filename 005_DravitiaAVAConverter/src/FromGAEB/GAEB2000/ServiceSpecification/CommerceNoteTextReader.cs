@@ -48,7 +48,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification
                 }
                 else if (element.Name?.ToUpperInvariant() == "Hinweis".ToUpperInvariant())
                 {
-                    var hinweiseElement = new GAEB.GAEB2000.GAEB.Elements.Hinweis_Element();
+                    var hinweiseElement = new GAEB.GAEB2000.GAEB.Elements.Hinweis_Element(0);
                     hinweiseElement.SetFromRawObject(element);
 
                     var avaNoteText = new Elements.GetNoteText(hinweiseElement, _imageConverter).Get(_converterPlugin);

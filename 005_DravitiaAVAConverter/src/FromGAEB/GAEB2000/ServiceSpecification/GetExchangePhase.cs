@@ -1,5 +1,7 @@
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
+using Bestellung = Dravitia.GAEB.GAEB2000.GAEB.Elements.Bestellung;
+using Vergabe = Dravitia.GAEB.GAEB2000.GAEB.Elements.Vergabe;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification
 {

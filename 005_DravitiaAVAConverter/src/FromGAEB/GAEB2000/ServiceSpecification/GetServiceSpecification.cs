@@ -169,7 +169,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification
                     {
                         // The service specification is passed both as owner and as parent, since
                         // top-level elements hang directly under it.
-                        var newElement = GetElement.Get(element, ParentProject, Finalizer, servSpec, servSpec, normalItemIdDictionary, alternativeItemIdDictionary, repetitionItemPostionHelper, _importOptions, importPlugin);
+                        var newElement = GetElement.Get((GAEB_Element_Root)element, ParentProject, Finalizer, servSpec, servSpec, normalItemIdDictionary, alternativeItemIdDictionary, repetitionItemPostionHelper, _importOptions, importPlugin);
                         // A conversion may yield no element; such entries are skipped.
                         if (newElement != null)
                         {

@@ -20,9 +20,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Componen
             {
                 switch (givenGaeb2000LvBereichField.Value.Value)
                 {
-                    case Beauftragt_Field.EnumerationItems._0:
+                    case Beauftragt_Field.EnumerationItems._B:
                         return ComissionStatus.Commissioned;
-                    case Beauftragt_Field.EnumerationItems._1:
+                    case Beauftragt_Field.EnumerationItems._Z:
                         return ComissionStatus.Postponed;
                     default:
                         break;

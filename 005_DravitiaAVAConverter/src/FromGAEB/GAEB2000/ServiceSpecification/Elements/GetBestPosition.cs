@@ -69,10 +69,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
 
             // A non-blank OZ wins over the running number LfdNr and is also kept as the customer's
             // base item number; LfdNr is never stored there.
-            if (!string.IsNullOrWhiteSpace(_gaeb2000Position.OZ?.Value))
+            if (!string.IsNullOrWhiteSpace(_gaeb2000Position.OZ?.FirstOrDefault()?.Value))
             {
-                _returnPosition.ItemNumber = new ItemNumber(_servSpec.ProjectItemNumberSchema, _gaeb2000Position.OZ);
-                (_returnPosition.CommerceProperties ?? (_returnPosition.CommerceProperties = new CommerceProperties())).CustomerBaseItemNumber = _gaeb2000Position.OZ;
+                _returnPosition.ItemNumber = new ItemNumber(_servSpec.ProjectItemNumberSchema, _gaeb2000Position.OZ[0]);
+                (_returnPosition.CommerceProperties ?? (_returnPosition.CommerceProperties = new CommerceProperties())).CustomerBaseItemNumber = _gaeb2000Position.OZ[0];
             }
             else if (_gaeb2000Position.LfdNr != null)
             {
@@ -202,12 +202,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
         {
             // Event1 and Event2 both mark the item as unpriced, as an optional or an alternative
             // position; any other value leaves type and price type as they are.
-            if (_gaeb2000Position.PosKennZ?.Value == Dravitia.GAEB.GAEB2000.GAEB.Elements.BestPosition.PosKennZ_Field.EnumerationItems.Event1)
+            if (_gaeb2000Position.PosKennZ?.Value == Dravitia.GAEB.GAEB2000.GAEB.Elements.BestPosition.PosKennZ_Field.EnumerationItems._M)
             {
                 _returnPosition.PriceType = PriceType.WithoutTotal;
                 _returnPosition.PositionType = PositionType.Optional;
             }
-            else if (_gaeb2000Position.PosKennZ?.Value == Dravitia.GAEB.GAEB2000.GAEB.Elements.BestPosition.PosKennZ_Field.EnumerationItems.Event2)
+            else if (_gaeb2000Position.PosKennZ?.Value == Dravitia.GAEB.GAEB2000.GAEB.Elements.BestPosition.PosKennZ_Field.EnumerationItems._A)
             {
                 _returnPosition.PriceType = PriceType.WithoutTotal;
                 _returnPosition.PositionType = PositionType.Alternative;

@@ -1,8 +1,7 @@
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
 using Dravitia.AVA.Converter.FromGAEB.GAEB2000.ReadSpecificGAEB2000Element;
 using Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements.PositionElements;
-using Dravitia.AVA.Converter.More;
-using Dravitia.AVA.Converter.Plugins;
+using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Converter.Shared;
 using Dravitia.GAEB.GAEB2000.GAEB;
 using Dravitia.GAEB.GAEB2000.GAEB.Elements;
@@ -11,6 +10,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using Position = Dravitia.GAEB.GAEB2000.GAEB.Elements.Position;
+using ZuschlPosition = Dravitia.GAEB.GAEB2000.GAEB.Elements.ZuschlPosition;
 
 namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
 {
@@ -588,11 +589,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                 {
                     switch (_gaeb2000AddPosition.Beauftragt.Value.Value)
                     {
-                        case ZuschlPosition.Beauftragt_Field.EnumerationItems.ja_Vollstaendig:
-                            _gaeb2000Position.Beauftragt.Value = Position.Beauftragt_Field.EnumerationItems.ja_Vollstaendig;
+                        case ZuschlPosition.Beauftragt_Field.EnumerationItems._B:
+                            _gaeb2000Position.Beauftragt.Value = Position.Beauftragt_Field.EnumerationItems._B;
                             break;
-                        case ZuschlPosition.Beauftragt_Field.EnumerationItems.nein:
-                            _gaeb2000Position.Beauftragt.Value = Position.Beauftragt_Field.EnumerationItems.nein;
+                        case ZuschlPosition.Beauftragt_Field.EnumerationItems._Z:
+                            _gaeb2000Position.Beauftragt.Value = Position.Beauftragt_Field.EnumerationItems._Z;
                             break;
                         default:
                             _gaeb2000Position.Beauftragt.Value = null;
@@ -609,11 +610,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                 {
                     switch (_gaeb2000AddPosition.Bedarf.Value.Value)
                     {
-                        case ZuschlPosition.Bedarf_Field.EnumerationItems.ja:
-                            _gaeb2000Position.Bedarf.Value = Position.Bedarf_Field.EnumerationItems.ja;
+                        case ZuschlPosition.Bedarf_Field.EnumerationItems._E:
+                            _gaeb2000Position.Bedarf.Value = Position.Bedarf_Field.EnumerationItems._E;
                             break;
-                        case ZuschlPosition.Bedarf_Field.EnumerationItems.nein:
-                            _gaeb2000Position.Bedarf.Value = Position.Bedarf_Field.EnumerationItems.nein;
+                        case ZuschlPosition.Bedarf_Field.EnumerationItems._M:
+                            _gaeb2000Position.Bedarf.Value = Position.Bedarf_Field.EnumerationItems._M;
                             break;
                         default:
                             _gaeb2000Position.Bedarf.Value = null;
@@ -693,28 +694,28 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                 // value becomes an empty string, which Get treats as an unknown status.
                 switch (_gaeb2000AddPosition.NachtrStatus.Value.Value)
                 {
-                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems.neu:
+                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems._1:
                         _gaeb2000Position.NachtrStatus.Value = "1";
                         break;
-                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems.geaendert:
+                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems._2:
                         _gaeb2000Position.NachtrStatus.Value = "2";
                         break;
-                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems.geaendert_Menge:
+                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems._3:
                         _gaeb2000Position.NachtrStatus.Value = "3";
                         break;
-                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems.geaendert_Einheit:
+                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems._4:
                         _gaeb2000Position.NachtrStatus.Value = "4";
                         break;
-                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems.neu_m_Bez:
+                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems._5:
                         _gaeb2000Position.NachtrStatus.Value = "5";
                         break;
-                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems.geaendert_m_Bez:
+                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems._6:
                         _gaeb2000Position.NachtrStatus.Value = "6";
                         break;
-                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems.geaendert_Menge_m_Bez:
+                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems._7:
                         _gaeb2000Position.NachtrStatus.Value = "7";
                         break;
-                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems.geaendert_Einheit_m_Bez:
+                    case ZuschlPosition.NachtrStatus_Field.EnumerationItems._8:
                         _gaeb2000Position.NachtrStatus.Value = "8";
                         break;
                     default:
@@ -833,7 +834,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
             {
                 _returnPosition.ServiceType = Contents.ServiceSpecificationContents.ServiceType.HourlyPaidWork;
             }
-            if (_gaeb2000Position.Bedarf?.Value == Position.Bedarf_Field.EnumerationItems.ja)
+            if (_gaeb2000Position.Bedarf?.Value == Position.Bedarf_Field.EnumerationItems._E)
             {
                 _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
             }
@@ -920,7 +921,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                 if (_gaeb2000Position.BezugBeschr != null)
                 {
                     // VB
-                    if (_gaeb2000Position.BezugBeschr.Value == Position.BezugBeschr_Field.EnumerationItems.VB)
+                    if (_gaeb2000Position.BezugBeschr.Value == Position.BezugBeschr_Field.EnumerationItems._B)
                     {
                         // The position is remembered as the base for following VvB positions.
                         _repetitionPositionHelper.LastEncounteredBasePositionId = _returnPosition.Id;
@@ -928,7 +929,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                     }
 
                     // VVB
-                    if (_gaeb2000Position.BezugBeschr.Value == Position.BezugBeschr_Field.EnumerationItems.VvB
+                    if (_gaeb2000Position.BezugBeschr.Value == Position.BezugBeschr_Field.EnumerationItems._W
                         && _repetitionPositionHelper.LastEncounteredBasePositionId != null)
                     {
                         _returnPosition.RepetitionTo = _repetitionPositionHelper.LastEncounteredBasePositionId;

@@ -130,7 +130,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
             if (Gaeb2000ServSpecGroup.ZZVLfdNr?.Value > 0)
             {
                 // Is Alternative LV
-                ReturnObject.PriceType = PriceType.WithoutTotal;
+                ReturnObject.PriceType = Interfaces.PriceType.WithoutTotal;
             }
 
             if (Gaeb2000ServSpecGroup.ZZVGruppeNr?.Value != null)

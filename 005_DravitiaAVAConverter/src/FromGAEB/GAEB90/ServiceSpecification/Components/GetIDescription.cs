@@ -140,11 +140,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
 
                     // Long-text additions are checked after the short texts and override their
                     // AdditionType; bidder beats buyer.
-                    if (Gaeb90Position.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.Bidder))
+                    if (Gaeb90Position.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.ByBidder))
                     {
                         Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBidder;
                     }
-                    else if (Gaeb90Position.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.Buyer))
+                    else if (Gaeb90Position.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.ByBuyer))
                     {
                         Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBuyer;
                     }
@@ -160,11 +160,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
                 // Long-text additions override the IsBuyerText flag set just above.
                 if (Gaeb90NoteText.LongTexts != null)
                 {
-                    if (Gaeb90NoteText.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.Bidder))
+                    if (Gaeb90NoteText.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.ByBidder))
                     {
                         Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBidder;
                     }
-                    else if (Gaeb90NoteText.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.Buyer))
+                    else if (Gaeb90NoteText.LongTexts.Any(curr => curr.LongTextAdditionType == LongTextAdditionTypes.ByBuyer))
                     {
                         Description.AdditionType = Contents.ServiceSpecificationContents.AdditionType.ByBuyer;
                     }
@@ -197,13 +197,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
                 // a case; any value outside the three cases throws.
                 switch (gaebLongText.LongTextAdditionType.GetValueOrDefault())
                 {
-                    case LongTextAdditionTypes.Description:
+                    case LongTextAdditionTypes.None:
                         longTextSegments.Add(new TextSegment()
                         {
                             PlainText = gaebLongText.Text
                         });
                         break;
-                    case LongTextAdditionTypes.Buyer:
+                    case LongTextAdditionTypes.ByBuyer:
                         longTextSegments.Add(new TextAdditionSegment()
                         {
                             Label = gaebLongText.Identifier,
@@ -211,7 +211,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
                             LongTextAdditionType = LongTextAdditionType.ByBuyer
                         });
                         break;
-                    case LongTextAdditionTypes.Bidder:
+                    case LongTextAdditionTypes.ByBidder:
                         longTextSegments.Add(new TextAdditionSegment()
                         {
                             Label = gaebLongText.Identifier,

@@ -56,12 +56,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                 // Any other text system type leaves the reference type at its default.
                 switch (gaeb90Position.TextSystemType)
                 {
-                    case TextSystemType.GAEBStandardizedDescription:
+                    case TextSystemType.StLB:
                         {
                             tempPosition.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLB;
                             break;
                         }
-                    case TextSystemType.BimOnlineKatalog:
+                    case TextSystemType.STLK:
                         {
                             tempPosition.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLK;
                             break;

@@ -53,12 +53,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                 };
                 switch (Gaeb90NoteText.TextSystemType)
                 {
-                    case TextSystemType.GAEBStandardizedDescription:
+                    case TextSystemType.StLB:
                         {
                             tempNoteText.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLB;
                             break;
                         }
-                    case TextSystemType.BimOnlineKatalog:
+                    case TextSystemType.STLK:
                         {
                             tempNoteText.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLK;
                             break;

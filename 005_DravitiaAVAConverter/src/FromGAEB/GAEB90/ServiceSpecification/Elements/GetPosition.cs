@@ -235,11 +235,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
             // In G82 and G83, a given PriceComponent1 means a price breakdown was supplied, so a
             // breakdown is required even when the flag is missing.
             tempPosition.PriceCompositionRequired = gaeb90Position.NeedsPriceComposition ||
-                                  (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.G82 && gaeb90Position.PriceComponent1 != null) ||
-                                  (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.G83 && gaeb90Position.PriceComponent1 != null);
+                                  (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.D82 && gaeb90Position.PriceComponent1 != null) ||
+                                  (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.D83 && gaeb90Position.PriceComponent1 != null);
 
             // In some projects, the "offered price" also seems to be the quantity of the service
-            if (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.G82 &&
+            if (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.D82 &&
                 !tempPosition.QuantityComponents.Any() &&
                 gaeb90Position.Amount == null &&
                 gaeb90Position.OfferedPrice != null &&
@@ -257,7 +257,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
 
             // Same as above - some G82 providers don't set the 'offered' quantity, the price is 
             // stored as the 'Gesamtbetrag' (TotalOfferedPrice)
-            if (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.G82 &&
+            if (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.D82 &&
                 !tempPosition.QuantityComponents.Any() &&
                 gaeb90Position.Amount == null &&
                 gaeb90Position.OfferedPrice == null &&
@@ -297,7 +297,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
             }
 
             // Ready complementing position info with surcharges
-            if (gaeb90Position.AdditionType == AdditionTypes.InCalculationRelevantService)
+            if (gaeb90Position.AdditionType == AdditionTypes.BaseType)
             {
                 // This block dereferences the finalizer without a null check, so positions with an
                 // addition type need a finalizer.
@@ -307,7 +307,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                     Position = tempPosition
                 });
             }
-            else if (gaeb90Position.AdditionType == AdditionTypes.NotInCalculationRelevantService)
+            else if (gaeb90Position.AdditionType == AdditionTypes.Addition)
             {
                 finalizer.Gaeb90ComplementingPositionInformation.Add(new Gaeb90ComplementingPositionInformation
                 {
@@ -348,7 +348,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
             Dictionary<string, Guid> basePositionIdsByGroupIdentifier,
             Dictionary<string, Guid> basePositionIdsByPositionItemNumber)
         {
-            if (gaeb90Position.PositionKind1 == PositionKindOneEnum.NonMaterialBasedService)
+            if (gaeb90Position.PositionKind1 == PositionKindOneEnum.LabourPosition)
             {
                 tempPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
@@ -359,12 +359,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                 This means that unfortunately in Gaeb90, quantity entries do not
                 always have the type property set to quantity entry
             */
-            if (gaeb90Position.PositionKind1 == PositionKindOneEnum.LumpSumService
-                || gaeb90Position.PositionKind2 == PositionKindTwoEnum.LumpSumVoiceDraft)
+            if (gaeb90Position.PositionKind2 == PositionKindTwoEnum.NecessityPosition)
             {
                 tempPosition.PriceType = PriceType.WithoutTotal;
             }
-            else if (gaeb90File.ProjectInformation?.ExchangePhase == DataExchangePhase.G82
+            else if (gaeb90File.ProjectInformation?.ExchangePhase == DataExchangePhase.D82
                 && gaeb90Position.OfferedPrice != null
                 && gaeb90Position.OfferedTotalPrice == null)
             {
@@ -375,12 +374,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
             }
 
             // An alternative group overrides the FreeEntry set by the G82 lump-sum fallback above.
-            if (gaeb90Position.PositionKind1 == PositionKindOneEnum.AlternativeServiceGroup)
+            if (gaeb90Position.PositionKind1 == PositionKindOneEnum.AlternativePosition)
             {
                 tempPosition.PositionType = PositionType.Alternative;
             }
-            else if (gaeb90Position.PositionKind2 == PositionKindTwoEnum.OfferEntry
-                || gaeb90Position.PositionKind2 == PositionKindTwoEnum.LumpSumVoiceDraft)
+            else if (gaeb90Position.PositionKind2 == PositionKindTwoEnum.NecessityPositionWithSum
+                || gaeb90Position.PositionKind2 == PositionKindTwoEnum.NecessityPosition)
             {
                 tempPosition.PositionType = PositionType.Optional;
             }
@@ -423,7 +422,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                         !basePositionIdsByGroupIdentifier.ContainsKey(gaeb90Position.AlternativeDescriptorPosition.BasicAlternativeGroup))
                     {
                         basePositionIdsByGroupIdentifier.Add(gaeb90Position.AlternativeDescriptorPosition.BasicAlternativeGroup, tempPosition.Id);
-                        if (gaeb90Position.PositionKind1 == PositionKindOneEnum.AlternativeServiceGroupMainPosition)
+                        if (gaeb90Position.PositionKind1 == PositionKindOneEnum.BasePosition)
                         {
                             tempPosition.AlternativeIdentifier = 0;
                         }
@@ -446,14 +445,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
 
             // Only the first original per item number is registered. A null ItemNumber would make
             // ContainsKey throw.
-            if (gaeb90Position.RepeatEnum == PositionRepeatEnum.IsOriginal &&
+            if (gaeb90Position.RepeatEnum == PositionRepeatEnum.BasePosition &&
                 !basePositionIdsByPositionItemNumber.ContainsKey(gaeb90Position.ItemNumber))
             {
                 basePositionIdsByPositionItemNumber.Add(gaeb90Position.ItemNumber, tempPosition.Id);
             }
             // A repeat links only to an original that was already seen. A repeat seen before its
             // original stays unlinked.
-            if (gaeb90Position.RepeatEnum == PositionRepeatEnum.Repeat
+            if (gaeb90Position.RepeatEnum == PositionRepeatEnum.RepeatPosition
                 && !string.IsNullOrWhiteSpace(gaeb90Position.RepeatBaseItemNumber)
                 && basePositionIdsByPositionItemNumber.TryGetValue(gaeb90Position.RepeatBaseItemNumber, out Guid originalPositionId))
             {
@@ -475,10 +474,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                 };
                 switch (gaeb90Position.TextSystem)
                 {
-                    case TextSystemType.Stlb:
+                    case TextSystemType.StLB:
                         tempPosition.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLB;
                         break;
-                    case TextSystemType.Stln:
+                    case TextSystemType.STLK:
                         tempPosition.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLK;
                         break;
                     default:

@@ -58,10 +58,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements.P
                 // remains at its default.
                 switch (gaeb90SubDescription.TextSystem)
                 {
-                    case Dravitia.GAEB.GAEB90.GAEB.TextSystemType.Langtext:
+                    case Dravitia.GAEB.GAEB90.GAEB.TextSystemType.StLB:
                         returnObject.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLB;
                         break;
-                    case Dravitia.GAEB.GAEB90.GAEB.TextSystemType.Kurztext:
+                    case Dravitia.GAEB.GAEB90.GAEB.TextSystemType.STLK:
                         returnObject.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLK;
                         break;
                     default:
