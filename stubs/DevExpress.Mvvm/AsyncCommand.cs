@@ -6,6 +6,8 @@ namespace DevExpress.Mvvm;
 
 public class AsyncCommand : IAsyncCommand
 {
+    public CancellationTokenSource CancellationTokenSource { get; private set; } = new();
+    public System.Windows.Input.ICommand CancelCommand => new DelegateCommand(() => CancellationTokenSource.Cancel());
     private readonly Func<Task> execute;
     private readonly Func<bool> canExecute;
     public AsyncCommand(Func<Task> execute, Func<bool> canExecute = null) { this.execute = execute; this.canExecute = canExecute; }

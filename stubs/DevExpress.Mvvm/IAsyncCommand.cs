@@ -7,4 +7,6 @@ namespace DevExpress.Mvvm;
 public interface IAsyncCommand : IDelegateCommand
 {
     bool IsExecuting { get; }
+    System.Windows.Input.ICommand CancelCommand { get; }
+    CancellationTokenSource CancellationTokenSource { get; }
 }

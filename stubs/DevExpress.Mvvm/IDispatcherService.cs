@@ -7,4 +7,5 @@ namespace DevExpress.Mvvm;
 public interface IDispatcherService
 {
     Task BeginInvoke(Action action);
+    void Invoke(Action action);
 }

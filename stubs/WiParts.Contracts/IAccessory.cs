@@ -4,4 +4,7 @@ namespace WiParts.Contracts;
 public interface IAccessory : IProductInstance
 {
     int ProposedAmount { get; }
+    int ProductVersionId { get; }
+    IValue<string> AccessoryType { get; }
+    bool ContainsKey(int propertyId);
 }

@@ -6,4 +6,5 @@ public interface IProperty
     int Id { get; }
     string Name { get; }
     string Unit { get; }
+    bool HasInfluenceOnProduct { get; }
 }

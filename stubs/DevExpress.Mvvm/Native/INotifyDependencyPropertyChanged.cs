@@ -3,4 +3,5 @@ namespace DevExpress.Mvvm.Native;
 
 public interface INotifyDependencyPropertyChanged
 {
+    event System.Windows.DependencyPropertyChangedEventHandler DependencyPropertyChanged;
 }

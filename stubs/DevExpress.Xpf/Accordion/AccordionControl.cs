@@ -9,4 +9,5 @@ namespace DevExpress.Xpf.Accordion;
 
 public class AccordionControl : ItemsControl
 {
+    public AccordionCommands Commands { get; } = new();
 }

@@ -6,4 +6,7 @@ namespace DevExpress.Xpf.Core;
 
 public class SplashScreenManager
 {
+    public static SplashScreenManager CreateWaitIndicator(DevExpress.Mvvm.DXSplashScreenViewModel model, bool useFadeEffect) => new();
+    public void Show(Window owner, WindowStartupLocation startupLocation, bool trackOwnerPosition, InputBlockMode inputBlock, int showDelay) { }
+    public void Close(bool useFadeEffect) { }
 }

@@ -6,4 +6,5 @@ namespace DevExpress.Xpf.Docking.Base;
 
 public class DockItemActivatedEventArgs : RoutedEventArgs
 {
+    public FrameworkElement Item { get; set; }
 }

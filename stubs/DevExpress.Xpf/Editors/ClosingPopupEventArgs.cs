@@ -6,4 +6,5 @@ namespace DevExpress.Xpf.Editors;
 
 public class ClosingPopupEventArgs : RoutedEventArgs
 {
+    public bool Cancel { get; set; }
 }

@@ -9,4 +9,8 @@ namespace DevExpress.Xpf.Editors;
 
 public class ComboBoxEdit : BaseEdit
 {
+    public object ItemsSource { get; set; }
+    public event EventHandler<OpenPopupEventArgs> PopupOpening;
+    public event EventHandler<EditValueChangedEventArgs> EditValueChanged;
+    public void CancelPopup() { }
 }

@@ -6,4 +6,6 @@ namespace DevExpress.Xpf.Editors;
 
 public class EditValueChangedEventArgs : RoutedEventArgs
 {
+    public object OldValue { get; set; }
+    public object NewValue { get; set; }
 }

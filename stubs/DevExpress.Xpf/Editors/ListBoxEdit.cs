@@ -14,4 +14,6 @@ public class ListBoxEdit : BaseEdit
     public string ValueMember { get; set; }
     public bool ShowBorder { get; set; } = true;
     public object StyleSettings { get; set; }
+    public object SelectedItem { get; set; }
+    public event RoutedEventHandler SelectedIndexChanged;
 }

@@ -6,4 +6,5 @@ namespace DevExpress.Xpf.Editors;
 
 public class OpenPopupEventArgs : RoutedEventArgs
 {
+    public bool Cancel { get; set; }
 }

@@ -6,4 +6,6 @@ namespace DevExpress.Xpf.Editors;
 
 public class TrackBarEdit : BaseEdit
 {
+    public double Value { get; set; }
+    public event EventHandler<EditValueChangedEventArgs> EditValueChanged;
 }

@@ -6,4 +6,9 @@ namespace DevExpress.Xpf.Grid.DragDrop;
 
 public class TreeListDropEventArgs : RoutedEventArgs
 {
+    public object DataControl { get; set; }
+    public object SourceControl { get; set; }
+    public DragDropManager SourceManager { get; set; }
+    public DropTargetType DropTargetType { get; set; }
+    public DevExpress.Xpf.Grid.TreeListNode TargetNode { get; set; }
 }

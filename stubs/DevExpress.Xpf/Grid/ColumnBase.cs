@@ -12,4 +12,6 @@ public abstract class ColumnBase : DependencyObject
     public string FieldName { get; set; }
     public object Header { get; set; }
     public bool AllowEditing { get; set; } = true;
+    public bool IsSorted => SortIndex >= 0;
+    public int SortIndex { get; set; } = -1;
 }

@@ -9,4 +9,5 @@ namespace DevExpress.Xpf.Grid;
 
 public abstract class DataViewBase : Control
 {
+    public void PostEditor() { }
 }

@@ -6,4 +6,7 @@ namespace DevExpress.Xpf.Grid;
 
 public class EditGridCellData
 {
+    public ColumnBase Column { get; set; }
+    public RowData RowData { get; set; }
+    public DataViewBase View { get; set; }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress's DevExpress.Xpf.Grid.GridControl (compile-only, not served by any registry): a data grid.
+// Stand-in for DevExpress's DevExpress.Xpf.Grid.GridControl (compile-only, not served by any registry): a data grid; a plain stand-in without rows.
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
@@ -7,10 +7,14 @@ using DevExpress.Mvvm.UI.Interactivity;
 
 namespace DevExpress.Xpf.Grid;
 
-public class GridControl : Control
+public class GridControl : DataControlBase
 {
-    public object ItemsSource { get; set; }
     public DataViewBase View { get; set; }
     public List<GridColumn> Columns { get; } = new();
     public List<GridControlBand> Bands { get; } = new();
+    public event EventHandler CustomSummary;
+    public object GetRow(int rowHandle) => null;
+    public DataControlBase GetDetail(int rowHandle) => null;
+    public GridControl GetMasterGrid() => null;
+    public int GetMasterRowHandle() => -1;
 }

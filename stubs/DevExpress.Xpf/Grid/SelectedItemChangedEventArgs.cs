@@ -6,4 +6,6 @@ namespace DevExpress.Xpf.Grid;
 
 public class SelectedItemChangedEventArgs : RoutedEventArgs
 {
+    public object NewItem { get; set; }
+    public object OldItem { get; set; }
 }

@@ -16,4 +16,6 @@ public class TreeListView : DataViewBase
     public TreeDerivationMode TreeDerivationMode { get; set; }
     public TreeListNodeImageSelector NodeImageSelector { get; set; }
     public event RoutedEventHandler StartSorting;
+    public IEnumerable<ColumnBase> VisibleColumns => (Parent as TreeListControl)?.Columns ?? Enumerable.Empty<ColumnBase>();
+    public void ExpandAllNodes() { }
 }

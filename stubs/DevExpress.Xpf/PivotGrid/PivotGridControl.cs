@@ -13,4 +13,5 @@ public class PivotGridControl : Control
     public List<PivotGridField> Fields { get; } = new();
     public event PivotCellEventHandler CellClick;
     public event RoutedEventHandler FocusedCellChanged;
+    public PivotCellBaseEventArgs GetFocusedCellInfo() => null;
 }

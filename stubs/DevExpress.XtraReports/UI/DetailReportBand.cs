@@ -14,4 +14,5 @@ public class DetailReportBand : Band
     public object DataSource { get; set; }
     public string DataMember { get; set; }
     public int Level { get; set; }
+    public object GetCurrentRow() => null;
 }

@@ -13,4 +13,6 @@ public class XRPictureBox : XRControl
     public ImageSource ImageSource { get; set; }
     public string ImageUrl { get; set; }
     public ImageSizeMode Sizing { get; set; }
+    public System.Drawing.Image Image { get; set; }
+    public float LeftF { get; set; }
 }

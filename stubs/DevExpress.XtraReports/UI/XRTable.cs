@@ -13,4 +13,5 @@ public class XRTable : XRControl, ISupportInitialize
     public List<XRTableRow> Rows { get; } = new();
     public void BeginInit() { }
     public void EndInit() { }
+    public void AdjustSize() { }
 }

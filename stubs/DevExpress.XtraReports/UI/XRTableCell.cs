@@ -10,4 +10,5 @@ namespace DevExpress.XtraReports.UI;
 
 public class XRTableCell : XRLabel
 {
+    public bool WordWrap { get; set; } = true;
 }

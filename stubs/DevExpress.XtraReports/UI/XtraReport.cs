@@ -17,6 +17,8 @@ public class XtraReport : Band, ISupportInitialize
     public object DataSource { get; set; }
     public float PageHeightF { get; set; }
     public float PageWidthF { get; set; }
+    public int PageWidth => (int)PageWidthF;
+    public DevExpress.Drawing.DXMargins Margins { get; set; } = new();
     public ReportUnit ReportUnit { get; set; }
     public float SnapGridSize { get; set; }
     public string Version { get; set; }

@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Common.Contracts;
 
 public interface IFileDownloader
 {
+    Task<bool> DownloadAsync(Uri source, string targetPath);
 }

@@ -6,6 +6,7 @@ public class AccessoryInstance : IPositionInfo, INotifyPropertyChanged
     public AccessoryInstance(ModuleContext moduleContext, IAccessory accessory, ProductEntity productEntity) { ModuleContext = moduleContext; Accessory = accessory; ProductEntity = productEntity; }
     public event PropertyChangedEventHandler PropertyChanged;
     public IAccessory Accessory { get; set; }
+    public IProductClass ProductClass { get; set; }
     public ProductEntity ProductEntity { get; set; }
     public bool Implicit { get; set; }
     public string Family => Accessory?.Family;

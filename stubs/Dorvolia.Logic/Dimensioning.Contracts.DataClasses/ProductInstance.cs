@@ -9,6 +9,7 @@ public abstract class ProductInstance : IProductInstance, IPositionInfo, INotify
     public IProductClass ProductClass { get; set; }
     public ModuleContext ModuleContext { get; set; }
     public string Family => ProductClass?.Family;
+    public int Count => values.Count;
     public bool ContainsKey(int propertyId) => values.ContainsKey(propertyId);
     public IValue this[int propertyId] { get => values.TryGetValue(propertyId, out var value) ? value : null; set => values[propertyId] = value; }
     protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

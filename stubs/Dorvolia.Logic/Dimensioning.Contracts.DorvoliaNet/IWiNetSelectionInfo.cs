@@ -5,4 +5,6 @@ public interface IWiNetSelectionInfo
 {
     string Key { get; }
     IProductInstance Product { get; }
+    int Current { get; }
+    int Next { get; }
 }

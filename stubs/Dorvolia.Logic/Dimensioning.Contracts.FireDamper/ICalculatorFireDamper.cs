@@ -4,5 +4,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.FireDamper;
 public interface ICalculatorFireDamper
 {
     float VDotMax(FireDamperInstance item);
-    Range<decimal> VInflowLimits(IProductClass productClass);
+    (decimal Min, decimal Max) VInflowLimits(IProductClass productClass);
 }

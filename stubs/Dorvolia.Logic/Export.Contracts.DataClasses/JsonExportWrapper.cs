@@ -4,4 +4,5 @@ namespace Dorvolia.Logic.Export.Contracts.DataClasses;
 public class JsonExportWrapper
 {
     public ProjectEntity Project { get; set; }
+    public DateTime ExportDate { get; set; }
 }

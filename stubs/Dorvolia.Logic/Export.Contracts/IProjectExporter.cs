@@ -4,4 +4,5 @@ namespace Dorvolia.Logic.Export.Contracts;
 public interface IProjectExporter
 {
     void Export(ExportOptions options);
+    string GetAdditionalInfoText();
 }

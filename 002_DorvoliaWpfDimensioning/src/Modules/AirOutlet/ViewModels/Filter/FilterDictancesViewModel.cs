@@ -34,8 +34,8 @@ public class FilterDictancesViewModel(IUniversalUnitConverter unitConverter) : B
     {
         switch (e.PropertyName)
         {
-            case nameof(TableArrangement.Rows):
-            case nameof(TableArrangement.Columns):
+            case nameof(AirOutletArrangement.Rows):
+            case nameof(AirOutletArrangement.Columns):
                 CheckCountPerRoom();
                 break;
         }

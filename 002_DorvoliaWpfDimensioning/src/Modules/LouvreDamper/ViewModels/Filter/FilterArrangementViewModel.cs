@@ -102,7 +102,7 @@ public class FilterArrangementViewModel : BaseFilterViewModel, IFilterPartViewMo
     protected override void FilterEnvironment_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
     {
         // Only a change of the arrangement preset (rows or columns) changes the single unit size.
-        if (e.PropertyName == nameof(EnvironmentInfo.ArrangementPreset))
+        if (e.PropertyName == nameof(EnvironmentInfoLouvreDamper.ArrangementPreset))
         {
             CalculateSingleWidth();
             CalculateSingleHeight();
@@ -115,7 +115,7 @@ public class FilterArrangementViewModel : BaseFilterViewModel, IFilterPartViewMo
             return;
         switch (idProperty)
         {
-            case Properties.DefaultId:
+            case LouvreDamperProperties.DefaultId:
                 break;
             case LouvreDamperProperties.WidthId:
                 break;
@@ -125,7 +125,7 @@ public class FilterArrangementViewModel : BaseFilterViewModel, IFilterPartViewMo
     public override void InitPropertyDataSource(int idProperty)
     {
         // The default property id carries no data source.
-        if (idProperty == Properties.DefaultId)
+        if (idProperty == LouvreDamperProperties.DefaultId)
             return;
 
         (var widthValues, singleWidthRange) = SharedPropertyProvider.GetValidValues(LouvreDamperProperties.WidthId);

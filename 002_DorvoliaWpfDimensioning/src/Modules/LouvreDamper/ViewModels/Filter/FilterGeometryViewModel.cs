@@ -128,7 +128,7 @@ public class FilterGeometryViewModel : BaseFilterViewModel, IFilterPartViewModel
                     return;
                 LouvreDamperFilter.Length = null;
                 break;
-            case Properties.DefaultId:
+            case LouvreDamperProperties.DefaultId:
                 break;
         }
     }

@@ -1,0 +1,8 @@
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet.SmartPropertyId (compile-only, not served by any registry): the ids of DorvoliaNet product properties.
+namespace Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet;
+
+public enum SmartPropertyId
+{
+    ProductName = 1,
+    VariantKey = 2
+}
