@@ -14,7 +14,8 @@ namespace Example
             + " show <file.json>, reb <file>,"
             + " datanorm2json <in> <out.json>, json2datanorm <in.json> <V4|V5> <out>, ugl2json <in> <out.json>, json2ugl <in.json> <V4|V5> <out>,"
             + " ids2json <in> <out.json>, json2ids <in.json> <out>, ids-validate <file>,"
-            + " bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>";
+            + " bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>,"
+            + " gaeb-validate <file>";
 
         public static int Main(string[] args)
         {
@@ -58,6 +59,8 @@ namespace Example
                     return ShowProject(args[1]);
                 case "reb" when args.Length == 2:
                     return RebRows(args[1]);
+                case "gaeb-validate" when args.Length == 2:
+                    return GaebValidate(args[1]);
                 default:
                     return Fail(Usage);
             }
