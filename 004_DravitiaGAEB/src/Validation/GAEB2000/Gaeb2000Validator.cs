@@ -45,10 +45,12 @@ namespace Dravitia.GAEB.Validation.GAEB2000
         {
             if (!(invalidObject is GAEB_Element_Root element))
             {
+                // The reader keeps no value it rejects, so a field read from a file shows none.
+                var value = invalidObject.ToString();
                 result.Errors.Add(new GaebObjectValidationCheckError
                 {
                     ElementPath = path,
-                    ResultMessage = $"The field {path} has an invalid value: \"{invalidObject}\""
+                    ResultMessage = $"The field {path} has no valid value" + (string.IsNullOrEmpty(value) ? "." : $": \"{value}\"")
                 });
                 return;
             }
