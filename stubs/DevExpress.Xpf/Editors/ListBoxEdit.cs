@@ -9,7 +9,8 @@ namespace DevExpress.Xpf.Editors;
 
 public class ListBoxEdit : BaseEdit
 {
-    public object ItemsSource { get; set; }
+    public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(nameof(ItemsSource), typeof(object), typeof(ListBoxEdit));
+    public object ItemsSource { get => GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
     public string DisplayMember { get; set; }
     public string ValueMember { get; set; }
     public bool ShowBorder { get; set; } = true;

@@ -9,7 +9,8 @@ namespace DevExpress.Xpf.PivotGrid;
 
 public class PivotGridControl : Control
 {
-    public object ItemsSource { get; set; }
+    public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(nameof(ItemsSource), typeof(object), typeof(PivotGridControl));
+    public object ItemsSource { get => GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
     public List<PivotGridField> Fields { get; } = new();
     public event PivotCellEventHandler CellClick;
     public event RoutedEventHandler FocusedCellChanged;

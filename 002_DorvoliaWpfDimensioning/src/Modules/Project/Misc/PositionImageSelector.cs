@@ -4,7 +4,6 @@ using System.Windows.Media;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Core.Native;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.TreeList;
 using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Literals;
 using Dorvolia.Wpf.Dimensioning.Modules.Project.Dialogs;

@@ -14,7 +14,6 @@ using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm.UI;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid.DragDrop;
-using DevExpress.Xpf.Grid.TreeList;
 using Ninject;
 using Ninject.Parameters;
 using Dorvolia.Dimensioning.Entities;
