@@ -7,4 +7,5 @@ public interface IAccessory : IProductInstance
     int ProductVersionId { get; }
     IValue<string> AccessoryType { get; }
     bool ContainsKey(int propertyId);
+    IValue this[int propertyId] { get; }
 }

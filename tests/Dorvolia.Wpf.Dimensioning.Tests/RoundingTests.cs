@@ -1,6 +1,6 @@
 using System.Linq;
 using Dorvolia.Literals;
-using Dorvolia.Logic.Dimensioning.Contracts;
+using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 using Dorvolia.Wpf.Dimensioning.Core;
 using WiParts.Contracts;
 using Xunit;
@@ -20,13 +20,6 @@ namespace Dorvolia.Wpf.Dimensioning.Tests
             public int MinValue => min;
             public int MaxValue => max;
             public int Step => step;
-        }
-
-        private sealed class DecimalRange(decimal min, decimal max, decimal step) : IRangeWithStepsFloatingPoint
-        {
-            public decimal MinValue => min;
-            public decimal MaxValue => max;
-            public decimal Step => step;
         }
 
         private static IValue[] Values(params object[] values) => values.Select(v => (IValue)new Value(v)).ToArray();
@@ -82,7 +75,7 @@ namespace Dorvolia.Wpf.Dimensioning.Tests
         [InlineData(ComparisonOperator.Equal, "1.75", "1.75")]
         public void DecimalRoundsToTheRangeSteps(ComparisonOperator op, string value, string expected)
         {
-            var range = new DecimalRange(0.5m, 3m, 0.25m);
+            var range = new RangeWithStepsFloatingPoint(0.5m, 3m, 0.25m);
             Assert.Equal(decimal.Parse(expected), RangeAndListDecimalRounding.Singleton.Round(op, range, null, decimal.Parse(value)));
         }
 

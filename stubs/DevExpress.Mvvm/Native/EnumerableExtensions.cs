@@ -4,4 +4,5 @@ namespace DevExpress.Mvvm.Native;
 public static class EnumerableExtensions
 {
     public static System.Collections.ObjectModel.ObservableCollection<T> ToObservableCollection<T>(this IEnumerable<T> source) => new(source);
+    public static int IndexOf<T>(this IEnumerable<T> source, Func<T, bool> predicate) { var index = 0; foreach (var item in source) { if (predicate(item)) return index; index++; } return -1; }
 }

@@ -3,8 +3,8 @@ namespace Dorvolia.Logic.Automation.Contracts;
 
 public class VdiReference
 {
-    public VdiReference(string tgaNumber, string sheetNumber, string productRevision) { TgaNumber = tgaNumber; SheetNumber = sheetNumber; ProductRevision = productRevision; }
+    public VdiReference(string tgaNumber, int sheetNumber, string productRevision) { TgaNumber = tgaNumber; SheetNumber = sheetNumber; ProductRevision = productRevision; }
     public string TgaNumber { get; }
-    public string SheetNumber { get; }
+    public int SheetNumber { get; }
     public string ProductRevision { get; }
 }

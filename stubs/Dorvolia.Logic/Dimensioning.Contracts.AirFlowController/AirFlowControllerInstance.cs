@@ -3,6 +3,8 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.AirFlowController;
 
 public class AirFlowControllerInstance : ProductInstance, IPositionInfo
 {
+    public AirFlowControllerInstance() { }
+    public AirFlowControllerInstance(IProductClass productClass, EnvironmentInfoAirFlowController environmentInfo) { ProductClass = productClass; EnvironmentInfo = environmentInfo; }
     public new EnvironmentInfoAirFlowController EnvironmentInfo { get => (EnvironmentInfoAirFlowController)base.EnvironmentInfo; set => base.EnvironmentInfo = value; }
     public new MetaPropertiesAirFlowController MetaProperties { get => (MetaPropertiesAirFlowController)base.MetaProperties; set => base.MetaProperties = value; }
     public IValue<string> AcousticInsulation { get; set; }

@@ -3,6 +3,8 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.AirOutlet;
 
 public class AirOutletInstance : ProductInstance, IPositionInfo
 {
+    public AirOutletInstance() { }
+    public AirOutletInstance(IProductClass productClass, EnvironmentInfoAirOutlet environmentInfo) { ProductClass = productClass; EnvironmentInfo = environmentInfo; }
     public new EnvironmentInfoAirOutlet EnvironmentInfo { get => (EnvironmentInfoAirOutlet)base.EnvironmentInfo; set => base.EnvironmentInfo = value; }
     public new MetaPropertiesAirOutlet MetaProperties { get => (MetaPropertiesAirOutlet)base.MetaProperties; set => base.MetaProperties = value; }
     public string OrderKey { get; set; }
@@ -15,7 +17,7 @@ public class AirOutletInstance : ProductInstance, IPositionInfo
     public IValue<string> PlenumBox { get; set; }
     public IValue<string> PlenumBoxColoring { get; set; }
     public int? FrontplateSize { get; set; }
-    public int? HoleSize { get; set; }
+    public int HoleSize { get; set; }
     public int? ConnectionSize { get; set; }
     public int NumberOfBlades { get; set; }
     public List<AirOutletArrangement> Arrangements { get; set; } = new();

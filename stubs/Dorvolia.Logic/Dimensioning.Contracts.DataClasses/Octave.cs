@@ -3,9 +3,9 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 
 public class Octave : System.Collections.ObjectModel.ObservableCollection<double>
 {
-    public IReadOnlyList<int> Frequencies { get; } = new[] { 63, 125, 250, 500, 1000, 2000, 4000, 8000 };
+    public static IReadOnlyList<int> Frequencies { get; } = new[] { 63, 125, 250, 500, 1000, 2000, 4000, 8000 };
     public double[] PressureLevels => this.ToArray();
     public bool IsEmpty => Count == 0 || this.All(level => level == 0);
-    public int IndexForFrequency(int frequency) => Frequencies.ToList().IndexOf(frequency);
+    public static int IndexForFrequency(int frequency) => Frequencies.ToList().IndexOf(frequency);
     public void CopyFrom(Octave other) { Clear(); foreach (var level in other) Add(level); }
 }

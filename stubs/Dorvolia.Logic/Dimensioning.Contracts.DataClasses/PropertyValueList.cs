@@ -8,4 +8,5 @@ public class PropertyValueList : List<PropertyValue>
     public IValue GetByText(IProductClass productClass, string text) => this.FirstOrDefault(v => v.Text == text && v.Products.Contains(productClass));
     public IValue GetByValue(IProductClass productClass, object value) => this.FirstOrDefault(v => Equals(v.UntypedValue, value) && v.Products.Contains(productClass));
     public IEnumerable<IValue<T>> ReturnAs<T>() => this.OfType<IValue<T>>();
+    public void AddRange(IProductClass productClass, IEnumerable<IValue> values) { foreach (var value in values.OfType<PropertyValue>()) { if (!value.Products.Contains(productClass)) value.Products.Add(productClass); Add(value); } }
 }

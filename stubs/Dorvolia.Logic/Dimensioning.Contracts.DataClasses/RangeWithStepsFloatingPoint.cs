@@ -3,8 +3,9 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 
 public class RangeWithStepsFloatingPoint : IRangeWithStepsFloatingPoint
 {
-    public RangeWithStepsFloatingPoint(decimal minValue, decimal maxValue, decimal step) { MinValue = minValue; MaxValue = maxValue; Step = step; }
-    public decimal MinValue { get; }
-    public decimal MaxValue { get; }
-    public decimal Step { get; }
+    public RangeWithStepsFloatingPoint() { }
+    public RangeWithStepsFloatingPoint(decimal minValue, decimal maxValue, decimal step = 0) { MinValue = minValue; MaxValue = maxValue; Step = step; }
+    public decimal MinValue { get; set; }
+    public decimal MaxValue { get; set; }
+    public decimal Step { get; set; }
 }

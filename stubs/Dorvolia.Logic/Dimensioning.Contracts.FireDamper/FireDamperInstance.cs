@@ -3,6 +3,8 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.FireDamper;
 
 public class FireDamperInstance : ProductInstance, IPositionInfo
 {
+    public FireDamperInstance() { }
+    public FireDamperInstance(IProductClass productClass, EnvironmentInfoFireDamper environmentInfo) { ProductClass = productClass; EnvironmentInfo = environmentInfo; }
     public new EnvironmentInfoFireDamper EnvironmentInfo { get => (EnvironmentInfoFireDamper)base.EnvironmentInfo; set => base.EnvironmentInfo = value; }
     public new MetaPropertiesFireDamper MetaProperties { get => (MetaPropertiesFireDamper)base.MetaProperties; set => base.MetaProperties = value; }
     public IValue<string> Accessories { get; set; }

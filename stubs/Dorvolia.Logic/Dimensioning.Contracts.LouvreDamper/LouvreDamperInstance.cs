@@ -3,6 +3,8 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.LouvreDamper;
 
 public class LouvreDamperInstance : ProductInstance, IPositionInfo
 {
+    public LouvreDamperInstance() { }
+    public LouvreDamperInstance(IProductClass productClass, EnvironmentInfoLouvreDamper environmentInfo) { ProductClass = productClass; EnvironmentInfo = environmentInfo; }
     public new EnvironmentInfoLouvreDamper EnvironmentInfo { get => (EnvironmentInfoLouvreDamper)base.EnvironmentInfo; set => base.EnvironmentInfo = value; }
     public new MetaPropertiesLouvreDamper MetaProperties { get => (MetaPropertiesLouvreDamper)base.MetaProperties; set => base.MetaProperties = value; }
     public IValue<string> Actuator { get; set; }

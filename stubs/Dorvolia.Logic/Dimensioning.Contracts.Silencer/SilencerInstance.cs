@@ -3,6 +3,8 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.Silencer;
 
 public class SilencerInstance : ProductInstance, IPositionInfo
 {
+    public SilencerInstance() { }
+    public SilencerInstance(IProductClass productClass, EnvironmentInfoSilencer environmentInfo, IOctaveStringConverter octaveStringConverter) { ProductClass = productClass; EnvironmentInfo = environmentInfo; }
     public new EnvironmentInfoSilencer EnvironmentInfo { get => (EnvironmentInfoSilencer)base.EnvironmentInfo; set => base.EnvironmentInfo = value; }
     public new MetaPropertiesSilencer MetaProperties { get => (MetaPropertiesSilencer)base.MetaProperties; set => base.MetaProperties = value; }
     public IValue<string> CasingType { get; set; }

@@ -3,6 +3,6 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IBimConverter
 {
-    string BuildRequestString(IEnumerable<string> values);
+    string BuildRequestString(IEnumerable<VdiReference> references, float volumeFlow);
     bool Start(string request);
 }

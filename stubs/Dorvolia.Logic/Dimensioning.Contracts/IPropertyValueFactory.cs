@@ -3,5 +3,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IPropertyValueFactory
 {
-    IValue CreateCopy(IValue value);
+    PropertyValue CreateCopy(IValue value);
 }

@@ -3,5 +3,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IRangeFactory
 {
-    IRangeWithStepsFloatingPoint Create(decimal minValue, decimal maxValue, decimal step);
+    IRange Create(int minValue, int maxValue, int step);
 }

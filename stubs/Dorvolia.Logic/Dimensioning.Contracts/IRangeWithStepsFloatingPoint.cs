@@ -3,7 +3,7 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IRangeWithStepsFloatingPoint
 {
-    decimal MinValue { get; }
-    decimal MaxValue { get; }
-    decimal Step { get; }
+    decimal MinValue { get; set; }
+    decimal MaxValue { get; set; }
+    decimal Step { get; set; }
 }

@@ -1,10 +1,10 @@
-// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.NamedFilterCriteria (compile-only, not served by any registry): the names of the filter criteria a describer knows.
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.NamedFilterCriteria (compile-only, not served by any registry): the filter criteria a describer names.
 namespace Dorvolia.Logic.Dimensioning.Contracts;
 
-public class NamedFilterCriteria
+public enum NamedFilterCriteria
 {
-    public const string VolumeFlow = nameof(VolumeFlow);
-    public const string StaticPressureLoss = nameof(StaticPressureLoss);
-    public const string StaticPressureLossMin = nameof(StaticPressureLossMin);
-    public const string StaticPressureLossMax = nameof(StaticPressureLossMax);
+    VolumeFlow,
+    StaticPressureLoss,
+    StaticPressureLossMin,
+    StaticPressureLossMax
 }

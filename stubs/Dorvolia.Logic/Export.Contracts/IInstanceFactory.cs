@@ -5,5 +5,6 @@ public interface IInstanceFactory
 {
     bool ThrowExceptionWhenProductNotFound { get; set; }
     ProductInstance Convert(ProjectPositionEntity position);
+    ProductInstance Convert(ProjectPositionEntity position, IProductClass productClass);
     void RecalcMetaProperties(ProductInstance instance);
 }

@@ -8,7 +8,7 @@ public class GridColumnModel
     public string Binding { get; set; }
     public string Tooltip { get; set; }
     public int Index { get; set; }
-    public double? Width { get; set; }
+    public GridColumnWidth Width { get; set; }
     public bool FixedWidth { get; set; }
     public bool IsVisible { get; set; } = true;
     public bool AllowFocus { get; set; } = true;

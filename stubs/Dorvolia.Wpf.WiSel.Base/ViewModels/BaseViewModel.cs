@@ -8,12 +8,13 @@ public abstract class BaseViewModel : ViewModelBase
     [Ninject.Inject] public Ninject.IKernel Kernel { get; set; }
     [Ninject.Inject] public INavigator Navigator { get; set; }
     [Ninject.Inject] public IMessenger DefaultMessenger { get; set; }
-    [Ninject.Inject] public Dorvolia.Configuration.Services.IConfigurationProvider ConfigurationProvider { get; set; }
+    [Ninject.Inject] public Dorvolia.Configuration.Services.ConfigurationProvider ConfigurationProvider { get; set; }
     public Dorvolia.Configuration.DataClasses.AppConfiguration AppConfiguration => ConfigurationProvider?.AppConfiguration;
     public IMessageBoxService MessageBoxService => GetService<IMessageBoxService>();
     public IMessageService MessageService => GetService<IMessageService>();
     public IDialogService DialogService(string key) => GetService<IDialogService>(key);
     public ModuleContext ModuleContext { get; set; }
+    public Region Region { get; set; }
     public NavigationParameter NavigationParameter { get; set; }
     public ViewModelPurpose Purpose { get; set; }
     public System.Collections.ObjectModel.ObservableCollection<BaseViewModel> SubViewModels { get; } = new();

@@ -175,7 +175,7 @@ public abstract class BaseFilterViewModel : Dorvolia.Wpf.WiSel.Base.ViewModels.B
     /// Returns the first value only when it can be shown for every selected product that supports
     /// the property; otherwise null.
     /// </summary>
-    protected IValue<TValue> FirstForAllProductsWithProperty<TValue>(IEnumerable<IValue> values, int propertyId)
+    protected IValue<TValue> FirstForAllProductsWithProperty<TValue>(IEnumerable<IValue<TValue>> values, int propertyId)
     {
         if (values == null)
         {

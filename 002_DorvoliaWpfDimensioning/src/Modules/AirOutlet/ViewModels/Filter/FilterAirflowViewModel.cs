@@ -67,21 +67,21 @@ public class FilterAirflowViewModel : BaseFilterViewModel, IFilterPartViewModel<
             // above.
             if (overrideExistingValue || AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityAB == 0)
             {
-                AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityAB = AppConfiguration.AirOutletOptions.MaxVelocityAB;
+                AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityAB = (double)AppConfiguration.AirOutletOptions.MaxVelocityAB;
             }
 
             // Both WA velocities are set together but only WA1 is checked; WB1 and WB2 follow the
             // same rule.
             if (overrideExistingValue || AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityWA1 == 0)
             {
-                AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityWA1 = AppConfiguration.AirOutletOptions.MaxVelocityW;
-                AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityWA2 = AppConfiguration.AirOutletOptions.MaxVelocityW;
+                AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityWA1 = (double)AppConfiguration.AirOutletOptions.MaxVelocityW;
+                AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityWA2 = (double)AppConfiguration.AirOutletOptions.MaxVelocityW;
             }
 
             if (overrideExistingValue || AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityWB1 == 0)
             {
-                AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityWB1 = AppConfiguration.AirOutletOptions.MaxVelocityW;
-                AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityWB2 = AppConfiguration.AirOutletOptions.MaxVelocityW;
+                AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityWB1 = (double)AppConfiguration.AirOutletOptions.MaxVelocityW;
+                AirOutletFilter.EnvironmentInfo.ArrangementPreset.VelocityWB2 = (double)AppConfiguration.AirOutletOptions.MaxVelocityW;
             }
 
             if (overrideExistingValue || !AirOutletFilter.MaxProportionAB.HasValue)
