@@ -14,5 +14,11 @@ public class PopupCalcEdit : TextEdit
     public event EventHandler<OpenPopupEventArgs> PopupOpening;
     public event RoutedEventHandler PopupOpened;
     public event EventHandler<ClosingPopupEventArgs> PopupClosing;
+    public int Precision { get; set; }
+    public ControlTemplate PopupContentTemplate { get; set; }
+    public FrameworkElement PopupElement { get; set; }
+    public FrameworkElement PopupRoot { get; set; }
     public void CancelPopup() { }
+    public void ClosePopup() { }
+    public bool DoValidate() => true;
 }

@@ -10,5 +10,11 @@ namespace DevExpress.Xpf.Editors;
 public class TextEdit : BaseEdit
 {
     public bool AcceptsReturn { get; set; }
+    public string DisplayFormatString { get; set; }
+    public string Mask { get; set; }
+    public MaskAutoCompleteType MaskAutoComplete { get; set; }
+    public bool MaskSaveLiteral { get; set; }
+    public bool MaskShowPlaceHolders { get; set; }
+    public bool MaskUseAsDisplayFormat { get; set; }
     public TextWrapping TextWrapping { get; set; }
 }

@@ -12,6 +12,7 @@ public abstract class ColumnBase : DependencyObject
     public string FieldName { get; set; }
     public object Header { get; set; }
     public bool AllowEditing { get; set; } = true;
+    public DataTemplateSelector CellTemplateSelector { get; set; }
     public bool IsSorted => SortIndex >= 0;
     public int SortIndex { get; set; } = -1;
 }

@@ -13,6 +13,7 @@ public class GridControl : DataControlBase
     public List<GridColumn> Columns { get; } = new();
     public List<GridControlBand> Bands { get; } = new();
     public event EventHandler CustomSummary;
+    public event SelectedItemChangedEventHandler SelectedItemChanged;
     public object GetRow(int rowHandle) => null;
     public DataControlBase GetDetail(int rowHandle) => null;
     public GridControl GetMasterGrid() => null;
