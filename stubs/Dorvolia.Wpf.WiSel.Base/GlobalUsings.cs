@@ -6,6 +6,8 @@ global using Dorvolia.Wpf.WiSel.Base.DataClasses;
 global using Dorvolia.Wpf.WiSel.Base.Dialogs;
 global using Dorvolia.Wpf.WiSel.Base.Dialogs.PrintPreview;
 global using Dorvolia.Wpf.WiSel.Base.Dialogs.Project;
+global using Dorvolia.Wpf.WiSel.Base.Exceptions;
+global using Dorvolia.Wpf.WiSel.Base.Helper;
 global using Dorvolia.Wpf.WiSel.Base.Messages;
 global using Dorvolia.Wpf.WiSel.Base.Modules;
 global using Dorvolia.Wpf.WiSel.Base.Reporting;

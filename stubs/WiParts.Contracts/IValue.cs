@@ -5,5 +5,5 @@ public interface IValue
 {
     object UntypedValue { get; }
     string Text { get; }
-    bool IsNumeric => UntypedValue is int or long or float or double or decimal;
+    bool IsNumeric() => UntypedValue is int or long or float or double or decimal;
 }

@@ -16,6 +16,7 @@ using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts;
 using Dorvolia.Wpf.WiSel.Base;
 using Dorvolia.Wpf.WiSel.Base.DataClasses;
+using Dorvolia.Wpf.WiSel.Base.Exceptions;
 using Dorvolia.Wpf.WiSel.Base.Helper;
 using Dorvolia.Wpf.WiSel.Base.Helper.ObjectExtension;
 using Dorvolia.Wpf.WiSel.Contracts.DataClasses;

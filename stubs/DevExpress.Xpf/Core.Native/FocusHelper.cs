@@ -4,4 +4,5 @@ namespace DevExpress.Xpf.Core.Native;
 public static class FocusHelper
 {
     public static bool GetIsKeyboardFocusWithin(this System.Windows.UIElement element) => element.IsKeyboardFocusWithin;
+    public static IEnumerable<System.Windows.DependencyObject> VisualChildren(this System.Windows.DependencyObject element, bool includeSelf) => (includeSelf ? new[] { element } : Enumerable.Empty<System.Windows.DependencyObject>()).Concat(LayoutTreeHelperCore.Children(element));
 }

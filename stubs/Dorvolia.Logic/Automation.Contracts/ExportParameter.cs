@@ -6,6 +6,8 @@ public class ExportParameter
     public ModuleContext ModuleContext { get; set; }
     public object Filter { get; set; }
     public object Position { get; set; }
+    public AirOutletArrangement Arrangement { get; set; }
+    public Room Room { get; set; }
     public long? ObjectId { get; set; }
     public long? SpecificationsId { get; set; }
 }

@@ -4,5 +4,5 @@ namespace Dorvolia.Logic.Common.Contracts;
 public interface IEqualityComparerFactory
 {
     IEqualityComparer<T> CreateComparer<T, TKey>(Func<T, TKey> key);
-    IEqualityComparer<T> CreateComparer<T>(params Func<T, object>[] keys);
+    IEqualityComparer<T> CreateComparer<T>(Func<T, int> hash, Func<T, T, bool> equals);
 }

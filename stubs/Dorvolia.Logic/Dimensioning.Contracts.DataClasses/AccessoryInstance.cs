@@ -16,4 +16,6 @@ public class AccessoryInstance : IPositionInfo, INotifyPropertyChanged
     public MetaProperties MetaProperties { get; set; } = new();
     public GeneralPositionInfo GeneralPositionInfo { get; set; } = new();
     public IList<IPositionInfo> Accessories { get; } = new List<IPositionInfo>();
+    private readonly Dictionary<int, IValue> values = new();
+    public IValue this[int propertyId] { get => values.TryGetValue(propertyId, out var value) ? value : null; set => values[propertyId] = value; }
 }

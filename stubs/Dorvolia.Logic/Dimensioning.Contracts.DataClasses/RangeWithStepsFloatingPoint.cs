@@ -4,6 +4,7 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 public class RangeWithStepsFloatingPoint : IRangeWithStepsFloatingPoint
 {
     public RangeWithStepsFloatingPoint() { }
+    public RangeWithStepsFloatingPoint(IRange range) : this(range.MinValue, range.MaxValue, range.Step) { }
     public RangeWithStepsFloatingPoint(decimal minValue, decimal maxValue, decimal step = 0) { MinValue = minValue; MaxValue = maxValue; Step = step; }
     public decimal MinValue { get; set; }
     public decimal MaxValue { get; set; }

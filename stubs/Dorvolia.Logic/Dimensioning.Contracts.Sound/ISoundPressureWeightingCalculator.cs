@@ -3,4 +3,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.Sound;
 
 public interface ISoundPressureWeightingCalculator
 {
+    double WeightSoundPressure(int specification, double value, SoundPressureWeightingMode mode);
 }

@@ -3,4 +3,7 @@ namespace Dorvolia.Wpf.WiSel.Base.DataClasses;
 
 public class EnumValueInfo
 {
+    public EnumValueInfo(string name, object value) { Name = name; Value = value; }
+    public string Name { get; }
+    public object Value { get; }
 }

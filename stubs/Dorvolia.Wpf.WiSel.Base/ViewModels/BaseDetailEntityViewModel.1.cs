@@ -23,4 +23,7 @@ public abstract class BaseDetailEntityViewModel<T> : BaseViewModel, IBaseEntityV
     public IUiDelegateCommand SaveCommand { get; set; }
     public IUiDelegateCommand CancelEditCommand { get; set; }
     public IUiDelegateCommand RefreshCommand { get; set; }
+    public IUiDelegateCommand EditCommand { get; set; }
+    public IUiDelegateCommand AddNewCommand { get; set; }
+    public TransferValueCommand TransferValueCommand { get; set; }
 }

@@ -16,5 +16,7 @@ public abstract class BaseListEntityViewModel<T> : BaseViewModel
     public virtual void SelectFirstOrDefault(Func<T, bool> predicate = null) => SelectedItem = predicate == null ? ItemsSource.FirstOrDefault() : ItemsSource.FirstOrDefault(predicate);
     public void SelectNavigationTargetOrFirst() => SelectFirstOrDefault();
     protected virtual void OnItemsSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e) { }
+    protected virtual void OnSelectedItemChanged(T oldValue) { }
+    protected virtual bool OnCancelSelectedItemChanging(T newValue) => false;
     public System.Windows.Input.ICommand RefreshListEntryCommand { get; set; }
 }

@@ -9,13 +9,13 @@ namespace Dorvolia.Wpf.Dimensioning.Controls.SizePivot
     /// </summary>
     public class SizePivotProperty<TResultItem>
     {
-        public SizePivotProperty(string name, string columnName, FieldSummaryType summaryType, Func<TResultItem, decimal?> valueFunction, string cellFormat)
+        public SizePivotProperty(string name, string columnName, FieldSummaryType summaryType, Func<TResultItem, decimal?> func, string format)
         {
             Name = name;
             ColumnName = columnName;
             SummaryType = summaryType;
-            ValueFunction = valueFunction;
-            CellFormat = cellFormat;
+            ValueFunction = func;
+            CellFormat = format;
         }
 
 

@@ -92,7 +92,7 @@ public class FilterDictancesViewModel(IUniversalUnitConverter unitConverter) : B
 
         if (info.Room.Height != null)
         {
-            var heightCalc = info.Room.Height_nn - AppConfiguration.AirOutletOptions.ComfortZoneHeight;
+            var heightCalc = info.Room.Height_nn - (double)AppConfiguration.AirOutletOptions.ComfortZoneHeight;
             // Clamps the height below the ceiling to at least 0.2, so a low room or a tall comfort
             // zone never gives zero or a negative value. Example: room 2.5, comfort zone 1.8 gives
             // 0.7; room 1.9 gives 0.2.

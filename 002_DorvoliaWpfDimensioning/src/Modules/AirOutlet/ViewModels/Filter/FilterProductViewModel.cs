@@ -203,7 +203,7 @@ public class FilterProductViewModel :
     public List<object> SelectedProducts {
         // Ids with no match in the current list come back as null entries rather than being
         // dropped.
-        get => AirOutletFilter?.SelectedProductIds?.Select(pId => ProductsDataSource.FirstOrDefault(p => p.Id == pId)).ToList();
+        get => AirOutletFilter?.SelectedProductIds?.Select(pId => ProductsDataSource.FirstOrDefault(p => p.Id == pId)).Cast<object>().ToList();
         // Id 0 is removed, so null or unset products never end up in the filter's selection.
         set => AirOutletFilter.SelectedProductIds = value?.Cast<IProductClass>().Select(p => p.Id).Where(id => id != 0).ToArray();
     }
