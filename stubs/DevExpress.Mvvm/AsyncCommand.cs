@@ -10,7 +10,7 @@ public class AsyncCommand : IAsyncCommand
     public System.Windows.Input.ICommand CancelCommand => new DelegateCommand(() => CancellationTokenSource.Cancel());
     private readonly Func<Task> execute;
     private readonly Func<bool> canExecute;
-    public AsyncCommand(Func<Task> execute, Func<bool> canExecute = null) { this.execute = execute; this.canExecute = canExecute; }
+    public AsyncCommand(Func<Task> execute, Func<bool> canExecute = null, bool allowMultipleExecution = false) { this.execute = execute; this.canExecute = canExecute; }
     public bool IsExecuting { get; private set; }
     public event EventHandler CanExecuteChanged;
     public bool CanExecute(object parameter) => !IsExecuting && (canExecute?.Invoke() ?? true);

@@ -6,5 +6,5 @@ namespace DevExpress.Mvvm;
 
 public interface IDialogService
 {
-    UICommand ShowDialog(IEnumerable<UICommand> dialogCommands, string title, string documentType, object viewModel, object parameter, object parentViewModel);
+    UICommand ShowDialog(IEnumerable<UICommand> dialogCommands, string title, string documentType, object viewModel, object parameter = null, object parentViewModel = null);
 }

@@ -5,6 +5,7 @@ global using Dorvolia.Logic.Common.Contracts;
 global using Dorvolia.Logic.Common.Contracts.Exceptions;
 global using Dorvolia.Logic.Common.Version;
 global using Dorvolia.Logic.DataManager.Contracts;
+global using Dorvolia.Logic.DataManager.Contracts.Properties;
 global using Dorvolia.Logic.Database.Contracts;
 global using Dorvolia.Logic.Database.Contracts.DataClasses;
 global using Dorvolia.Logic.Dimensioning;

@@ -6,5 +6,5 @@ public interface IProductValueProvider
     IValueOptions AllValuesFor(string family, int propertyId);
     IValueOptions ValidValuesFor(IProductInstance productInstance, int propertyId);
     IEnumerable<int> DependantProperties(string family, int propertyId);
-    IEnumerable<IAccessory> GetAccessories(IProductInstance product);
+    List<IAccessory> GetAccessories(IProductInstance product);
 }

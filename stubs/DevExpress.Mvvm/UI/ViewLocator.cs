@@ -6,6 +6,7 @@ namespace DevExpress.Mvvm.UI;
 
 public class ViewLocator
 {
+    public ViewLocator(params System.Reflection.Assembly[] assemblies) => Assemblies = assemblies;
     public ViewLocator(IEnumerable<System.Reflection.Assembly> assemblies) => Assemblies = assemblies;
     public IEnumerable<System.Reflection.Assembly> Assemblies { get; }
     public static ViewLocator Default { get; set; }

@@ -9,5 +9,5 @@ namespace DevExpress.Xpf.Core;
 
 public class DialogService : Behavior<FrameworkElement>, IDialogService
 {
-    public UICommand ShowDialog(IEnumerable<UICommand> dialogCommands, string title, string documentType, object viewModel, object parameter, object parentViewModel) => null;
+    public UICommand ShowDialog(IEnumerable<UICommand> dialogCommands, string title, string documentType, object viewModel, object parameter = null, object parentViewModel = null) => null;
 }

@@ -15,7 +15,7 @@ public class GridControl : DataControlBase
     public event EventHandler CustomSummary;
     public event SelectedItemChangedEventHandler SelectedItemChanged;
     public object GetRow(int rowHandle) => null;
-    public DataControlBase GetDetail(int rowHandle) => null;
+    public GridControl GetDetail(int rowHandle) => null;
     public GridControl GetMasterGrid() => null;
     public int GetMasterRowHandle() => -1;
 }

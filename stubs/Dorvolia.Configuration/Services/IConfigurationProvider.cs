@@ -3,5 +3,5 @@ namespace Dorvolia.Configuration.Services;
 
 public interface IConfigurationProvider
 {
-    Dorvolia.Configuration.DataClasses.AppConfiguration AppConfiguration { get; }
+    Dorvolia.Configuration.DataClasses.AppConfiguration AppConfiguration { get; set; }
 }

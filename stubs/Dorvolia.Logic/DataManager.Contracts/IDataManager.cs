@@ -12,7 +12,7 @@ public interface IDataManager
     void Update(object entity);
     void Reload(object entity);
     bool HasChanges(object entity = null);
-    T GetById<T>(long id, bool tracked) where T : class;
+    T GetById<T>(long id, bool tracked = true) where T : class;
     T GetByGuid<T>(string guid) where T : class;
     IEnumerable<T> GetAll<T>() where T : class;
 }

@@ -3,6 +3,6 @@ namespace Dorvolia.Logic.DataManager.Contracts;
 
 public interface IPriceListProvider
 {
-    IEnumerable<object> PriceLists { get; }
-    string SurchargeText(string priceList, DateTime date);
+    IEnumerable<int> PriceLists { get; }
+    string SurchargeText(int priceList, DateTime date);
 }

@@ -5,6 +5,6 @@ public interface IDatabaseBackupManager
 {
     string BackupPathTemplate { get; }
     IEnumerable<string> GetFilesToBackup();
-    string GetSafeBackupPath(string path);
+    string GetSafeBackupPath(string path, string baseBackupPath);
     void Backup(BackupData backupData);
 }

@@ -18,4 +18,5 @@ public class AccessoryInstance : IPositionInfo, INotifyPropertyChanged
     public IList<IPositionInfo> Accessories { get; } = new List<IPositionInfo>();
     private readonly Dictionary<int, IValue> values = new();
     public IValue this[int propertyId] { get => values.TryGetValue(propertyId, out var value) ? value : null; set => values[propertyId] = value; }
+    public IValue this[IProperty property] { get => this[property.Id]; set => this[property.Id] = value; }
 }

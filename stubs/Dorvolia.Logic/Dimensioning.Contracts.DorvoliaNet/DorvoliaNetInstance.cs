@@ -3,6 +3,7 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet;
 
 public class DorvoliaNetInstance : ProductInstance, IPositionInfo
 {
+    public DorvoliaNetInstance(IProductClass productClass, IWiNetSelectionInfo selectionInfo, int currentMax = 0) { ProductClass = productClass; SelectionInfo = selectionInfo; CurrentMax = currentMax; }
     public int Count { get; set; }
     public int CurrentMax { get; set; }
     public IWiNetSelectionInfo SelectionInfo { get; set; }

@@ -4,6 +4,6 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet;
 public interface ICalculatorDorvoliaNet
 {
     IEnumerable<ProductInstance> GetProducts();
-    WiNetProductType GetTypeFor(ProductInstance instance);
-    IEnumerable<ProductInstance> ProductsNeeding(WiNetProductType productType);
+    WiNetProductType GetTypeFor(IProductInstance instance);
+    IEnumerable<string> ProductsNeeding(WiNetProductType productType);
 }

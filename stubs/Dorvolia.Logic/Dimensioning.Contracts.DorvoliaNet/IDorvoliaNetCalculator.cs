@@ -3,7 +3,7 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.DorvoliaNet;
 
 public interface IDorvoliaNetCalculator
 {
-    IEnumerable<IWiNetSelectionInfo> CalcDorvoliaNetModules(DorvoliaNetFilter filter);
+    IList<IWiNetSelectionInfo> CalcDorvoliaNetModules(DorvoliaNetFilter filter);
     int CalculateMax(IEnumerable<IWiNetSelectionInfo> selectionResult, IWiNetSelectionInfo selection);
     void RecalcMetaProperties(DorvoliaNetInstance instance, IProductInstance product);
     void UpdateSelectionInfos(IEnumerable<IWiNetSelectionInfo> selectionInfos);

@@ -4,4 +4,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.Project;
 public interface IProjectPositionInitializer
 {
     ProjectPositionEntity InitializePosition(ProjectEntity project);
+    ProjectPositionEntity InitializePosition(ProjectEntity project, ProjectPositionEntity parent, ProjectPositionEntity position);
 }

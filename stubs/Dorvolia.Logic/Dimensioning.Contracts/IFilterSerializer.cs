@@ -4,4 +4,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 public interface IFilterSerializer
 {
     T DeserializeFilter<T>(string json);
+    object DeserializeFilter(ModuleContext moduleContext, string json);
 }

@@ -4,7 +4,6 @@ namespace Dorvolia.Logic.Dimensioning;
 public class InstanceFactory : IInstanceFactory
 {
     public bool ThrowExceptionWhenProductNotFound { get; set; } = true;
-    public ProductInstance Convert(ProjectPositionEntity position) => Convert(position, null);
-    public ProductInstance Convert(ProjectPositionEntity position, IProductClass productClass) => ThrowExceptionWhenProductNotFound ? throw new InvalidOperationException("no product data") : null;
-    public void RecalcMetaProperties(ProductInstance instance) { }
+    public IPositionInfo Convert(ProjectPositionEntity position, IProductInstance parent = null) => ThrowExceptionWhenProductNotFound ? throw new InvalidOperationException("no product data") : null;
+    public void RecalcMetaProperties(IPositionInfo instance) { }
 }

@@ -5,5 +5,5 @@ public class ExportOptions
 {
     public ProjectEntity Project { get; set; }
     public ProjectExportFileType ExportFileType { get; set; }
-    public object GaebExportOptions { get; set; }
+    public GaebExportOptions GaebExportOptions { get; set; } = new();
 }

@@ -3,5 +3,5 @@ namespace Dorvolia.Logic.Export.Contracts;
 
 public interface IDataSheetInfoProvider
 {
-    string SurchargeText(string priceList);
+    string SurchargeText(int priceList);
 }

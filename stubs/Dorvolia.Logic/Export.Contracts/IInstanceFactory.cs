@@ -4,7 +4,6 @@ namespace Dorvolia.Logic.Export.Contracts;
 public interface IInstanceFactory
 {
     bool ThrowExceptionWhenProductNotFound { get; set; }
-    ProductInstance Convert(ProjectPositionEntity position);
-    ProductInstance Convert(ProjectPositionEntity position, IProductClass productClass);
-    void RecalcMetaProperties(ProductInstance instance);
+    IPositionInfo Convert(ProjectPositionEntity position, IProductInstance parent = null);
+    void RecalcMetaProperties(IPositionInfo instance);
 }

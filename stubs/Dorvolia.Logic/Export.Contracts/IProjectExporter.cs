@@ -3,6 +3,6 @@ namespace Dorvolia.Logic.Export.Contracts;
 
 public interface IProjectExporter
 {
-    void Export(ExportOptions options);
+    string Export(ExportOptions options);
     string GetAdditionalInfoText();
 }

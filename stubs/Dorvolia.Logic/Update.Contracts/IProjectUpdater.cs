@@ -5,5 +5,5 @@ public interface IProjectUpdater
 {
     bool NeedsUpdate(ProjectEntity project);
     ProjectUpdateProtocol ProjectUpdateProtocol { get; }
-    void UpdateProject(ProjectEntity project, IEnumerable<ProjectPositionEntity> positions);
+    void UpdateProject(ProjectEntity project, IDictionary<ProjectPositionEntity, bool> positionsToUpdate);
 }

@@ -8,6 +8,9 @@ public class UiDelegateCommandBase : IUiDelegateCommand
     private readonly Func<bool> isVisible;
     public UiDelegateCommandBase() { }
     public UiDelegateCommandBase(Action execute, Func<bool> canExecute = null, Func<bool> isVisible = null) { this.execute = execute; this.canExecute = canExecute; this.isVisible = isVisible; }
+    public UiDelegateCommandBase(Action<object> execute, Func<object, bool> canExecute) : this(() => execute(null), () => canExecute(null)) { }
+    public object ParentViewModel { get; private set; }
+    public void SetParentViewModel(object parentViewModel) => ParentViewModel = parentViewModel;
     public event EventHandler CanExecuteChanged;
     public virtual bool CanExecute(object parameter) => canExecute?.Invoke() ?? true;
     public virtual bool IsVisible(object parameter) => isVisible?.Invoke() ?? true;

@@ -3,7 +3,7 @@ namespace Dorvolia.Wpf.WiSel.Base.DataClasses;
 
 public struct GridColumnWidth
 {
-    public GridColumnWidth(double value, GridColumnUnitType unitType) { Value = value; UnitType = unitType; }
+    public GridColumnWidth(double value, GridColumnUnitType unitType = GridColumnUnitType.Pixel) { Value = value; UnitType = unitType; }
     public double Value { get; }
     public GridColumnUnitType UnitType { get; }
     public static implicit operator GridColumnWidth(double value) => new(value, GridColumnUnitType.Pixel);

@@ -4,5 +4,5 @@ namespace Dorvolia.Wpf.WiSel.Contracts;
 public interface IBaseEntityViewModel
 {
     ViewModelPurpose Purpose { get; set; }
-    object SelectedItem { get; }
+    object SelectedItem { get; set; }
 }

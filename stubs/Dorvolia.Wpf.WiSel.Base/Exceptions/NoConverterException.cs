@@ -4,4 +4,5 @@ namespace Dorvolia.Wpf.WiSel.Base.Exceptions;
 public class NoConverterException : Exception
 {
     public NoConverterException() : base("no converter") { }
+    public NoConverterException(object converter, Unit from, Unit to) : base($"no conversion from {from} to {to}") { }
 }

@@ -4,4 +4,5 @@ namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
 public class AdditionalInfoCollection : List<AdditionalInfo>
 {
     public AdditionalInfo this[string name] => Find(info => info.Name == name);
+    public bool Contains(string name) => Exists(info => info.Name == name);
 }

@@ -6,7 +6,7 @@ public abstract class BaseContextEntityViewModel<TListItem, TDetailItem> : BaseV
     protected BaseContextEntityViewModel(IDocumentModule module, BaseListEntityViewModel<TListItem> listViewModel, BaseDetailEntityViewModel<TDetailItem> detailViewModel) { Module = module; ModuleContext = module.ModuleContext; ListViewModel = listViewModel; DetailViewModel = detailViewModel; }
     public IDocumentModule Module { get; }
     public BaseListEntityViewModel<TListItem> ListViewModel { get; set; }
-    public BaseListEntityViewModel<TListItem> ListEntityViewModel => ListViewModel;
+    public BaseListEntityViewModel<TListItem> ListEntityViewModel { get => ListViewModel; set => ListViewModel = value; }
     public BaseDetailEntityViewModel<TDetailItem> DetailViewModel { get; set; }
     public BaseDetailEntityViewModel<TDetailItem> DetailEntityViewModel { get => DetailViewModel; set => DetailViewModel = value; }
     public BaseViewModel FilterViewModel { get; set; }

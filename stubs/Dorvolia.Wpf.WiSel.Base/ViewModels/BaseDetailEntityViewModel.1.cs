@@ -6,7 +6,7 @@ public abstract class BaseDetailEntityViewModel<T> : BaseViewModel, IBaseEntityV
     private T selectedItem;
     public IDataManager DataManager { get; set; }
     public T SelectedItem { get => selectedItem; set { if (Equals(value, selectedItem) || OnCancelSelectedItemChanging(value)) return; var old = selectedItem; SelectedItemChanging?.Invoke(this, new DevExpress.Xpf.Core.ValueChangingEventArgs<T>(old, value)); selectedItem = value; OnSelectedItemChanged(old); SelectedItemChanged?.Invoke(this, new DevExpress.Xpf.Core.ValueChangedEventArgs<T>(old, value)); } }
-    object IBaseEntityViewModel.SelectedItem => SelectedItem;
+    object IBaseEntityViewModel.SelectedItem { get => SelectedItem; set => SelectedItem = (T)value; }
     public void SetSelectedItem(T item) => SelectedItem = item;
     public event EventHandler<DevExpress.Xpf.Core.ValueChangedEventArgs<T>> SelectedItemChanged;
     public event EventHandler<DevExpress.Xpf.Core.ValueChangingEventArgs<T>> SelectedItemChanging;

@@ -17,9 +17,10 @@ public abstract class BaseViewModel : ViewModelBase
     public Region Region { get; set; }
     public NavigationParameter NavigationParameter { get; set; }
     public ViewModelPurpose Purpose { get; set; }
-    public System.Collections.ObjectModel.ObservableCollection<BaseViewModel> SubViewModels { get; } = new();
+    public SubViewModelCollection SubViewModels { get; } = new();
     public void SetParentViewModel(object parentViewModel) => ParentViewModel = parentViewModel;
-    public void ShowMessage(string text, string caption) => MessageService?.ShowMessage(text, caption, string.Empty);
+    public void ShowMessage(string text, string caption, string details = "") => MessageService?.ShowMessage(text, caption, details);
+    public bool IsActive { get; set; }
     public void ShowStatusMessage(string text, string caption) => MessageService?.ShowStatusMessage(text, caption);
     public virtual void InitializeData() { }
     public virtual void OnClosing(CancelEventArgs cancelEventArgs) { }

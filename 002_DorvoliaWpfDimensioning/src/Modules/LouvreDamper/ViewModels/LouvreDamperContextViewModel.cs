@@ -216,7 +216,7 @@ public class LouvreDamperContextViewModel : DimensioningContextViewModel<LouvreD
 		// The stored filter is restored first so the list and defaults match the saved position.
 		LouvreDamperFilterViewModel.LouvreDamperFilter = filterSerializer.DeserializeFilter<LouvreDamperFilter>(posInfo.SearchParametersJson);
 		LouvreDamperListViewModel.Filter = LouvreDamperFilterViewModel.LouvreDamperFilter;
-		LouvreDamperFilterViewModel.InitDefaultValues();
+		LouvreDamperFilterViewModel.InitDefaultValues(false);
 		try
 		{
 			var product = (LouvreDamperInstance)instanceFactory.Convert(posInfo);

@@ -26,6 +26,7 @@ using Dorvolia.Logic.Update.Contracts;
 using Dorvolia.Wpf.Dimensioning.Modules.Project.Commands;
 using Dorvolia.Wpf.Dimensioning.Modules.Project.Dialogs;
 using Dorvolia.Wpf.Dimensioning.Modules.Project.Reports;
+using Dorvolia.Wpf.Dimensioning.Modules.Project.Views;
 using Dorvolia.Wpf.Dimensioning.Reports;
 using Dorvolia.Wpf.WiSel.Base.Commands;
 using Dorvolia.Wpf.WiSel.Base.Reporting;

@@ -164,12 +164,12 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
         {
             switch (e.PropertyName)
             {
-                case nameof(Filter.Width): OnSelectedWidthChanged(); break;
-                case nameof(Filter.Height): OnSelectedHeightChanged(); break;
-                case nameof(Filter.Length): OnSelectedLengthChanged(); break;
+                case nameof(FireDamperFilter.Width): OnSelectedWidthChanged(); break;
+                case nameof(FireDamperFilter.Height): OnSelectedHeightChanged(); break;
+                case nameof(FireDamperFilter.Length): OnSelectedLengthChanged(); break;
                 // The shape key only affects the computed IsAngularProduct, so the change is
                 // forwarded under that name.
-                case nameof(Filter.ShapeKey): OnPropertyChanged(nameof(IsAngularProduct)); break;
+                case nameof(FireDamperFilter.ShapeKey): OnPropertyChanged(nameof(IsAngularProduct)); break;
             }
         }
 

@@ -745,7 +745,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
 		{
 			foreach (var productInstance in SharedPropertyProvider.ProductInstances)
 			{
-				productInstance.Size = (WiParts.Contracts.IValue<int>)SizeDataSource?.FirstOrDefault(v => v.Value == FireDamperFilter.SizeKey);
+				productInstance.Size = ((WiParts.Contracts.IValue<int>)SizeDataSource?.FirstOrDefault(v => v.Value == FireDamperFilter.SizeKey))?.Value;
 			}
 
 			SharedPropertyProvider.InitDependentProperties(179);

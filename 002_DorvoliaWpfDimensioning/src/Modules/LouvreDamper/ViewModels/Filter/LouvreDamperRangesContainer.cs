@@ -1,3 +1,4 @@
+using Dorvolia.Literals;
 using Dorvolia.Logic.Dimensioning.Contracts.LouvreDamper;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 
