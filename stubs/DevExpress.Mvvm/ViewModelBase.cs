@@ -13,6 +13,7 @@ public abstract class ViewModelBase : BindableBase, ISupportParentViewModel, ISu
     public object Parameter { get => parameter; set { parameter = value; OnParameterChanged(value); } }
     protected virtual void OnParentViewModelChanged(object parentViewModel) { }
     protected virtual void OnParameterChanged(object parameter) { }
+    public ServiceContainer ServiceContainer => ServiceContainer.Default;
     protected T GetService<T>() where T : class => ServiceContainer.Default.GetService<T>();
     protected T GetService<T>(string key, ServiceSearchMode searchMode = ServiceSearchMode.PreferLocal) where T : class => ServiceContainer.Default.GetService<T>(key);
 }

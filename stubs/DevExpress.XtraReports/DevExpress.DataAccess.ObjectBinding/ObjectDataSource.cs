@@ -10,6 +10,8 @@ namespace DevExpress.DataAccess.ObjectBinding;
 
 public class ObjectDataSource : Component, ISupportInitialize
 {
+    public ObjectDataSource() { }
+    public ObjectDataSource(IContainer container) => container?.Add(this);
     public string Name { get; set; }
     public object DataSource { get; set; }
     public void BeginInit() { }

@@ -9,6 +9,8 @@ namespace DevExpress.Drawing;
 
 public class DXMargins
 {
+    public DXMargins() { }
+    public DXMargins(float left, float right, float top, float bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
     public float Left { get; set; }
     public float Right { get; set; }
     public float Top { get; set; }

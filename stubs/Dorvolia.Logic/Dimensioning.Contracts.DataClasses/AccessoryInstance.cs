@@ -1,22 +1,12 @@
 // Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.DataClasses.AccessoryInstance (compile-only, not served by any registry): an accessory chosen for a product.
 namespace Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 
-public class AccessoryInstance : IPositionInfo, INotifyPropertyChanged
+public class AccessoryInstance : ProductInstance
 {
-    public AccessoryInstance(ModuleContext moduleContext, IAccessory accessory, ProductEntity productEntity) { ModuleContext = moduleContext; Accessory = accessory; ProductEntity = productEntity; }
-    public event PropertyChangedEventHandler PropertyChanged;
+    public AccessoryInstance(ModuleContext moduleContext, IAccessory accessory, ProductEntity productEntity) { ModuleContext = moduleContext; Accessory = accessory; ProductEntity = productEntity; MetaProperties = new(); }
     public IAccessory Accessory { get; set; }
-    public IProductClass ProductClass { get; set; }
     public ProductEntity ProductEntity { get; set; }
     public bool Implicit { get; set; }
-    public string Family => Accessory?.Family;
-    public ModuleContext ModuleContext { get; }
-    public int Width { get; set; }
-    public int Height { get; set; }
-    public MetaProperties MetaProperties { get; set; } = new();
-    public GeneralPositionInfo GeneralPositionInfo { get; set; } = new();
-    public IList<IPositionInfo> Accessories { get; } = new List<IPositionInfo>();
-    private readonly Dictionary<int, IValue> values = new();
-    public IValue this[int propertyId] { get => values.TryGetValue(propertyId, out var value) ? value : null; set => values[propertyId] = value; }
+    public new string Family => Accessory?.Family;
     public IValue this[IProperty property] { get => this[property.Id]; set => this[property.Id] = value; }
 }

@@ -3,5 +3,5 @@ namespace Dorvolia.Logic.Dimensioning.Contracts;
 
 public interface IAccessoriesContainer
 {
-    IEnumerable<AccessoryInstance> AccessoryList { get; }
+    IList<AccessoryInstance> AccessoryList { get; }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.IPositionInfo (compile-only, not served by any registry): a product as a project position sees it.
 namespace Dorvolia.Logic.Dimensioning.Contracts;
 
-public interface IPositionInfo
+public interface IPositionInfo : IProductInstance
 {
     string Family { get; }
     ModuleContext ModuleContext { get; }

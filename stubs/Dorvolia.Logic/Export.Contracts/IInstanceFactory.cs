@@ -4,6 +4,6 @@ namespace Dorvolia.Logic.Export.Contracts;
 public interface IInstanceFactory
 {
     bool ThrowExceptionWhenProductNotFound { get; set; }
-    IPositionInfo Convert(ProjectPositionEntity position, IProductInstance parent = null);
-    void RecalcMetaProperties(IPositionInfo instance);
+    ProductInstance Convert(ProjectPositionEntity position, IProductInstance parent = null);
+    void RecalcMetaProperties(object instance);
 }

@@ -1,5 +1,6 @@
 using System;
 using Dorvolia.Wpf.Dimensioning.Reports.Misc;
+using Dorvolia.Glossary;
 using Dorvolia.Logic.Dimensioning.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.Converter;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;

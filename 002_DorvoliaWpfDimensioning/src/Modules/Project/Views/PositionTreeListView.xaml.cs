@@ -48,7 +48,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Views
         private void TreeListView1_Loaded(object sender, RoutedEventArgs e)
         {
             // Sorts by position number first so the tree expands already in that order.
-            treeListControl1.SortBy(nameof(Position.PositionNr));
+            treeListControl1.SortBy(nameof(ProjectPositionEntity.PositionNr));
             treeListView1.ExpandAllNodes();
         }
     }

@@ -109,11 +109,11 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.SoundSources.ViewModels
 
             Octave octave = string.IsNullOrEmpty(soundSource.SoundPressures)
                                 ? new Octave()
-                                : new OctaveStringConverter().ConvertBack(soundSource.SoundPressures);
+                                : new Logic.Dimensioning.Converter.OctaveStringConverter().ConvertBack(soundSource.SoundPressures);
 
             MultiOctaveTable.AddOctave(octave,
                                        Dimensioning.SoundPower_Footer,
-                                       Dimensioning.SoundPowerLevel, showIsReadOnly: true);
+                                       Dimensioning.SoundPowerLevel);
         }
 
         /// <summary>

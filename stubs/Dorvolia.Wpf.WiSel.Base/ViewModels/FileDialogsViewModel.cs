@@ -1,5 +1,5 @@
-// Stand-in for the host program's Dorvolia.Wpf.WiSel.Base.Dialogs.FileDialogsViewModel (compile-only, not served by any registry): asks the user for a file.
-namespace Dorvolia.Wpf.WiSel.Base.Dialogs;
+// Stand-in for the host program's Dorvolia.Wpf.WiSel.Base.ViewModels.FileDialogsViewModel (compile-only, not served by any registry): asks the user for a file.
+namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
 
 public class FileDialogsViewModel
 {

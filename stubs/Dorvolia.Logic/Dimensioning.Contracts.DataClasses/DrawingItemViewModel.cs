@@ -1,5 +1,5 @@
-// Stand-in for the host program's Dorvolia.Wpf.WiSel.Base.ViewModels.DrawingItemViewModel (compile-only, not served by any registry): the 3D drawing of a product in a module's drawing panel.
-namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.DataClasses.DrawingItemViewModel (compile-only, not served by any registry): the 3D drawing of a product in a module's drawing panel.
+namespace Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 
 public class DrawingItemViewModel : IDisposable
 {

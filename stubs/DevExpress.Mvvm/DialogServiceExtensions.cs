@@ -1,0 +1,7 @@
+// Stand-in for DevExpress's DevExpress.Mvvm.DialogServiceExtensions (compile-only, not served by any registry): the short form of showing a dialog.
+namespace DevExpress.Mvvm;
+
+public static class DialogServiceExtensions
+{
+    public static MessageResult ShowDialog(this IDialogService service, MessageButton dialogButtons, string title, string documentType, object viewModel) => service.ShowDialog(Array.Empty<UICommand>(), title, documentType, viewModel) == null ? MessageResult.None : MessageResult.OK;
+}

@@ -1,9 +1,0 @@
-// Stand-in for the host program's Dorvolia.Wpf.WiSel.Base.ViewModels.PictureItemViewModel (compile-only, not served by any registry): the picture of a product in a module's drawing panel.
-namespace Dorvolia.Wpf.WiSel.Base.ViewModels;
-
-public class PictureItemViewModel
-{
-    public PictureItemViewModel(ModuleContext moduleContext, Uri pictureUri) { ModuleContext = moduleContext; PictureUri = pictureUri; }
-    public ModuleContext ModuleContext { get; }
-    public Uri PictureUri { get; }
-}
