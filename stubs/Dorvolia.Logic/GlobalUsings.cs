@@ -1,5 +1,6 @@
 // The namespaces this stand-in project uses, for every file of it.
 global using Dorvolia.Logic.Automation.Contracts;
+global using Dorvolia.Logic.Base.Contracts;
 global using Dorvolia.Logic.Common;
 global using Dorvolia.Logic.Common.Contracts;
 global using Dorvolia.Logic.Common.Contracts.Exceptions;

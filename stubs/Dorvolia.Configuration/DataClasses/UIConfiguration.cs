@@ -3,6 +3,6 @@ namespace Dorvolia.Configuration.DataClasses;
 
 public class UIConfiguration
 {
-    public Dorvolia.Literals.Language Language { get; set; }
+    public Dorvolia.Logic.Base.Contracts.Language Language { get; set; }
     public bool HideBimConverterExportButton { get; set; }
 }

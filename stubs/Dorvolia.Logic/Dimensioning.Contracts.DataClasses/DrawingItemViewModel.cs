@@ -10,5 +10,10 @@ public class DrawingItemViewModel : IDisposable
     public Room Room { get; set; }
     public DisplayType DisplayType { get; set; }
     public bool ZoomFitAfterDrawing { get; set; }
+    public double DistanceBetweenDuplicates { get; set; }
+    public int SplitterThickness { get; set; }
+    public int Width { get; set; }
+    public int Height { get; set; }
+    public int Length { get; set; }
     public void Dispose() => GeometryAndMaterials?.Dispose();
 }

@@ -4,6 +4,6 @@ namespace Dorvolia.Logic.Dimensioning;
 public class InstanceFactory : IInstanceFactory
 {
     public bool ThrowExceptionWhenProductNotFound { get; set; } = true;
-    public ProductInstance Convert(ProjectPositionEntity position, IProductInstance parent = null) => ThrowExceptionWhenProductNotFound ? throw new InvalidOperationException("no product data") : null;
+    public object Convert(ProjectPositionEntity position, IProductInstance parent = null) => ThrowExceptionWhenProductNotFound ? throw new InvalidOperationException("no product data") : null;
     public void RecalcMetaProperties(object instance) { }
 }

@@ -4,6 +4,6 @@ namespace Dorvolia.Logic.Export.Contracts;
 public interface IInstanceFactory
 {
     bool ThrowExceptionWhenProductNotFound { get; set; }
-    ProductInstance Convert(ProjectPositionEntity position, IProductInstance parent = null);
+    object Convert(ProjectPositionEntity position, IProductInstance parent = null);
     void RecalcMetaProperties(object instance);
 }

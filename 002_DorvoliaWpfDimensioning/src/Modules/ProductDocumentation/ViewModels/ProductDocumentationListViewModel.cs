@@ -8,6 +8,7 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.Native;
 using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Literals;
+using Dorvolia.Logic.Base.Contracts;
 using Dorvolia.Logic.DataManager.Contracts;
 using Dorvolia.Wpf.WiSel.Base.ViewModels;
 using Dorvolia.Wpf.WiSel.Contracts;
