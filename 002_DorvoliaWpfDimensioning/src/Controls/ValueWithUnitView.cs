@@ -18,7 +18,6 @@ using Dorvolia.Wpf.WiSel.Base;
 using Dorvolia.Wpf.WiSel.Base.DataClasses;
 using Dorvolia.Wpf.WiSel.Base.Exceptions;
 using Dorvolia.Wpf.WiSel.Base.Helper;
-using Dorvolia.Wpf.WiSel.Base.Helper.ObjectExtension;
 using Dorvolia.Wpf.WiSel.Contracts.DataClasses;
 
 namespace Dorvolia.Wpf.Dimensioning.Controls;

@@ -12,7 +12,6 @@ using Dorvolia.Literals;
 using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
-using Dorvolia.Logic.Dimensioning.Contracts.Extensions;
 using WiParts.Contracts;
 
 namespace Dorvolia.Wpf.Dimensioning.Filtering;

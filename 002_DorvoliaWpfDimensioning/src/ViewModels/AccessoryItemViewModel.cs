@@ -4,7 +4,6 @@ using System.Linq;
 using DevExpress.Mvvm;
 using Dorvolia.Logic.Dimensioning.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
-using Dorvolia.Logic.Dimensioning.Contracts.Extensions;
 using Dorvolia.Wpf.Images;
 using Dorvolia.Wpf.WiSel.Base.ViewModels;
 using Dorvolia.Wpf.WiSel.Contracts;

@@ -12,7 +12,7 @@ public class GridControl : DataControlBase
     public DataViewBase View { get; set; }
     public List<GridColumn> Columns { get; } = new();
     public List<GridControlBand> Bands { get; } = new();
-    public event EventHandler CustomSummary;
+    public event DevExpress.Data.CustomSummaryEventHandler CustomSummary;
     public event SelectedItemChangedEventHandler SelectedItemChanged;
     public object GetRow(int rowHandle) => null;
     public GridControl GetDetail(int rowHandle) => null;

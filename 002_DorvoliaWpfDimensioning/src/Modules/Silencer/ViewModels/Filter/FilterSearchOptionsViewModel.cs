@@ -1,4 +1,3 @@
-using Dorvolia.Logic.Common.Contracts.Extensions;
 using Dorvolia.Wpf.Dimensioning.Filtering;
 using WiParts.Contracts;
 

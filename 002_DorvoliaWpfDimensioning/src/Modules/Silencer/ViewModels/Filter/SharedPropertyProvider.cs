@@ -1,7 +1,6 @@
 using AutoMapper;
 using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Literals;
-using Dorvolia.Logic.Common.Contracts.Extensions;
 using Dorvolia.Logic.Common.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts;
 using Dorvolia.Logic.Dimensioning.Contracts.Silencer;
