@@ -14,8 +14,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
         
         private object _item1;
         
-        private static System.Xml.Serialization.XmlSerializer serializer;
-        
         [System.Xml.Serialization.XmlElementAttribute("StLNo", typeof(string), DataType="normalizedString")]
         [System.Xml.Serialization.XmlElementAttribute("STLBBau", typeof(STLBBauType))]
         [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
@@ -49,15 +47,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
             }
         }
         
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(Description));
-                }
-                return serializer;
-            }
-        }
-        
         public virtual bool ShouldSerializeItem() {
             return (this._item != null);
         }
@@ -68,42 +57,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
         
         public virtual bool ShouldSerializeItem1() {
             return (this._item1 != null);
-        }
-        
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-        
-        public static Description Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((Description)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
         }
     }
 }

@@ -159,18 +159,5 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
                 }
             }
         }
-
-        public static tgArticle Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgArticle)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
     }
 }

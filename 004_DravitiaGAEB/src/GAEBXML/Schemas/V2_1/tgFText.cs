@@ -12,8 +12,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
 
         private ItemsChoiceType1[] _itemsElementName;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         [System.Xml.Serialization.XmlElementAttribute("Image", typeof(tgImage))]
         [System.Xml.Serialization.XmlElementAttribute("br", typeof(string), DataType="normalizedString")]
         [System.Xml.Serialization.XmlElementAttribute("div", typeof(tgdiv))]
@@ -43,54 +41,9 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgFText));
-                }
-                return serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeItems() {
             return ((this._items != null) 
                         && (this._items.Length > 0));
-        }
-
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        public static tgFText Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgFText)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
         }
     }
 }

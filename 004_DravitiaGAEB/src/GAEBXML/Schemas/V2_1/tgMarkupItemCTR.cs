@@ -20,8 +20,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
 
         private string _rNoIndex;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         [System.Xml.Serialization.XmlElementAttribute("RefItem")]
         public System.Collections.Generic.List<tgRefItem> RefItem {
             get {
@@ -119,15 +117,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((tgMarkupItemCTR.serializer == null)) {
-                    tgMarkupItemCTR.serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgMarkupItemCTR));
-                }
-                return tgMarkupItemCTR.serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeRefItem() {
             return (!((this.RefItem == null) 
                         || (this.RefItem.Count == 0)));
@@ -153,131 +142,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
         }
         public virtual bool ShouldSerializeRNoIndex() {
             return (!(string.IsNullOrEmpty(this.RNoIndex) == true));
-        }
-
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                tgMarkupItemCTR.Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgMarkupItemCTR obj, out System.Exception exception) {
-            exception = null;
-            obj = default(tgMarkupItemCTR);
-            try {
-                obj = tgMarkupItemCTR.Deserialize(input);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgMarkupItemCTR obj) {
-            System.Exception exception = null;
-            return tgMarkupItemCTR.Deserialize(input, out obj, out exception);
-        }
-
-        public static tgMarkupItemCTR Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgMarkupItemCTR)(tgMarkupItemCTR.Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        public static tgMarkupItemCTR Deserialize(System.IO.Stream s) {
-            return ((tgMarkupItemCTR)(tgMarkupItemCTR.Serializer.Deserialize(s)));
-        }
-
-        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-            exception = null;
-            try {
-                this.SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName) {
-            System.IO.StreamWriter streamWriter = null;
-            try {
-                string xmlString = this.Serialize();
-                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Dispose();
-            }
-            finally {
-                if ((streamWriter != null)) {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgMarkupItemCTR obj, out System.Exception exception) {
-            exception = null;
-            obj = default(tgMarkupItemCTR);
-            try {
-                obj = tgMarkupItemCTR.LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgMarkupItemCTR obj) {
-            System.Exception exception = null;
-            return tgMarkupItemCTR.LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgMarkupItemCTR LoadFromFile(string fileName) {
-            System.IO.FileStream file = null;
-            System.IO.StreamReader sr = null;
-            try {
-                file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                sr = new System.IO.StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Dispose();
-                file.Dispose();
-                return tgMarkupItemCTR.Deserialize(xmlString);
-            }
-            finally {
-                if ((file != null)) {
-                    file.Dispose();
-                }
-                if ((sr != null)) {
-                    sr.Dispose();
-                }
-            }
         }
     }
 }

@@ -14,8 +14,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
 
         private string _iD;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         public tgDescription Description {
             get {
                 if ((this._description == null)) {
@@ -48,15 +46,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgRemark));
-                }
-                return serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeDescription() {
             return (this._description != null);
         }
@@ -67,42 +56,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
 
         public virtual bool ShouldSerializeID() {
             return (this._iD != null);
-        }
-
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        public static tgRemark Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgRemark)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
         }
     }
 }

@@ -23,7 +23,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
         private string _style;
         private string _width;
         private tgAttOrg? _org;
-        private static XmlSerializer serializer;
 
         [XmlElement("tr")]
         public List<tgtr> tr
@@ -146,18 +145,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
             }
         }
 
-        private static XmlSerializer Serializer
-        {
-            get
-            {
-                if (serializer == null)
-                {
-                    serializer = new XmlSerializer(typeof(tgtable));
-                }
-                return serializer;
-            }
-        }
-
         public virtual bool ShouldSerializetr() => tr != null && tr.Count > 0;
 
         public virtual bool ShouldSerializealign() => _shouldSerializealign || _align != tgAttAlignTable.left;
@@ -175,111 +162,5 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
         public virtual bool ShouldSerializestyle() => !string.IsNullOrEmpty(style);
 
         public virtual bool ShouldSerializewidth() => !string.IsNullOrEmpty(width);
-
-        public virtual string Serialize()
-        {
-            using (var memoryStream = new MemoryStream())
-            {
-                var settings = new XmlWriterSettings { Indent = true };
-                var xmlWriter = XmlWriter.Create(memoryStream, settings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, SeekOrigin.Begin);
-                using (var streamReader = new StreamReader(memoryStream))
-                {
-                    return streamReader.ReadToEnd();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgtable obj, out Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = Deserialize(input);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgtable obj)
-        {
-            return Deserialize(input, out obj, out _);
-        }
-
-        public static tgtable Deserialize(string input)
-        {
-            using (var stringReader = new StringReader(input))
-            {
-                return (tgtable)Serializer.Deserialize(XmlReader.Create(stringReader));
-            }
-        }
-
-        public static tgtable Deserialize(Stream s)
-        {
-            return (tgtable)Serializer.Deserialize(s);
-        }
-
-        public virtual bool SaveToFile(string fileName, out Exception exception)
-        {
-            exception = null;
-            try
-            {
-                SaveToFile(fileName);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName)
-        {
-            var xmlString = Serialize();
-            var fileInfo = new FileInfo(fileName);
-            using (var streamWriter = fileInfo.CreateText())
-            {
-                streamWriter.WriteLine(xmlString);
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgtable obj, out Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = LoadFromFile(fileName);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgtable obj)
-        {
-            return LoadFromFile(fileName, out obj, out _);
-        }
-
-        public static tgtable LoadFromFile(string fileName)
-        {
-            string xmlString;
-            using (var fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
-            using (var streamReader = new StreamReader(fileStream))
-            {
-                xmlString = streamReader.ReadToEnd();
-            }
-            return Deserialize(xmlString);
-        }
     }
 }

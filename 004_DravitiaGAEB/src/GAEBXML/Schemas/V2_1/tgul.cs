@@ -13,7 +13,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
     {
         private List<object> _items;
         private string _style;
-        private static XmlSerializer serializer;
 
         [XmlElement("li", typeof(tgli))]
         [XmlElement("ol", typeof(tgol))]
@@ -38,126 +37,8 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
             set { _style = value; }
         }
 
-        private static XmlSerializer Serializer
-        {
-            get
-            {
-                if (serializer == null)
-                {
-                    serializer = new XmlSerializer(typeof(tgul));
-                }
-                return serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeItems() => Items != null && Items.Count > 0;
 
         public virtual bool ShouldSerializestyle() => !string.IsNullOrEmpty(style);
-
-        public virtual string Serialize()
-        {
-            using (var memoryStream = new MemoryStream())
-            {
-                var settings = new XmlWriterSettings { Indent = true };
-                var xmlWriter = XmlWriter.Create(memoryStream, settings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, SeekOrigin.Begin);
-                using (var streamReader = new StreamReader(memoryStream))
-                {
-                    return streamReader.ReadToEnd();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgul obj, out Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = Deserialize(input);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgul obj)
-        {
-            return Deserialize(input, out obj, out _);
-        }
-
-        public static tgul Deserialize(string input)
-        {
-            using (var stringReader = new StringReader(input))
-            {
-                return (tgul)Serializer.Deserialize(XmlReader.Create(stringReader));
-            }
-        }
-
-        public static tgul Deserialize(Stream s)
-        {
-            return (tgul)Serializer.Deserialize(s);
-        }
-
-        public virtual bool SaveToFile(string fileName, out Exception exception)
-        {
-            exception = null;
-            try
-            {
-                SaveToFile(fileName);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName)
-        {
-            var xmlString = Serialize();
-            var fileInfo = new FileInfo(fileName);
-            using (var streamWriter = fileInfo.CreateText())
-            {
-                streamWriter.WriteLine(xmlString);
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgul obj, out Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = LoadFromFile(fileName);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgul obj)
-        {
-            return LoadFromFile(fileName, out obj, out _);
-        }
-
-        public static tgul LoadFromFile(string fileName)
-        {
-            string xmlString;
-            using (var fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
-            using (var streamReader = new StreamReader(fileStream))
-            {
-                xmlString = streamReader.ReadToEnd();
-            }
-            return Deserialize(xmlString);
-        }
     }
 }

@@ -29,8 +29,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0
 
         private tgWgChange _wgChange;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         /// <remarks/>
         public tgAwardDP DP {
             get {
@@ -163,15 +161,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgAward));
-                }
-                return serializer;
-            }
-        }
-
         /// <remarks/>
         public virtual bool ShouldSerializeRequester() {
             return ((this.Requester != null) 
@@ -227,141 +216,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0
         /// <remarks/>
         public virtual bool ShouldSerializeWgChange() {
             return (null != this._wgChange);
-        }
-
-        /// <remarks/>
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static bool Deserialize(string input, out tgAward obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = Deserialize(input);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public static bool Deserialize(string input, out tgAward obj) {
-            System.Exception exception = null;
-            return Deserialize(input, out obj, out exception);
-        }
-
-        /// <remarks/>
-        public static tgAward Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgAward)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static tgAward Deserialize(System.IO.Stream s) {
-            return ((tgAward)(Serializer.Deserialize(s)));
-        }
-
-        /// <remarks/>
-        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-            exception = null;
-            try {
-                this.SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public virtual void SaveToFile(string fileName) {
-            System.IO.StreamWriter streamWriter = null;
-            try {
-                string xmlString = this.Serialize();
-                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Dispose();
-            }
-            finally {
-                if ((streamWriter != null)) {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static bool LoadFromFile(string fileName, out tgAward obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public static bool LoadFromFile(string fileName, out tgAward obj) {
-            System.Exception exception = null;
-            return LoadFromFile(fileName, out obj, out exception);
-        }
-
-        /// <remarks/>
-        public static tgAward LoadFromFile(string fileName) {
-            System.IO.FileStream file = null;
-            System.IO.StreamReader sr = null;
-            try {
-                file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                sr = new System.IO.StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Dispose();
-                file.Dispose();
-                return Deserialize(xmlString);
-            }
-            finally {
-                if ((file != null)) {
-                    file.Dispose();
-                }
-                if ((sr != null)) {
-                    sr.Dispose();
-                }
-            }
         }
     }
 }

@@ -31,8 +31,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0
 
         private tgMaintInfoDeadline? _deadline;
 
-        private static XmlSerializer serializer;
-
         /// <remarks/>
         public tgMaintInfoMaintType MaintType {
             get {
@@ -155,15 +153,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgMaintInfo));
-                }
-                return serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeContrTransDate() {
             if (_shouldSerializeContrTransDate) {
                 return true;
@@ -207,131 +196,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0
                 return true;
             }
             return (this._deadline != tgMaintInfoDeadline.Imm);
-        }
-
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgMaintInfo obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = Deserialize(input);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgMaintInfo obj) {
-            System.Exception exception = null;
-            return Deserialize(input, out obj, out exception);
-        }
-
-        public static tgMaintInfo Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgMaintInfo)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        public static tgMaintInfo Deserialize(System.IO.Stream s) {
-            return ((tgMaintInfo)(Serializer.Deserialize(s)));
-        }
-
-        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-            exception = null;
-            try {
-                this.SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName) {
-            System.IO.StreamWriter streamWriter = null;
-            try {
-                string xmlString = this.Serialize();
-                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Close();
-            }
-            finally {
-                if ((streamWriter != null)) {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgMaintInfo obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgMaintInfo obj) {
-            System.Exception exception = null;
-            return LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgMaintInfo LoadFromFile(string fileName) {
-            System.IO.FileStream file = null;
-            System.IO.StreamReader sr = null;
-            try {
-                file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                sr = new System.IO.StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Close();
-                file.Close();
-                return Deserialize(xmlString);
-            }
-            finally {
-                if ((file != null)) {
-                    file.Dispose();
-                }
-                if ((sr != null)) {
-                    sr.Dispose();
-                }
-            }
         }
     }
 }

@@ -94,18 +94,5 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0
                 }
             }
         }
-
-        public static tgdiv Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgdiv)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
     }
 }

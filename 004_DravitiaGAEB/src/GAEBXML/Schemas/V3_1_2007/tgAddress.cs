@@ -43,8 +43,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
 
         private System.Collections.Generic.List<tgBank> _bank;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
         [System.ComponentModel.DataAnnotations.StringLength(40)]
@@ -277,18 +275,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer
-        {
-            get
-            {
-                if ((tgAddress.serializer == null))
-                {
-                    tgAddress.serializer = new XmlSerializer(typeof(tgAddress));
-                }
-                return tgAddress.serializer;
-            }
-        }
-
         /// <remarks/>
         public virtual bool ShouldSerializeItems()
         {
@@ -379,171 +365,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
         public virtual bool ShouldSerializeVATID()
         {
             return (string.IsNullOrEmpty(this.VATID) == false);
-        }
-
-        /// <remarks/>
-        public virtual string Serialize()
-        {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try
-            {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = XmlWriter.Create(memoryStream, xmlWriterSettings);
-                tgAddress.Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally
-            {
-                if ((streamReader != null))
-                {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null))
-                {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static bool Deserialize(string input, out tgAddress obj, out System.Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = tgAddress.Deserialize(input);
-                return true;
-            }
-            catch (System.Exception e)
-            {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public static bool Deserialize(string input, out tgAddress obj)
-        {
-            System.Exception exception = null;
-            return tgAddress.Deserialize(input, out obj, out exception);
-        }
-
-        /// <remarks/>
-        public static tgAddress Deserialize(string input)
-        {
-            System.IO.StringReader stringReader = null;
-            try
-            {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgAddress)(tgAddress.Serializer.Deserialize(XmlReader.Create(stringReader))));
-            }
-            finally
-            {
-                if ((stringReader != null))
-                {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static tgAddress Deserialize(System.IO.Stream s)
-        {
-            return ((tgAddress)(tgAddress.Serializer.Deserialize(s)));
-        }
-
-        /// <remarks/>
-        public virtual bool SaveToFile(string fileName, out System.Exception exception)
-        {
-            exception = null;
-            try
-            {
-                this.SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e)
-            {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public virtual void SaveToFile(string fileName)
-        {
-            System.IO.StreamWriter streamWriter = null;
-            try
-            {
-                string xmlString = this.Serialize();
-                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Close();
-            }
-            finally
-            {
-                if ((streamWriter != null))
-                {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static bool LoadFromFile(string fileName, out tgAddress obj, out System.Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = tgAddress.LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception e)
-            {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public static bool LoadFromFile(string fileName, out tgAddress obj)
-        {
-            System.Exception exception = null;
-            return tgAddress.LoadFromFile(fileName, out obj, out exception);
-        }
-
-        /// <remarks/>
-        public static tgAddress LoadFromFile(string fileName)
-        {
-            System.IO.FileStream file = null;
-            System.IO.StreamReader sr = null;
-            try
-            {
-                file = new System.IO.FileStream(fileName, FileMode.Open, FileAccess.Read);
-                sr = new System.IO.StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Dispose();
-                file.Dispose();
-                return tgAddress.Deserialize(xmlString);
-            }
-            finally
-            {
-                if ((file != null))
-                {
-                    file.Dispose();
-                }
-                if ((sr != null))
-                {
-                    sr.Dispose();
-                }
-            }
         }
     }
 }

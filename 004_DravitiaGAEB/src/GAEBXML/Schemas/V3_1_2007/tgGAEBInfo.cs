@@ -115,8 +115,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
              }
          }
 
-         private static System.Xml.Serialization.XmlSerializer serializerField;
-
          private bool _shouldSerializeCertific;
 
          private bool _shouldSerializeVersDate;
@@ -140,15 +138,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
          private string _progName;
 
          private System.Nullable<tgGAEBInfoCertific> _certific;
-
-         private static System.Xml.Serialization.XmlSerializer Serializer {
-             get {
-                 if ((serializerField == null)) {
-                     serializerField = new System.Xml.Serialization.XmlSerializer(typeof(tgGAEBInfo));
-                 }
-                 return serializerField;
-             }
-         }
 
          public virtual bool ShouldSerializeDate() {
              if (this._shouldSerializeDate) {
@@ -191,131 +180,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
 
          public virtual bool ShouldSerializeProgName() {
              return !string.IsNullOrEmpty(this.ProgName);
-         }
-
-         public virtual string Serialize() {
-    System.IO.StreamReader streamReader = null;
-    System.IO.MemoryStream memoryStream = null;
-    try {
-    	memoryStream = new System.IO.MemoryStream();
-    	System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-    	xmlWriterSettings.Indent = true;
-    	System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-    	tgGAEBInfo.Serializer.Serialize(xmlWriter, this);
-    	memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-    	streamReader = new System.IO.StreamReader(memoryStream);
-    	return streamReader.ReadToEnd();
-    }
-    finally {
-    	if ((streamReader != null)) {
-    		streamReader.Dispose();
-    	}
-    	if ((memoryStream != null)) {
-    		memoryStream.Dispose();
-    	}
-    }
-         }
-
-         public static bool Deserialize(string input, out tgGAEBInfo obj, out System.Exception exception) {
-             exception = null;
-             obj = null;
-             try {
-                 obj = tgGAEBInfo.Deserialize(input);
-                 return true;
-             }
-             catch (System.Exception e) {
-                 exception = e;
-                 return false;
-             }
-         }
-
-         public static bool Deserialize(string input, out tgGAEBInfo obj) {
-             System.Exception exception = null;
-             return tgGAEBInfo.Deserialize(input, out obj, out exception);
-         }
-
-         public static tgGAEBInfo Deserialize(string input) {
-             System.IO.StringReader stringReader = null;
-             try {
-                 stringReader = new System.IO.StringReader(input);
-                 return ((tgGAEBInfo)(tgGAEBInfo.Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-             }
-             finally {
-                 if ((stringReader != null)) {
-                     stringReader.Dispose();
-                 }
-             }
-         }
-
-         public static tgGAEBInfo Deserialize(System.IO.Stream s) {
-             return ((tgGAEBInfo)(tgGAEBInfo.Serializer.Deserialize(s)));
-         }
-
-         public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-             exception = null;
-             try {
-                 this.SaveToFile(fileName);
-                 return true;
-             }
-             catch (System.Exception e) {
-                 exception = e;
-                 return false;
-             }
-         }
-
-         public virtual void SaveToFile(string fileName) {
-             System.IO.StreamWriter streamWriter = null;
-             try {
-                 string xmlString = this.Serialize();
-                 System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                 streamWriter = xmlFile.CreateText();
-                 streamWriter.WriteLine(xmlString);
-                 streamWriter.Dispose();
-             }
-             finally {
-                 if ((streamWriter != null)) {
-                     streamWriter.Dispose();
-                 }
-             }
-         }
-
-         public static bool LoadFromFile(string fileName, out tgGAEBInfo obj, out System.Exception exception) {
-             exception = null;
-             obj = null;
-             try {
-                 obj = tgGAEBInfo.LoadFromFile(fileName);
-                 return true;
-             }
-             catch (System.Exception ex) {
-                 exception = ex;
-                 return false;
-             }
-         }
-
-         public static bool LoadFromFile(string fileName, out tgGAEBInfo obj) {
-             System.Exception exception = null;
-             return tgGAEBInfo.LoadFromFile(fileName, out obj, out exception);
-         }
-
-         public static tgGAEBInfo LoadFromFile(string fileName) {
-             System.IO.FileStream file = null;
-             System.IO.StreamReader sr = null;
-             try {
-                 file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                 sr = new System.IO.StreamReader(file);
-                 string xmlString = sr.ReadToEnd();
-                 sr.Dispose();
-                 file.Dispose();
-                 return tgGAEBInfo.Deserialize(xmlString);
-             }
-             finally {
-                 if ((file != null)) {
-                     file.Dispose();
-                 }
-                 if ((sr != null)) {
-                     sr.Dispose();
-                 }
-             }
          }
      }
 }

@@ -20,8 +20,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
 
         private string _rNoIndex;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         [System.Xml.Serialization.XmlElementAttribute("RefItem")]
         public System.Collections.Generic.List<tgRefItem> RefItem {
             get {
@@ -119,15 +117,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((tgMarkupItemOWN.serializer == null)) {
-                    tgMarkupItemOWN.serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgMarkupItemOWN));
-                }
-                return tgMarkupItemOWN.serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeRefItem() {
             return (!((this.RefItem == null) 
                         || (this.RefItem.Count == 0)));
@@ -153,131 +142,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
         }
         public virtual bool ShouldSerializeRNoIndex() {
             return (!(string.IsNullOrEmpty(this.RNoIndex) == true));
-        }
-
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                tgMarkupItemOWN.Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgMarkupItemOWN obj, out System.Exception exception) {
-            exception = null;
-            obj = default(tgMarkupItemOWN);
-            try {
-                obj = tgMarkupItemOWN.Deserialize(input);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgMarkupItemOWN obj) {
-            System.Exception exception = null;
-            return tgMarkupItemOWN.Deserialize(input, out obj, out exception);
-        }
-
-        public static tgMarkupItemOWN Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgMarkupItemOWN)(tgMarkupItemOWN.Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        public static tgMarkupItemOWN Deserialize(System.IO.Stream s) {
-            return ((tgMarkupItemOWN)(tgMarkupItemOWN.Serializer.Deserialize(s)));
-        }
-
-        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-            exception = null;
-            try {
-                this.SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName) {
-            System.IO.StreamWriter streamWriter = null;
-            try {
-                string xmlString = this.Serialize();
-                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Dispose();
-            }
-            finally {
-                if ((streamWriter != null)) {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgMarkupItemOWN obj, out System.Exception exception) {
-            exception = null;
-            obj = default(tgMarkupItemOWN);
-            try {
-                obj = tgMarkupItemOWN.LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgMarkupItemOWN obj) {
-            System.Exception exception = null;
-            return tgMarkupItemOWN.LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgMarkupItemOWN LoadFromFile(string fileName) {
-            System.IO.FileStream file = null;
-            System.IO.StreamReader sr = null;
-            try {
-                file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                sr = new System.IO.StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Dispose();
-                file.Dispose();
-                return tgMarkupItemOWN.Deserialize(xmlString);
-            }
-            finally {
-                if ((file != null)) {
-                    file.Dispose();
-                }
-                if ((sr != null)) {
-                    sr.Dispose();
-                }
-            }
         }
     }
 }

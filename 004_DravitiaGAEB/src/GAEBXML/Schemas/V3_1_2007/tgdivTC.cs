@@ -14,8 +14,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
 
         private string _style;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         [System.Xml.Serialization.XmlElementAttribute("TextComplement", typeof(tgTextComplement))]
         [System.Xml.Serialization.XmlElementAttribute("br", typeof(string), DataType="normalizedString")]
         [System.Xml.Serialization.XmlElementAttribute("span", typeof(tgspan))]
@@ -51,15 +49,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgdivTC));
-                }
-                return serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeItems() {
             return ((this._items != null) 
                         && (this._items.Count > 0));
@@ -71,42 +60,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
 
         public virtual bool ShouldSerializestyle() {
             return (this._style != null);
-        }
-
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        public static tgdivTC Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgdivTC)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
         }
     }
 }

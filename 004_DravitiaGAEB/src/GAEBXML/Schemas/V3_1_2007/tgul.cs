@@ -16,8 +16,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
 
         private string _style;
 
-        private static XmlSerializer serializer;
-
         [XmlElementAttribute("li", typeof(tgli))]
         [XmlElementAttribute("ol", typeof(tgol))]
         [XmlElementAttribute("ul", typeof(tgul))]
@@ -50,18 +48,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
             }
         }
 
-        private static XmlSerializer Serializer
-        {
-            get
-            {
-                if ((serializer == null))
-                {
-                    serializer = new XmlSerializer(typeof(tgul));
-                }
-                return serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeItems()
         {
             return Items != null && Items.Count > 0;
@@ -70,115 +56,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007
         public virtual bool ShouldSerializestyle()
         {
             return !string.IsNullOrEmpty(style);
-        }
-
-        public virtual string Serialize()
-        {
-            using (MemoryStream memoryStream = new MemoryStream())
-            {
-                XmlWriterSettings settings = new XmlWriterSettings();
-                settings.Indent = true;
-                XmlWriter xmlWriter = XmlWriter.Create(memoryStream, settings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, SeekOrigin.Begin);
-                using (StreamReader streamReader = new StreamReader(memoryStream))
-                {
-                    return streamReader.ReadToEnd();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgul obj, out Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = Deserialize(input);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgul obj)
-        {
-            Exception exception = null;
-            return Deserialize(input, out obj, out exception);
-        }
-
-        public static tgul Deserialize(string input)
-        {
-            using (StringReader stringReader = new StringReader(input))
-            {
-                return ((tgul)(Serializer.Deserialize(XmlReader.Create(stringReader))));
-            }
-        }
-
-        public static tgul Deserialize(Stream s)
-        {
-            return ((tgul)(Serializer.Deserialize(s)));
-        }
-
-        public virtual bool SaveToFile(string fileName, out Exception exception)
-        {
-            exception = null;
-            try
-            {
-                SaveToFile(fileName);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName)
-        {
-            string xmlString = Serialize();
-            FileInfo xmlFile = new FileInfo(fileName);
-            using (StreamWriter streamWriter = xmlFile.CreateText())
-            {
-                streamWriter.WriteLine(xmlString);
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgul obj, out Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = LoadFromFile(fileName);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgul obj)
-        {
-            Exception exception = null;
-            return LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgul LoadFromFile(string fileName)
-        {
-            string xmlString;
-            using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read))
-            using (StreamReader streamReader = new StreamReader(file))
-            {
-                xmlString = streamReader.ReadToEnd();
-            }
-            return Deserialize(xmlString);
         }
     }
 }

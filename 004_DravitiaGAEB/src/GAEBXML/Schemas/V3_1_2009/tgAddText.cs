@@ -77,18 +77,5 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
                 }
             }
         }
-
-        public static tgAddText Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgAddText)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
     }
 }

@@ -29,8 +29,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
 
          private bool _shouldSerializeCODate;
 
-         private static System.Xml.Serialization.XmlSerializer serializer;
-
          [System.Xml.Serialization.XmlElementAttribute(DataType="nonNegativeInteger")]
          public string CONo {
              get {
@@ -173,15 +171,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
              }
          }
 
-         private static System.Xml.Serialization.XmlSerializer Serializer {
-             get {
-                 if ((serializer == null)) {
-                     serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgCOInfo));
-                 }
-                 return serializer;
-             }
-         }
-
          public virtual bool ShouldSerializeCOPhase() {
 
     if (this._shouldSerializeCOPhase)
@@ -230,155 +219,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
          public virtual bool ShouldSerializeRefBoQCOInfo()
          {
              return !string.IsNullOrEmpty(this.RefBoQCOInfo);
-         }
-
-         /// <summary>
-         /// Serializes current tgCOInfo object into an XML document
-         /// </summary>
-         /// <returns>string XML value</returns>
-         public virtual string Serialize() {
-             System.IO.StreamReader streamReader = null;
-             System.IO.MemoryStream memoryStream = null;
-             try {
-                 memoryStream = new System.IO.MemoryStream();
-                 System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                 xmlWriterSettings.Indent = true;
-                 System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                 tgCOInfo.Serializer.Serialize(xmlWriter, this);
-                 memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                 streamReader = new System.IO.StreamReader(memoryStream);
-                 return streamReader.ReadToEnd();
-             }
-             finally {
-                 if ((streamReader != null)) {
-                     streamReader.Dispose();
-                 }
-                 if ((memoryStream != null)) {
-                     memoryStream.Dispose();
-                 }
-             }
-         }
-
-         /// <summary>
-         /// Deserializes workflow markup into an tgCOInfo object
-         /// </summary>
-         /// <param name="input">string workflow markup to deserialize</param>
-         /// <param name="obj">Output tgCOInfo object</param>
-         /// <param name="exception">output Exception value if deserialize failed</param>
-         /// <returns>true if this XmlSerializer can deserialize the object; otherwise, false</returns>
-         public static bool Deserialize(string input, out tgCOInfo obj, out System.Exception exception) {
-             exception = null;
-             obj = null;
-             try {
-                 obj = Deserialize(input);
-                 return true;
-             }
-             catch (System.Exception ex) {
-                 exception = ex;
-                 return false;
-             }
-         }
-
-         public static bool Deserialize(string input, out tgCOInfo obj) {
-             System.Exception exception = null;
-             return Deserialize(input, out obj, out exception);
-         }
-
-         public static tgCOInfo Deserialize(string input) {
-             System.IO.StringReader stringReader = null;
-             try {
-                 stringReader = new System.IO.StringReader(input);
-                 return ((tgCOInfo)(tgCOInfo.Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-             }
-             finally {
-                 if ((stringReader != null)) {
-                     stringReader.Dispose();
-                 }
-             }
-         }
-
-         public static tgCOInfo Deserialize(System.IO.Stream s) {
-             return ((tgCOInfo)(tgCOInfo.Serializer.Deserialize(s)));
-         }
-
-         /// <summary>
-         /// Serializes current tgCOInfo object into file
-         /// </summary>
-         /// <param name="fileName">full path of outupt xml file</param>
-         /// <param name="exception">output Exception value if failed</param>
-         /// <returns>true if can serialize and save into file; otherwise, false</returns>
-         public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-             exception = null;
-             try {
-                 SaveToFile(fileName);
-                 return true;
-             }
-             catch (System.Exception e) {
-                 exception = e;
-                 return false;
-             }
-         }
-
-         public virtual void SaveToFile(string fileName) {
-             System.IO.StreamWriter streamWriter = null;
-             try {
-                 string xmlString = Serialize();
-                 System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                 streamWriter = xmlFile.CreateText();
-                 streamWriter.WriteLine(xmlString);
-                 streamWriter.Dispose();
-             }
-             finally {
-                 if ((streamWriter != null)) {
-                     streamWriter.Dispose();
-                 }
-             }
-         }
-
-         /// <summary>
-         /// Deserializes xml markup from file into an tgCOInfo object
-         /// </summary>
-         /// <param name="fileName">string xml file to load and deserialize</param>
-         /// <param name="obj">Output tgCOInfo object</param>
-         /// <param name="exception">output Exception value if deserialize failed</param>
-         /// <returns>true if this XmlSerializer can deserialize the object; otherwise, false</returns>
-         public static bool LoadFromFile(string fileName, out tgCOInfo obj, out System.Exception exception) {
-             exception = null;
-             obj = null;
-             try {
-                 obj = LoadFromFile(fileName);
-                 return true;
-             }
-             catch (System.Exception ex) {
-                 exception = ex;
-                 return false;
-             }
-         }
-
-         public static bool LoadFromFile(string fileName, out tgCOInfo obj) {
-             System.Exception exception = null;
-             return LoadFromFile(fileName, out obj, out exception);
-         }
-
-         public static tgCOInfo LoadFromFile(string fileName) {
-             System.IO.FileStream file = null;
-             System.IO.StreamReader sr = null;
-             try {
-                 file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                 sr = new System.IO.StreamReader(file);
-                 string xmlString = sr.ReadToEnd();
-                 sr.Dispose();
-                 file.Dispose();
-                 return Deserialize(xmlString);
-             }
-             finally {
-                 if ((file != null)) {
-                     file.Dispose();
-                 }
-                 if ((sr != null)) {
-                     sr.Dispose();
-                 }
-             }
          }
      }
 }

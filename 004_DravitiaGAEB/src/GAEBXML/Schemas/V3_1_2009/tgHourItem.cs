@@ -42,8 +42,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
 
         private string _rNoIndex;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         public tgYesNo MarkupIt {
             get {
                 if (this._markupIt.HasValue) {
@@ -199,15 +197,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((tgHourItem.serializer == null)) {
-                    tgHourItem.serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgHourItem));
-                }
-                return tgHourItem.serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeMarkupIt() {
             if (this._shouldSerializeMarkupIt) {
                 return true;
@@ -255,131 +244,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
         }
         public virtual bool ShouldSerializeRNoIndex() {
             return (!(string.IsNullOrEmpty(this.RNoIndex) == true));
-        }
-
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                tgHourItem.Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgHourItem obj, out System.Exception exception) {
-            exception = null;
-            obj = default(tgHourItem);
-            try {
-                obj = tgHourItem.Deserialize(input);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgHourItem obj) {
-            System.Exception exception = null;
-            return tgHourItem.Deserialize(input, out obj, out exception);
-        }
-
-        public static tgHourItem Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgHourItem)(tgHourItem.Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        public static tgHourItem Deserialize(System.IO.Stream s) {
-            return ((tgHourItem)(tgHourItem.Serializer.Deserialize(s)));
-        }
-
-        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-            exception = null;
-            try {
-                this.SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName) {
-            System.IO.StreamWriter streamWriter = null;
-            try {
-                string xmlString = this.Serialize();
-                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Dispose();
-            }
-            finally {
-                if ((streamWriter != null)) {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgHourItem obj, out System.Exception exception) {
-            exception = null;
-            obj = default(tgHourItem);
-            try {
-                obj = tgHourItem.LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgHourItem obj) {
-            System.Exception exception = null;
-            return tgHourItem.LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgHourItem LoadFromFile(string fileName) {
-            System.IO.FileStream file = null;
-            System.IO.StreamReader sr = null;
-            try {
-                file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                sr = new System.IO.StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Dispose();
-                file.Dispose();
-                return tgHourItem.Deserialize(xmlString);
-            }
-            finally {
-                if ((file != null)) {
-                    file.Dispose();
-                }
-                if ((sr != null)) {
-                    sr.Dispose();
-                }
-            }
         }
     }
 }

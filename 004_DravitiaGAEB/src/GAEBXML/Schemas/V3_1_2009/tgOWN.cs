@@ -29,8 +29,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
 
         private bool _shouldSerializeCntryType;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         /// <remarks/>
         public tgAddress Address
         {
@@ -140,18 +138,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer
-        {
-            get
-            {
-                if ((tgOWN.serializer == null))
-                {
-                    tgOWN.serializer = new XmlSerializer(typeof(tgOWN));
-                }
-                return tgOWN.serializer;
-            }
-        }
-
         /// <remarks/>
         public virtual bool ShouldSerializeAddText()
         {
@@ -197,171 +183,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
         public virtual bool ShouldSerializeCntryName()
         {
             return (string.IsNullOrEmpty(this.CntryName) == false);
-        }
-
-        /// <remarks/>
-        public virtual string Serialize()
-        {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try
-            {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = XmlWriter.Create(memoryStream, xmlWriterSettings);
-                tgOWN.Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally
-            {
-                if ((streamReader != null))
-                {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null))
-                {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static bool Deserialize(string input, out tgOWN obj, out System.Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = tgOWN.Deserialize(input);
-                return true;
-            }
-            catch (System.Exception e)
-            {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public static bool Deserialize(string input, out tgOWN obj)
-        {
-            System.Exception exception = null;
-            return tgOWN.Deserialize(input, out obj, out exception);
-        }
-
-        /// <remarks/>
-        public static tgOWN Deserialize(string input)
-        {
-            System.IO.StringReader stringReader = null;
-            try
-            {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgOWN)(tgOWN.Serializer.Deserialize(XmlReader.Create(stringReader))));
-            }
-            finally
-            {
-                if ((stringReader != null))
-                {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static tgOWN Deserialize(System.IO.Stream s)
-        {
-            return ((tgOWN)(tgOWN.Serializer.Deserialize(s)));
-        }
-
-        /// <remarks/>
-        public virtual bool SaveToFile(string fileName, out System.Exception exception)
-        {
-            exception = null;
-            try
-            {
-                this.SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e)
-            {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public virtual void SaveToFile(string fileName)
-        {
-            System.IO.StreamWriter streamWriter = null;
-            try
-            {
-                string xmlString = this.Serialize();
-                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Close();
-            }
-            finally
-            {
-                if ((streamWriter != null))
-                {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static bool LoadFromFile(string fileName, out tgOWN obj, out System.Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = tgOWN.LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception e)
-            {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public static bool LoadFromFile(string fileName, out tgOWN obj)
-        {
-            System.Exception exception = null;
-            return tgOWN.LoadFromFile(fileName, out obj, out exception);
-        }
-
-        /// <remarks/>
-        public static tgOWN LoadFromFile(string fileName)
-        {
-            System.IO.FileStream file = null;
-            System.IO.StreamReader sr = null;
-            try
-            {
-                file = new System.IO.FileStream(fileName, FileMode.Open, FileAccess.Read);
-                sr = new System.IO.StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Dispose();
-                file.Dispose();
-                return tgOWN.Deserialize(xmlString);
-            }
-            finally
-            {
-                if ((file != null))
-                {
-                    file.Dispose();
-                }
-                if ((sr != null))
-                {
-                    sr.Dispose();
-                }
-            }
         }
     }
 }

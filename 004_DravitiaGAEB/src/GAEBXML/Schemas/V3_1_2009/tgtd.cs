@@ -23,8 +23,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
 
         private System.Nullable<tgAttValign> valignField;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("br", typeof(string), DataType="normalizedString")]
         [System.Xml.Serialization.XmlElementAttribute("div", typeof(tgdiv))]
@@ -149,15 +147,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgtd));
-                }
-                return serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeItems() {
             return this.Items != null && this.Items.Count > 0;
         }
@@ -190,94 +179,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
 
         public virtual bool ShouldSerializerowspan() {
             return !string.IsNullOrEmpty(this.rowspan);
-        }
-
-        public virtual string Serialize() {
-            using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream()) {
-                System.Xml.XmlWriterSettings settings = new System.Xml.XmlWriterSettings();
-                settings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, settings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(memoryStream)) {
-                    return streamReader.ReadToEnd();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgtd obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = Deserialize(input);
-                return true;
-            }
-            catch (System.Exception ex) {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgtd obj) {
-            System.Exception exception = null;
-            return Deserialize(input, out obj, out exception);
-        }
-
-        public static tgtd Deserialize(string input) {
-            using (System.IO.StringReader stringReader = new System.IO.StringReader(input)) {
-                return ((tgtd)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-        }
-
-        public static tgtd Deserialize(System.IO.Stream s) {
-            return ((tgtd)(Serializer.Deserialize(s)));
-        }
-
-        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-            exception = null;
-            try {
-                this.SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception ex) {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName) {
-            string xmlString = this.Serialize();
-            System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-            using (System.IO.StreamWriter streamWriter = xmlFile.CreateText()) {
-                streamWriter.WriteLine(xmlString);
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgtd obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception ex) {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgtd obj) {
-            System.Exception exception = null;
-            return LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgtd LoadFromFile(string fileName) {
-            string xmlString;
-            using (System.IO.FileStream file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
-            using (System.IO.StreamReader streamReader = new System.IO.StreamReader(file)) {
-                xmlString = streamReader.ReadToEnd();
-            }
-            return Deserialize(xmlString);
         }
     }
 }

@@ -28,8 +28,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
 
         private tgAttValign? _valign;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         [System.Xml.Serialization.XmlElementAttribute("TextComplement", typeof(tgTextComplement))]
         [System.Xml.Serialization.XmlElementAttribute("br", typeof(string), DataType="normalizedString")]
         [System.Xml.Serialization.XmlElementAttribute("div", typeof(tgdivTC))]
@@ -146,15 +144,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgtdTC));
-                }
-                return serializer;
-            }
-        }
-
         #region XmlSerializer Helper Methods
         public virtual bool ShouldSerializeItems() {
             return ((this.Items != null) 
@@ -193,132 +182,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
 
         public virtual bool ShouldSerializerowspan() {
             return !(string.IsNullOrEmpty(this.rowspan));
-        }
-
-        public virtual string Serialize() {
-            StreamReader reader = null;
-            MemoryStream memoryStream = null;
-            try {
-                memoryStream = new MemoryStream();
-                XmlWriterSettings xmlWriterSettings = new XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                XmlWriter xmlWriter = XmlWriter.Create(memoryStream, xmlWriterSettings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, SeekOrigin.Begin);
-                reader = new StreamReader(memoryStream);
-                return reader.ReadToEnd();
-            }
-            finally {
-                if ((reader != null)) {
-                    reader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        // Method to conveniently save the object to a file.
-        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-            exception = null;
-            try {
-                SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName) {
-            StreamWriter streamWriter = null;
-            try {
-                string xmlString = this.Serialize();
-                FileInfo xmlFile = new FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Close();
-            }
-            finally {
-                if ((streamWriter != null)) {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgtdTC obj, out System.Exception exception) {
-            exception = null;
-            obj = default(tgtdTC);
-            try {
-                obj = Deserialize(input);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgtdTC obj) {
-            System.Exception exception = null;
-            return Deserialize(input, out obj, out exception);
-        }
-
-        public static tgtdTC Deserialize(string input) {
-            StringReader stringReader = null;
-            try {
-                stringReader = new StringReader(input);
-                return ((tgtdTC)(Serializer.Deserialize(XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        public static tgtdTC Deserialize(Stream s) {
-            return ((tgtdTC)(Serializer.Deserialize(s)));
-        }
-
-        public static bool LoadFromFile(string fileName, out tgtdTC obj, out System.Exception exception) {
-            exception = null;
-            obj = default(tgtdTC);
-            try {
-                obj = LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgtdTC obj) {
-            System.Exception exception = null;
-            return LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgtdTC LoadFromFile(string fileName) {
-            FileStream file = null;
-            StreamReader sr = null;
-            try {
-                file = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-                sr = new StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Close();
-                file.Close();
-                return Deserialize(xmlString);
-            }
-            finally {
-                if ((file != null)) {
-                    file.Dispose();
-                }
-                if ((sr != null)) {
-                    sr.Dispose();
-                }
-            }
         }
         #endregion
     }

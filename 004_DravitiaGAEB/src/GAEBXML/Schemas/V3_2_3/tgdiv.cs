@@ -13,8 +13,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2_3
 
         private string _style;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         [System.Xml.Serialization.XmlElementAttribute("br", typeof(string), DataType="normalizedString")]
         [System.Xml.Serialization.XmlElementAttribute("span", typeof(tgspan))]
         public System.Collections.Generic.List<object> Items {
@@ -49,15 +47,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2_3
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgdiv));
-                }
-                return serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeItems() {
             return ((this._items != null) 
                         && (this._items.Count > 0));
@@ -69,42 +58,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2_3
 
         public virtual bool ShouldSerializestyle() {
             return (this._style != null);
-        }
-
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        public static tgdiv Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgdiv)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
         }
     }
 }

@@ -22,8 +22,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3
 
         private string _iBAN;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
         [System.ComponentModel.DataAnnotations.StringLength(80)]
@@ -100,18 +98,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer
-        {
-            get
-            {
-                if ((tgBank.serializer == null))
-                {
-                    tgBank.serializer = new XmlSerializer(typeof(tgBank));
-                }
-                return tgBank.serializer;
-            }
-        }
-
         /// <remarks/>
         public virtual bool ShouldSerializeLblBank()
         {
@@ -140,171 +126,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3
         public virtual bool ShouldSerializeIBAN()
         {
             return (string.IsNullOrEmpty(this.IBAN) == false);
-        }
-
-        /// <remarks/>
-        public virtual string Serialize()
-        {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try
-            {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = XmlWriter.Create(memoryStream, xmlWriterSettings);
-                tgBank.Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally
-            {
-                if ((streamReader != null))
-                {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null))
-                {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static bool Deserialize(string input, out tgBank obj, out System.Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = tgBank.Deserialize(input);
-                return true;
-            }
-            catch (System.Exception e)
-            {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public static bool Deserialize(string input, out tgBank obj)
-        {
-            System.Exception exception = null;
-            return tgBank.Deserialize(input, out obj, out exception);
-        }
-
-        /// <remarks/>
-        public static tgBank Deserialize(string input)
-        {
-            System.IO.StringReader stringReader = null;
-            try
-            {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgBank)(tgBank.Serializer.Deserialize(XmlReader.Create(stringReader))));
-            }
-            finally
-            {
-                if ((stringReader != null))
-                {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static tgBank Deserialize(System.IO.Stream s)
-        {
-            return ((tgBank)(tgBank.Serializer.Deserialize(s)));
-        }
-
-        /// <remarks/>
-        public virtual bool SaveToFile(string fileName, out System.Exception exception)
-        {
-            exception = null;
-            try
-            {
-                this.SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e)
-            {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public virtual void SaveToFile(string fileName)
-        {
-            System.IO.StreamWriter streamWriter = null;
-            try
-            {
-                string xmlString = this.Serialize();
-                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Close();
-            }
-            finally
-            {
-                if ((streamWriter != null))
-                {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        /// <remarks/>
-        public static bool LoadFromFile(string fileName, out tgBank obj, out System.Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = tgBank.LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception e)
-            {
-                exception = e;
-                return false;
-            }
-        }
-
-        /// <remarks/>
-        public static bool LoadFromFile(string fileName, out tgBank obj)
-        {
-            System.Exception exception = null;
-            return tgBank.LoadFromFile(fileName, out obj, out exception);
-        }
-
-        /// <remarks/>
-        public static tgBank LoadFromFile(string fileName)
-        {
-            System.IO.FileStream file = null;
-            System.IO.StreamReader sr = null;
-            try
-            {
-                file = new System.IO.FileStream(fileName, FileMode.Open, FileAccess.Read);
-                sr = new System.IO.StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Dispose();
-                file.Dispose();
-                return tgBank.Deserialize(xmlString);
-            }
-            finally
-            {
-                if ((file != null))
-                {
-                    file.Dispose();
-                }
-                if ((sr != null))
-                {
-                    sr.Dispose();
-                }
-            }
         }
     }
 }

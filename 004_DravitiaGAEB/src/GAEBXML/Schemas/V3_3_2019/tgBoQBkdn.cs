@@ -10,7 +10,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019
         private string _length;
         private tgYesNo _num;
         private System.Nullable<tgLeftRight> _alignment;
-        private static System.Xml.Serialization.XmlSerializer serializer;
 
         public tgBoQBkdnType Type {
             get {
@@ -80,15 +79,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgBoQBkdn));
-                }
-                return serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeType() {
             if ((this._shouldSerializeType == true)) {
                 return true;
@@ -118,131 +108,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019
         public virtual bool ShouldSerializeLength() {
             return (null != this.Length)
                         && (string.IsNullOrEmpty(this.Length) == false);
-        }
-
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                tgBoQBkdn.Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgBoQBkdn obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = tgBoQBkdn.Deserialize(input);
-                return true;
-            }
-            catch (System.Exception ex) {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgBoQBkdn obj) {
-            System.Exception exception = null;
-            return tgBoQBkdn.Deserialize(input, out obj, out exception);
-        }
-
-        public static tgBoQBkdn Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgBoQBkdn)(tgBoQBkdn.Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        public static tgBoQBkdn Deserialize(System.IO.Stream s) {
-            return ((tgBoQBkdn)(tgBoQBkdn.Serializer.Deserialize(s)));
-        }
-
-        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-            exception = null;
-            try {
-                this.SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName) {
-            System.IO.StreamWriter streamWriter = null;
-            try {
-                string xmlString = this.Serialize();
-                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Close();
-            }
-            finally {
-                if ((streamWriter != null)) {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgBoQBkdn obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = tgBoQBkdn.LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception ex) {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgBoQBkdn obj) {
-            System.Exception exception = null;
-            return tgBoQBkdn.LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgBoQBkdn LoadFromFile(string fileName) {
-            System.IO.FileStream file = null;
-            System.IO.StreamReader sr = null;
-            try {
-                file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                sr = new System.IO.StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Close();
-                file.Close();
-                return tgBoQBkdn.Deserialize(xmlString);
-            }
-            finally {
-                if ((file != null)) {
-                    file.Dispose();
-                }
-                if ((sr != null)) {
-                    sr.Dispose();
-                }
-            }
         }
     }
 }

@@ -90,18 +90,5 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019
                 }
             }
         }
-
-        public static tgDescription Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgDescription)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
     }
 }

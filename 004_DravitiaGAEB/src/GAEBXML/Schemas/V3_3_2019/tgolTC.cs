@@ -108,18 +108,5 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019
                 }
             }
         }
-
-        public static tgolTC Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgolTC)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
     }
 }

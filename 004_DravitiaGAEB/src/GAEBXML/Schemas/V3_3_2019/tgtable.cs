@@ -299,113 +299,12 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019
             return !string.IsNullOrEmpty(width);
         }
 
-        public virtual string Serialize()
-        {
-            using (MemoryStream memoryStream = new MemoryStream())
-            {
-                XmlWriterSettings settings = new XmlWriterSettings();
-                settings.Indent = true;
-                XmlWriter xmlWriter = XmlWriter.Create(memoryStream, settings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, SeekOrigin.Begin);
-                using (StreamReader streamReader = new StreamReader(memoryStream))
-                {
-                    return streamReader.ReadToEnd();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgtable obj, out Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = Deserialize(input);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgtable obj)
-        {
-            Exception exception = null;
-            return Deserialize(input, out obj, out exception);
-        }
-
         public static tgtable Deserialize(string input)
         {
             using (StringReader stringReader = new StringReader(input))
             {
                 return ((tgtable)(Serializer.Deserialize(XmlReader.Create(stringReader))));
             }
-        }
-
-        public static tgtable Deserialize(Stream s)
-        {
-            return ((tgtable)(Serializer.Deserialize(s)));
-        }
-
-        public virtual bool SaveToFile(string fileName, out Exception exception)
-        {
-            exception = null;
-            try
-            {
-                SaveToFile(fileName);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName)
-        {
-            string xmlString = Serialize();
-            FileInfo xmlFile = new FileInfo(fileName);
-            using (StreamWriter streamWriter = xmlFile.CreateText())
-            {
-                streamWriter.WriteLine(xmlString);
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgtable obj, out Exception exception)
-        {
-            exception = null;
-            obj = null;
-            try
-            {
-                obj = LoadFromFile(fileName);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgtable obj)
-        {
-            Exception exception = null;
-            return LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgtable LoadFromFile(string fileName)
-        {
-            string xmlString;
-            using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read))
-            using (StreamReader streamReader = new StreamReader(file))
-            {
-                xmlString = streamReader.ReadToEnd();
-            }
-            return Deserialize(xmlString);
         }
     }
 }

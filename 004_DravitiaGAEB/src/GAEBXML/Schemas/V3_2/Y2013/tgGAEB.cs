@@ -197,24 +197,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
             }
         }
 
-        public static bool Deserialize(string input, out tgGAEB obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = Deserialize(input);
-                return true;
-            }
-            catch (System.Exception ex) {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgGAEB obj) {
-            System.Exception exception = null;
-            return Deserialize(input, out obj, out exception);
-        }
-
         public static tgGAEB Deserialize(string input) {
             System.IO.StringReader stringReader = null;
             try {
@@ -224,77 +206,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
             finally {
                 if ((stringReader != null)) {
                     stringReader.Dispose();
-                }
-            }
-        }
-
-        public static tgGAEB Deserialize(System.IO.Stream s) {
-            return ((tgGAEB)(Serializer.Deserialize(s)));
-        }
-
-        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-            exception = null;
-            try {
-                SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception ex) {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName) {
-            System.IO.StreamWriter streamWriter = null;
-            try {
-                string xmlString = Serialize();
-                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Close();
-            }
-            finally {
-                if ((streamWriter != null)) {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgGAEB obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception ex) {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgGAEB obj) {
-            System.Exception exception = null;
-            return LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgGAEB LoadFromFile(string fileName) {
-            System.IO.FileStream file = null;
-            System.IO.StreamReader sr = null;
-            try {
-                file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                sr = new System.IO.StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Close();
-                file.Close();
-                return Deserialize(xmlString);
-            }
-            finally {
-                if ((file != null)) {
-                    file.Dispose();
-                }
-                if ((sr != null)) {
-                    sr.Dispose();
                 }
             }
         }

@@ -95,18 +95,5 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
                 }
             }
         }
-
-        public static tgMLText Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgMLText)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
     }
 }

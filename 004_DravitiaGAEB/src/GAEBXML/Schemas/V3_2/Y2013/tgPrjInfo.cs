@@ -31,8 +31,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
 
         private string _gUID;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
         [StringLength(60)]
         public string NamePrj {
@@ -175,15 +173,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgPrjInfo));
-                }
-                return serializer;
-            }
-        }
-
         public virtual bool ShouldSerializeAddText() {
             return ((this.AddText != null) 
                         && (this.AddText.Count > 0));
@@ -234,135 +223,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
 
         public virtual bool ShouldSerializeGUID() {
             return string.IsNullOrEmpty(this.GUID) == false;
-        }
-
-        public virtual string Serialize() {
-            System.IO.StreamReader streamReader = null;
-            System.IO.MemoryStream memoryStream = null;
-            try {
-                 memoryStream = new System.IO.MemoryStream();
-                System.Xml.XmlWriterSettings xmlWriterSettings = new System.Xml.XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(memoryStream, xmlWriterSettings);
-                tgPrjInfo.Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
-                return streamReader.ReadToEnd();
-            }
-            finally {
-                if ((streamReader != null)) {
-                    streamReader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgPrjInfo obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = tgPrjInfo.Deserialize(input);
-                return true;
-            }
-            catch (System.Exception ex) {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgPrjInfo obj) {
-            System.Exception exception = null;
-            return tgPrjInfo.Deserialize(input, out obj, out exception);
-        }
-
-        public static tgPrjInfo Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgPrjInfo)(tgPrjInfo.Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        public static tgPrjInfo Deserialize(System.IO.Stream s) {
-            return ((tgPrjInfo)(tgPrjInfo.Serializer.Deserialize(s)));
-        }
-
-        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-            exception = null;
-            try {
-                this.SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName) {
-            System.IO.StreamWriter streamWriter = null;
-            try {
-                string xmlString = this.Serialize();
-                System.IO.FileInfo xmlFile = new System.IO.FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Dispose();
-            }
-            finally {
-                if ((streamWriter != null)) {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgPrjInfo obj, out System.Exception exception) {
-            exception = null;
-            obj = null;
-            try {
-                obj = tgPrjInfo.LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception ex) {
-                exception = ex;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgPrjInfo obj) {
-            System.Exception exception = null;
-            return tgPrjInfo.LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgPrjInfo LoadFromFile(string fileName) 
-        {
-            System.IO.FileStream file = null;
-            System.IO.StreamReader sr = null;
-            try 
-            {
-                file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                sr = new System.IO.StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Dispose();
-                file.Dispose();
-                return tgPrjInfo.Deserialize(xmlString);
-            }
-            finally 
-            {
-                if ((file != null)) 
-                {
-                    file.Dispose();
-                }
-                if ((sr != null)) {
-                    sr.Dispose();
-                }
-            }
         }
     }
 }

@@ -95,18 +95,5 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
                 }
             }
         }
-
-        public static tgpTC Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgpTC)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
     }
 }

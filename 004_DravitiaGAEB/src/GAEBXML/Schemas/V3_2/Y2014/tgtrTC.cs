@@ -25,8 +25,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014
 
         private tgAttValign? _valign;
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
         [System.Xml.Serialization.XmlElementAttribute("th")]
         public System.Collections.Generic.List<tgth> th {
             get {
@@ -129,15 +127,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(tgtrTC));
-                }
-                return serializer;
-            }
-        }
-
         #region XmlSerializer Helper Methods
         public virtual bool ShouldSerializeth() {
             return ((this.th != null) 
@@ -173,132 +162,6 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014
 
         public virtual bool ShouldSerializestyle() {
             return !(string.IsNullOrEmpty(this.style));
-        }
-
-        public virtual string Serialize() {
-            StreamReader reader = null;
-            MemoryStream memoryStream = null;
-            try {
-                memoryStream = new MemoryStream();
-                XmlWriterSettings xmlWriterSettings = new XmlWriterSettings();
-                xmlWriterSettings.Indent = true;
-                XmlWriter xmlWriter = XmlWriter.Create(memoryStream, xmlWriterSettings);
-                Serializer.Serialize(xmlWriter, this);
-                memoryStream.Seek(0, SeekOrigin.Begin);
-                reader = new StreamReader(memoryStream);
-                return reader.ReadToEnd();
-            }
-            finally {
-                if ((reader != null)) {
-                    reader.Dispose();
-                }
-                if ((memoryStream != null)) {
-                    memoryStream.Dispose();
-                }
-            }
-        }
-
-        // Method to conveniently save the object to a file.
-        public virtual bool SaveToFile(string fileName, out System.Exception exception) {
-            exception = null;
-            try {
-                SaveToFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public virtual void SaveToFile(string fileName) {
-            StreamWriter streamWriter = null;
-            try {
-                string xmlString = this.Serialize();
-                FileInfo xmlFile = new FileInfo(fileName);
-                streamWriter = xmlFile.CreateText();
-                streamWriter.WriteLine(xmlString);
-                streamWriter.Close();
-            }
-            finally {
-                if ((streamWriter != null)) {
-                    streamWriter.Dispose();
-                }
-            }
-        }
-
-        public static bool Deserialize(string input, out tgtrTC obj, out System.Exception exception) {
-            exception = null;
-            obj = default(tgtrTC);
-            try {
-                obj = Deserialize(input);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool Deserialize(string input, out tgtrTC obj) {
-            System.Exception exception = null;
-            return Deserialize(input, out obj, out exception);
-        }
-
-        public static tgtrTC Deserialize(string input) {
-            StringReader stringReader = null;
-            try {
-                stringReader = new StringReader(input);
-                return ((tgtrTC)(Serializer.Deserialize(XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
-
-        public static tgtrTC Deserialize(Stream s) {
-            return ((tgtrTC)(Serializer.Deserialize(s)));
-        }
-
-        public static bool LoadFromFile(string fileName, out tgtrTC obj, out System.Exception exception) {
-            exception = null;
-            obj = default(tgtrTC);
-            try {
-                obj = LoadFromFile(fileName);
-                return true;
-            }
-            catch (System.Exception e) {
-                exception = e;
-                return false;
-            }
-        }
-
-        public static bool LoadFromFile(string fileName, out tgtrTC obj) {
-            System.Exception exception = null;
-            return LoadFromFile(fileName, out obj, out exception);
-        }
-
-        public static tgtrTC LoadFromFile(string fileName) {
-            FileStream file = null;
-            StreamReader sr = null;
-            try {
-                file = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-                sr = new StreamReader(file);
-                string xmlString = sr.ReadToEnd();
-                sr.Close();
-                file.Close();
-                return Deserialize(xmlString);
-            }
-            finally {
-                if ((file != null)) {
-                    file.Dispose();
-                }
-                if ((sr != null)) {
-                    sr.Dispose();
-                }
-            }
         }
         #endregion
     }
