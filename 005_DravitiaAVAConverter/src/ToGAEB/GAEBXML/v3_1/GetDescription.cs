@@ -357,7 +357,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                                 foreach (var image in images)
                                 {
                                     items.Add(image);
-                                    itemsChoiceType.Add(ItemsChoiceType.image);
+                                    itemsChoiceType.Add(ItemsChoiceType.Image);
                                 }
                             }
                             break;
@@ -373,7 +373,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                             break;
                         case "table":
                             items.Add(CreateTgTable(childNode));
-                            itemsChoiceType.Add(ItemsChoiceType.tableType);
+                            itemsChoiceType.Add(ItemsChoiceType.table);
                             break;
                         case "ul":
                             items.Add(CreateTgUl(childNode));
@@ -394,14 +394,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                                 if (image != null)
                                 {
                                     items.Add(image);
-                                    itemsChoiceType.Add(ItemsChoiceType.image);
+                                    itemsChoiceType.Add(ItemsChoiceType.Image);
                                 }
                             }
                             break;
                         case "page":
                             // A page element becomes a page break with an empty value.
                             items.Add(string.Empty);
-                            itemsChoiceType.Add(ItemsChoiceType.pageBreak);
+                            itemsChoiceType.Add(ItemsChoiceType.page);
                             break;
                         // Text complement tags are skipped here. Text additions are handled
                         // separately in Get through CreateTgTextComplement.

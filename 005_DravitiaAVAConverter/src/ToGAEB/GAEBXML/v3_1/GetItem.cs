@@ -178,7 +178,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             if (position.EstimatedQuantity.HasValue && gaebExportOptions.GaebxmlV32Options.IncludeEstimatedQuantity)
             {
                 returnObject.Item1 = position.EstimatedQuantity.Value;
-                returnObject.Item1ElementName = Item1ChoiceType.Qty;
+                returnObject.Item1ElementName = Item1ChoiceType.PredQty;
             }
 
             // Again, there are two ways to define prices - via 'UP' or via quantity calulation
@@ -294,7 +294,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                         if (subDescription.AmountToBeEnteredByBidder
                             && gaebExportOptions.GaebxmlV32Options.IncludeAmountToBeEnteredByBidder)
                         {
-                            gaebSubDescription.ItemElementName = ItemChoiceType2.OpenItems;
+                            gaebSubDescription.ItemElementName = ItemChoiceType2.QtyTBD;
                             gaebSubDescription.Item = tgYes.Yes;
                         }
 
@@ -431,7 +431,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     if (!string.IsNullOrWhiteSpace(gaebXmlIdReference))
                     {
                         returnObject.Item = new tgRefItem { IDRef = gaebXmlIdReference };
-                        returnObject.ItemElementName = ItemChoiceType.Item;
+                        returnObject.ItemElementName = ItemChoiceType.RefPerfNo;
                     }
                 }
             }
@@ -588,7 +588,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     var gaebXmlRef = basePosition.GetGaebXmlId();
                     returnObject.RefDescr = tgItemRefDescr.Rep;
                     returnObject.Item = new tgRefItem { IDRef = gaebXmlRef };
-                    returnObject.ItemElementName = ItemChoiceType.IDRef;
+                    returnObject.ItemElementName = ItemChoiceType.RefRNo;
                     return;
                 }
             }

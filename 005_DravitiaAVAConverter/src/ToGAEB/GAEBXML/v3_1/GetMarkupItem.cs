@@ -231,7 +231,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 if (!string.IsNullOrWhiteSpace(executionDescription))
                 {
                     returnObject.Item = new tgRefItem { IDRef = executionDescription };
-                    returnObject.ItemElementName = ItemChoiceType3.LongTextReference;
+                    returnObject.ItemElementName = ItemChoiceType3.RefPerfNo;
                 }
             }
 

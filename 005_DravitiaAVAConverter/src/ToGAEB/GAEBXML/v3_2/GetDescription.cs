@@ -363,7 +363,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                                 foreach (var image in images)
                                 {
                                     items.Add(image);
-                                    itemTypes.Add(ItemsChoiceType2.image);
+                                    itemTypes.Add(ItemsChoiceType2.Image);
                                 }
                             }
                             break;
@@ -375,19 +375,19 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                             break;
                         case "p":
                             items.Add(CreateTgPtc(node, exportOptions));
-                            itemTypes.Add(ItemsChoiceType2.pTC);
+                            itemTypes.Add(ItemsChoiceType2.p);
                             break;
                         case "table":
                             items.Add(CreateTgTableTc(node, exportOptions));
-                            itemTypes.Add(ItemsChoiceType2.tableTC);
+                            itemTypes.Add(ItemsChoiceType2.table);
                             break;
                         case "ul":
                             items.Add(CreateTgUlTc(node, exportOptions));
-                            itemTypes.Add(ItemsChoiceType2.ulTC);
+                            itemTypes.Add(ItemsChoiceType2.ul);
                             break;
                         case "ol":
                             items.Add(CreateTgOlTc(node, exportOptions));
-                            itemTypes.Add(ItemsChoiceType2.olTC);
+                            itemTypes.Add(ItemsChoiceType2.ol);
                             break;
                         case "div":
                             // Divs that are text-addition segments become TextAddition elements.
@@ -395,12 +395,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                             if (node.IsTextAdditionSegment())
                             {
                                 items.Add(CreateTgTextComplement(node, exportOptions));
-                                itemTypes.Add(ItemsChoiceType2.TextAddition);
+                                itemTypes.Add(ItemsChoiceType2.TextComplement);
                             }
                             else
                             {
                                 items.Add(CreateTgDivTc(node, exportOptions));
-                                itemTypes.Add(ItemsChoiceType2.divTC);
+                                itemTypes.Add(ItemsChoiceType2.div);
                             }
                             break;
                         case "image":
@@ -409,16 +409,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                             if (tgImage != null)
                             {
                                 items.Add(tgImage);
-                                itemTypes.Add(ItemsChoiceType2.image);
+                                itemTypes.Add(ItemsChoiceType2.Image);
                             }
                             break;
                         case "page":
                             items.Add(string.Empty);
-                            itemTypes.Add(ItemsChoiceType2.pagebr);
+                            itemTypes.Add(ItemsChoiceType2.page);
                             break;
                         case "textcomplement":
                             items.Add(CreateTgTextComplement(node, exportOptions));
-                            itemTypes.Add(ItemsChoiceType2.TextAddition);
+                            itemTypes.Add(ItemsChoiceType2.TextComplement);
                             break;
                         default:
                             // Leftover empty markup such as comments is skipped, so no item and no

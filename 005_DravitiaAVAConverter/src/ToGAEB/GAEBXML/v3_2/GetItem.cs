@@ -198,7 +198,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 returnObject.Item1 = position.EstimatedQuantity.Value;
                 // The element name must match the value placed in Item1; the serializer uses it to
                 // choose which choice element to emit.
-                returnObject.Item1ElementName = Item1ChoiceType.VQ;
+                returnObject.Item1ElementName = Item1ChoiceType.PredQty;
             }
 
             if (gaebExportOptions.GaebxmlV32Options.ExportQtyDeterm && position.QuantityComponents.Any())

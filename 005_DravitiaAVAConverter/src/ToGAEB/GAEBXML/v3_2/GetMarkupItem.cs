@@ -241,7 +241,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                     {
                         IDRef = referenceId
                     };
-                    returnObject.ItemElementName = ItemChoiceType2.Item;
+                    returnObject.ItemElementName = ItemChoiceType2.RefPerfNo;
                 }
             }
 

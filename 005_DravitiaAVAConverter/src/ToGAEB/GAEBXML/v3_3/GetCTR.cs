@@ -64,7 +64,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                         {
                             ItemsElementName = new ItemsChoiceType[]
                             {
-                                ItemsChoiceType.P
+                                ItemsChoiceType.p
                             },
                             Items = new object[]
                             {

@@ -341,13 +341,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                             // Images inside a span cannot live inside a GAEB span. They are
                             // emitted as separate items right after the span, in document order.
                             itemList.Add(CreateTgSpan(htmlNode, out var imageNodes));
-                            itemListItemElements.Add(ItemsChoiceType2.tgspan);
+                            itemListItemElements.Add(ItemsChoiceType2.span);
                             if (imageNodes != null && imageNodes.Any())
                             {
                                 foreach (var imageNode in imageNodes)
                                 {
                                     itemList.Add(imageNode);
-                                    itemListItemElements.Add(ItemsChoiceType2.tgImage);
+                                    itemListItemElements.Add(ItemsChoiceType2.Image);
                                 }
                             }
                             break;
@@ -356,34 +356,34 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                             // ItemsElementName entry is what marks it as a LineBreak, so the two
                             // arrays must always grow together.
                             itemList.Add(string.Empty);
-                            itemListItemElements.Add(ItemsChoiceType2.LineBreak);
+                            itemListItemElements.Add(ItemsChoiceType2.br);
                             break;
                         case "p":
                             itemList.Add(CreateTgPtc(htmlNode, exportOptions));
-                            itemListItemElements.Add(ItemsChoiceType2.tgp);
+                            itemListItemElements.Add(ItemsChoiceType2.p);
                             break;
                         case "table":
                             itemList.Add(CreateTgTableTc(htmlNode, exportOptions));
-                            itemListItemElements.Add(ItemsChoiceType2.tgtableTC);
+                            itemListItemElements.Add(ItemsChoiceType2.table);
                             break;
                         case "ul":
                             itemList.Add(CreateTgUlTc(htmlNode, exportOptions));
-                            itemListItemElements.Add(ItemsChoiceType2.tgUlTC);
+                            itemListItemElements.Add(ItemsChoiceType2.ul);
                             break;
                         case "ol":
                             itemList.Add(CreateTgOlTc(htmlNode, exportOptions));
-                            itemListItemElements.Add(ItemsChoiceType2.tgolTC);
+                            itemListItemElements.Add(ItemsChoiceType2.ol);
                             break;
                         case "div":
                             if (htmlNode.IsTextAdditionSegment())
                             {
                                 itemList.Add(CreateTgTextComplement(htmlNode, exportOptions));
-                                itemListItemElements.Add(ItemsChoiceType2.tgTextComplement);
+                                itemListItemElements.Add(ItemsChoiceType2.TextComplement);
                             }
                             else
                             {
                                 itemList.Add(CreateTgDivTc(htmlNode, exportOptions));
-                                itemListItemElements.Add(ItemsChoiceType2.tgdivTC);
+                                itemListItemElements.Add(ItemsChoiceType2.div);
                             }
                             break;
                         case "image":
@@ -397,15 +397,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                                 continue;
                             }
                             itemList.Add(tgImage);
-                            itemListItemElements.Add(ItemsChoiceType2.tgImage);
+                            itemListItemElements.Add(ItemsChoiceType2.Image);
                             break;
                         case "page":
                             itemList.Add(string.Empty);
-                            itemListItemElements.Add(ItemsChoiceType2.PageBreak);
+                            itemListItemElements.Add(ItemsChoiceType2.page);
                             break;
                         case "textcomplement":
                             itemList.Add(CreateTgTextComplement(htmlNode, exportOptions));
-                            itemListItemElements.Add(ItemsChoiceType2.tgTextComplement);
+                            itemListItemElements.Add(ItemsChoiceType2.TextComplement);
                             break;
                         default:
                             // Unknown/unsupported by the GAEB schema
@@ -421,11 +421,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                             for (int i = 0; i < spans.Count; i++)
                             {
                                 itemList.Add(spans[i]);
-                                itemListItemElements.Add(ItemsChoiceType2.tgspan);
+                                itemListItemElements.Add(ItemsChoiceType2.span);
                                 if (i != spans.Count - 1)
                                 {
                                     itemList.Add(string.Empty);
-                                    itemListItemElements.Add(ItemsChoiceType2.LineBreak);
+                                    itemListItemElements.Add(ItemsChoiceType2.br);
                                 }
                             }
                             break;

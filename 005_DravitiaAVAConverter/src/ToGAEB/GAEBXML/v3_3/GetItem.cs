@@ -226,7 +226,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 // The estimated quantity uses the Item1 choice slot, so the element name must be
                 // set together with the value.
                 returnObject.Item1 = position.EstimatedQuantity.Value;
-                returnObject.Item1ElementName = Item1ChoiceType.MngItem;
+                returnObject.Item1ElementName = Item1ChoiceType.PredQty;
             }
 
             if (gaebExportOptions.GaebxmlV32Options.ExportQtyDeterm && position.QuantityComponents.Any())
@@ -507,7 +507,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                         {
                             IDRef = idRef
                         };
-                        returnObject.ItemElementName = ItemChoiceType.RefIt;
+                        returnObject.ItemElementName = ItemChoiceType.RefPerfNo;
                     }
                 }
             }
@@ -730,7 +730,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                     var exportId = repetitionBasePosition.GetGaebXmlId();
                     returnObject.RefDescr = tgRefDescr.Rep;
                     returnObject.Item = new tgRefItem { IDRef = exportId };
-                    returnObject.ItemElementName = ItemChoiceType.RefItRdT;
+                    returnObject.ItemElementName = ItemChoiceType.RefRNo;
                 }
             }
             else

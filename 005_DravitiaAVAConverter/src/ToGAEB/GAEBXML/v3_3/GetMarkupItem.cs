@@ -292,7 +292,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                     // As per Übersicht, this element must be in the order
                     // RefItem -> ExecutionSpecification -> (more later defined code)
                     markupItem.Item = new tgRefItem { IDRef = execDescRef };
-                    markupItem.ItemElementName = ItemChoiceType2.RefItem;
+                    markupItem.ItemElementName = ItemChoiceType2.RefPerfNo;
                 }
             }
 

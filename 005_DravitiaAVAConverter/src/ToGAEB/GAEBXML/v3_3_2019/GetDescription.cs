@@ -348,13 +348,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                                 foreach (var imageNode in imageNodes)
                                 {
                                     items.Add(imageNode);
-                                    itemChoices.Add(ItemsChoiceType2.image);
+                                    itemChoices.Add(ItemsChoiceType2.Image);
                                 }
                             }
                             break;
                         case "br":
                             items.Add(string.Empty);
-                            itemChoices.Add(ItemsChoiceType2.LineSpacing);
+                            itemChoices.Add(ItemsChoiceType2.br);
                             break;
                         case "p":
                             items.Add(CreateTgPtc(node, exportOptions));
@@ -376,7 +376,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                             if (HtmlLongTextUtility.IsTextAdditionSegment(node))
                             {
                                 items.Add(CreateTgTextComplement(node, exportOptions));
-                                itemChoices.Add(ItemsChoiceType2.Complement);
+                                itemChoices.Add(ItemsChoiceType2.TextComplement);
                             }
                             else
                             {
@@ -395,15 +395,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                             }
 
                             items.Add(tgImage);
-                            itemChoices.Add(ItemsChoiceType2.image);
+                            itemChoices.Add(ItemsChoiceType2.Image);
                             break;
                         case "page":
                             items.Add(string.Empty);
-                            itemChoices.Add(ItemsChoiceType2.PageBreak);
+                            itemChoices.Add(ItemsChoiceType2.page);
                             break;
                         case "textcomplement":
                             items.Add(CreateTgTextComplement(node, exportOptions));
-                            itemChoices.Add(ItemsChoiceType2.Complement);
+                            itemChoices.Add(ItemsChoiceType2.TextComplement);
                             break;
                         default:
                             // Unknown elements are turned into plain spans, one for each line of
@@ -423,7 +423,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                                 if (counter != unknownElementNodes.Count - 1)
                                 {
                                     items.Add(string.Empty);
-                                    itemChoices.Add(ItemsChoiceType2.LineSpacing);
+                                    itemChoices.Add(ItemsChoiceType2.br);
                                 }
                             }
                             break;

@@ -249,7 +249,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 gaebExportOptions.GaebxmlV32Options.IncludeEstimatedQuantity)
             {
                 returnObject.Item1 = position.EstimatedQuantity.Value;
-                returnObject.Item1ElementName = Item1ChoiceType.Menge;
+                returnObject.Item1ElementName = Item1ChoiceType.PredQty;
             }
             if (gaebExportOptions.GaebxmlV32Options.ExportQtyDeterm &&
                 position.QuantityComponents.Any())
@@ -541,7 +541,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                         {
                             IDRef = executionDescriptionReference
                         };
-                        returnObject.ItemElementName = ItemChoiceType.LV;
+                        returnObject.ItemElementName = ItemChoiceType.RefPerfNo;
                     }
                 }
             }
@@ -773,7 +773,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     {
                         IDRef = referenceId
                     };
-                    returnObject.ItemElementName = ItemChoiceType.OutlItem;
+                    returnObject.ItemElementName = ItemChoiceType.RefRNo;
                 }
             }
             else

@@ -265,7 +265,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     };
                     // The item choice must be set along with Item, or the reference is serialized
                     // under the wrong element.
-                    returnValue.ItemElementName = ItemChoiceType2.ITTYP;
+                    returnValue.ItemElementName = ItemChoiceType2.RefPerfNo;
                 }
             }
 

@@ -239,7 +239,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 }
             }
 
-            if (_gaebXmlPosition.ShouldSerializeItem1ElementName() && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.Item1)
+            if (_gaebXmlPosition.ShouldSerializeItem1ElementName() && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.PredQty)
             {
                 // Phase 31 - 86 - Quantity by client
                 _returnPosition.EstimatedQuantity = _gaebXmlPosition.Item1;
@@ -568,7 +568,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                         // #35.2.13 Menge im Berechnungsgang Text Mit Attributmenge
                         quantityAssignment.Quantity = qtySplit.Item;
                         break;
-                    case ItemChoiceType1.Percentage:
+                    case ItemChoiceType1.QtyPcnt:
                         // #35.2.14 Prozent der Bezugsgröße im Berechnungsgang   Text Mit Attributprozent
                         quantityAssignment.Quantity = qtySplit.Item * _returnPosition.Quantity / 100; //Percentage calculation
                         break;
@@ -756,11 +756,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             // Other choice values leave the item's default element name.
             switch (_gaebXmlAddPosition.ItemElementName)
             {
-                case ItemChoiceType3.Item:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Item;
+                case ItemChoiceType3.RefPerfNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefPerfNo;
                     break;
-                case ItemChoiceType3.Item1:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Item1;
+                case ItemChoiceType3.RefRNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefRNo;
                     break;
             }
             if (_gaebXmlAddPosition.KeyItSpecified)
@@ -884,7 +884,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             }
 
             // Read item description references
-            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.Item)
+            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.RefPerfNo)
             {
                 // Only the first reference per position id is kept; the finalizer resolves it
                 // later.
@@ -923,7 +923,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                     // Detect Position Repetition
                     if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Rep
                         && _gaebXmlPosition.ShouldSerializeItem()
-                        && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1)
+                        && _gaebXmlPosition.ItemElementName == ItemChoiceType.RefRNo)
                     {
                         if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
                         {

@@ -215,7 +215,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             }
 
             if (_gaebXmlPosition.ShouldSerializeItem1ElementName()
-                && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.Item1)
+                && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.PredQty)
             {
                 // This is read only when the choice element is Item1.
                 _returnPosition.EstimatedQuantity = _gaebXmlPosition.Item1;
@@ -716,12 +716,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 switch (qtySplit.ItemElementName)
                 {
                     // AllquPart - absolute
-                    case ItemChoiceType1.AllquPart:
+                    case ItemChoiceType1.Qty:
                         newQuantityAssignment.Quantity = qtySplit.Item;
                         break;
 
                     // AllquPcnt - percentage, have to be calculated from position quantity
-                    case ItemChoiceType1.AllquPcnt:
+                    case ItemChoiceType1.QtyPcnt:
                         // A percentage split is taken from the position quantity at this point,
                         // which is before any takeoff rows are read. For example, 25 percent of a
                         // quantity of 40 gives 10. A split of unknown kind is kept with the
@@ -917,12 +917,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             // Only the two known element names are mapped. Any other value keeps the default.
             switch (_gaebXmlAddPosition.ItemElementName)
             {
-                case ItemChoiceType2.Item:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Item;
+                case ItemChoiceType2.RefPerfNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefPerfNo;
                     break;
 
-                case ItemChoiceType2.Item1:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Item1;
+                case ItemChoiceType2.RefRNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefRNo;
                     break;
             }
             if (_gaebXmlAddPosition.KeyItSpecified)
@@ -1052,7 +1052,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             }
 
             // References a LB position, that has to be up to 3.2 and won't apply for 3.3
-            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.Item)
+            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.RefPerfNo)
             {
                 // Check if ID was indicated, GAEB 90 (3.1) or context converted matches reference
                 if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef) && !_finalizer.ExecutionDescriptionReferencesByPositionId.ContainsKey(_returnPosition.Id))
@@ -1086,7 +1086,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                         _repetitionPositionHelper.LastEncounteredBasePositionId = _returnPosition.Id;
                         return;
                     }
-                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep && _gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1)
+                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep && _gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType.RefRNo)
                     {
                         if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
                         {

@@ -203,7 +203,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
 
             // Item1
             if (_gaebXmlPosition.ShouldSerializeItem1ElementName() &&
-                _gaebXmlPosition.Item1ElementName == Item1ChoiceType.Item1)
+                _gaebXmlPosition.Item1ElementName == Item1ChoiceType.PredQty)
             {
                 _returnPosition.EstimatedQuantity = _gaebXmlPosition.Item1;
             }
@@ -528,10 +528,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 var qtyAssignment = new QuantityAssignment();
                 switch (gaebXmlQuSplit.ItemElementName)
                 {
-                    case ItemChoiceType1.Qty1:
+                    case ItemChoiceType1.Qty:
                         qtyAssignment.Quantity = gaebXmlQuSplit.Item;
                         break;
-                    case ItemChoiceType1.Qty2:
+                    case ItemChoiceType1.QtyPcnt:
                         // Qty2 is a percentage of the position quantity. A split of 25 on a
                         // quantity of 40 gives 10.
                         qtyAssignment.Quantity = (gaebXmlQuSplit.Item * _returnPosition.Quantity) * (decimal)0.01;
@@ -706,11 +706,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             // its tgItem default.
             switch (_gaebXmlAddPosition.ItemElementName)
             {
-                case ItemChoiceType2.Quantity:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Quantity;
+                case ItemChoiceType2.RefPerfNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefPerfNo;
                     break;
-                case ItemChoiceType2.Quantity2:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Quantity2;
+                case ItemChoiceType2.RefRNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefRNo;
                     break;
             }
 
@@ -834,7 +834,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 }
             }
 
-            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.Quantity &&
+            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.RefPerfNo &&
                 !string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef) &&
                 !_finalizer.ExecutionDescriptionReferencesByPositionId.ContainsKey(_returnPosition.Id))
             {
@@ -865,7 +865,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                     }
                     if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep &&
                         _gaebXmlPosition.ShouldSerializeItem() &&
-                        _gaebXmlPosition.ItemElementName == ItemChoiceType.Quantity2)
+                        _gaebXmlPosition.ItemElementName == ItemChoiceType.RefRNo)
                     {
                         // Explicit repetition position, with reference
                         if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))

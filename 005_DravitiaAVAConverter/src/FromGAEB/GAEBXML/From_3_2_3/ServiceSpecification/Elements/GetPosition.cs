@@ -255,7 +255,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             }
 
             if (_gaebXmlPosition.ShouldSerializeItem1ElementName()
-                && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.Item1)
+                && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.PredQty)
             {
                 _returnPosition.EstimatedQuantity = _gaebXmlPosition.Item1;
             }
@@ -736,11 +736,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 // Read the quantity
                 switch (qtySplit.ItemElementName)
                 {
-                    case ItemChoiceType1.Item:
+                    case ItemChoiceType1.Qty:
                         quantityAssignment.Quantity = qtySplit.Item;
                         break;
 
-                    case ItemChoiceType1.XP:
+                    case ItemChoiceType1.QtyPcnt:
                         // XP is a percentage of the position quantity: 25 with a quantity of 80
                         // gives 20.
                         quantityAssignment.Quantity = qtySplit.Item * _returnPosition.Quantity * .01M;
@@ -937,12 +937,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
 
             switch (_gaebXmlAddPosition.ItemElementName)
             {
-                case ItemChoiceType2.Item:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Item;
+                case ItemChoiceType2.RefPerfNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefPerfNo;
                     break;
 
-                case ItemChoiceType2.Item1:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Item1;
+                case ItemChoiceType2.RefRNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefRNo;
                     break;
             }
 
@@ -1078,7 +1078,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             }
 
             // Handle given execution descriptions (by ID only)
-            if(_gaebXmlPosition.ItemElementName == ItemChoiceType.Item)
+            if(_gaebXmlPosition.ItemElementName == ItemChoiceType.RefPerfNo)
             {
                 if(!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
                 {
@@ -1116,7 +1116,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                     else if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep)
                     {
                         // Already has a reference by ID
-                        if (_gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1)
+                        if (_gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType.RefRNo)
                         {
                             if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
                             {

@@ -193,7 +193,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 }
             }
 
-            if (_gaebXmlPosition.ShouldSerializeItem1ElementName() && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.Item1)
+            if (_gaebXmlPosition.ShouldSerializeItem1ElementName() && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.PredQty)
             {
                 _returnPosition.EstimatedQuantity = _gaebXmlPosition.Item1;
             }
@@ -621,13 +621,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 var quantityAssignment = new QuantityAssignment();
                 switch (qtySplit.ItemElementName)
                 {
-                    case ItemChoiceType1.Item:
+                    case ItemChoiceType1.Qty:
                         quantityAssignment.Quantity = qtySplit.Item;
                         break;
 
                     // Item1 holds a percentage of the position quantity. Example: 25 with quantity
                     // 40 gives 10.
-                    case ItemChoiceType1.Item1:
+                    case ItemChoiceType1.QtyPcnt:
                         quantityAssignment.Quantity = qtySplit.Item * _returnPosition.Quantity * 0.01M;
                         break;
                 }
@@ -805,12 +805,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             // The two choice enums are distinct types, so the element name is mapped case by case.
             switch (_gaebXmlAddPosition.ItemElementName)
             {
-                case ItemChoiceType2.Item:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Item;
+                case ItemChoiceType2.RefPerfNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefPerfNo;
                     break;
 
-                case ItemChoiceType2.Item1:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Item1;
+                case ItemChoiceType2.RefRNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefRNo;
                     break;
             }
             if (_gaebXmlAddPosition.KeyItSpecified)
@@ -932,7 +932,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             }
 
             // DescrId
-            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.Item)
+            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.RefPerfNo)
             {
                 if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
                 {
@@ -971,7 +971,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                         _repetitionPositionHelper.LastEncounteredBasePositionId = _returnPosition.Id;
                         return;
                     }
-                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep && _gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1)
+                    else if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep && _gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType.RefRNo)
                     {
                         // Is refDescr attribute, and item element is valid, for referencing another one
                         if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))

@@ -212,7 +212,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             }
             // Item1 is read as an estimated quantity only when that choice element is the one
             // present.
-            if (_gaebXmlPosition.ShouldSerializeItem1ElementName() && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.Item1) // only valid for position with item, not with item1
+            if (_gaebXmlPosition.ShouldSerializeItem1ElementName() && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.PredQty) // only valid for position with item, not with item1
             {
                 _returnPosition.EstimatedQuantity = _gaebXmlPosition.Item1;
             }
@@ -653,10 +653,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
 
                 switch (qtySplit.ItemElementName)
                 {
-                    case ItemChoiceType1.Item: // total quantity
+                    case ItemChoiceType1.Qty: // total quantity
                         quantityAssignment.Quantity = qtySplit.Item;
                         break;
-                    case ItemChoiceType1.Item100: // simple quantity
+                    case ItemChoiceType1.QtyPcnt: // simple quantity
                         // Item100 is a percentage of the position quantity. For example, 25 of a
                         // quantity of 40 gives 25 * 40 * 0.01 = 10.
                         quantityAssignment.Quantity = qtySplit.Item * _returnPosition.Quantity * 0.01m;
@@ -841,11 +841,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             // explicitly. Any other value leaves the default.
             switch (_gaebXmlAddPosition.ItemElementName)
             {
-                case ItemChoiceType2.Item:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Item;
+                case ItemChoiceType2.RefPerfNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefPerfNo;
                     break;
-                case ItemChoiceType2.Item1:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Item1;
+                case ItemChoiceType2.RefRNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefRNo;
                     break;
             }
             if (_gaebXmlAddPosition.KeyItSpecified)
@@ -958,7 +958,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             #endregion
 
             // Reference to execution description
-            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.Item)
+            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.RefPerfNo)
             {
                 // Only the first reference per position Id is kept, and a duplicate Id is skipped
                 // rather than throwing.
@@ -992,7 +992,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                     }
                     else if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep
                         && _gaebXmlPosition.ShouldSerializeItem()
-                        && _gaebXmlPosition.ItemElementName == ItemChoiceType.Item1
+                        && _gaebXmlPosition.ItemElementName == ItemChoiceType.RefRNo
                         )
                     {
                         // We can only accurately reference repetition positions to base positions,

@@ -40,7 +40,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
 
             // Alternative payable / based on bidder
             if (_gaebXmlSubDescription.ShouldSerializeItemElementName()
-                && _gaebXmlSubDescription.ItemElementName == ItemChoiceType2.AlternQty)
+                && _gaebXmlSubDescription.ItemElementName == ItemChoiceType2.QtyTBD)
             {
                 // AlternQty marks a quantity the bidder enters.
                 subDescription.AmountToBeEnteredByBidder = true;
