@@ -605,13 +605,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             {
                 if (input.PriceType == Interfaces.PriceType.WithTotal)
                 {
-                    returnObject.Provis = tgProvis.Items1;
+                    returnObject.Provis = tgProvis.WithTotal;
                 }
                 else
                 {
                     // Don't include TOTAL value for provisional positions
                     // UP value needs to exist
-                    returnObject.Provis = tgProvis.Items0;
+                    returnObject.Provis = tgProvis.WithoutTotal;
                 }
             }
 

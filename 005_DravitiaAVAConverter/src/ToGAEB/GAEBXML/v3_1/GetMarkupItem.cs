@@ -277,15 +277,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
         {
             if (input.PositionType == PositionType.Optional)
             {
-                // An option position with PriceType 0 is written with Provis Item1; any other
-                // price type gets Item0.
+                // An option position with PriceType 0 (with total) is written with Provis with
+                // total; any other price type gets without total.
                 if (input.PriceType == 0)
                 {
-                    returnObject.Provis = tgProvis.Item1;
+                    returnObject.Provis = tgProvis.WithTotal;
                 }
                 else
                 {
-                    returnObject.Provis = tgProvis.Item0;
+                    returnObject.Provis = tgProvis.WithoutTotal;
                 }
             }
 

@@ -284,11 +284,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             {
                 if (input.PriceType == PriceType.WithoutTotal)
                 {
-                    returnObject.Provis = tgProvis.Yes;
+                    returnObject.Provis = tgProvis.WithoutTotal;
                 }
                 else
                 {
-                    returnObject.Provis = tgProvis.No;
+                    returnObject.Provis = tgProvis.WithTotal;
                 }
             }
 

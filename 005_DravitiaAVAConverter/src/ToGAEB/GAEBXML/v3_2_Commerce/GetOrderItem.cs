@@ -207,23 +207,23 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
             // Setting the paragraph type and the position mode
             if (position.PositionType == PositionType.Regular)
             {
-                orderItem.ItemChara = tgOrderItemItemChara.Item0;
+                orderItem.ItemChara = tgOrderItemItemChara.normal;
             }
             else if (position.PositionType == PositionType.Alternative
                      && position.PriceType == PriceType.WithoutTotal)
             {
-                orderItem.ItemChara = tgOrderItemItemChara.Item1;
+                orderItem.ItemChara = tgOrderItemItemChara.alternate;
             }
             else if (position.PositionType == PositionType.Optional
                      && position.PriceType == PriceType.WithoutTotal)
             {
-                orderItem.ItemChara = tgOrderItemItemChara.Item2;
+                orderItem.ItemChara = tgOrderItemItemChara.provis;
             }
             // A normal item without rebate is exported with the optional item characteristic
             if (position.PriceType == PriceType.WithoutTotal
-                && orderItem.ItemChara == tgOrderItemItemChara.Item0)
+                && orderItem.ItemChara == tgOrderItemItemChara.normal)
             {
-                orderItem.ItemChara = tgOrderItemItemChara.Item2;
+                orderItem.ItemChara = tgOrderItemItemChara.provis;
             }
             if (!string.IsNullOrWhiteSpace(position.UnitTag))
             {

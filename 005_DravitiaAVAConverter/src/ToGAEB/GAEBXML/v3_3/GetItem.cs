@@ -753,11 +753,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 // other price type is price based.
                 if (input.PriceType == Interfaces.PriceType.WithoutTotal)
                 {
-                    returnObject.Provis = tgProvis.FixedRate;
+                    returnObject.Provis = tgProvis.WithoutTotal;
                 }
                 else
                 {
-                    returnObject.Provis = tgProvis.PriceBased;
+                    returnObject.Provis = tgProvis.WithTotal;
                 }
             }
 

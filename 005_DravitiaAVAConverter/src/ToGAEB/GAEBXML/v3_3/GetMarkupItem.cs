@@ -331,11 +331,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             {
                 if (input.PriceType == PriceType.WithoutTotal)
                 {
-                    returnObject.Provis = tgProvis.Item1;
+                    returnObject.Provis = tgProvis.WithoutTotal;
                 }
                 else
                 {
-                    returnObject.Provis = tgProvis.Item0;
+                    returnObject.Provis = tgProvis.WithTotal;
                 }
             }
 

@@ -794,11 +794,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             {
                 if (input.PriceType == PriceType.WithoutTotal)
                 {
-                    returnObject.Provis = tgProvis.Item1;
+                    returnObject.Provis = tgProvis.WithoutTotal;
                 }
                 else
                 {
-                    returnObject.Provis = tgProvis.Item0;
+                    returnObject.Provis = tgProvis.WithTotal;
                 }
             }
             SetBasicAlternativeGroupForPosition(returnObject, input, elementCacheHelper);

@@ -305,11 +305,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 if (input.PriceType == PriceType.WithTotal)
                 {
                     // Price counts towards the total
-                    returnObject.Provis = tgProvis.YES;
+                    returnObject.Provis = tgProvis.WithTotal;
                 }
                 else
                 {
-                    returnObject.Provis = tgProvis.NO;
+                    returnObject.Provis = tgProvis.WithoutTotal;
                 }
             }
 

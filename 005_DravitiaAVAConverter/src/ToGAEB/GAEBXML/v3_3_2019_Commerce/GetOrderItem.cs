@@ -162,20 +162,20 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
             }
             if (position.PositionType == PositionType.Regular)
             {
-                orderItem.ItemChara = tgOrderItemItemChara.Item0; // Normal Position
+                orderItem.ItemChara = tgOrderItemItemChara.normal; // Normal Position
             }
             else if (position.PositionType == PositionType.Alternative && position.PriceType == PriceType.WithoutTotal)
             {
-                orderItem.ItemChara = tgOrderItemItemChara.Item1;
+                orderItem.ItemChara = tgOrderItemItemChara.alternate;
             }
             else if (position.PositionType == PositionType.Optional && position.PriceType == PriceType.WithoutTotal)
             {
-                orderItem.ItemChara = tgOrderItemItemChara.Item2;
+                orderItem.ItemChara = tgOrderItemItemChara.provis;
             }
             // A lump sum position still marked normal is raised to the lump sum code.
-            if (position.PriceType == PriceType.WithoutTotal && orderItem.ItemChara == tgOrderItemItemChara.Item0)
+            if (position.PriceType == PriceType.WithoutTotal && orderItem.ItemChara == tgOrderItemItemChara.normal)
             {
-                orderItem.ItemChara = tgOrderItemItemChara.Item2;
+                orderItem.ItemChara = tgOrderItemItemChara.provis;
             }
             if (!string.IsNullOrWhiteSpace(position.UnitTag))
             {

@@ -213,25 +213,25 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
             if (position.PositionType == PositionType.Regular)
             {
                 // Commerce order
-                result.ItemChara = tgOrderItemItemChara.order;
+                result.ItemChara = tgOrderItemItemChara.normal;
             }
             // For Regiepositions, check that we have a quantity
             else if (position.PositionType == PositionType.Alternative &&
                 position.PriceType == PriceType.WithoutTotal)
             {
-                result.ItemChara = tgOrderItemItemChara.guiding;
+                result.ItemChara = tgOrderItemItemChara.alternate;
             }
             else if (position.PositionType == PositionType.Optional &&
                 position.PriceType == PriceType.WithoutTotal)
             {
-                result.ItemChara = tgOrderItemItemChara.@uncounted;
+                result.ItemChara = tgOrderItemItemChara.provis;
             }
 
             // The ItemChara is a must in commerce, as order and projection are not easily differentiable otherwise
             if (position.PriceType == PriceType.WithoutTotal &&
-                result.ItemChara == tgOrderItemItemChara.order)
+                result.ItemChara == tgOrderItemItemChara.normal)
             {
-                result.ItemChara = tgOrderItemItemChara.@uncounted;
+                result.ItemChara = tgOrderItemItemChara.provis;
             }
 
             if (!string.IsNullOrWhiteSpace(position.UnitTag))

@@ -809,12 +809,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             }
 
             // Position type set by optional element "Provis"
-            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Price)
+            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithoutTotal)
             {
                 _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                 _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
-            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Position)
+            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithTotal)
             {
                 _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }

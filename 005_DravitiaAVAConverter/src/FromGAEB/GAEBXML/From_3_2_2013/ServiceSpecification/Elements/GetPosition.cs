@@ -973,13 +973,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             }
 
             // Provisional position
-            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Yes)
+            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithoutTotal)
             {
                 _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                 _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
             // Provisional sum
-            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.PartYes)
+            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithTotal)
             {
                 _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }

@@ -179,11 +179,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 // Other characteristic values leave price and position type at their defaults.
                 switch (_gaebXmlPosition.ItemChara)
                 {
-                    case tgOrderItemItemChara.Item1:
+                    case tgOrderItemItemChara.alternate:
                         _returnPosition.PriceType = PriceType.WithoutTotal;
                         _returnPosition.PositionType = PositionType.Alternative;
                         break;
-                    case tgOrderItemItemChara.Item2:
+                    case tgOrderItemItemChara.provis:
                         _returnPosition.PriceType = PriceType.WithoutTotal;
                         _returnPosition.PositionType = PositionType.Optional;
                         break;

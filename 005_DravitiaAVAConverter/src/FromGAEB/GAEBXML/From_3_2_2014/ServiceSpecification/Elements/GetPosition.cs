@@ -759,12 +759,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             }
             // Provis No marks a planned optional item and Provis Yes a plain optional item. Provis
             // takes precedence over the alternative serial number.
-            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.No)
+            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithoutTotal)
             {
                 _returnPosition.PriceType = PriceType.WithoutTotal;
                 _returnPosition.PositionType = PositionType.Optional;
             }
-            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Yes)
+            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithTotal)
             {
                 _returnPosition.PositionType = PositionType.Optional;
             }

@@ -185,12 +185,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 // Other item characters leave PriceType and PositionType at their defaults.
                 switch (_gaebXmlPosition.ItemChara)
                 {
-                    case tgOrderItemItemChara.SecondaryPosition:
+                    case tgOrderItemItemChara.alternate:
                         _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                         _returnPosition.PositionType = Interfaces.PositionType.Alternative;
                         break;
 
-                    case tgOrderItemItemChara.HelpPosition:
+                    case tgOrderItemItemChara.provis:
                         _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                         _returnPosition.PositionType = Interfaces.PositionType.Optional;
                         break;

@@ -217,11 +217,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 // defaults.
                 switch (_gaebXmlPosition.ItemChara)
                 {
-                    case tgOrderItemItemChara.A:
+                    case tgOrderItemItemChara.provis:
                         _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                         _returnPosition.PositionType = Interfaces.PositionType.Optional;
                         break;
-                    case tgOrderItemItemChara.O:
+                    case tgOrderItemItemChara.alternate:
                         _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                         _returnPosition.PositionType = Interfaces.PositionType.Alternative;
                         break;

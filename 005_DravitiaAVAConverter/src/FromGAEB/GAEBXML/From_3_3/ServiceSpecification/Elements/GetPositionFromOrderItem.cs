@@ -186,11 +186,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             {
                 switch (_gaebXmlPosition.ItemChara)
                 {
-                    case tgOrderItemItemChara.Item1:
+                    case tgOrderItemItemChara.provis:
                         _returnPosition.PriceType = PriceType.WithoutTotal;
-                        _returnPosition.PositionType = PositionType.Regular;
+                        _returnPosition.PositionType = PositionType.Optional;
                         break;
-                    case tgOrderItemItemChara.Item2:
+                    case tgOrderItemItemChara.alternate:
                         _returnPosition.PriceType = PriceType.WithoutTotal;
                         _returnPosition.PositionType = PositionType.Alternative;
                         break;

@@ -894,12 +894,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             {
                 _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
-            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Yes)
+            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithoutTotal)
             {
                 _returnPosition.PriceType = Dravitia.AVA.Interfaces.PriceType.WithoutTotal;
                 _returnPosition.PositionType = Dravitia.AVA.Interfaces.PositionType.Optional;
             }
-            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.No)
+            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithTotal)
             {
                 _returnPosition.PositionType = Dravitia.AVA.Interfaces.PositionType.Optional;
             }

@@ -179,11 +179,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 // any other value leaves the default types.
                 switch (_gaebXmlPosition.ItemChara)
                 {
-                    case tgOrderItemItemChara.Item2:
+                    case tgOrderItemItemChara.alternate:
                         _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                         _returnPosition.PositionType = Interfaces.PositionType.Alternative;
                         break;
-                    case tgOrderItemItemChara.Item1:
+                    case tgOrderItemItemChara.provis:
                         _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                         _returnPosition.PositionType = Interfaces.PositionType.Optional;
                         break;
