@@ -171,17 +171,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
         {
             switch (position.GaebXml312009CompletionPosition.MarkupType)
             {
-                case V312009.tgMarkupItemMarkupType.Item:
+                case V312009.tgMarkupItemMarkupType.AllInCat:
                     var referencedPositionsItem = GAEBXML_AllInCat(position.Position.Id, givenServiceSpecification);
                     foreach (var refPos in referencedPositionsItem)
                     {
                         refPos.ComplementedBy.Add(position.Position.Id);
                     }
                     break;
-                case V312009.tgMarkupItemMarkupType.Ident:
+                case V312009.tgMarkupItemMarkupType.IdentAsMark:
                     ProcessIdentAsMarkPosition(position, givenServiceSpecification);
                     break;
-                case V312009.tgMarkupItemMarkupType.List:
+                case V312009.tgMarkupItemMarkupType.ListInSubQty:
                     foreach (var subQty in position.GaebXml312009CompletionPosition.MarkupSubQty)
                     {
                         ProcessListInSubQty(subQty.RefItem?.IDRef, givenServiceSpecification, position.Position, subQty.SubQty);
@@ -246,17 +246,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
         {
             switch (position.GaebXml322013CompletionPosition.MarkupType)
             {
-                case V322013.tgMarkupType.Item:
+                case V322013.tgMarkupType.AllInCat:
                     var referencedPositionsItem = GAEBXML_AllInCat(position.Position.Id, givenServiceSpecification);
                     foreach (var refPos in referencedPositionsItem)
                     {
                         refPos.ComplementedBy.Add(position.Position.Id);
                     }
                     break;
-                case V322013.tgMarkupType.Ident:
+                case V322013.tgMarkupType.IdentAsMark:
                     ProcessIdentAsMarkPosition(position, givenServiceSpecification);
                     break;
-                case V322013.tgMarkupType.List:
+                case V322013.tgMarkupType.ListInSubQty:
                     foreach (var subQty in position.GaebXml322013CompletionPosition.MarkupSubQty)
                     {
                         ProcessListInSubQty(subQty.RefItem?.IDRef, givenServiceSpecification, position.Position, subQty.SubQty);
@@ -312,17 +312,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
 
             switch (position.GaebXml322014CompletionPosition.MarkupType)
             {
-                case V322014.tgMarkupType.Item:
+                case V322014.tgMarkupType.AllInCat:
                     var referencedPositionsItem = GAEBXML_AllInCat(position.Position.Id, givenServiceSpecification);
                     foreach (var refPos in referencedPositionsItem)
                     {
                         refPos.ComplementedBy.Add(position.Position.Id);
                     }
                     break;
-                case V322014.tgMarkupType.Ident:
+                case V322014.tgMarkupType.IdentAsMark:
                     ProcessIdentAsMarkPosition(position, givenServiceSpecification);
                     break;
-                case V322014.tgMarkupType.List:
+                case V322014.tgMarkupType.ListInSubQty:
                     foreach (var subQty in position.GaebXml322014CompletionPosition.MarkupSubQty)
                     {
                         ProcessListInSubQty(subQty.RefItem?.IDRef, givenServiceSpecification, position.Position, subQty.SubQty);
@@ -337,17 +337,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
         {
             switch (position.GaebXml323CompletionPosition.MarkupType)
             {
-                case V323.tgMarkupType.Item:
+                case V323.tgMarkupType.AllInCat:
                     var referencedPositionsItem = GAEBXML_AllInCat(position.Position.Id, givenServiceSpecification);
                     foreach (var refPos in referencedPositionsItem)
                     {
                         refPos.ComplementedBy.Add(position.Position.Id);
                     }
                     break;
-                case V323.tgMarkupType.Ident:
+                case V323.tgMarkupType.IdentAsMark:
                     ProcessIdentAsMarkPosition(position, givenServiceSpecification);
                     break;
-                case V323.tgMarkupType.List:
+                case V323.tgMarkupType.ListInSubQty:
                     foreach (var subQty in position.GaebXml323CompletionPosition.MarkupSubQty)
                     {
                         ProcessListInSubQty(subQty.RefItem?.IDRef, givenServiceSpecification, position.Position, subQty.SubQty);
@@ -363,17 +363,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
         {
             switch (position.GaebXml33CompletionPosition.MarkupType)
             {
-                case V33.tgMarkupType.Item:
+                case V33.tgMarkupType.AllInCat:
                     var referencedPositionsItem = GAEBXML_AllInCat(position.Position.Id, givenServiceSpecification);
                     foreach (var refPos in referencedPositionsItem)
                     {
                         refPos.ComplementedBy.Add(position.Position.Id);
                     }
                     break;
-                case V33.tgMarkupType.Ident:
+                case V33.tgMarkupType.IdentAsMark:
                     ProcessIdentAsMarkPosition(position, givenServiceSpecification);
                     break;
-                case V33.tgMarkupType.List:
+                case V33.tgMarkupType.ListInSubQty:
                     foreach (var subQty in position.GaebXml33CompletionPosition.MarkupSubQty)
                     {
                         ProcessListInSubQty(subQty.RefItem?.IDRef, givenServiceSpecification, position.Position, subQty.SubQty);
@@ -388,17 +388,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
         {
             switch (position.GaebXml33_2019CompletionPosition.MarkupType)
             {
-                case V332019.tgMarkupType.Item:
+                case V332019.tgMarkupType.AllInCat:
                     var referencedPositionsItem = GAEBXML_AllInCat(position.Position.Id, givenServiceSpecification);
                     foreach (var refPos in referencedPositionsItem)
                     {
                         refPos.ComplementedBy.Add(position.Position.Id);
                     }
                     break;
-                case V332019.tgMarkupType.Ident:
+                case V332019.tgMarkupType.IdentAsMark:
                     ProcessIdentAsMarkPosition(position, givenServiceSpecification);
                     break;
-                case V332019.tgMarkupType.List:
+                case V332019.tgMarkupType.ListInSubQty:
                     foreach (var subQty in position.GaebXml33_2019CompletionPosition.MarkupSubQty)
                     {
                         ProcessListInSubQty(subQty.RefItem?.IDRef, givenServiceSpecification, position.Position, subQty.SubQty);

@@ -163,26 +163,26 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1 {
                     ctlg.CtlgID = projectCatalogue.GaebXmlId ?? projectCatalogue.Id.ToString();
                     switch (projectCatalogue.CatalogueType) {
                         case CatalogueType.CostUnit:
-                            ctlg.CtlgType = tgCtlgType.Item6;
+                            ctlg.CtlgType = tgCtlgType.costunit;
                             break;
                         case CatalogueType.DIN276:
                             //Example: VMEL
                             if (!String.IsNullOrWhiteSpace(projectCatalogue.CatalogueTypeDetail) && projectCatalogue.CatalogueTypeDetail.Contains("276") && Enum.TryParse<tgCtlgType>(projectCatalogue.CatalogueTypeDetail, out var catalogueType)) {
                                 ctlg.CtlgType = catalogueType;
                             } else {
-                                ctlg.CtlgType = tgCtlgType.Item3;
+                                ctlg.CtlgType = tgCtlgType.costgroupDIN2761200812;
                             }
                             break;
                         case CatalogueType.Location:
-                            ctlg.CtlgType = tgCtlgType.Item4;
+                            ctlg.CtlgType = tgCtlgType.locality;
                             break;
                         case CatalogueType.WorkCategory:
-                            ctlg.CtlgType = tgCtlgType.Item5;
+                            ctlg.CtlgType = tgCtlgType.workcategory;
                             break;
                         case CatalogueType.Unknown:
                         // Unknown types and any later additions fall into Item7.
                         default:
-                            ctlg.CtlgType = tgCtlgType.Item7;
+                            ctlg.CtlgType = tgCtlgType.miscellaneous;
                             break;
                     }
                     returnObject.Ctlg.Add(ctlg);

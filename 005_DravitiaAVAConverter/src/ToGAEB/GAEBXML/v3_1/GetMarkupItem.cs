@@ -163,12 +163,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     if (position.GaebComplementingType == PositionComplementingType.AllPreviousPositions &&
                         ComplementingPositionHelper.CanExportAsAllPreviousPositions(position, complementedPositions, elementCacheHelper))
                     {
-                        returnObject.MarkupType = tgMarkupItemMarkupType.Item1;
+                        returnObject.MarkupType = tgMarkupItemMarkupType.AllInCat;
                     }
                     else if (position.GaebComplementingType == PositionComplementingType.AllPreviousMarkedPositions &&
                              ComplementingPositionHelper.CanExportAsAllPreviousMarkedPositions(position, complementedPositions, elementCacheHelper))
                     {
-                        returnObject.MarkupType = tgMarkupItemMarkupType.Item0;
+                        returnObject.MarkupType = tgMarkupItemMarkupType.IdentAsMark;
                     }
                     else
                     {
@@ -192,14 +192,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                             }
                         }
 
-                        returnObject.MarkupType = tgMarkupItemMarkupType.Item2;
+                        returnObject.MarkupType = tgMarkupItemMarkupType.ListInSubQty;
                     }
                 }
                 else
                 {
                     // With no complemented positions the type is still Item2, with no MarkupSubQty
                     // entries.
-                    returnObject.MarkupType = tgMarkupItemMarkupType.Item2;
+                    returnObject.MarkupType = tgMarkupItemMarkupType.ListInSubQty;
                 }
             }
 

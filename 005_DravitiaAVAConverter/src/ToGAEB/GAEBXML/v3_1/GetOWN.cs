@@ -31,7 +31,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 // A country code sets CntryType Item1. Membership of the European Economic Area,
                 // checked after this, overrides it with Item0.
                 returnObject.CntryName = input.CountryCode;
-                returnObject.CntryType = tgCntryType.Item1;
+                returnObject.CntryType = tgCntryType.Other;
             }
             if (!string.IsNullOrWhiteSpace(input.CreditorOrDebtorIdentifier))
             {
@@ -41,7 +41,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             // record worth writing.
             if (input.IsInEuropeanEconomicArea)
             {
-                returnObject.CntryType = tgCntryType.Item0;
+                returnObject.CntryType = tgCntryType.EEA;
             }
             var address = GetAddress.Get(input);
             if (address != null)

@@ -42,7 +42,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             }
             if (input.IsInEuropeanEconomicArea)
             {
-                returnObject.CntryType = tgCntryType.EU;
+                returnObject.CntryType = tgCntryType.EEA;
             }
             var address = GetAddress.Get(input);
             if (address != null)

@@ -103,16 +103,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
                                 {
                                     switch (typeDetail)
                                     {
-                                        case tgCtlgType.DIN276_1981:
+                                        case tgCtlgType.costgroupDIN27681:
                                             aCtlg.CtlgType = "cost group din 276-81";
                                             break;
-                                        case tgCtlgType.DIN276_1993:
+                                        case tgCtlgType.costgroupDIN27693:
                                             aCtlg.CtlgType = "cost group din 276-93";
                                             break;
-                                        case tgCtlgType.DIN276_2006:
+                                        case tgCtlgType.costgroupDIN27606:
                                             aCtlg.CtlgType = "cost group din 276-06";
                                             break;
-                                        case tgCtlgType.DINHOAI1_2008:
+                                        case tgCtlgType.costgroupDIN2761200812:
                                             aCtlg.CtlgType = "cost group din 276-1 2008-12";
                                             break;
                                     }

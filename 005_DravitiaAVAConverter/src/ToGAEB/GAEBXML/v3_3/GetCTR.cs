@@ -32,7 +32,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             {
                 // The country code goes into CntryName, tagged as a code rather than a name.
                 output.CntryName = input.CountryCode;
-                output.CntryType = tgCntryType.CountryCode;
+                output.CntryType = tgCntryType.Other;
             }
 
             if (!string.IsNullOrWhiteSpace(input.CreditorOrDebtorIdentifier))
@@ -45,7 +45,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // with no CntryName.
             if (input.IsInEuropeanEconomicArea)
             {
-                output.CntryType = tgCntryType.EU;
+                output.CntryType = tgCntryType.EEA;
             }
 
             var address = GetAddress.Get(input);

@@ -37,7 +37,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             if (!string.IsNullOrWhiteSpace(input.CountryCode))
             {
                 output.CntryName = input.CountryCode;
-                output.CntryType = tgCntryType.Item1;
+                output.CntryType = tgCntryType.Other;
             }
 
             if (!string.IsNullOrWhiteSpace(input.CreditorOrDebtorIdentifier))
@@ -47,7 +47,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
 
             if (input.IsInEuropeanEconomicArea)
             {
-                output.CntryType = tgCntryType.Item0;
+                output.CntryType = tgCntryType.EEA;
             }
 
             var address = GetAddress.Get(input);

@@ -220,7 +220,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     switch (projectCatalogue.CatalogueType)
                     {
                         case CatalogueType.CostUnit:
-                            catalogue.CtlgType = tgCtlgType.Item7;
+                            catalogue.CtlgType = tgCtlgType.costunit;
                             break;
 
                         case CatalogueType.DIN276:
@@ -234,21 +234,21 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                             }
                             else
                             {
-                                catalogue.CtlgType = tgCtlgType.Item3;
+                                catalogue.CtlgType = tgCtlgType.costgroupDIN2761200812;
                             }
                             break;
 
                         case CatalogueType.Location:
-                            catalogue.CtlgType = tgCtlgType.Item5;
+                            catalogue.CtlgType = tgCtlgType.locality;
                             break;
 
                         case CatalogueType.WorkCategory:
-                            catalogue.CtlgType = tgCtlgType.Item6;
+                            catalogue.CtlgType = tgCtlgType.workcategory;
                             break;
 
                         case CatalogueType.Unknown:
                         default:
-                            catalogue.CtlgType = tgCtlgType.Item8;
+                            catalogue.CtlgType = tgCtlgType.miscellaneous;
                             break;
                     }
 

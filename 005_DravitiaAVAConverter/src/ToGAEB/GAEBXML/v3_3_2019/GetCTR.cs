@@ -32,7 +32,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             if (!string.IsNullOrWhiteSpace(input.CountryCode))
             {
                 result.CntryName = input.CountryCode;
-                result.CntryType = tgCntryType.Item1;
+                result.CntryType = tgCntryType.Other;
             }
 
             if (!string.IsNullOrWhiteSpace(input.CreditorOrDebtorIdentifier))
@@ -44,7 +44,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             // even without a country code.
             if (input.IsInEuropeanEconomicArea)
             {
-                result.CntryType = tgCntryType.Item0;
+                result.CntryType = tgCntryType.EEA;
             }
 
             var address = GetAddress.Get(input);

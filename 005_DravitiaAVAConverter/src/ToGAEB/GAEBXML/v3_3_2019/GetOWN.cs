@@ -32,7 +32,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             if (!string.IsNullOrWhiteSpace(input.CountryCode))
             {
                 returnValue.CntryName = input.CountryCode;
-                returnValue.CntryType = tgCntryType.ISONum3166;
+                returnValue.CntryType = tgCntryType.Other;
             }
             if (!string.IsNullOrWhiteSpace(input.CreditorOrDebtorIdentifier))
             {
@@ -43,7 +43,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             if (input.IsInEuropeanEconomicArea)
             {
                 // This value overwrites the previous one
-                returnValue.CntryType = tgCntryType.EU;
+                returnValue.CntryType = tgCntryType.EEA;
             }
 
             var address = GetAddress.Get(input);

@@ -66,7 +66,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
                     switch (cat.CatalogueType)
                     {
                         case CatalogueType.CostUnit:
-                            newCtlg.CtlgType = tgCtlgType.Item7;
+                            newCtlg.CtlgType = tgCtlgType.costunit;
                             break;
 
                         case CatalogueType.DIN276:
@@ -81,22 +81,22 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
                             }
                             else
                             {
-                                newCtlg.CtlgType = tgCtlgType.Item3;
+                                newCtlg.CtlgType = tgCtlgType.costgroupDIN2761200812;
                             }
                             break;
 
                         case CatalogueType.Location:
-                            newCtlg.CtlgType = tgCtlgType.Item5;
+                            newCtlg.CtlgType = tgCtlgType.locality;
                             break;
 
                         case CatalogueType.WorkCategory:
-                            newCtlg.CtlgType = tgCtlgType.Item6;
+                            newCtlg.CtlgType = tgCtlgType.workcategory;
                             break;
 
                         // Unknown and unset catalogue types share one fallback code.
                         case CatalogueType.Unknown:
                         default:
-                            newCtlg.CtlgType = tgCtlgType.Item8;
+                            newCtlg.CtlgType = tgCtlgType.miscellaneous;
                             break;
                     }
                     orderInfo.Ctlg.Add(newCtlg);

@@ -138,7 +138,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
 
             // Only the EmptyZZ country type sets the flag. Any other type leaves
             // IsInEuropeanEconomicArea untouched rather than setting it to false.
-            if (BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.EmptyZZ)
+            if (BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }
@@ -172,7 +172,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
                 PartyInformation.Identifier = OwnerInformation.DPNo;
             }
 
-            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.EmptyZZ)
+            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }

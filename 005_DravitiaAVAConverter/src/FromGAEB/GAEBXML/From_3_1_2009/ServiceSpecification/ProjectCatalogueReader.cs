@@ -39,25 +39,24 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 retVal.CatalogueTypeDetail = gaebCatalogue.CtlgType.ToString();
                 switch (gaebCatalogue.CtlgType)
                 {
-                    case tgCtlgType.EN:
-                    case tgCtlgType.ZP:
-                    case tgCtlgType.ZV:
-                    case tgCtlgType.ON:
-                        retVal.CatalogueType = CatalogueType.GaebCatalogue;
+                    case tgCtlgType.costgroupDIN27681:
+                    case tgCtlgType.costgroupDIN27693:
+                    case tgCtlgType.costgroupDIN27606:
+                    case tgCtlgType.costgroupDIN2761200812:
+                    case tgCtlgType.costgroupDIN276201812:
+                        retVal.CatalogueType = CatalogueType.DIN276;
                         break;
-                    case tgCtlgType.NG:
-                        retVal.CatalogueType = CatalogueType.NumberGroup;
+                    case tgCtlgType.costunit:
+                        retVal.CatalogueType = CatalogueType.CostUnit;
                         break;
-                    case tgCtlgType.HW:
-                        retVal.CatalogueType = CatalogueType.Other;
+                    case tgCtlgType.locality:
+                        retVal.CatalogueType = CatalogueType.Location;
                         break;
-                    case tgCtlgType.PU:
-                        retVal.CatalogueType = CatalogueType.PriceUpdate;
+                    case tgCtlgType.workcategory:
+                        retVal.CatalogueType = CatalogueType.WorkCategory;
                         break;
-                    // Unlisted types fall back to user-defined rather than failing.
-                    case tgCtlgType.User:
                     default:
-                        retVal.CatalogueType = CatalogueType.UserDefined;
+                        retVal.CatalogueType = CatalogueType.Unknown;
                         break;
                 }
 

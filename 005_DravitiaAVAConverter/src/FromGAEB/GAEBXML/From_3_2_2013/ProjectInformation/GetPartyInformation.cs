@@ -145,7 +145,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
 
             // The flag is only ever set to true here; any country type other than EUCountry leaves
             // the default.
-            if (BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.EUCountry)
+            if (BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }
@@ -178,7 +178,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
                 PartyInformation.Identifier = OwnerInformation.DPNo;
             }
 
-            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.EUCountry)
+            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }

@@ -40,22 +40,22 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                     projectCatalogue.CatalogueTypeDetail = parsedCatalogueType.ToString();
                     switch (parsedCatalogueType)
                     {
-                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.CostgroupDIN276_81:
-                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.CostgroupDIN276_93:
-                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.CostgroupDIN276_06:
-                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.CostgroupDIN276_12:
+                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.costgroupDIN27681:
+                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.costgroupDIN27693:
+                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.costgroupDIN27606:
+                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.costgroupDIN2761200812:
                             projectCatalogue.CatalogueType = CatalogueType.DIN276;
                             break;
 
-                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.Costunit:
+                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.costunit:
                             projectCatalogue.CatalogueType = CatalogueType.CostUnit;
                             break;
 
-                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.Locality:
+                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.locality:
                             projectCatalogue.CatalogueType = CatalogueType.Location;
                             break;
 
-                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.Workcategory:
+                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgCtlgType.workcategory:
                             projectCatalogue.CatalogueType = CatalogueType.WorkCategory;
                             break;
 

@@ -146,7 +146,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
             }
 
             if (BidderInformation.ShouldSerializeCntryType()
-                && BidderInformation.CntryType == tgCntryType.Item0)
+                && BidderInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }
@@ -181,7 +181,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
             }
 
             if (OwnerInformation.ShouldSerializeCntryType()
-                && OwnerInformation.CntryType == tgCntryType.Item0)
+                && OwnerInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }

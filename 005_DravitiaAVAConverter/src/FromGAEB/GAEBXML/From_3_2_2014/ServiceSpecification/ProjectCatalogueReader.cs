@@ -37,25 +37,24 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 catalogue.CatalogueTypeDetail = gaebCatalogue.CtlgType.ToString();
                 switch (gaebCatalogue.CtlgType)
                 {
-                    case tgCtlgType.BasicCatalogue:
-                    case tgCtlgType.BasicCatalogueForSpecWarranty:
-                    case tgCtlgType.DetailedCatalogue:
-                    case tgCtlgType.DetailedCatalogueForBillOfPPS:
-                        catalogue.CatalogueType = CatalogueType.StandardPositions;
+                    case tgCtlgType.costgroupDIN27681:
+                    case tgCtlgType.costgroupDIN27693:
+                    case tgCtlgType.costgroupDIN27606:
+                    case tgCtlgType.costgroupDIN2761200812:
+                    case tgCtlgType.costgroupDIN276201812:
+                        catalogue.CatalogueType = CatalogueType.DIN276;
                         break;
-                    case tgCtlgType.QuantitiesCatalogue:
-                        catalogue.CatalogueType = CatalogueType.Tendering;
+                    case tgCtlgType.costunit:
+                        catalogue.CatalogueType = CatalogueType.CostUnit;
                         break;
-                    case tgCtlgType.BidCatalogueSUM:
-                        catalogue.CatalogueType = CatalogueType.CommercePositions;
+                    case tgCtlgType.locality:
+                        catalogue.CatalogueType = CatalogueType.Location;
                         break;
-                    case tgCtlgType.UnitPriceCatalog:
-                        catalogue.CatalogueType = CatalogueType.TenderPlusCommerce;
+                    case tgCtlgType.workcategory:
+                        catalogue.CatalogueType = CatalogueType.WorkCategory;
                         break;
-                    case tgCtlgType.EvaluationCatalog:
-                    // Evaluation catalogues and any unlisted type get no catalogue type.
                     default:
-                        catalogue.CatalogueType = CatalogueType.None;
+                        catalogue.CatalogueType = CatalogueType.Unknown;
                         break;
                 }
 

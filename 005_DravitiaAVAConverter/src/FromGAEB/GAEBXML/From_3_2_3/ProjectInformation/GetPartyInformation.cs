@@ -158,7 +158,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
 
             // Only country type D marks the party as inside the European Economic Area. Other
             // types leave the flag at its default rather than setting it to false.
-            if (BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.D)
+            if (BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }
@@ -192,7 +192,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
                 PartyInformation.Identifier = OwnerInformation.DPNo;
             }
 
-            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.D)
+            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }

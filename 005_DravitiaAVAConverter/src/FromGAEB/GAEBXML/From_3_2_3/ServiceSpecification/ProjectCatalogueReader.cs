@@ -42,25 +42,24 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
 
                 switch (gaebCatalogue.CtlgType)
                 {
-                    case tgCtlgType.Item:
-                    case tgCtlgType.Text:
-                    case tgCtlgType.Markup:
-                    case tgCtlgType.SpecialOffer:
-                        catalogue.CatalogueType = CatalogueType.PositionDescription;
+                    case tgCtlgType.costgroupDIN27681:
+                    case tgCtlgType.costgroupDIN27693:
+                    case tgCtlgType.costgroupDIN27606:
+                    case tgCtlgType.costgroupDIN2761200812:
+                    case tgCtlgType.costgroupDIN276201812:
+                        catalogue.CatalogueType = CatalogueType.DIN276;
                         break;
-                    case tgCtlgType.DescTypes:
-                        catalogue.CatalogueType = CatalogueType.NoteDescription;
+                    case tgCtlgType.costunit:
+                        catalogue.CatalogueType = CatalogueType.CostUnit;
                         break;
-                    case tgCtlgType.Complete:
-                        catalogue.CatalogueType = CatalogueType.Complete;
+                    case tgCtlgType.locality:
+                        catalogue.CatalogueType = CatalogueType.Location;
                         break;
-                    case tgCtlgType.Execution:
-                        catalogue.CatalogueType = CatalogueType.ExecutionDescription;
+                    case tgCtlgType.workcategory:
+                        catalogue.CatalogueType = CatalogueType.WorkCategory;
                         break;
-                    case tgCtlgType.Material:
-                    case tgCtlgType.Undefined:
                     default:
-                        catalogue.CatalogueType = CatalogueType.Undefined;
+                        catalogue.CatalogueType = CatalogueType.Unknown;
                         break;
                 }
 

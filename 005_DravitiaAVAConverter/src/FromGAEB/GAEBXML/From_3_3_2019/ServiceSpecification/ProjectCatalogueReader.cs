@@ -35,20 +35,20 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 avaCatalogue.CatalogueTypeDetail = gaebCatalogue.CtlgType.ToString();
                 switch (gaebCatalogue.CtlgType)
                 {
-                    case tgCtlgType.CM:
-                    case tgCtlgType.IN:
-                    case tgCtlgType.LV:
-                    case tgCtlgType.SV:
-                    case tgCtlgType.UV:
+                    case tgCtlgType.costgroupDIN27681:
+                    case tgCtlgType.costgroupDIN27693:
+                    case tgCtlgType.costgroupDIN27606:
+                    case tgCtlgType.costgroupDIN2761200812:
+                    case tgCtlgType.costgroupDIN276201812:
                         avaCatalogue.CatalogueType = CatalogueType.DIN276;
                         break;
-                    case tgCtlgType.SR:
+                    case tgCtlgType.costunit:
                         avaCatalogue.CatalogueType = CatalogueType.CostUnit;
                         break;
-                    case tgCtlgType.PZ:
+                    case tgCtlgType.locality:
                         avaCatalogue.CatalogueType = CatalogueType.Location;
                         break;
-                    case tgCtlgType.SL:
+                    case tgCtlgType.workcategory:
                         avaCatalogue.CatalogueType = CatalogueType.WorkCategory;
                         break;
                     default:

@@ -673,9 +673,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 // MarkupType e, g and p map to percentage, total price and price per unit; any
                 // other value also becomes price per unit.
                 _returnPosition.GaebComplementingType =
-                        _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.e ? PositionComplementingType.AllPreviousPositions : // 1
-                            _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.g ? PositionComplementingType.AllPreviousMarkedPositions : // 0
-                                _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.p ? PositionComplementingType.Undefined : // 2
+                        _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.AllInCat ? PositionComplementingType.AllPreviousPositions : // 1
+                            _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.IdentAsMark ? PositionComplementingType.AllPreviousMarkedPositions : // 0
+                                _gaebXmlAddPosition.MarkupType == tgMarkupItemMarkupType.ListInSubQty ? PositionComplementingType.Undefined : // 2
                                     PositionComplementingType.Undefined; // default
             }
 

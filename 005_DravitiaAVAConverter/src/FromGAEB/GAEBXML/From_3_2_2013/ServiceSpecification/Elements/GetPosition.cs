@@ -826,9 +826,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             {
                 // Any markup type other than Deduct or Add is treated as item costs.
                 _returnPosition.GaebComplementingType =
-                    _gaebXmlAddPosition.MarkupType == tgMarkupType.Deduct
+                    _gaebXmlAddPosition.MarkupType == tgMarkupType.IdentAsMark
                         ? PositionComplementingType.AllPreviousMarkedPositions
-                        : _gaebXmlAddPosition.MarkupType == tgMarkupType.Add
+                        : _gaebXmlAddPosition.MarkupType == tgMarkupType.AllInCat
                             ? PositionComplementingType.AllPreviousPositions
                         : PositionComplementingType.Undefined;
             }

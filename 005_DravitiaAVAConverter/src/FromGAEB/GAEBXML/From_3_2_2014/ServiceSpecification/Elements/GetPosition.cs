@@ -616,8 +616,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             {
                 _returnPosition.GaebComplementingType = _gaebXmlAddPosition.MarkupType switch
                 {
-                    tgMarkupType.Mark_OZDT_absolut => PositionComplementingType.AllPreviousMarkedPositions,
-                    tgMarkupType.Mark_OZDT_in_Prozent => PositionComplementingType.AllPreviousPositions,
+                    tgMarkupType.IdentAsMark => PositionComplementingType.AllPreviousMarkedPositions,
+                    tgMarkupType.AllInCat => PositionComplementingType.AllPreviousPositions,
                     _ => PositionComplementingType.Undefined,
                 };
             }
