@@ -82,16 +82,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             switch (tierType)
             {
                 case ItemNumberSchemaTierType.Lot:
-                    return tgBoQBkdnType.Delimiter;
+                    return tgBoQBkdnType.Lot;
                 case ItemNumberSchemaTierType.Group:
-                    return tgBoQBkdnType.Rubric;
+                    return tgBoQBkdnType.BoQLevel;
                 case ItemNumberSchemaTierType.Position:
-                    return tgBoQBkdnType.Sorting;
+                    return tgBoQBkdnType.Item;
                 case ItemNumberSchemaTierType.Index:
-                    return tgBoQBkdnType.Order;
+                    return tgBoQBkdnType.Index;
                 // Unknown tier types are exported as a group level.
                 default:
-                    return tgBoQBkdnType.Rubric;
+                    return tgBoQBkdnType.BoQLevel;
             }
         }
     }

@@ -88,16 +88,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 			switch (tierType)
 			{
 				case ItemNumberSchemaTierType.Lot:
-					return tgBoQBkdnType.Item00;
+					return tgBoQBkdnType.Lot;
 				case ItemNumberSchemaTierType.Group:
-					return tgBoQBkdnType.Item01;
+					return tgBoQBkdnType.BoQLevel;
 				case ItemNumberSchemaTierType.Position:
-					return tgBoQBkdnType.Item02;
+					return tgBoQBkdnType.Item;
 				case ItemNumberSchemaTierType.Index:
-					return tgBoQBkdnType.Item03;
+					return tgBoQBkdnType.Index;
 				// Unknown tier types fall back to the group level.
 				default:
-					return tgBoQBkdnType.Item01;
+					return tgBoQBkdnType.BoQLevel;
 			}
 		}
 	}

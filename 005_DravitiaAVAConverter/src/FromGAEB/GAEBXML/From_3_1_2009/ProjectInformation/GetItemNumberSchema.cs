@@ -55,25 +55,25 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
                     ? ItemNumberType.Alphanumeric
                     : ItemNumberType.Numeric;
 
-                ItemNumberSchemaTierType schemaType = ItemNumberSchemaTierType.Unknown;
+                ItemNumberSchemaTierType schemaType = ItemNumberSchemaTierType.Undefined;
                 if (itemNumberPart.ShouldSerializeType())
                 {
                     switch (itemNumberPart.Type)
                     {
-                        case tgBoQBkdnType.Item0:
+                        case tgBoQBkdnType.Lot:
                             schemaType = ItemNumberSchemaTierType.Lot;
                             break;
 
-                        case tgBoQBkdnType.Item1:
-                            schemaType = ItemNumberSchemaTierType.Category;
+                        case tgBoQBkdnType.BoQLevel:
+                            schemaType = ItemNumberSchemaTierType.Group;
                             break;
 
-                        case tgBoQBkdnType.Item2:
+                        case tgBoQBkdnType.Item:
                             schemaType = ItemNumberSchemaTierType.Position;
                             break;
 
-                        case tgBoQBkdnType.Item3:
-                            schemaType = ItemNumberSchemaTierType.SubPosition;
+                        case tgBoQBkdnType.Index:
+                            schemaType = ItemNumberSchemaTierType.Index;
                             break;
                     }
                 }

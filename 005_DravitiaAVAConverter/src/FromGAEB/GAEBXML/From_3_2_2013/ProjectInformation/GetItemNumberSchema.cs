@@ -58,16 +58,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
                 {
                     switch (serviceSpecificationTier.Type)
                     {
-                        case tgBoQBkdnType.Main:
+                        case tgBoQBkdnType.BoQLevel:
                             itemNumberTierType = ItemNumberSchemaTierType.Group;
                             break;
-                        case tgBoQBkdnType.Itemlist:
+                        case tgBoQBkdnType.Lot:
                             itemNumberTierType = ItemNumberSchemaTierType.Lot;
                             break;
-                        case tgBoQBkdnType.Sub:
+                        case tgBoQBkdnType.Index:
                             itemNumberTierType = ItemNumberSchemaTierType.Index;
                             break;
-                        case tgBoQBkdnType.Pos:
+                        case tgBoQBkdnType.Item:
                             itemNumberTierType = ItemNumberSchemaTierType.Position;
                             break;
                     }

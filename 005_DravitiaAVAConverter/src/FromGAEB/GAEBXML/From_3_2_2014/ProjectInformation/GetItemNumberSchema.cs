@@ -52,23 +52,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
                 // absent one, is treated as numeric.
                 var type = gaebItemNumberSchemaTier.Num == tgYesNo.No ? ItemNumberType.Alphanumeric : ItemNumberType.Numeric;
 
-                ItemNumberSchemaTierType tierType = ItemNumberSchemaTierType.Default;
+                ItemNumberSchemaTierType tierType = ItemNumberSchemaTierType.Undefined;
                 if (gaebItemNumberSchemaTier.ShouldSerializeType())
                 {
                     // An unlisted Type value leaves the tier type at Default.
                     switch (gaebItemNumberSchemaTier.Type)
                     {
-                        case tgBoQBkdnType.Item0: 
-                            tierType = ItemNumberSchemaTierType.UngroupedQuantityRoot;
+                        case tgBoQBkdnType.Lot: 
+                            tierType = ItemNumberSchemaTierType.Lot;
                             break;
-                        case tgBoQBkdnType.Item1:
-                            tierType = ItemNumberSchemaTierType.GroupedQuantityRoot;
+                        case tgBoQBkdnType.BoQLevel:
+                            tierType = ItemNumberSchemaTierType.Group;
                             break;
-                        case tgBoQBkdnType.Item2:
-                            tierType = ItemNumberSchemaTierType.NonQuantitiled;
+                        case tgBoQBkdnType.Item:
+                            tierType = ItemNumberSchemaTierType.Position;
                             break;
-                        case tgBoQBkdnType.Item3:
-                            tierType = ItemNumberSchemaTierType.BillOfQuantity;
+                        case tgBoQBkdnType.Index:
+                            tierType = ItemNumberSchemaTierType.Index;
                             break;
                     }
                 } 
@@ -78,7 +78,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
                     // "Titel" in any letter case marks an ungrouped quantity root.
                     if (gaebItemNumberSchemaTier.LblBoQBkdn?.ToUpperInvariant() == "Titel".ToUpperInvariant())
                     {
-                        tierType = ItemNumberSchemaTierType.UngroupedQuantityRoot;
+                        tierType = ItemNumberSchemaTierType.Lot;
                     }
                 }
 

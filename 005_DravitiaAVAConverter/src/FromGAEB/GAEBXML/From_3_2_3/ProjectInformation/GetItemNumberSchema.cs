@@ -56,16 +56,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
                     // and BT3 becomes Group1.
                     switch (tier.Type)
                     {
-                        case tgBoQBkdnType.bigTitle:
+                        case tgBoQBkdnType.BoQLevel:
                             tierType = ItemNumberSchemaTierType.Group;
                             break;
-                        case tgBoQBkdnType.BT1:
+                        case tgBoQBkdnType.Lot:
                             tierType = ItemNumberSchemaTierType.Lot;
                             break;
-                        case tgBoQBkdnType.BT2:
+                        case tgBoQBkdnType.Index:
                             tierType = ItemNumberSchemaTierType.Index;
                             break;
-                        case tgBoQBkdnType.BT3:
+                        case tgBoQBkdnType.Item:
                             tierType = ItemNumberSchemaTierType.Position;
                             break;
                     }

@@ -57,16 +57,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation
                 {
                     switch (tier.Type)
                     {
-                        case GAEBXML.tgBoQBkdnType.Grp:
+                        case GAEBXML.tgBoQBkdnType.BoQLevel:
                             tierType = Contents.ItemNumberSchemaTierType.Group;
                             break;
                         case GAEBXML.tgBoQBkdnType.Lot:
                             tierType = Contents.ItemNumberSchemaTierType.Lot;
                             break;
-                        case GAEBXML.tgBoQBkdnType.Div:
+                        case GAEBXML.tgBoQBkdnType.Index:
                             tierType = Contents.ItemNumberSchemaTierType.Index;
                             break;
-                        case GAEBXML.tgBoQBkdnType.Pos:
+                        case GAEBXML.tgBoQBkdnType.Item:
                             tierType = Contents.ItemNumberSchemaTierType.Position;
                             break;
                     }
