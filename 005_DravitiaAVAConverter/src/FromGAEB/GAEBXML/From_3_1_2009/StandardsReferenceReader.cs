@@ -32,13 +32,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009
                         // Types not listed leave StandardReferenceType at its default.
                         switch (stlnoItem.Type)
                         {
-                            case GAEB.GAEBXML.Schemas.V3_1_2009.tgStLNoType.Item1:
+                            case GAEB.GAEBXML.Schemas.V3_1_2009.tgStLNoType.StLB:
                                 avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLB;
                                 break;
-                            case GAEB.GAEBXML.Schemas.V3_1_2009.tgStLNoType.Item2:
+                            case GAEB.GAEBXML.Schemas.V3_1_2009.tgStLNoType.StLK:
                                 avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLK;
                                 break;
-                            case GAEB.GAEBXML.Schemas.V3_1_2009.tgStLNoType.Item:
+                            case GAEB.GAEBXML.Schemas.V3_1_2009.tgStLNoType.STLBBauZ:
                                 avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.Unknown;
                                 break;
                         }

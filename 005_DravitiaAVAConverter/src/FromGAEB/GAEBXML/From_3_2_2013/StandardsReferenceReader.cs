@@ -41,15 +41,15 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013
                 }
                 switch (stlnoDescription.Type)
                 {
-                    case tgStLNoType.Item1:
+                    case tgStLNoType.StLB:
                         avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLB;
                         break;
-                    case tgStLNoType.Item2:
+                    case tgStLNoType.StLK:
                         avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLK;
                         break;
                     // The unnumbered schema member maps to Item3; the names do not line up one to
                     // one, so keep this pairing when regenerating the schema classes.
-                    case tgStLNoType.Item:
+                    case tgStLNoType.STLBBauZ:
                         avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.STLBBauZ;
                         break;
                 }

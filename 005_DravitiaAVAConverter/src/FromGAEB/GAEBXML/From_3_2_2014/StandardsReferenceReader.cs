@@ -31,13 +31,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014
                         {
                             switch (stlb.Type)
                             {
-                                case tgStLNoType.Item1:
+                                case tgStLNoType.StLB:
                                     avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLB;
                                     break;
-                                case tgStLNoType.Item2:
+                                case tgStLNoType.StLK:
                                     avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLK;
                                     break;
-                                case tgStLNoType.Item:
+                                case tgStLNoType.STLBBauZ:
                                     avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.STLBBauZ;
                                     break;
                                 default:

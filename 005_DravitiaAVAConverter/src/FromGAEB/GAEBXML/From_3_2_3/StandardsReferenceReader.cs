@@ -31,15 +31,15 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3
                                 // Unlisted types leave the reference type at its default.
                                 switch (stLeistungsnummer.Type)
                                 {
-                                    case tgStLNoType.StLNB0160:
+                                    case tgStLNoType.StLB:
                                         avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLB;
                                         break;
 
-                                    case tgStLNoType.StLNB2000:
+                                    case tgStLNoType.StLK:
                                         avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLK;
                                         break;
 
-                                    case tgStLNoType.Individuell:
+                                    case tgStLNoType.STLBBauZ:
                                         avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.STLBBauZ;
                                         break;
                                 }

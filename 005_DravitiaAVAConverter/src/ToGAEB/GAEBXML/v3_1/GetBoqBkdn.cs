@@ -71,7 +71,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             // ends up as Left.
             if (input.Alignment != ItemNumberSchemaTierAlignment.Left)
             {
-                toReturn.Alignment = input.Alignment == ItemNumberSchemaTierAlignment.Right ? tgLeftRight.Right : tgLeftRight.Left;
+                toReturn.Alignment = input.Alignment == ItemNumberSchemaTierAlignment.Right ? tgLeftRight.right : tgLeftRight.left;
             }
 
             return toReturn;

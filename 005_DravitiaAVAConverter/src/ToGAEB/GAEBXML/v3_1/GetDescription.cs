@@ -224,13 +224,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 switch (standardizedDescription.StandardReferenceType)
                 {
                     case StandardReferenceType.StLB:
-                        result.Type = tgStLNoType.GAEBCatalogueType;
+                        result.Type = tgStLNoType.StLB;
                         break;
                     case StandardReferenceType.StLK:
-                        result.Type = tgStLNoType.German2006;
+                        result.Type = tgStLNoType.StLK;
                         break;
                     case StandardReferenceType.STLBBauZ:
-                        result.Type = tgStLNoType.Swiss2009;
+                        result.Type = tgStLNoType.STLBBauZ;
                         break;
                 }
                 return result;

@@ -153,10 +153,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 					switch (servSpec.WarrantyDuration.Unit)
 					{
 						case DurationUnit.Months:
-							awardInfo.WarrUnit = tgWarrUnit.M;
+							awardInfo.WarrUnit = tgWarrUnit.Months;
 							break;
 						case DurationUnit.Years:
-							awardInfo.WarrUnit = tgWarrUnit.Y;
+							awardInfo.WarrUnit = tgWarrUnit.Years;
 							break;
 						default:
 							break;

@@ -77,7 +77,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 			if (input.Alignment != ItemNumberSchemaTierAlignment.Left)
 			{
 				// Any non-left alignment is written as right.
-				result.Alignment = input.Alignment == ItemNumberSchemaTierAlignment.Right ? tgLeftRight.Item1 : tgLeftRight.Right;
+				result.Alignment = input.Alignment == ItemNumberSchemaTierAlignment.Right ? tgLeftRight.right : tgLeftRight.left;
 			}
 
 			return result;

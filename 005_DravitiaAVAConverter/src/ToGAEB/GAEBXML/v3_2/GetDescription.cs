@@ -187,10 +187,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                         standardReference.Type = tgStLNoType.StLB;
                         break;
                     case Contents.StandardReferenceType.StLK:
-                        standardReference.Type = tgStLNoType.VDBkP;
+                        standardReference.Type = tgStLNoType.StLK;
                         break;
                     case Contents.StandardReferenceType.STLBBauZ:
-                        standardReference.Type = tgStLNoType.StLV;
+                        standardReference.Type = tgStLNoType.STLBBauZ;
                         break;
                 }
                 return standardReference;

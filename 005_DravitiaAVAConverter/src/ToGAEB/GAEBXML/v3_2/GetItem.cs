@@ -466,10 +466,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             if (position.HoldOutProperties.HoldOutType != HoldOutType.Unknown)
             {
                 // Any hold-out type not listed falls back to HeldOut.
-                gaebPosition.HoldOutType = position.HoldOutProperties.HoldOutType == HoldOutType.Base ? tgHoldOutType.HeldOut
-                    : position.HoldOutProperties.HoldOutType == HoldOutType.Extension ? tgHoldOutType.Carried
-                    : position.HoldOutProperties.HoldOutType == HoldOutType.Rent ? tgHoldOutType.Reserved
-                    : tgHoldOutType.HeldOut;
+                gaebPosition.HoldOutType = position.HoldOutProperties.HoldOutType == HoldOutType.Base ? tgHoldOutType.BaseUseItem
+                    : position.HoldOutProperties.HoldOutType == HoldOutType.Extension ? tgHoldOutType.ExtUseItem
+                    : position.HoldOutProperties.HoldOutType == HoldOutType.Rent ? tgHoldOutType.RentUseItem
+                    : tgHoldOutType.BaseUseItem;
             }
 
             // The duration is copied even when no unit is set.
@@ -477,11 +477,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             if (position.HoldOutProperties.HoldOutDurationUnit != HoldOutDurationUnit.Unknown)
             {
                 // Any unit not matched, other than None, is written as days.
-                gaebPosition.UseDurLblTime = position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Minutes ? tgUseDurLblTime.Minutes
-                    : position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Hours ? tgUseDurLblTime.Hours
-                    : position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Weeks ? tgUseDurLblTime.Weeks
-                    : position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Months ? tgUseDurLblTime.Months
-                    : tgUseDurLblTime.Days;
+                gaebPosition.UseDurLblTime = position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Minutes ? tgUseDurLblTime.minute
+                    : position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Hours ? tgUseDurLblTime.hour
+                    : position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Weeks ? tgUseDurLblTime.week
+                    : position.HoldOutProperties.HoldOutDurationUnit == HoldOutDurationUnit.Months ? tgUseDurLblTime.month
+                    : tgUseDurLblTime.day;
             }
 
             if (position.HoldOutProperties.BasePositionReferences.Any())

@@ -242,17 +242,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
                 switch (props.InquiryType)
                 {
                     case CommerceInquiryType.Project:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.Item0;
+                        orderInfo.Inquiry = tgOrderInfoInquiry.projectinquires;
                         break;
                     case CommerceInquiryType.Immediate:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.Item1;
+                        orderInfo.Inquiry = tgOrderInfoInquiry.immediateneeds;
                         break;
                     case CommerceInquiryType.Exhibition:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.Item2;
+                        orderInfo.Inquiry = tgOrderInfoInquiry.exhibition;
                         break;
                     case CommerceInquiryType.Unknown:
                     default:
-                        orderInfo.Inquiry = tgOrderInfoInquiry.Item0;
+                        orderInfo.Inquiry = tgOrderInfoInquiry.projectinquires;
                         break;
                 }
             }

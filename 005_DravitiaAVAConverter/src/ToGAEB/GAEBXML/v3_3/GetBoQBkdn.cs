@@ -76,7 +76,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // Alignment is emitted only when known; anything other than Right maps to left.
             if (input.Alignment != ItemNumberSchemaTierAlignment.Undefined)
             {
-                outputBkdn.Alignment = input.Alignment == ItemNumberSchemaTierAlignment.Right ? tgLeftRight.ri : tgLeftRight.le;
+                outputBkdn.Alignment = input.Alignment == ItemNumberSchemaTierAlignment.Right ? tgLeftRight.right : tgLeftRight.left;
             }
 
             return outputBkdn;

@@ -182,7 +182,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
                     CommerceInquiryType.Project => tgOrderInfoInquiry.projectinquires,
                     CommerceInquiryType.Immediate => tgOrderInfoInquiry.immediateneeds,
                     CommerceInquiryType.Exhibition => tgOrderInfoInquiry.exhibition,
-                    _ => tgOrderInfoInquiry.Item01
+                    _ => tgOrderInfoInquiry.projectinquires
                 };
             }
 

@@ -93,8 +93,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
                 if (itemNumberPart.ShouldSerializeAlignment()
                     && itemNumberPart.AlignmentSpecified)
                 {
-                    // Item1 means left alignment; any other value means right.
-                    returnObject.Tiers.Last().Alignment = itemNumberPart.Alignment == tgLeftRight.Item1
+                    // Left alignment is read as left; any other value means right.
+                    returnObject.Tiers.Last().Alignment = itemNumberPart.Alignment == tgLeftRight.left
                         ? ItemNumberSchemaTierAlignment.Left
                         : ItemNumberSchemaTierAlignment.Right;
                 }

@@ -383,14 +383,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 {
                     switch (award.WarrUnit)
                     {
-                        case tgAwardInfoWarrUnit.Y:
+                        case tgAwardInfoWarrUnit.Years:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = duration,
                                 Unit = DurationUnit.Years
                             };
                             break;
-                        case tgAwardInfoWarrUnit.M:
+                        case tgAwardInfoWarrUnit.Months:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = duration,

@@ -87,7 +87,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
                 // keeps its default.
                 if (serviceSpecificationTier.ShouldSerializeAlignment() && serviceSpecificationTier.AlignmentSpecified)
                 {
-                    returnSchema.Tiers.Last().Alignment = (serviceSpecificationTier.Alignment == tgLeftRight.Right
+                    returnSchema.Tiers.Last().Alignment = (serviceSpecificationTier.Alignment == tgLeftRight.right
                                         ? ItemNumberSchemaTierAlignment.Right
                                         : ItemNumberSchemaTierAlignment.Left);
                 }

@@ -365,14 +365,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                     // unchanged.
                     switch (awardInfo.WarrUnit)
                     {
-                        case tgWarrUnit.MO:
+                        case tgWarrUnit.Months:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrDur,
                                 Unit = DurationUnit.Months
                             };
                             break;
-                        case tgWarrUnit.Y:
+                        case tgWarrUnit.Years:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrDur,

@@ -266,13 +266,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 // Any inquiry value other than first, all or rest is mapped to None.
                 switch (orderInfo.Inquiry)
                 {
-                    case tgOrderInfoInquiry.first:
+                    case tgOrderInfoInquiry.projectinquires:
                         servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Project;
                         break;
-                    case tgOrderInfoInquiry.all:
+                    case tgOrderInfoInquiry.immediateneeds:
                         servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Immediate;
                         break;
-                    case tgOrderInfoInquiry.rest:
+                    case tgOrderInfoInquiry.exhibition:
                         servSpec.CommerceProperties.InquiryType = CommerceInquiryType.Exhibition;
                         break;
                     default:

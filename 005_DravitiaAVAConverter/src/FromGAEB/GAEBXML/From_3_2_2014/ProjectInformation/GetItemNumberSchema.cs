@@ -89,8 +89,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
                 if (gaebItemNumberSchemaTier.ShouldSerializeAlignment()
                     && gaebItemNumberSchemaTier.AlignmentSpecified)
                 {
-                    // Item1 means right alignment. Every other value means left or justified.
-                    output.Tiers.Last().Alignment = gaebItemNumberSchemaTier.Alignment == tgLeftRight.Item1
+                    // Right alignment is read as right. Every other value means left.
+                    output.Tiers.Last().Alignment = gaebItemNumberSchemaTier.Alignment == tgLeftRight.right
                         ? ItemNumberSchemaTierAlignment.Right
                         : ItemNumberSchemaTierAlignment.Left;
                 }

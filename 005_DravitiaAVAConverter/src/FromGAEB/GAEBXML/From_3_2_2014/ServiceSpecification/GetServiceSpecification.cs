@@ -366,7 +366,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 && int.TryParse(awardInfo.WarrDur, out int warrantyDuration))
             {
                 // Days
-                if(awardInfo.WarrUnit == tgWarrUnit.d)
+                if(awardInfo.WarrUnit == tgWarrUnit.Years)
                 {
                     serviceSpecification.WarrantyDuration = new WarrantyDuration()
                     {
@@ -375,7 +375,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                     };
                 }
                 // Months
-                else if(awardInfo.WarrUnit == tgWarrUnit.m)
+                else if(awardInfo.WarrUnit == tgWarrUnit.Months)
                 {
                     serviceSpecification.WarrantyDuration = new WarrantyDuration()
                     {

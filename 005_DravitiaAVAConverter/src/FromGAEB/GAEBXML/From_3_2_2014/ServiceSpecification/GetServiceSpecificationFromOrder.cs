@@ -213,13 +213,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 // Unknown inquiry values map to None rather than failing.
                 switch (gaebXmlOrderInfo.Inquiry)
                 {
-                    case tgOrderInfoInquiry.PriceInquiry:
+                    case tgOrderInfoInquiry.projectinquires:
                         inquiryType = CommerceInquiryType.Project;
                         break;
-                    case tgOrderInfoInquiry.AvailabilityInquiry:
+                    case tgOrderInfoInquiry.immediateneeds:
                         inquiryType = CommerceInquiryType.Immediate;
                         break;
-                    case tgOrderInfoInquiry.PriceAndAvailabilityInquiry:
+                    case tgOrderInfoInquiry.exhibition:
                         inquiryType = CommerceInquiryType.Exhibition;
                         break;
                     default:

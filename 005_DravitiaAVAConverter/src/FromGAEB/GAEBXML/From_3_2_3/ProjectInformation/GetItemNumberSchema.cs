@@ -82,7 +82,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
                 returnObject.Tiers.Add(new ItemNumberSchemaTier(tierLength, type, tierType));
                 if (tier.ShouldSerializeAlignment() && tier.AlignmentSpecified)
                 {
-                    returnObject.Tiers.Last().Alignment = tier.Alignment == tgLeftRight.L
+                    returnObject.Tiers.Last().Alignment = tier.Alignment == tgLeftRight.left
                         ? ItemNumberSchemaTierAlignment.Left
                         : ItemNumberSchemaTierAlignment.Right;
                 }

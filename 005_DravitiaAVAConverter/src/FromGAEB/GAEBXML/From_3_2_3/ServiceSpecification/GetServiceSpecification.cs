@@ -355,7 +355,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 {
                     switch (awardInformation.WarrUnit)
                     {
-                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgWarrUnit.da:
+                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgWarrUnit.Years:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrantyDuration,
@@ -363,7 +363,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                             };
                             break;
 
-                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgWarrUnit.mo:
+                        case Dravitia.GAEB.GAEBXML.Schemas.V3_2_3.tgWarrUnit.Months:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrantyDuration,

@@ -217,11 +217,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             {
                 servSpec.CommerceProperties = servSpec.CommerceProperties ?? new Contents.ServiceSpecificationCommerceProperties();
                 // Any inquiry value other than desired, inquiry or order maps to NoClassification.
-                servSpec.CommerceProperties.InquiryType = orderInfo.Inquiry == tgOrderInfoInquiry.desired
+                servSpec.CommerceProperties.InquiryType = orderInfo.Inquiry == tgOrderInfoInquiry.projectinquires
                     ? CommerceInquiryType.Project
-                    : orderInfo.Inquiry == tgOrderInfoInquiry.inquiry
+                    : orderInfo.Inquiry == tgOrderInfoInquiry.immediateneeds
                         ? CommerceInquiryType.Immediate
-                        : orderInfo.Inquiry == tgOrderInfoInquiry.order
+                        : orderInfo.Inquiry == tgOrderInfoInquiry.exhibition
                             ? CommerceInquiryType.Exhibition
                             : CommerceInquiryType.Unknown;
             }

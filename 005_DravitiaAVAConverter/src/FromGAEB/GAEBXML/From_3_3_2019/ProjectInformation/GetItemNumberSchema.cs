@@ -99,7 +99,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ProjectInformati
                 if (schemaLevel.ShouldSerializeAlignment()
                     && schemaLevel.AlignmentSpecified)
                 {
-                    var right = tgLeftRight.Right;
+                    var right = tgLeftRight.right;
                     // Any alignment value other than Right is mapped to Left.
                     resultSchema.Tiers.Last().Alignment = schemaLevel.Alignment == right ? ItemNumberSchemaTierAlignment.Right : ItemNumberSchemaTierAlignment.Left;
                 }

@@ -650,13 +650,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
 
                 switch (_gaebXmlPosition.HoldOutType)
                 {
-                    case tgHoldOutType.Limitation:
+                    case tgHoldOutType.BaseUseItem:
                         holoutProperties.HoldOutType = HoldOutType.Base;
                         break;
-                    case tgHoldOutType.QuantityRepetition:
+                    case tgHoldOutType.ExtUseItem:
                         holoutProperties.HoldOutType = HoldOutType.Extension;
                         break;
-                    case tgHoldOutType.HoldBack:
+                    case tgHoldOutType.RentUseItem:
                         holoutProperties.HoldOutType = HoldOutType.Rent;
                         break;
                     default:
@@ -668,19 +668,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
 
                 switch (_gaebXmlPosition.UseDurLblTime)
                 {
-                    case tgUseDurLblTime.Hour:
+                    case tgUseDurLblTime.hour:
                         holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Hours;
                         break;
-                    case tgUseDurLblTime.Minute:
+                    case tgUseDurLblTime.minute:
                         holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Minutes;
                         break;
-                    case tgUseDurLblTime.Day:
+                    case tgUseDurLblTime.day:
                         holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Days;
                         break;
-                    case tgUseDurLblTime.Week:
+                    case tgUseDurLblTime.week:
                         holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Weeks;
                         break;
-                    case tgUseDurLblTime.Month:
+                    case tgUseDurLblTime.month:
                         holoutProperties.HoldOutDurationUnit = HoldOutDurationUnit.Months;
                         break;
                     default:

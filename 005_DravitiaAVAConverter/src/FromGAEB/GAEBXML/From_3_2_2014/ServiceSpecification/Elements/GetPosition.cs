@@ -495,19 +495,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 // Any hold-out type that is not listed maps to NewPart.
                 _returnPosition.HoldOutProperties.HoldOutType = _gaebXmlPosition.HoldOutType switch
                 {
-                    tgHoldOutType.Recycling => HoldOutType.Base,
-                    tgHoldOutType.Reinstallation => HoldOutType.Extension,
-                    tgHoldOutType.OldPart => HoldOutType.Rent,
+                    tgHoldOutType.BaseUseItem => HoldOutType.Base,
+                    tgHoldOutType.ExtUseItem => HoldOutType.Extension,
+                    tgHoldOutType.RentUseItem => HoldOutType.Rent,
                     _ => HoldOutType.Unknown,
                 };
                 _returnPosition.HoldOutProperties.HoldOutDuration = _gaebXmlPosition.UseDur;
                 _returnPosition.HoldOutProperties.HoldOutDurationUnit = _gaebXmlPosition.UseDurLblTime switch
                 {
-                    tgUseDurLblTime.Hours => HoldOutDurationUnit.Hours,
-                    tgUseDurLblTime.Days => HoldOutDurationUnit.Days,
-                    tgUseDurLblTime.Weeks => HoldOutDurationUnit.Weeks,
-                    tgUseDurLblTime.Months => HoldOutDurationUnit.Months,
-                    tgUseDurLblTime.Years => HoldOutDurationUnit.Minutes,
+                    tgUseDurLblTime.hour => HoldOutDurationUnit.Hours,
+                    tgUseDurLblTime.day => HoldOutDurationUnit.Days,
+                    tgUseDurLblTime.week => HoldOutDurationUnit.Weeks,
+                    tgUseDurLblTime.month => HoldOutDurationUnit.Months,
+                    tgUseDurLblTime.minute => HoldOutDurationUnit.Minutes,
                     _ => HoldOutDurationUnit.Unknown,
                 };
 
