@@ -76,14 +76,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
             {
                 switch (position.Gaeb2000CompletionPosition.ZuschlArt.Value.Value)
                 {
-                    case ZuschlArt_Field.EnumerationItems.E2:
+                    case ZuschlArt_Field.EnumerationItems._A:
                         var referencedPositions = GAEBXML_AllInCat(position.Position.Id, givenServiceSpecification);
                         foreach (var refPos in referencedPositions)
                         {
                             refPos.ComplementedBy.Add(position.Position.Id);
                         }
                         break;
-                    case ZuschlArt_Field.EnumerationItems.E3:
+                    case ZuschlArt_Field.EnumerationItems._P:
                         if (position.Gaeb2000CompletionPosition.ZuschlTMenge != null)
                         {
                             foreach (var tMenge in position.Gaeb2000CompletionPosition.ZuschlTMenge)
@@ -128,7 +128,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
                             }
                         }
                         break;
-                    case ZuschlArt_Field.EnumerationItems.E1:
+                    case ZuschlArt_Field.EnumerationItems._Z:
                         ProcessIdentAsMarkPosition(position, givenServiceSpecification);
                         break;
                     // Any other GAEB 2000 markup type is rejected rather than ignored, unlike the

@@ -80,15 +80,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1 {
                     }
                 }
 
-                // Maps the count onto the schema enum. 0 or 1 component gives Item0, 2 gives
-                // Item1, and so on, and 6 or more gives Item5.
+                // Maps the count onto the schema enum. 0 or 1 component gives "0", 2 gives "2",
+                // and so on, and 6 or more gives "6".
                 returnObject.NoUPComps = (
                             serviceSpecification.ProjectInformation.PriceComponents.Count < 2 ? tgBoQInfoNoUPComps.Item0 :
-                            serviceSpecification.ProjectInformation.PriceComponents.Count == 2 ? tgBoQInfoNoUPComps.Item1 :
-                            serviceSpecification.ProjectInformation.PriceComponents.Count == 3 ? tgBoQInfoNoUPComps.Item2 :
-                            serviceSpecification.ProjectInformation.PriceComponents.Count == 4 ? tgBoQInfoNoUPComps.Item3 :
-                            serviceSpecification.ProjectInformation.PriceComponents.Count == 5 ? tgBoQInfoNoUPComps.Item4 :
-                            tgBoQInfoNoUPComps.Item5
+                            serviceSpecification.ProjectInformation.PriceComponents.Count == 2 ? tgBoQInfoNoUPComps.Item2 :
+                            serviceSpecification.ProjectInformation.PriceComponents.Count == 3 ? tgBoQInfoNoUPComps.Item3 :
+                            serviceSpecification.ProjectInformation.PriceComponents.Count == 4 ? tgBoQInfoNoUPComps.Item4 :
+                            serviceSpecification.ProjectInformation.PriceComponents.Count == 5 ? tgBoQInfoNoUPComps.Item5 :
+                            tgBoQInfoNoUPComps.Item6
                  );
             }
 
@@ -109,12 +109,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1 {
                 if (isShortText || isLongText) {
                     // Both texts give Item0, long text only gives Item2, and short text only or no
                     // text gives Item1.
-                    returnObject.OutlCompl = isShortText && isLongText ? tgBoQInfoOutlCompl.Item0 :
-                    isLongText ? tgBoQInfoOutlCompl.Item2 :
-                     tgBoQInfoOutlCompl.Item1;
+                    returnObject.OutlCompl = isShortText && isLongText ? tgBoQInfoOutlCompl.AllTxt :
+                    isLongText ? tgBoQInfoOutlCompl.DetailTxt :
+                     tgBoQInfoOutlCompl.OutTxt;
                 } else {
                     // Default value if no short or long text found
-                    returnObject.OutlCompl = tgBoQInfoOutlCompl.Item1;
+                    returnObject.OutlCompl = tgBoQInfoOutlCompl.OutTxt;
                 }
             }
             //Figure out Totals
@@ -180,7 +180,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1 {
                             ctlg.CtlgType = tgCtlgType.workcategory;
                             break;
                         case CatalogueType.Unknown:
-                        // Unknown types and any later additions fall into Item7.
+                        // Unknown types and any later additions fall into miscellaneous.
                         default:
                             ctlg.CtlgType = tgCtlgType.miscellaneous;
                             break;

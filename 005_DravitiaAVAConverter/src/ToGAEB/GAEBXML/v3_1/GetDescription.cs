@@ -439,7 +439,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
         private static tgImage CreateTgImage(HtmlNode imageNode)
         {
             var imageResult = new tgImage();
-            imageResult.Encoding = tgImageEncoding.AsciiEncoding;
+            imageResult.Encoding = tgImageEncoding.base64;
             var sourceAttribute = imageNode.Attributes.FirstOrDefault(attribute => string.Equals(attribute.Name, "src", StringComparison.OrdinalIgnoreCase));
             if (sourceAttribute == null)
             {
@@ -458,18 +458,18 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             if (isGif)
             {
                 rawBase64String = sourceAttribute.Value.Substring("data:image/gif;base64,".Length);
-                imageResult.Type = tgImageType.GIFImageType;
+                imageResult.Type = tgImageType.imagegif;
             }
             else
             {
                 if (isPng)
                 {
                     rawBase64String = sourceAttribute.Value.Substring("data:image/png;base64,".Length);
-                    imageResult.Type = tgImageType.PNGImageType;
+                    imageResult.Type = tgImageType.imagepng;
                 }
                 else if (isJpg || isJpeg)
                 {
-                    imageResult.Type = tgImageType.JPEGImageType;
+                    imageResult.Type = tgImageType.imagejpeg;
                     rawBase64String = isJpg ? sourceAttribute.Value.Substring("data:image/jpg;base64,".Length)
                         : sourceAttribute.Value.Substring("data:image/jpeg;base64,".Length);
                 }
@@ -657,11 +657,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             // Type
             if (textAdditionNode.HasClass("text-addition-buyer"))
             {
-                textAdditionResult.Kind = tgTextComplementKind.ServiceSpecification;
+                textAdditionResult.Kind = tgTextComplementKind.Owner;
             }
             else
             {
-                textAdditionResult.Kind = tgTextComplementKind.Bid;
+                textAdditionResult.Kind = tgTextComplementKind.Bidder;
             }
 
             // Kind identifier
@@ -926,7 +926,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                         break;
                     case "void":
                         // The HTML value "void" maps to the schema's none.
-                        tableResult.frame = tgAttFrame.none;
+                        tableResult.frame = tgAttFrame.@void;
                         break;
                     case "vsides":
                         tableResult.frame = tgAttFrame.vsides;

@@ -14,14 +14,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 ProgName = string.IsNullOrWhiteSpace(customGaebProgName) ? Converter.GetBrandingProgName(brandingUrl) : customGaebProgName,
                 ProgSystem = Converter.GetBrandingProgName(brandingUrl),
                 Time = DateTime.Now,
-                VersDate = tgGAEBInfoVersDate.Item200905,
+                VersDate = tgGAEBInfoVersDate.Item200912,
                 Version = tgGAEBInfoVersion.Item31,
             };
 
             // Certific is set only when certified; otherwise it stays at its default value.
             if (isCertified)
             {
-                gaebInfo.Certific = tgGAEBInfoCertific.Yes;
+                gaebInfo.Certific = tgGAEBInfoCertific.Available;
             }
 
             return gaebInfo;

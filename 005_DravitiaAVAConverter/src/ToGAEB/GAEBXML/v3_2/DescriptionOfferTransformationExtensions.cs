@@ -34,7 +34,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 .OfType<tgTextComplement>()
                 .Concat(
                     source.DetailTxt.Items.OfType<tgFTextTC>().SelectMany(ft => ft.Items.OfType<tgTextComplement>()))
-                .Where(tc => tc.ShouldSerializeKind() && tc.Kind == tgAttKind.M && tc.ShouldSerializeComplBody())
+                .Where(tc => tc.ShouldSerializeKind() && tc.Kind == tgAttKind.Owner && tc.ShouldSerializeComplBody())
                 .Select(tc =>
                 {
                     // Title and tail are not part of the offer representation, they can be removed

@@ -110,10 +110,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                     }
                 }
 
-                // Count 1 maps to Item1 and anything from 6 up to Item6; 0 is unreachable because
-                // of the Any() check.
+                // Count 1 maps to "0" and anything from 6 up to "6"; 0 is unreachable because of
+                // the Any() check.
                 infoToReturn.NoUPComps = serviceSpecification.ProjectInformation.PriceComponents.Count < 2
-                    ? tgNoUPComps.Item1
+                    ? tgNoUPComps.Item0
                     : serviceSpecification.ProjectInformation.PriceComponents.Count == 2
                         ? tgNoUPComps.Item2
                         : serviceSpecification.ProjectInformation.PriceComponents.Count == 3
@@ -133,17 +133,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                     .Any(curr => !string.IsNullOrWhiteSpace(curr.LongText));
                 if (shortTextExists || longtextExists)
                 {
-                    // Both texts give Item1, only long text Item3, only short text Item2; with
-                    // neither, Item2 is written as well.
+                    // Both texts give AllTxt, only long text DetailTxt, only short text OutTxt;
+                    // with neither, OutTxt is written as well.
                     infoToReturn.OutlCompl = shortTextExists && longtextExists
-                    ? tgOutlCompl.Item1
+                    ? tgOutlCompl.AllTxt
                     : longtextExists
-                        ? tgOutlCompl.Item3
-                        : tgOutlCompl.Item2;
+                        ? tgOutlCompl.DetailTxt
+                        : tgOutlCompl.OutTxt;
                 }
                 else
                 {
-                    infoToReturn.OutlCompl = tgOutlCompl.Item2;
+                    infoToReturn.OutlCompl = tgOutlCompl.OutTxt;
                 }
             }
 

@@ -457,7 +457,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         static tgImage CreateTgImage(HtmlNode imageNode)
         {
             var output = new tgImage();
-            output.Encoding = tgImageEncoding.Base64;
+            output.Encoding = tgImageEncoding.base64;
 
             var srcAttribute = imageNode.Attributes.FirstOrDefault(attribute => string.Equals(attribute.Name, "src", StringComparison.OrdinalIgnoreCase));
             if (srcAttribute == null)
@@ -474,17 +474,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 // The data-URI prefix is stripped, so only the raw base64 payload is stored, e.g.
                 // "data:image/png;base64,AAA" gives "AAA".
                 base64Value = srcAttribute.Value.Substring("data:image/gif;base64,".Length);
-                output.Type = tgImageType.GIF;
+                output.Type = tgImageType.imagegif;
             }
             else if (isPng)
             {
                 base64Value = srcAttribute.Value.Substring("data:image/png;base64,".Length);
-                output.Type = tgImageType.PNG;
+                output.Type = tgImageType.imagepng;
             }
             else if (isJpg || isJpeg)
             {
                 // Return the format that initially worked, also known as JPEG in this case
-                output.Type = tgImageType.JPG;
+                output.Type = tgImageType.imagejpeg;
                 base64Value = isJpg
                     ? srcAttribute.Value.Substring("data:image/jpg;base64,".Length)
                     : srcAttribute.Value.Substring("data:image/jpeg;base64,".Length);
@@ -712,11 +712,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
             if (textAdditionNode.HasClass("text-addition-buyer"))
             {
-                output.Kind = tgAttKind.buyer;
+                output.Kind = tgAttKind.Owner;
             }
             else
             {
-                output.Kind = tgAttKind.bidder;
+                output.Kind = tgAttKind.Bidder;
             }
 
             // Add the label

@@ -15,11 +15,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 				ProgName = string.IsNullOrWhiteSpace(customGaebProgName) ? Converter.GetBrandingProgName(brandingUrl) : customGaebProgName,
 				ProgSystem = Converter.GetBrandingProgName(brandingUrl),
 				Time = DateTime.Now,
-				VersDate = tgGAEBVersDate.Item2013,
+				VersDate = tgGAEBVersDate.Item201310,
 				Version = tgVersion.Item32
 			};
 			// Certific stays unset unless certified.
-			if (isCertified) gAEBInfo.Certific = tgCertific.Item2000;
+			if (isCertified) gAEBInfo.Certific = tgCertific.Available;
 			return gAEBInfo;
 		}
 	}

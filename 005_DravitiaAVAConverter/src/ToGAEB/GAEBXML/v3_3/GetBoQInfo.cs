@@ -130,19 +130,19 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 output.NoUPComps = serviceSpecification.ProjectInformation.PriceComponents.Count < 2
                     ? tgNoUPComps.Item0
                     : serviceSpecification.ProjectInformation.PriceComponents.Count == 2
-                    ? tgNoUPComps.Item1
-                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 3
                     ? tgNoUPComps.Item2
-                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 4
+                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 3
                     ? tgNoUPComps.Item3
-                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 5
+                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 4
                     ? tgNoUPComps.Item4
-                    : tgNoUPComps.Item5;
+                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 5
+                    ? tgNoUPComps.Item5
+                    : tgNoUPComps.Item6;
             }
 
-            // Item0 means both short and long texts occur, Item2 only long texts, and Item1 only
-            // short texts. Item1 is also the value when no element has any text, since the else
-            // branch sets it too.
+            // AllTxt means both short and long texts occur, DetailTxt only long texts, and OutTxt
+            // only short texts. OutTxt is also the value when no element has any text, since the
+            // else branch sets it too.
             if (gaebExportOptions.GaebxmlV32Options.IncludeShortOrLongtextIndicator)
             {
                 var shortTextExists = serviceSpecification
@@ -158,14 +158,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 if (shortTextExists || longTextExists)
                 {
                     output.OutlCompl = (shortTextExists && longTextExists)
-                    ? tgOutlCompl.Item0
+                    ? tgOutlCompl.AllTxt
                     : longTextExists
-                    ? tgOutlCompl.Item2
-                    : tgOutlCompl.Item1;
+                    ? tgOutlCompl.DetailTxt
+                    : tgOutlCompl.OutTxt;
                 }
                 else
                 {
-                    output.OutlCompl = tgOutlCompl.Item1;
+                    output.OutlCompl = tgOutlCompl.OutTxt;
                 }
             }
 

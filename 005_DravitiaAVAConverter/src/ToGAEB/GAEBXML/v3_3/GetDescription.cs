@@ -447,7 +447,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         {
             var result = new tgImage
             {
-                Encoding = tgImageEncoding.Base64
+                Encoding = tgImageEncoding.base64
             };
 
             // Source is required,
@@ -466,16 +466,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             if (srcAttribute.Value?.StartsWith("data:image/gif;base64,", StringComparison.OrdinalIgnoreCase) ?? false)
             {
                 base64 = srcAttribute.Value.Substring("data:image/gif;base64,".Length);
-                result.Type = tgImageType.Item1;
+                result.Type = tgImageType.imagegif;
             }
             else if (isPng)
             {
                 base64 = srcAttribute.Value.Substring("data:image/png;base64,".Length);
-                result.Type = tgImageType.Item2;
+                result.Type = tgImageType.imagepng;
             }
             else if (isJpg || isJpeg)
             {
-                result.Type = tgImageType.Item0;
+                result.Type = tgImageType.imagejpeg;
                 base64 = isJpg
                     ? srcAttribute.Value.Substring("data:image/jpg;base64,".Length)
                     : srcAttribute.Value.Substring("data:image/jpeg;base64,".Length);
@@ -714,11 +714,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // that has neither class.
             if (textAdditionNode.HasClass("text-addition-buyer"))
             {
-                tgTextComplement.Kind = tgAttKind.vom;
+                tgTextComplement.Kind = tgAttKind.Owner;
             }
             else
             {
-                tgTextComplement.Kind = tgAttKind.durch;
+                tgTextComplement.Kind = tgAttKind.Bidder;
             }
 
             var textAdditionLabel = textAdditionNode.Attributes["text-addition-label"]?.Value;

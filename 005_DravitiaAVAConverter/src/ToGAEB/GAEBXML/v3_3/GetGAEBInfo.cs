@@ -22,7 +22,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // Certific stays unset unless certified.
             if (isCertified)
             {
-                toReturn.Certific = tgCertific.GAEBVerified;
+                toReturn.Certific = tgCertific.Available;
             }
 
             return toReturn;

@@ -37,7 +37,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
 
             var notes = allTextComplements
                 .Where(tc => tc.ShouldSerializeKind()
-                    && tc.Kind == tgAttKind.Note)
+                    && tc.Kind == tgAttKind.Owner)
                 .Where(tc => tc.ShouldSerializeComplBody())
                 .Select(tc =>
                 {

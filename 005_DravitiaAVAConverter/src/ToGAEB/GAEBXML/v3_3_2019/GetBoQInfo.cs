@@ -130,11 +130,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // The count enum is offset by one: 2 components map to Item1, 6 or more to Item5,
                 // and a single component maps to Item0 like none would.
                 result.NoUPComps = serviceSpecification.ProjectInformation.PriceComponents.Count < 2 ? tgNoUPComps.Item0
-                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 2 ? tgNoUPComps.Item1
-                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 3 ? tgNoUPComps.Item2
-                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 4 ? tgNoUPComps.Item3
-                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 5 ? tgNoUPComps.Item4
-                    : tgNoUPComps.Item5;
+                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 2 ? tgNoUPComps.Item2
+                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 3 ? tgNoUPComps.Item3
+                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 4 ? tgNoUPComps.Item4
+                    : serviceSpecification.ProjectInformation.PriceComponents.Count == 5 ? tgNoUPComps.Item5
+                    : tgNoUPComps.Item6;
             }
 
             if (gaebExportOptions.GaebxmlV32Options.IncludeShortOrLongtextIndicator)
@@ -153,13 +153,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 {
                     // Both kinds present gives Item0, only long texts Item2, only short texts
                     // Item1.
-                    result.OutlCompl = (shortTextsExist && longTextsExist) ? tgOutlCompl.Item0 : (longTextsExist ? tgOutlCompl.Item2 : tgOutlCompl.Item1);
+                    result.OutlCompl = (shortTextsExist && longTextsExist) ? tgOutlCompl.AllTxt : (longTextsExist ? tgOutlCompl.DetailTxt : tgOutlCompl.OutTxt);
                 }
                 else
                 {
                     // With no texts at all the short-text marker is still written, so OutlCompl is
                     // always set when the option is on.
-                    result.OutlCompl = tgOutlCompl.Item1;
+                    result.OutlCompl = tgOutlCompl.OutTxt;
                 }
             }
 
@@ -225,7 +225,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
 
                         case CatalogueType.DIN276:
                             // A Gaeb detail string is used only if it contains "276" and parses as
-                            // an enum member name; anything else falls back to Item3.
+                            // an enum member name; anything else falls back to cost group DIN 276-1 2008-12.
                             if (!String.IsNullOrWhiteSpace(projectCatalogue.CatalogueTypeDetail)
                                 && projectCatalogue.CatalogueTypeDetail.Contains("276")
                                 && Enum.TryParse(projectCatalogue.CatalogueTypeDetail, out tgCtlgType ctlgType))

@@ -461,16 +461,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             if (source.Value?.StartsWith("data:image/gif;base64,", StringComparison.OrdinalIgnoreCase) ?? false)
             {
                 imageSource = source.Value.Substring("data:image/gif;base64,".Length);
-                img.Type = tgImageType.gif;
+                img.Type = tgImageType.imagegif;
             }
             else if (hasPngPrefix)
             {
                 imageSource = source.Value.Substring("data:image/png;base64,".Length);
-                img.Type = tgImageType.png;
+                img.Type = tgImageType.imagepng;
             }
             else if (hasJpgPrefix || hasJpegPrefix)
             {
-                img.Type = tgImageType.jpg;
+                img.Type = tgImageType.imagejpeg;
                 imageSource = hasJpgPrefix ? source.Value.Substring("data:image/jpg;base64,".Length) : source.Value.Substring("data:image/jpeg;base64,".Length);
             }
             else
@@ -710,7 +710,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             // Buyer or Bidder
             if (textAdditionNode.HasClass("text-addition-buyer"))
             {
-                textComplement.Kind = tgAttKind.Buyer;
+                textComplement.Kind = tgAttKind.Owner;
             }
             else
             {

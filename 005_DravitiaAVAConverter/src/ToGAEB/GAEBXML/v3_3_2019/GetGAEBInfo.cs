@@ -17,7 +17,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 ProgName = string.IsNullOrWhiteSpace(customGaebProgName) ? Converter.GetBrandingProgName(brandingUrl) : customGaebProgName,
                 ProgSystem = Converter.GetBrandingProgName(brandingUrl),
                 Time = DateTime.Now,
-                VersDate = tgGAEBVersDate.Item20191201,
+                VersDate = tgGAEBVersDate.Item201905,
                 Version = tgVersion.Item33,
             };
 
@@ -25,7 +25,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             // value.
             if (isCertified)
             {
-                gaebInfo.Certific = tgCertific.comwellAG;
+                gaebInfo.Certific = tgCertific.Available;
             }
 
             return gaebInfo;

@@ -169,25 +169,25 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
             // via the BIdDoqument/Award/BoQ/BoQInfo/NoUPComps element.
             switch (GaebFile.Award.BoQ.BoQInfo.NoUPComps)
             {
-                case tgBoQInfoNoUPComps.DefaultValue:
+                case tgBoQInfoNoUPComps.Item0:
                     // The number set here is how many LblUPComp labels are read below. Item1 means
                     // two components (labour and material). Each later item adds one more, up to
                     // six for Item5.
                     labourComponentAmount = 0; // 0>Performance component 
                     break;
-                case tgBoQInfoNoUPComps.Item1:
+                case tgBoQInfoNoUPComps.Item2:
                     labourComponentAmount = 2; // 1>Labour component > 2>Material component 
                     break;
-                case tgBoQInfoNoUPComps.Item2:
+                case tgBoQInfoNoUPComps.Item3:
                     labourComponentAmount = 3; // 2>Remuneration component  1> Labour component > 2> Material component > 3> Equipment component
                     break;
-                case tgBoQInfoNoUPComps.Item3:
+                case tgBoQInfoNoUPComps.Item4:
                     labourComponentAmount = 4; // 3>Remuneration component   1> Labour component > 2> Material component > 3> Equipment component > 4> Third component
                     break;
-                case tgBoQInfoNoUPComps.Item4:
+                case tgBoQInfoNoUPComps.Item5:
                     labourComponentAmount = 5; // 4>Remuneration component   1> Performance component > 2> Third component > 3> Fourth component > 4> Fifth component
                     break;
-                case tgBoQInfoNoUPComps.Item5:
+                case tgBoQInfoNoUPComps.Item6:
                     labourComponentAmount = 6; // 5>Remuneration component   1> Performance component > 2> Third component > 3> Fourth component > 4> Fifth component > 5> Sixth component
                     break;
                 default:

@@ -152,27 +152,27 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
             }
 
             #region Price components
-            // The element count maps to enum values offset by one. For example, UPComps1 gives 2
-            // components and UPComps5 gives 6. An unknown value throws.
+            // The enum values name the component count, "0" and "2" to "6". An unknown value
+            // throws.
             switch (GaebFile.Award.BoQ.BoQInfo.NoUPComps)
             {
-                case tgNoUPComps.NoUPComps:
+                case tgNoUPComps.Item0:
                     priceComponentCount = 0;
                     break;
-                case tgNoUPComps.UPComps1:
+                case tgNoUPComps.Item2:
                     priceComponentCount = 2;
 
                     break;
-                case tgNoUPComps.UPComps2:
+                case tgNoUPComps.Item3:
                     priceComponentCount = 3;
                     break;
-                case tgNoUPComps.UPComps3:
+                case tgNoUPComps.Item4:
                     priceComponentCount = 4;
                     break;
-                case tgNoUPComps.UPComps4:
+                case tgNoUPComps.Item5:
                     priceComponentCount = 5;
                     break;
-                case tgNoUPComps.UPComps5:
+                case tgNoUPComps.Item6:
                     priceComponentCount = 6;
                     break;
                 default:

@@ -158,19 +158,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
                 case tgNoUPComps.Item0:
                     numberOfPriceComps = 0;
                     break;
-                case tgNoUPComps.Item1:
+                case tgNoUPComps.Item2:
                     numberOfPriceComps = 2;
                     break;
-                case tgNoUPComps.Item2:
+                case tgNoUPComps.Item3:
                     numberOfPriceComps = 3;
                     break;
-                case tgNoUPComps.Item3:
+                case tgNoUPComps.Item4:
                     numberOfPriceComps = 4;
                     break;
-                case tgNoUPComps.Item4:
+                case tgNoUPComps.Item5:
                     numberOfPriceComps = 5;
                     break;
-                case tgNoUPComps.Item5:
+                case tgNoUPComps.Item6:
                     numberOfPriceComps = 6;
                     break;
                 default:

@@ -160,23 +160,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
                     priceComponentAmount = 0;
                     break;
 
-                case tgNoUPComps.Item1:
+                case tgNoUPComps.Item2:
                     priceComponentAmount = 2;
                     break;
 
-                case tgNoUPComps.Item2:
+                case tgNoUPComps.Item3:
                     priceComponentAmount = 3;
                     break;
 
-                case tgNoUPComps.Item3:
+                case tgNoUPComps.Item4:
                     priceComponentAmount = 4;
                     break;
 
-                case tgNoUPComps.Item4:
+                case tgNoUPComps.Item5:
                     priceComponentAmount = 5;
                     break;
 
-                case tgNoUPComps.Item5:
+                case tgNoUPComps.Item6:
                     priceComponentAmount = 6;
                     break;
 

@@ -206,7 +206,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation
             // value outside 1 to 6 throws.
             switch (GaebFile.Award.BoQ.BoQInfo.NoUPComps)
             {
-                case tgNoUPComps.Item1:
+                case tgNoUPComps.Item0:
                     nbrOfPriceComponents = 0; // should be 1, but invalid export may specify 0 where no et is available
                     break;
 

@@ -173,7 +173,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ProjectInformati
             // 0 or 2 to 6 throws, which aborts the whole import.
             switch (GaebFile.Award.BoQ.BoQInfo.NoUPComps)
             {
-                case tgNoUPComps.No_0:
+                case tgNoUPComps.Item0:
                     componentsAmountToRead = 0;
                     break;
                 case tgNoUPComps.Item2:
