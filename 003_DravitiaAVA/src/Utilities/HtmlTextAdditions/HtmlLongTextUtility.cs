@@ -175,7 +175,7 @@ namespace Dravitia.AVA.Utilities.HtmlTextAdditions
             return returnList;
         }
 
-        public static bool IsTextAdditionSegment(HtmlNode node)
+        public static bool IsTextAdditionSegment(this HtmlNode node)
         {
             // Name and class must both match; other elements with the class are not text
             // additions.
