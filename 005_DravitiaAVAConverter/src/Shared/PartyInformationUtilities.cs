@@ -16,7 +16,7 @@ namespace Dravitia.AVA.Converter.Shared
         /// </summary>
         /// <param name="partyInformation"></param>
         /// <returns></returns>
-        public static PartyInformation ReturnNullWhenAllEmpty(PartyInformation partyInformation)
+        public static PartyInformation ReturnNullWhenAllEmpty(this PartyInformation partyInformation)
         {
             if (partyInformation == null)
             {
@@ -67,7 +67,7 @@ namespace Dravitia.AVA.Converter.Shared
         /// Mutates the given instance in place and returns the same reference. Whitespace-only
         /// values become empty strings, not null.
         /// </summary>
-        public static PartyInformation TrimAllProperties(PartyInformation partyInfo)
+        public static PartyInformation TrimAllProperties(this PartyInformation partyInfo)
         {
             if (partyInfo == null)
             {

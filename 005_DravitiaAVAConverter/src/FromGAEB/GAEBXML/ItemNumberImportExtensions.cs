@@ -105,7 +105,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
         /// </summary>
         public static void AssignItemNumber(
             this INumberedElement numberedElement, Project project,
-            string gaebXmlRnoPart, string gaebXmlIndex, string precedingItemNumber)
+            string gaebXmlRnoPart, string gaebXmlIndex = null, string precedingItemNumber = null)
         {
             //Before creating the new item number, we may have to cut off digits of previous item numbers,
             //since GAEB XML allows to skip existing item number tiers by adding leading zeroes to the position

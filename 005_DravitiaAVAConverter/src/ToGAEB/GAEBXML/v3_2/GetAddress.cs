@@ -11,7 +11,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
     /// </summary>
     internal static class GetAddress
     {
-        public static tgAddress Get(PartyInformation input)
+        public static tgAddress Get(this PartyInformation input)
         {
             if (input == null)
             {

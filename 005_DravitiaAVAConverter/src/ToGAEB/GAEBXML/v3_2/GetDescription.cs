@@ -30,7 +30,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         /// This method returns the bidder comment of the description. If there is none, it returns null.
         /// This will return a list because this is a specialized element type for this use case
         /// </summary>
-        public static List<tgMLText> GetBidderCommentFromDescriptionOrNull(IDescription input)
+        public static List<tgMLText> GetBidderCommentFromDescriptionOrNull(this IDescription input)
         {
             // A null input or one without a bidder comment yields null rather than an empty list,
             // so the caller can leave the element out entirely.
@@ -52,7 +52,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         /// only a short text, and a tgCompleteText otherwise. The return type is object because the
         /// caller gets one of these different shapes.
         /// </summary>
-        public static object Get(IDescription input, GAEBExportOptions exportOptions = null)
+        public static object Get(this IDescription input, GAEBExportOptions exportOptions = null)
         {
             // An input with no short text and no long text is still exported when its addition
             // type is OnlyLongText or Supplement, since those flags must reach the output. A null
@@ -117,7 +117,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         /// Builds an additional text. It returns null only when both short and long text are blank;
         /// each present part fills its own property.
         /// </summary>
-        public static tgAddText GetAddText(ITextElement input)
+        public static tgAddText GetAddText(this ITextElement input)
         {
             if (string.IsNullOrWhiteSpace(input?.ShortText) && string.IsNullOrWhiteSpace(input?.HtmlLongText))
             {
@@ -148,7 +148,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         /// <summary>
         /// Treats the argument as plain text. Blank input yields null instead of an empty element.
         /// </summary>
-        public static tgMLText GetMLText(string text)
+        public static tgMLText GetMLText(this string text)
         {
             if (!string.IsNullOrWhiteSpace(text))
             {
@@ -166,7 +166,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         /// when structured STLB data exists, otherwise null. The plain string takes priority when
         /// both are set.
         /// </summary>
-        public static object GetStandardReference(IDescription avaDescription)
+        public static object GetStandardReference(this IDescription avaDescription)
         {
             if (avaDescription.StandardizedDescription == null)
             {

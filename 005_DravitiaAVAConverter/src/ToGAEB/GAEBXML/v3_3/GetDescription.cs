@@ -30,7 +30,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
     /// </summary>
     internal static class GetDescription
     {
-        public static List<tgMLText> GetBidderCommentFromDescriptionOrNull(IDescription input)
+        public static List<tgMLText> GetBidderCommentFromDescriptionOrNull(this IDescription input)
         {
             // Null is returned both when the input is null and when its long text holds no bidder
             // comment.
@@ -52,7 +52,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         /// Otherwise it returns a tgCompleteText. The FreeText and DescriptionPart addition types
         /// are always exported, even when they have no text.
         /// </summary>
-        public static object Get(IDescription input, GAEBExportOptions exportOptions = null)
+        public static object Get(this IDescription input, GAEBExportOptions exportOptions = null)
         {
             if (string.IsNullOrWhiteSpace(input?.ShortText)
                 && string.IsNullOrWhiteSpace(input?.HtmlLongText)
@@ -109,7 +109,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             return result;
         }
 
-        public static tgAddText GetAddText(ITextElement input)
+        public static tgAddText GetAddText(this ITextElement input)
         {
             if (string.IsNullOrWhiteSpace(input?.ShortText)
                 && string.IsNullOrWhiteSpace(input?.HtmlLongText))
@@ -142,7 +142,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             return addText;
         }
 
-        public static tgMLText GetMLText(string text)
+        public static tgMLText GetMLText(this string text)
         {
             if (!string.IsNullOrWhiteSpace(text))
             {
@@ -155,7 +155,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             return null;
         }
 
-        public static object GetStandardReference(IDescription avaDescription)
+        public static object GetStandardReference(this IDescription avaDescription)
         {
             if (avaDescription.StandardizedDescription == null)
             {

@@ -60,7 +60,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
             if (order.ShouldSerializeOrderInfo())
             {
                 Project.ProjectInformation.CurrencyLong = order.OrderInfo.CurLbl;
-                Project.ProjectInformation.CurrencyShort = order.OrderInfo.Cur?.Text?.FirstOrDefault() ?? order.OrderInfo.Cur?.ISO;
+                Project.ProjectInformation.CurrencyShort = order.OrderInfo.Cur?.ISO;
             }
             else if (GaebFile.ShouldSerializePrjInfo())
             {

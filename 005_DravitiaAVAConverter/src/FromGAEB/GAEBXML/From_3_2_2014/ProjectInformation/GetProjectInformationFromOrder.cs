@@ -63,9 +63,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
             if (order.ShouldSerializeOrderInfo())
             {
                 Project.ProjectInformation.CurrencyLong = order.OrderInfo.CurLbl;
-                // Prefers the first currency text and falls back to the ISO code when there is no
-                // text.
-                Project.ProjectInformation.CurrencyShort = order.OrderInfo.Cur?.Text?.FirstOrDefault() ?? order.OrderInfo.Cur?.ISO;
+                Project.ProjectInformation.CurrencyShort = order.OrderInfo.Cur?.ISO;
             }
             else if (GaebFile.ShouldSerializePrjInfo())
             {

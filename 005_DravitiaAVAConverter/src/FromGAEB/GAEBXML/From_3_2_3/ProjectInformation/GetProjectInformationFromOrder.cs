@@ -59,10 +59,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
             //If there's Price Determination and Order Information, they should be prioritized.
             if (GAEBOrder.ShouldSerializeOrderInfo())
             {
-                // Currency from the order wins when the order has its own info. Text is preferred
-                // over the ISO code, so "Euro" wins over "EUR" when both are present.
                 Project.ProjectInformation.CurrencyLong = GAEBOrder.OrderInfo.CurLbl;
-                Project.ProjectInformation.CurrencyShort = GAEBOrder.OrderInfo.Cur?.Text?.FirstOrDefault() ?? GAEBOrder.OrderInfo.Cur?.ISO;
+                Project.ProjectInformation.CurrencyShort = GAEBOrder.OrderInfo.Cur?.ISO;
             }
             else if (GaebFile.ShouldSerializePrjInfo())
             {

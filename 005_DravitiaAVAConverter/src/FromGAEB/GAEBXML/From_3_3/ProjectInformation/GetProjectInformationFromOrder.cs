@@ -70,10 +70,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ProjectInformation
             if (gaebXmlOrder.ShouldSerializeOrderInfo())
             {
                 Project.ProjectInformation.CurrencyLong = gaebXmlOrder.OrderInfo.CurLbl;
-                // Prefers the first currency text and falls back to the ISO code when no text is
-                // present.
-                Project.ProjectInformation.CurrencyShort = gaebXmlOrder.OrderInfo.Cur?.Text?.FirstOrDefault()
-                                                           ?? gaebXmlOrder.OrderInfo.Cur?.ISO;
+                Project.ProjectInformation.CurrencyShort = gaebXmlOrder.OrderInfo.Cur?.ISO;
             }
             // Fallback, if nothing was defined in the Project Information
             else if (GaebFile.ShouldSerializePrjInfo())

@@ -75,9 +75,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ProjectInformati
             if (gaebOrder.ShouldSerializeOrderInfo())
             {
                 Project.ProjectInformation.CurrencyLong = gaebOrder.OrderInfo.CurLbl;
-                // Prefers the first text label of the currency and falls back to its ISO code when
-                // there is no text.
-                Project.ProjectInformation.CurrencyShort = gaebOrder.OrderInfo.Cur?.Text?.FirstOrDefault() ?? gaebOrder.OrderInfo.Cur?.ISO;
+                Project.ProjectInformation.CurrencyShort = gaebOrder.OrderInfo.Cur?.ISO;
             }
             else if (GaebFile.ShouldSerializePrjInfo())
             {

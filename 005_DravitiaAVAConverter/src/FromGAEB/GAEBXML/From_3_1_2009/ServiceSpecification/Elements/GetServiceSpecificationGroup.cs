@@ -134,7 +134,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             }
             if (_gaebXmlServSpecGroup.ShouldSerializeCOStatus())
             {
-                _returnObject.AddendumStatus = Converters.AddendumStatusConverter.ToAvaAddendumStatus(_gaebXmlServSpecGroup.COStatus);
+                _returnObject.AddendumStatus = AddendumStatusConverter.ToAvaAddendumStatus(_gaebXmlServSpecGroup.COStatus);
             }
             #endregion Addendum data
 

@@ -78,7 +78,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             }
             else if (_gaebXmlPosition.BidComm != null && _gaebXmlPosition.BidComm.Count > 0)
             {
-                description = _gaebHtmlReader.DeserializeDescription(bidCommParagraphs: _gaebXmlPosition.BidComm.Select(bidComm => bidComm.Serialize()));
+                description = _gaebHtmlReader.DeserializeDescription(null, _gaebXmlPosition.BidComm.Select(bidComm => bidComm.Serialize()));
             }
             if (description != null)
             {

@@ -38,12 +38,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             switch (givenElement)
             {
                 case tgBoQCtgy gaebGroup:
-                    elementsResult.Add(new GetServiceSpecificationGroup(parentProject: parentProject,
-                                                                       gaebXmlGroup: gaebGroup,
+                    elementsResult.Add(new GetServiceSpecificationGroup(givenProject: parentProject,
+                                                                       givenGaebXmlServSpecGroup: gaebGroup,
                                                                        givenFinalizer: givenFinalizer,
                                                                        givenPrecedingItemNumber: givenPrecedingItemNumber,
                                                                        givenServiceSpecification: givenServiceSpecification,
-                                                                       serviceSpecificationGroupTaxRate: serviceSpecificationGroupTaxRate,
+                                                                       givenServSpecTaxRate: serviceSpecificationGroupTaxRate,
                                                                        baseGroupIdsByGroupIdentifier: baseGroupIdsByGroupIdentifier,
                                                                        gaebHtmlReader: gaebHtmlReader,
                                                                        importOptions: importOptions,
@@ -72,28 +72,28 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
 
                     break;
                 case tgItem gaebPosition:
-                    elementsResult.Add(new GetPosition(parentProject: parentProject,
-                                                       gaebXmlPosition: gaebPosition,
+                    elementsResult.Add(new GetPosition(givenProject: parentProject,
+                                                       givenGaebXmlPosition: gaebPosition,
                                                        givenFinalizer: givenFinalizer,
                                                        givenPrecedingItemNumber: givenPrecedingItemNumber,
                                                        serviceSpecificationGroupTaxRate: serviceSpecificationGroupTaxRate,
                                                        basePositionIdsByGroupIdentifier: basePositionIdsByGroupIdentifier,
                                                        repetitionPositionHelper: repetitionPositionHelper,
                                                        gaebHtmlReader: gaebHtmlReader,
-                                                       importOptions: importOptions,
+                                                       options: importOptions,
                                                        hierarchyLevel: hierarchyLevel).Get(importPlugin));
                     break;
                 case tgMarkupItem gaebMarkupItem:
                     // Markup items use the same position reader, but without the repetition
                     // helper.
-                    elementsResult.Add(new GetPosition(parentProject: parentProject,
-                                                       gaebXmlPosition: gaebMarkupItem,
+                    elementsResult.Add(new GetPosition(givenProject: parentProject,
+                                                       givenGaebXmlAddPosition: gaebMarkupItem,
                                                        givenFinalizer: givenFinalizer,
                                                        givenPrecedingItemNumber: givenPrecedingItemNumber,
                                                        serviceSpecificationGroupTaxRate: serviceSpecificationGroupTaxRate,
                                                        basePositionIdsByGroupIdentifier: basePositionIdsByGroupIdentifier,
                                                        gaebHtmlReader: gaebHtmlReader,
-                                                       importOptions: importOptions,
+                                                       options: importOptions,
                                                        hierarchyLevel: hierarchyLevel).Get(importPlugin));
                     break;
                 case tgPerfDescr gaebPerfDescr:

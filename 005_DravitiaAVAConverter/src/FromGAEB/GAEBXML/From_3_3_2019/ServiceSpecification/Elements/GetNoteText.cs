@@ -45,7 +45,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             // Description is serialized and converted before the ShouldSerializeDescription check,
             // so it is read even when that check would be false.
             var noteTextSerialized = _gaebXmlNoteText.Description.Serialize();
-            var deserializedNoteText = _gaebHtmlReader.DeserializeDescription(noteTextSerialized, htmlDocument: null);
+            var deserializedNoteText = _gaebHtmlReader.DeserializeDescription(noteTextSerialized, deserializedXmlBidderComments: null);
             _returnNoteText.HtmlLongText = deserializedNoteText.HtmlLongText;
             _returnNoteText.HtmlShortText = deserializedNoteText.HtmlShortText;
             _returnNoteText.AdditionType = deserializedNoteText.AdditionType;
