@@ -3,4 +3,8 @@ namespace WiParts.Contracts;
 
 public interface IProperty
 {
+    int Id { get; }
+    string Name { get; }
+    string Unit { get; }
+    bool HasInfluenceOnProduct { get; }
 }

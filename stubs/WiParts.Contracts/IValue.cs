@@ -4,4 +4,6 @@ namespace WiParts.Contracts;
 public interface IValue
 {
     object UntypedValue { get; }
+    string Text { get; }
+    bool IsNumeric => UntypedValue is int or long or float or double or decimal;
 }

@@ -17,11 +17,15 @@ public class XtraReport : Band, ISupportInitialize
     public object DataSource { get; set; }
     public float PageHeightF { get; set; }
     public float PageWidthF { get; set; }
+    public int PageWidth => (int)PageWidthF;
+    public DevExpress.Drawing.DXMargins Margins { get; set; } = new();
     public ReportUnit ReportUnit { get; set; }
     public float SnapGridSize { get; set; }
     public string Version { get; set; }
     public bool IsDocumentCreated { get; private set; }
     public void CreateDocument() => IsDocumentCreated = true;
+    protected virtual void OnDisposing() { }
+    protected override void Dispose(bool disposing) { if (disposing) OnDisposing(); base.Dispose(disposing); }
     public void BeginInit() { }
     public void EndInit() { }
 }

@@ -3,4 +3,6 @@ namespace Dorvolia.Logic.Dimensioning.Contracts.FireDamper;
 
 public interface ICalculatorFireDamper
 {
+    float VDotMax(FireDamperInstance item);
+    (decimal Min, decimal Max) VInflowLimits(IProductClass productClass);
 }

@@ -3,4 +3,7 @@ namespace Dorvolia.Logic.Export.Contracts.DataClasses;
 
 public class ExportOptions
 {
+    public ProjectEntity Project { get; set; }
+    public ProjectExportFileType ExportFileType { get; set; }
+    public object GaebExportOptions { get; set; }
 }
