@@ -64,7 +64,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                         {
                             ItemsElementName = new ItemsChoiceType[]
                             {
-                                ItemsChoiceType.p
+                                ItemsChoiceType.span
                             },
                             Items = new object[]
                             {

@@ -32,7 +32,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             exportPlugin?.HandleConversionStart(project, returnObject);
             returnObject.Award = GetAward.Get(project, exportPlugin, gaebExportOptions);
             // The certification flag defaults to false when either options level is null.
-            returnObject.GAEBInfo = GetGAEBInfo.Get(brandingUrl, exportCertificationMark: gaebExportOptions?.GaebxmlV32Options?.ExportCertificationMark ?? false, customGaebProgName: customGaebProgName);
+            returnObject.GAEBInfo = GetGAEBInfo.Get(brandingUrl, isCertified: gaebExportOptions?.GaebxmlV32Options?.ExportCertificationMark ?? false, customGaebProgName: customGaebProgName);
 
             var projectInfo = GetPrjInfo.Get(serviceSpecification.ProjectInformation, gaebExportOptions);
             // The header always exists in the output so it can carry the project id as GUID, even

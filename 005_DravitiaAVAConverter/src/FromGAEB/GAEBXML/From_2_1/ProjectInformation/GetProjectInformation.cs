@@ -16,7 +16,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ProjectInformation
         private readonly GAEBHtmlReader _gaebHtmlReader;
         private readonly GaebImportConverterOptions _importOptions;
 
-        internal GetProjectInformation(GAEB givenGaebFile, Project givenProject, int servSpecIndex, GAEBHtmlReader gaebHtmlReader, GaebImportConverterOptions importOptions = null)
+        internal GetProjectInformation(Dravitia.GAEB.GAEBXML.Schemas.V2_1.GAEB givenGaebFile, Project givenProject, int servSpecIndex, GAEBHtmlReader gaebHtmlReader, GaebImportConverterOptions importOptions = null)
         {
             if (givenGaebFile == null
                 || givenProject == null)
@@ -39,7 +39,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ProjectInformation
             _importOptions = importOptions ?? new GaebImportConverterOptions();
         }
 
-        private GAEB GaebFile { get; }
+        private Dravitia.GAEB.GAEBXML.Schemas.V2_1.GAEB GaebFile { get; }
         private Project Project { get; }
 
         private int ServSpecIndex { get; }

@@ -18,7 +18,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
         /// servSpecIndex must address an existing service specification, because opening notes and
         /// the bidder are written into it. A negative index is not rejected here.
         /// </summary>
-        internal GetProjectInformation(GAEB givenGaebFile, Project givenProject, int servSpecIndex, GAEBHtmlReader gaebHtmlReader, GaebImportConverterOptions importOptions = null)
+        internal GetProjectInformation(Dravitia.GAEB.GAEBXML.Schemas.V3_0.GAEB givenGaebFile, Project givenProject, int servSpecIndex, GAEBHtmlReader gaebHtmlReader, GaebImportConverterOptions importOptions = null)
         {
             if (givenGaebFile == null || givenProject == null)
             {
@@ -37,7 +37,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
             _importOptions = importOptions ?? new GaebImportConverterOptions();
         }
 
-        private GAEB GaebFile { get; }
+        private Dravitia.GAEB.GAEBXML.Schemas.V3_0.GAEB GaebFile { get; }
         private Project Project { get; }
         private int ServSpecIndex { get; }
 

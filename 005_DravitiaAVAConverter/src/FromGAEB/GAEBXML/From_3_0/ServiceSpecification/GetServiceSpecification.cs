@@ -19,7 +19,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification
         private readonly GAEBHtmlReader _gaebHtmlReader;
         private readonly GaebImportConverterOptions _importOptions;
 
-        internal GetServiceSpecification(GAEB givenGaebFileXml, Project givenProject, Finalizer givenFinalizer, GAEBHtmlReader gaebHtmlReader, GaebImportConverterOptions importOptions)
+        internal GetServiceSpecification(Dravitia.GAEB.GAEBXML.Schemas.V3_0.GAEB givenGaebFileXml, Project givenProject, Finalizer givenFinalizer, GAEBHtmlReader gaebHtmlReader, GaebImportConverterOptions importOptions)
         {
             if (givenGaebFileXml == null || givenProject == null || givenFinalizer == null)
             {
@@ -34,7 +34,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification
             _importOptions = importOptions;
         }
 
-        private GAEB GaebFileXml { get; }
+        private Dravitia.GAEB.GAEBXML.Schemas.V3_0.GAEB GaebFileXml { get; }
         private Project Project { get; }
         private Finalizer Finalizer { get; }
 

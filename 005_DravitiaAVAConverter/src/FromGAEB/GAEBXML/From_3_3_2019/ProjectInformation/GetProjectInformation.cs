@@ -49,8 +49,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ProjectInformati
             Project.ProjectInformation = new Dravitia.AVA.Contents.ProjectInformation
             {
                 ItemNumberSchema = new GetItemNumberSchema(
-                    gaebBoQInfo: GaebFile.Award.BoQ.BoQInfo,
-                    options: _importOptions)
+                    givenGaebxmllvInfo: GaebFile.Award.BoQ.BoQInfo,
+                    importOptions: _importOptions)
                 .Get()
             };
 

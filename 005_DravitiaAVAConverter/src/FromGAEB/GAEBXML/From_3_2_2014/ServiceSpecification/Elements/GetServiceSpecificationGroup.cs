@@ -141,19 +141,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                         case tgRemark _:
                             {
                                 var avaItems = GetElement.Get(
-                                    gaebXmlObject: item,
-                                    project: _project,
-                                    finalizer: _finalizer,
-                                    precedingItemNumber: _returnObject.ItemNumber.ToString(),
-                                    boq: _serviceSpecification,
-                                    plugin: importPlugin,
+                                    item,
+                                    _project,
+                                    _finalizer,
+                                    _returnObject.ItemNumber.ToString(),
+                                    _serviceSpecification,
+                                    importPlugin,
                                     basePositionsByRepetitionIdentifier,
                                     createdRepetitionPositionsWithGaebXmlIds,
                                     repetitionPositionHelper,
-                                    gaebHtmlReader: _gaebHtmlReader,
-                                    importOptions: _importOptions,
-                                    hierarchyLevel: _hierarchyLevel + 1,
-                                    taxRate: taxRate);
+                                    _gaebHtmlReader,
+                                    _importOptions,
+                                    _hierarchyLevel + 1,
+                                    taxRate);
 
                                 if (avaItems != null && avaItems.Count > 0)
                                 {

@@ -172,7 +172,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             }
             // Markup items are only registered here; their values are completed later by the
             // finalizer, once all positions are known.
-            _finalizer.ComplementionPositionsToProcess.Add(new CompletionPositionInformation(element: markupItem, position: _currentPosition));
+            _finalizer.ComplementionPositionsToProcess.Add(new CompletionPositionInformation(markupItem, _currentPosition));
         }
         private void ReadMarkupItemBuyer(tgMarkupItemOWN markupItem)
         {
@@ -203,7 +203,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 }
             }
 
-            _finalizer.ComplementionPositionsToProcess.Add(new CompletionPositionInformation(element: markupItem, position: _currentPosition));
+            _finalizer.ComplementionPositionsToProcess.Add(new CompletionPositionInformation(markupItem, _currentPosition));
         }
         private void ReadMaterialItem(tgMaterialItem materialItem)
         {
