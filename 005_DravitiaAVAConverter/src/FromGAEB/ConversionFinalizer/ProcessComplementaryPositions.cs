@@ -143,17 +143,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
         {
             switch (position.GaebXml312007CompletionPosition.MarkupType)
             {
-                case V312007.tgMarkupItemMarkupType.Item:
+                case V312007.tgMarkupItemMarkupType.AllInCat:
                     var referencedPositionsItem = GAEBXML_AllInCat(position.Position.Id, givenServiceSpecification);
                     foreach (var refPos in referencedPositionsItem)
                     {
                         refPos.ComplementedBy.Add(position.Position.Id);
                     }
                     break;
-                case V312007.tgMarkupItemMarkupType.Ident:
+                case V312007.tgMarkupItemMarkupType.IdentAsMark:
                     ProcessIdentAsMarkPosition(position, givenServiceSpecification);
                     break;
-                case V312007.tgMarkupItemMarkupType.List:
+                case V312007.tgMarkupItemMarkupType.ListInSubQty:
                     // Each list entry links one referenced position and may carry a partial
                     // quantity.
                     foreach (var subQty in position.GaebXml312007CompletionPosition.MarkupSubQty)
@@ -196,17 +196,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
         {
             switch (position.GaebXml30CompletionPosition.MarkupType)
             {
-                case V30.tgMarkupItemMarkupType.Item:
+                case V30.tgMarkupItemMarkupType.AllInCat:
                     var referencedPositionsItem = GAEBXML_AllInCat(position.Position.Id, givenServiceSpecification);
                     foreach (var refPos in referencedPositionsItem)
                     {
                         refPos.ComplementedBy.Add(position.Position.Id);
                     }
                     break;
-                case V30.tgMarkupItemMarkupType.Ident:
+                case V30.tgMarkupItemMarkupType.IdentAsMark:
                     ProcessIdentAsMarkPosition(position, givenServiceSpecification);
                     break;
-                case V30.tgMarkupItemMarkupType.List:
+                case V30.tgMarkupItemMarkupType.ListInSubQty:
                     foreach (var subQty in position.GaebXml30CompletionPosition.MarkupSubQty)
                     {
                         ProcessListInSubQty(subQty.RefItem?.IDRef, givenServiceSpecification, position.Position, subQty.SubQty);
@@ -221,17 +221,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
         {
             switch (position.GaebXml21CompletionPosition.MarkupType)
             {
-                case V21.tgMarkupItemMarkupType.Item:
+                case V21.tgMarkupItemMarkupType.AllInCat:
                     var referencedPositionsItem = GAEBXML_AllInCat(position.Position.Id, givenServiceSpecification);
                     foreach (var refPos in referencedPositionsItem)
                     {
                         refPos.ComplementedBy.Add(position.Position.Id);
                     }
                     break;
-                case V21.tgMarkupItemMarkupType.Ident:
+                case V21.tgMarkupItemMarkupType.IdentAsMark:
                     ProcessIdentAsMarkPosition(position, givenServiceSpecification);
                     break;
-                case V21.tgMarkupItemMarkupType.List:
+                case V21.tgMarkupItemMarkupType.ListInSubQty:
                     foreach (var subQty in position.GaebXml21CompletionPosition.MarkupSubQty)
                     {
                         ProcessListInSubQty(subQty.RefItem?.IDRef, givenServiceSpecification, position.Position, subQty.SubQty);

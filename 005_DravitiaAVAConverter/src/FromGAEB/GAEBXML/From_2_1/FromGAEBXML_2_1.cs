@@ -57,28 +57,28 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1
                 return true;
             }
 
-            // Phases Item0 to Item6 are accepted; any other enum value is rejected.
+            // The phases 81 to 86 and 89 are accepted; any other phase is rejected.
             switch (_gaebXmlFile.Item.DP)
             {
-                case tgAwardDP.Item0:
+                case tgAwardDP.Item81:
                     return true;
 
-                case tgAwardDP.Item1:
+                case tgAwardDP.Item82:
                     return true;
 
-                case tgAwardDP.Item2:
+                case tgAwardDP.Item83:
                     return true;
 
-                case tgAwardDP.Item3:
+                case tgAwardDP.Item84:
                     return true;
 
-                case tgAwardDP.Item4:
+                case tgAwardDP.Item85:
                     return true;
 
-                case tgAwardDP.Item5:
+                case tgAwardDP.Item86:
                     return true;
 
-                case tgAwardDP.Item6:
+                case tgAwardDP.Item89:
                     return true;
 
                 default:

@@ -50,8 +50,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0
         }
 
         /// <summary>
-        /// An award without a phase counts as valid; otherwise only phases Item00 and Item1 to
-        /// Item6 are accepted. When no award is present the later lines read Award and may throw.
+        /// An award without a phase counts as valid; otherwise only phases 81 to 86 and
+        /// 89 are accepted. When no award is present the later lines read Award and may throw.
         /// </summary>
         private bool GaebXmlExchangePhaseValid()
         {
@@ -59,31 +59,31 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item00)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item81)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item1)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item82)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item2)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item83)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item3)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item84)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item4)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item85)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item5)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item86)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item6)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item89)
             {
                 return true;
             }

@@ -58,35 +58,35 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007
             }
             // If the Award element itself is absent, this line throws NullReferenceException
             // instead of returning false.
-            if (_gaebXmlFile.Award.DP == tgAwardDP.DefaultValue)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item81)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item1)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item82)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item2)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item83)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item3)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item84)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item4)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item85)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item5)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item86)
             {
                 return true;
             }
-            if (_gaebXmlFile.Award.DP == tgAwardDP.Item6)
+            if (_gaebXmlFile.Award.DP == tgAwardDP.Item89)
             {
                 return true;
             }
-            // Only DP values outside DefaultValue and Item1 to Item6 are rejected.
+            // Only DP values other than 81 to 86 and 89 are rejected.
             return false;
         }
     }

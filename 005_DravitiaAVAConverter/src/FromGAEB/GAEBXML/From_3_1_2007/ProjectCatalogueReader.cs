@@ -36,31 +36,28 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007
                     catalogue.Name = gaebCatalogue.CtlgName;
                 }
 
-                // The raw type name is kept even when it maps to NotSet below.
+                // The raw type name is kept even when it maps to Unknown below.
                 catalogue.CatalogueTypeDetail = gaebCatalogue.CtlgType.ToString();
                 switch (gaebCatalogue.CtlgType)
                 {
-                    case tgCtlgType.STLB_Bau:
-                    case tgCtlgType.STLB_LVB:
-                    case tgCtlgType.STLB_Versorgung:
-                        catalogue.CatalogueType = CatalogueType.Constructional;
+                    case tgCtlgType.costgroupDIN27681:
+                    case tgCtlgType.costgroupDIN27693:
+                    case tgCtlgType.costgroupDIN27606:
+                    case tgCtlgType.costgroupDIN2761200812:
+                    case tgCtlgType.costgroupDIN276201812:
+                        catalogue.CatalogueType = CatalogueType.DIN276;
                         break;
-
-                    case tgCtlgType.STLB_Tausch:
-                        catalogue.CatalogueType = CatalogueType.Exchange;
+                    case tgCtlgType.costunit:
+                        catalogue.CatalogueType = CatalogueType.CostUnit;
                         break;
-
-                    case tgCtlgType.NPK:
-                        catalogue.CatalogueType = CatalogueType.NonPositionRelatedServices;
+                    case tgCtlgType.locality:
+                        catalogue.CatalogueType = CatalogueType.Location;
                         break;
-
-                    case tgCtlgType.StandardData:
-                        catalogue.CatalogueType = CatalogueType.StandardPrices;
+                    case tgCtlgType.workcategory:
+                        catalogue.CatalogueType = CatalogueType.WorkCategory;
                         break;
-
-                    case tgCtlgType.Other:
                     default:
-                        catalogue.CatalogueType = CatalogueType.NotSet;
+                        catalogue.CatalogueType = CatalogueType.Unknown;
                         break;
                 }
 

@@ -36,13 +36,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007
                             {
                                 switch (standardReference.Type)
                                 {
-                                    case tgStLNoType.DINVOB:
+                                    case tgStLNoType.StLB:
                                         avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLB;
                                         break;
-                                    case tgStLNoType.LVB:
+                                    case tgStLNoType.StLK:
                                         avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.StLK;
                                         break;
-                                    case tgStLNoType.Other:
+                                    case tgStLNoType.STLBBauZ:
                                         avaDescription.StandardizedDescription.StandardReferenceType = Contents.StandardReferenceType.Unknown;
                                         break;
                                     // Type values not listed here leave the reference type at its

@@ -217,10 +217,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                                 {
                                     gaebXmlCatalogue.CtlgType = tgCtlgType switch
                                     {
-                                        tgCtlgType.costgroupDIN276198108 => "cost group DIN 276-81",
-                                        tgCtlgType.costgroupDIN276199311 => "cost group DIN 276-93",
-                                        tgCtlgType.costgroupDIN276200611 => "cost group DIN 276-06",
-                                        tgCtlgType.costgroupDIN2762_120081 => "cost group DIN 276-1 2008-12",
+                                        tgCtlgType.costgroupDIN27681 => "cost group DIN 276-81",
+                                        tgCtlgType.costgroupDIN27693 => "cost group DIN 276-93",
+                                        tgCtlgType.costgroupDIN27606 => "cost group DIN 276-06",
+                                        tgCtlgType.costgroupDIN2761200812 => "cost group DIN 276-1 2008-12",
                                         _ => ""
                                     };
                                 }

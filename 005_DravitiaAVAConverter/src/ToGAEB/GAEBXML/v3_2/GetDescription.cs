@@ -303,6 +303,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         }
 
         /// <summary>
+        /// Converts HTML fragments, in order, into one text-complement-capable free text; the
+        /// commerce GetFText builds its plain free text from this.
+        /// </summary>
+        internal static tgFTextTC GetFTextTcFromHtmlTexts(IEnumerable<string> htmlContents, GAEBExportOptions exportOptions = null)
+        {
+            var fTextTc = new tgFTextTC();
+            FillFTextWithItems(fTextTc, htmlContents, out _, out _, exportOptions ?? new GAEBExportOptions());
+            return fTextTc;
+        }
+
+        /// <summary>
         /// Converts each HTML fragment in turn into the parallel Items and ItemsElementName arrays.
         /// Every items.Add must be matched by exactly one itemTypes.Add, because the serializer
         /// pairs the two arrays by index.

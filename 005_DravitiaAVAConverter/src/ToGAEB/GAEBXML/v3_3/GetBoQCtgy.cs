@@ -192,7 +192,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             }
 
             // Set children
-            if ((input.Elements ?? Enumerable.Empty<IElement>()).Any())
+            if (input.Elements != null && input.Elements.Any())
             {
                 // The child level is based on itemNumberLevel as adjusted above, so skipped
                 // identifier levels carry through to the children.

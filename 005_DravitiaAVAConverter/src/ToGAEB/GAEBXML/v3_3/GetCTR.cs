@@ -40,8 +40,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 output.AcctsPayNo = input.CreditorOrDebtorIdentifier;
             }
 
-            // This runs after the country code step, so an EEA party ends up with CntryType EU
-            // even when a country code set CountryCode first. An EEA party without a code gets EU
+            // This runs after the country code step, so an EEA party ends up with CntryType EEA
+            // even when a country code set CountryCode first. An EEA party without a code gets EEA
             // with no CntryName.
             if (input.IsInEuropeanEconomicArea)
             {

@@ -38,8 +38,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 var basicText = GetDescription.Get(block, gaebExportOptions);
                 if (basicText != null)
                 {
-                    output.Description ??= new System.Collections.Generic.List<tgPerfDescription>();
-                    output.Description.Add(new tgPerfDescription
+                    output.Description ??= new System.Collections.Generic.List<tgDescription>();
+                    output.Description.Add(new tgDescription
                     {
                         Item1 = basicText
                     });

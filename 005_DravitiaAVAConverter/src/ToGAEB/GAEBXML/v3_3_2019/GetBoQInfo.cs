@@ -52,7 +52,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
 
             if (gaebExportOptions.GaebxmlV32Options.IncludeServiceSpecificationDate)
             {
-                result.Date = (DateTime?)serviceSpecification.CreationDate;
+                result.Date = serviceSpecification.CreationDate;
             }
 
             // The labour time label is written whenever names and count are requested, even with

@@ -283,6 +283,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             return fText;
         }
 
+        /// <summary>
+        /// Converts HTML fragments, in order, into one text-complement-capable free text; the
+        /// commerce GetFText builds its plain free text from this.
+        /// </summary>
+        internal static tgFTextTC GetFTextTcFromHtmlTexts(IEnumerable<string> htmlContents, GAEBExportOptions exportOptions = null)
+        {
+            var fTextTc = new tgFTextTC();
+            FillFTextWithItems(fTextTc, htmlContents, out _, out _, exportOptions ?? new GAEBExportOptions());
+            return fTextTc;
+        }
+
         private static void FillFTextWithItems(tgFTextTC fTextTc, IEnumerable<string> htmlContents, 
             out bool hasBuyerTextAddition, 
             out bool hasBidderTextAddition,

@@ -43,7 +43,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ProjectInformation
                 // Any Num value other than Yes makes the tier alphanumerical.
                 var tierNumberType = tgBoQBkdn.Num == tgYesNo.Yes ? ItemNumberType.Numeric : ItemNumberType.Alphanumeric;
 
-                var tierType = AVA.Contents.ItemNumberSchemaTierType.Default;
+                var tierType = AVA.Contents.ItemNumberSchemaTierType.Undefined;
 
                 // An explicit Type takes precedence over the label. The label is only used when no
                 // Type is given.
@@ -51,23 +51,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ProjectInformation
                 {
                     switch (tgBoQBkdn.Type)
                     {
-                        case tgBoQBkdnType.Los:
-                            tierType = AVA.Contents.ItemNumberSchemaTierType.LotTier;
+                        case tgBoQBkdnType.Lot:
+                            tierType = AVA.Contents.ItemNumberSchemaTierType.Lot;
                             break;
-
-                        case tgBoQBkdnType.Teil:
-                            tierType = AVA.Contents.ItemNumberSchemaTierType.PartTier;
+                        case tgBoQBkdnType.BoQLevel:
+                            tierType = AVA.Contents.ItemNumberSchemaTierType.Group;
                             break;
-
-                        case tgBoQBkdnType.BoQLvl:
-                            tierType = AVA.Contents.ItemNumberSchemaTierType.BillOfQuantitiesTier;
+                        case tgBoQBkdnType.Item:
+                            tierType = AVA.Contents.ItemNumberSchemaTierType.Position;
                             break;
-
-                        case tgBoQBkdnType.Hgr:
-                            tierType = AVA.Contents.ItemNumberSchemaTierType.CategoryTier;
-                            break;
-
-                        default:
+                        case tgBoQBkdnType.Index:
+                            tierType = AVA.Contents.ItemNumberSchemaTierType.Index;
                             break;
                     }
                 }
@@ -76,7 +70,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ProjectInformation
                     // Tiers labeled "Titel" are treated as lots
                     if (tgBoQBkdn.LblBoQBkdn?.ToUpperInvariant() == "Titel".ToUpperInvariant())
                     {
-                        tierType = AVA.Contents.ItemNumberSchemaTierType.LotTier;
+                        tierType = AVA.Contents.ItemNumberSchemaTierType.Lot;
                     }
                 }
 

@@ -112,7 +112,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ProjectInformation
 
             // Only the eu value sets the flag; any other country type leaves it at its default
             // rather than clearing it.
-            if(BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.eu)
+            if(BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }
@@ -144,7 +144,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ProjectInformation
                 PartyInformation.Identifier = OwnerInformation.DPNo;
             }
 
-            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.eu)
+            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }

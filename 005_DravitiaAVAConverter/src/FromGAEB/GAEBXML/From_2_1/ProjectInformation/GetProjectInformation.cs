@@ -217,7 +217,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ProjectInformation
 
             if(GaebFile.PrjInfo != null
                 && GaebFile.PrjInfo.BidCommPermSpecified
-                && GaebFile.PrjInfo.BidCommPerm == tgYesNo.Item0)
+                && GaebFile.PrjInfo.BidCommPerm == tgYesNo.Yes)
             {
                 Project.ProjectInformation.BidderCommentAllowed = true;
             }

@@ -150,18 +150,18 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                     switch (GaebFileXml.Item.BoQ.BoQInfo.Totals.ItemsElementName[itemsIndex])
                     {
                         // An overall discount entry is accepted but not imported.
-                        case gaebXml.ItemsChoiceType.AllFDscn:
+                        case gaebXml.ItemsChoiceType.TotAfterDisc:
                             break;
-                        case gaebXml.ItemsChoiceType.Deduct:
+                        case gaebXml.ItemsChoiceType.DiscountAmt:
                             givenServiceSpecification.AbsoluteDeduction = GaebFileXml.Item.BoQ.BoQInfo.Totals.Items[itemsIndex];
                             break;
 
-                        case gaebXml.ItemsChoiceType.Dscnt:
+                        case gaebXml.ItemsChoiceType.DiscountPcnt:
                             // A discount percentage is stored as a factor, e.g. 3 becomes 0.03.
                             givenServiceSpecification.PriceInformation.DeductionFactor = GaebFileXml.Item.BoQ.BoQInfo.Totals.Items[itemsIndex] / 100;
                             break;
 
-                        case gaebXml.ItemsChoiceType.Surcharge:
+                        case gaebXml.ItemsChoiceType.TotalLSUM:
                             givenServiceSpecification.PriceInformation.FlatSum = GaebFileXml.Item.BoQ.BoQInfo.Totals.Items[itemsIndex];
                             break;
 
@@ -308,7 +308,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                 {
                     serviceSpecification.BidDate = awardInfo.BidDate;
                 }
-                // The duration must parse as an integer; only days and years are imported, and
+                // The duration must parse as an integer; months and years are imported, and
                 // other units leave WarrantyDuration unset.
                 if (awardInfo.WarrUnitSpecified &&
                     awardInfo.ShouldSerializeWarrDur() &&
@@ -316,7 +316,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                 {
                     switch (awardInfo.WarrUnit)
                     {
-                        case gaebXml.tgAwardInfoWarrUnit.D:
+                        case gaebXml.tgAwardInfoWarrUnit.Months:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrantyDuration,
@@ -324,7 +324,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                             };
                             break;
 
-                        case gaebXml.tgAwardInfoWarrUnit.Y:
+                        case gaebXml.tgAwardInfoWarrUnit.Years:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrantyDuration,
@@ -332,8 +332,6 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                             };
                             break;
 
-                        case gaebXml.tgAwardInfoWarrUnit.Item:
-                        case gaebXml.tgAwardInfoWarrUnit.W:
                         default:
                             break;
                     }

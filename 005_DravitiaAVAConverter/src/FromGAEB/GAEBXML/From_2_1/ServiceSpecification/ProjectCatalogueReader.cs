@@ -22,9 +22,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
             // A blank name becomes null; the catalogue code is kept as the description.
             return gaebCatalogues.Select(gaebCatalogue => new Catalogue
             {
-                Name = String.IsNullOrWhiteSpace(gaebCatalogue.CtlgNam) ? null : gaebCatalogue.CtlgNam,
+                Name = String.IsNullOrWhiteSpace(gaebCatalogue.CtlgName) ? null : gaebCatalogue.CtlgName,
                 Description = gaebCatalogue.CtlgCode,
-                CatalogueType = CatalogueType.Gaeb
+                CatalogueType = CatalogueType.Unknown
             }).ToList();
         }
 
@@ -41,7 +41,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                 {
                     CatalogueReferenceKey = ctlAssign.CtlgCode
                 };
-                var referencedCatalogue = projectCatalogues.FirstOrDefault(c => c.Name == ctlAssign.CtlgNam);
+                var referencedCatalogue = projectCatalogues.FirstOrDefault(c => c.Name == ctlAssign.CtlgName);
                 // With no matching name the reference keeps only its key and carries no catalogue
                 // id.
                 if (referencedCatalogue != null)

@@ -48,33 +48,32 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
                 }
 
                 var numberType = tier.Num == tgYesNo.Yes ? ItemNumberType.Numeric : ItemNumberType.Alphanumeric;
-                var tierType = ItemNumberSchemaTierType.ItemNumber;
+                var tierType = ItemNumberSchemaTierType.Undefined;
                 if (tier.ShouldSerializeType())
                 {
                     switch (tier.Type)
                     {
-                        case tgBoQBkdnType.bt_Dating:
-                            // Types not listed in this switch keep the ItemNumber tier type.
-                            tierType = ItemNumberSchemaTierType.Ignored;
+                        case tgBoQBkdnType.Lot:
+                            tierType = ItemNumberSchemaTierType.Lot;
                             break;
-                        case tgBoQBkdnType.bt_Comment:
-                            tierType = ItemNumberSchemaTierType.Remark;
+                        case tgBoQBkdnType.BoQLevel:
+                            tierType = ItemNumberSchemaTierType.Group;
                             break;
-                        case tgBoQBkdnType.bt_SubHeading:
-                            tierType = ItemNumberSchemaTierType.Subtitle;
+                        case tgBoQBkdnType.Item:
+                            tierType = ItemNumberSchemaTierType.Position;
                             break;
-                        case tgBoQBkdnType.bt_BoQCtgy:
-                            tierType = ItemNumberSchemaTierType.Title;
+                        case tgBoQBkdnType.Index:
+                            tierType = ItemNumberSchemaTierType.Index;
                             break;
                     }
                 }
                 else if (tier.ShouldSerializeLblBoQBkdn())
                 {
                     // Without an explicit Type, a label reading "Titel" in any casing marks the
-                    // tier as a title.
+                    // tier as a lot.
                     if (tier.LblBoQBkdn?.ToUpperInvariant() == "Titel".ToUpperInvariant())
                     {
-                        tierType = ItemNumberSchemaTierType.Title;
+                        tierType = ItemNumberSchemaTierType.Lot;
                     }
                 }
 
@@ -84,7 +83,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
                 {
                     // Without a specified alignment the tier keeps whatever the
                     // ItemNumberSchemaTier constructor sets by default.
-                    itemNumberSchema.Tiers.Last().Alignment = tier.Alignment == tgLeftRight.Right
+                    itemNumberSchema.Tiers.Last().Alignment = tier.Alignment == tgLeftRight.right
                         ? ItemNumberSchemaTierAlignment.Right
                         : ItemNumberSchemaTierAlignment.Left;
                 }

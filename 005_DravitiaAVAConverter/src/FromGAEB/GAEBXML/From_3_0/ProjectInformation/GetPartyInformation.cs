@@ -114,7 +114,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
 
             // Only the EuropeanUnion country type sets the flag; any other value leaves
             // IsInEuropeanEconomicArea at its default instead of forcing it false.
-            if (BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.EuropeanUnion)
+            if (BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }
@@ -146,7 +146,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
                 PartyInformation.Identifier = OwnerInformation.DPNo;
             }
 
-            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.EuropeanUnion)
+            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }

@@ -145,32 +145,31 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
 
             int priceComponentCount;
 
-            // The schema values Item1 to Item5 mean two to six price components, so Item3 gives 4
-            // labels, LblUPComp1 to LblUPComp4. Any other value throws, which aborts the whole
-            // import.
+            // Each schema value names its count of price components, so Item4 gives 4 labels,
+            // LblUPComp1 to LblUPComp4. Any other value throws, which aborts the whole import.
             switch (GaebFile.Award.BoQ.BoQInfo.NoUPComps)
             {
-                case tgBoQInfoNoUPComps.unit:
+                case tgBoQInfoNoUPComps.Item0:
                     priceComponentCount = 0;
                     break;
 
-                case tgBoQInfoNoUPComps.Item1:
+                case tgBoQInfoNoUPComps.Item2:
                     priceComponentCount = 2;
                     break;
 
-                case tgBoQInfoNoUPComps.Item2:
+                case tgBoQInfoNoUPComps.Item3:
                     priceComponentCount = 3;
                     break;
 
-                case tgBoQInfoNoUPComps.Item3:
+                case tgBoQInfoNoUPComps.Item4:
                     priceComponentCount = 4;
                     break;
 
-                case tgBoQInfoNoUPComps.Item4:
+                case tgBoQInfoNoUPComps.Item5:
                     priceComponentCount = 5;
                     break;
 
-                case tgBoQInfoNoUPComps.Item5:
+                case tgBoQInfoNoUPComps.Item6:
                     priceComponentCount = 6;
                     break;
 
@@ -225,7 +224,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
             }
 
             // BidderCommentAllowed is only ever set to true here, never to false.
-            if (GaebFile.PrjInfo != null && GaebFile.PrjInfo.BidCommPermSpecified && GaebFile.PrjInfo.BidCommPerm == tgYesNo.yes)
+            if (GaebFile.PrjInfo != null && GaebFile.PrjInfo.BidCommPermSpecified && GaebFile.PrjInfo.BidCommPerm == tgYesNo.Yes)
             {
                 Project.ProjectInformation.BidderCommentAllowed = true;
             }

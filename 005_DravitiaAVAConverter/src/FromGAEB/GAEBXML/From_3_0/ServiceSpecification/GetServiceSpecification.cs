@@ -153,19 +153,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification
                     switch (GaebFileXml.Award.BoQ.BoQInfo.Totals.ItemsElementName[i])
                     {
                         // This total kind is read but deliberately ignored.
-                        case ItemsChoiceType1.Item18:
+                        case ItemsChoiceType1.TotAfterDisc:
                             break;
 
-                        case ItemsChoiceType1.Item:
+                        case ItemsChoiceType1.DiscountAmt:
                             givenServiceSpecification.AbsoluteDeduction = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;
 
-                        case ItemsChoiceType1.ItemPerc:
+                        case ItemsChoiceType1.DiscountPcnt:
                             // Percent in the file becomes a factor, e.g. 3 becomes 0.03.
                             givenServiceSpecification.PriceInformation.DeductionFactor = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i] / 100;
                             break;
 
-                        case ItemsChoiceType1.Item19:
+                        case ItemsChoiceType1.TotalLSUM:
                             givenServiceSpecification.PriceInformation.FlatSum = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                             break;
                     }
@@ -209,9 +209,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification
         /// </summary>
         private void SetFinishingAddTexts(Contents.ServiceSpecification givenServiceSpecification)
         {
-            if (GaebFileXml.AddText != null && GaebFileXml.AddText.Count > 0)
+            // The 3.0 schema model (004) has no file-level AddText after the award yet, so there
+            // are no closing texts to read; the award's AddText are the opening texts above.
+            var fileLevelAddTexts = new List<tgAddText>();
+            if (fileLevelAddTexts.Count > 0)
             {
-                foreach (var addText in GaebFileXml.AddText)
+                foreach (var addText in fileLevelAddTexts)
                 {
                     var serializedAddText = addText.Serialize();
 
@@ -317,14 +320,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification
                 {
                     switch (awardInfo.WarrUnit)
                     {
-                        case tgAwardInfoWarrUnit.Item1:
+                        case tgAwardInfoWarrUnit.Months:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrantyDuration,
                                 Unit = DurationUnit.Months
                             };
                             break;
-                        case tgAwardInfoWarrUnit.Item2:
+                        case tgAwardInfoWarrUnit.Years:
                             serviceSpecification.WarrantyDuration = new WarrantyDuration
                             {
                                 Duration = warrantyDuration,

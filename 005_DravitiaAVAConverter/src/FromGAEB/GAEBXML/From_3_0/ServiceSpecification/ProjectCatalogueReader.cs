@@ -33,27 +33,29 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification
                         catalogue.Name = gaebCatalogue.CtlgName;
                     }
 
-                    // The raw enum name is kept even when the type maps to Undefined below.
+                    // The raw enum name is kept even when the type maps to Unknown below.
                     catalogue.CatalogueTypeDetail = gaebCatalogue.CtlgType.ToString();
 
                     switch (gaebCatalogue.CtlgType)
                     {
-                        case tgCtlgType.item00:
-                        case tgCtlgType.item01:
-                            catalogue.CatalogueType = CatalogueType.Flexible;
+                        case tgCtlgType.costgroupDIN27681:
+                        case tgCtlgType.costgroupDIN27693:
+                        case tgCtlgType.costgroupDIN27606:
+                        case tgCtlgType.costgroupDIN2761200812:
+                        case tgCtlgType.costgroupDIN276201812:
+                            catalogue.CatalogueType = CatalogueType.DIN276;
                             break;
-                        case tgCtlgType.item04:
-                            catalogue.CatalogueType = CatalogueType.RandomItems;
+                        case tgCtlgType.costunit:
+                            catalogue.CatalogueType = CatalogueType.CostUnit;
                             break;
-                        case tgCtlgType.item02:
-                            catalogue.CatalogueType = CatalogueType.Manufacturer;
+                        case tgCtlgType.locality:
+                            catalogue.CatalogueType = CatalogueType.Location;
                             break;
-                        case tgCtlgType.item03:
-                            catalogue.CatalogueType = CatalogueType.Wholesaler;
+                        case tgCtlgType.workcategory:
+                            catalogue.CatalogueType = CatalogueType.WorkCategory;
                             break;
-                        case tgCtlgType.item05:
                         default:
-                            catalogue.CatalogueType = CatalogueType.Undefined;
+                            catalogue.CatalogueType = CatalogueType.Unknown;
                             break;
                     }
 

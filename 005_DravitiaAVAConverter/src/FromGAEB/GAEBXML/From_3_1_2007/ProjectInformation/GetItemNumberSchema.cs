@@ -42,32 +42,32 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ProjectInformati
                 // Any value other than Yes, including an absent Num, makes the tier alphabetic.
                 var numType = gaebBkdn.Num == tgYesNo.Yes ? ItemNumberType.Numeric : ItemNumberType.Alphanumeric;
 
-                var tierType = ItemNumberSchemaTierType.NotClassified;
+                var tierType = ItemNumberSchemaTierType.Undefined;
                 if (gaebBkdn.ShouldSerializeType())
                 {
                     switch (gaebBkdn.Type)
                     {
+                        case tgBoQBkdnType.Lot:
+                            tierType = ItemNumberSchemaTierType.Lot;
+                            break;
+                        case tgBoQBkdnType.BoQLevel:
+                            tierType = ItemNumberSchemaTierType.Group;
+                            break;
                         case tgBoQBkdnType.Item:
-                            tierType = ItemNumberSchemaTierType.PositionIdentifier;
+                            tierType = ItemNumberSchemaTierType.Position;
                             break;
-                        case tgBoQBkdnType.Itemgroup:
-                            tierType = ItemNumberSchemaTierType.GroupIdentifier;
-                            break;
-                        case tgBoQBkdnType.EPCategory:
-                            tierType = ItemNumberSchemaTierType.ProcurementCategory;
-                            break;
-                        case tgBoQBkdnType.BoQLvl:
-                            tierType = ItemNumberSchemaTierType.ProcurementPackage;
+                        case tgBoQBkdnType.Index:
+                            tierType = ItemNumberSchemaTierType.Index;
                             break;
                     }
                 }
                 else if (gaebBkdn.ShouldSerializeLblBoQBkdn())
                 {
                     // The label is only consulted when no explicit type exists; a case-insensitive
-                    // "Titel" is treated as a procurement package.
+                    // "Titel" is treated as a lot.
                     if (gaebBkdn.LblBoQBkdn?.ToUpperInvariant() == "Titel".ToUpperInvariant())
                     {
-                        tierType = ItemNumberSchemaTierType.ProcurementPackage;
+                        tierType = ItemNumberSchemaTierType.Lot;
                     }
                 }
 
@@ -79,7 +79,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ProjectInformati
                 {
                     // Only an explicit R makes the tier right aligned; any other given value is
                     // left aligned.
-                    returnObject.Tiers.Last().Alignment = gaebBkdn.Alignment == tgLeftRight.R ? ItemNumberSchemaTierAlignment.Right : ItemNumberSchemaTierAlignment.Left;
+                    returnObject.Tiers.Last().Alignment = gaebBkdn.Alignment == tgLeftRight.right ? ItemNumberSchemaTierAlignment.Right : ItemNumberSchemaTierAlignment.Left;
                 }
 
                 // Add tier name if set

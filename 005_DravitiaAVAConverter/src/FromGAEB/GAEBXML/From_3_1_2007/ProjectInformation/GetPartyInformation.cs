@@ -114,7 +114,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ProjectInformati
             }
             // Only country type Item0 sets the flag; any other value leaves
             // IsInEuropeanEconomicArea at its default rather than clearing it.
-            if (BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.Item0)
+            if (BidderInformation.ShouldSerializeCntryType() && BidderInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }
@@ -141,7 +141,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ProjectInformati
             {
                 PartyInformation.Identifier = OwnerInformation.DPNo;
             }
-            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.Item0)
+            if (OwnerInformation.ShouldSerializeCntryType() && OwnerInformation.CntryType == tgCntryType.EEA)
             {
                 PartyInformation.IsInEuropeanEconomicArea = true;
             }

@@ -200,16 +200,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                     // are read by the same index.
                     switch (GaebFileXml.Award.BoQ.BoQInfo.Totals.ItemsElementName[i])
                     {
-                        case ItemsChoiceType1.Item:
+                        case ItemsChoiceType1.TotAfterDisc:
                             break;
 
-                        case ItemsChoiceType1.AbsoluteDeduction:
+                        case ItemsChoiceType1.DiscountAmt:
                             {
                                 givenServiceSpecification.AbsoluteDeduction = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                                 break;
                             }
 
-                        case ItemsChoiceType1.RelativeDeduction:
+                        case ItemsChoiceType1.DiscountPcnt:
                             {
                                 // The relative deduction is given in percent, e.g. 3 becomes a
                                 // factor of 0.03.
@@ -217,7 +217,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                                 break;
                             }
 
-                        case ItemsChoiceType1.FlatSum:
+                        case ItemsChoiceType1.TotalLSUM:
                             {
                                 givenServiceSpecification.PriceInformation.FlatSum = GaebFileXml.Award.BoQ.BoQInfo.Totals.Items[i];
                                 break;
@@ -379,8 +379,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             {
                 switch (awardInfo.WarrUnit)
                 {
-                    // WT is read as months and WK as days; other units leave the duration unset.
-                    case tgAwardInfoWarrUnit.WT:
+                    // Months and years are read; other units leave the duration unset.
+                    case tgAwardInfoWarrUnit.Months:
                         serviceSpecification.WarrantyDuration = new WarrantyDuration
                         {
                             Duration = warrantyDuration,
@@ -388,7 +388,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                         };
                         break;
 
-                    case tgAwardInfoWarrUnit.WK:
+                    case tgAwardInfoWarrUnit.Years:
                         serviceSpecification.WarrantyDuration = new WarrantyDuration
                         {
                             Duration = warrantyDuration,

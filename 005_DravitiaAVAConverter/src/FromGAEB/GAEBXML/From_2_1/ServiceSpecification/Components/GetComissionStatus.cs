@@ -10,11 +10,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
     {
         internal static ComissionStatus Get(tgAccepted givenGaebXmlComissionStatus)
         {
-            if (givenGaebXmlComissionStatus == tgAccepted.Yes)
+            if (givenGaebXmlComissionStatus == tgAccepted.AltAccept)
             {
                 return ComissionStatus.Commissioned;
             }
-            if (givenGaebXmlComissionStatus == tgAccepted.No)
+            if (givenGaebXmlComissionStatus == tgAccepted.BasReject)
             {
                 return ComissionStatus.Removed;
             }

@@ -37,12 +37,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             // them ends in the exception at the bottom rather than being skipped.
             if (givenElement is Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgBoQCtgy tgBoQCtgy)
             {
-                elements.Add(new GetServiceSpecificationGroup(parentProject: parentProject,
-                                                                 gaebxmlGroup: tgBoQCtgy,
+                elements.Add(new GetServiceSpecificationGroup(givenProject: parentProject,
+                                                                 givenGaebXmlServSpecGroup: tgBoQCtgy,
                                                                  givenFinalizer: givenFinalizer,
                                                                  givenPrecedingItemNumber: givenPrecedingItemNumber,
                                                                  givenServiceSpecification: givenServiceSpecification,
-                                                                 serviceSpecificationGroupTaxRate: serviceSpecificationGroupTaxRate,
+                                                                 givenServSpecTaxRate: serviceSpecificationGroupTaxRate,
                                                                  baseGroupIdsByGroupIdentifier: baseGroupIdsByGroupIdentifier,
                                                                  gaebHtmlReader: gaebHtmlReader,
                                                                  importOptions: importOptions,
@@ -76,15 +76,15 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
 
             else if (givenElement is Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgItem tgItem)
             {
-                elements.Add(new GetPosition(parentProject: parentProject,
-                                                gaebxmlPosition: tgItem,
+                elements.Add(new GetPosition(givenProject: parentProject,
+                                                givenGaebXmlPosition: tgItem,
                                                 givenFinalizer: givenFinalizer,
                                                 givenPrecedingItemNumber: givenPrecedingItemNumber,
                                                 serviceSpecificationGroupTaxRate: serviceSpecificationGroupTaxRate,
                                                 basePositionIdsByGroupIdentifier: basePositionIdsByGroupIdentifier,
                                                 repetitionPositionHelper: repetitionPositionHelper,
                                                 gaebHtmlReader: gaebHtmlReader,
-                                                importOptions: importOptions,
+                                                options: importOptions,
                                                 hierarchyLevel: hierarchyLevel)
                                 .Get(importPlugin));
             }
@@ -93,14 +93,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             {
                 // Markup items use the same position converter as ordinary items, but without the
                 // repetition position helper.
-                elements.Add(new GetPosition(parentProject: parentProject,
-                                                gaebxmlPosition: tgMarkupItem,
+                elements.Add(new GetPosition(givenProject: parentProject,
+                                                givenGaebXmlAddPosition: tgMarkupItem,
                                                 givenFinalizer: givenFinalizer,
                                                 givenPrecedingItemNumber: givenPrecedingItemNumber,
                                                 serviceSpecificationGroupTaxRate: serviceSpecificationGroupTaxRate,
                                                 basePositionIdsByGroupIdentifier: basePositionIdsByGroupIdentifier,
                                                 gaebHtmlReader: gaebHtmlReader,
-                                                importOptions: importOptions,
+                                                options: importOptions,
                                                 hierarchyLevel: hierarchyLevel)
                                 .Get(importPlugin));
             }

@@ -85,7 +85,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             // The description is serialized back to markup and run through the HTML reader, which
             // yields the long text, short text and addition type copied below.
             string serializedDescription = _gaebXmlExecDescr.Description[index].Serialize();
-            var deserializedDescription = _gaebHtmlReader.DeserializeDescription(givenDescription: serializedDescription, givenDocumentSource: null);
+            var deserializedDescription = _gaebHtmlReader.DeserializeDescription(serializedDescription);
 
             newBlock.HtmlLongText = deserializedDescription.HtmlLongText;
             newBlock.HtmlShortText = deserializedDescription.HtmlShortText;

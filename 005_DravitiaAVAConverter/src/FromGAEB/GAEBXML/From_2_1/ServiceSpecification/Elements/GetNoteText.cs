@@ -39,7 +39,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             // The description is serialized without a null check, so a remark without a
             // description depends on how Serialize behaves for it.
             string serializedDescription = _gaebXmlNoteText.Description.Serialize();
-            var deserializedDescription = _gaebHtmlReader.DeserializeDescription(givenDescription: serializedDescription, givenDocumentSource: null);
+            var deserializedDescription = _gaebHtmlReader.DeserializeDescription(serializedDescription);
 
             _returnNoteText.HtmlLongText = deserializedDescription.HtmlLongText;
             _returnNoteText.HtmlShortText = deserializedDescription.HtmlShortText;

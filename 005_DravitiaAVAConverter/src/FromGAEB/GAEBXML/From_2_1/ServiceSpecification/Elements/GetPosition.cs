@@ -113,7 +113,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
 
             // In these schema enums Item0 is the "yes" value and Item1 the "no" value; the same
             // reading holds for every tgYesNo check below.
-            if (_gaebXmlPosition.KeyItSpecified && _gaebXmlPosition.KeyIt == tgYesNo.Item0)
+            if (_gaebXmlPosition.KeyItSpecified && _gaebXmlPosition.KeyIt == tgYesNo.Yes)
             {
                 _returnPosition.IsMainPosition = true;
             }
@@ -212,7 +212,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             }
 
             if (this._gaebXmlPosition.ShouldSerializeItem1ElementName() &&
-                this._gaebXmlPosition.Item1ElementName == Item1ChoiceType.Quantity)
+                this._gaebXmlPosition.Item1ElementName == Item1ChoiceType.PredQty)
             {
                 _returnPosition.EstimatedQuantity = _gaebXmlPosition.Item1;
             }
@@ -226,27 +226,27 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             {
                 switch (this._gaebXmlPosition.Accepted)
                 {
-                    case tgAccepted.Item0:
-                        // Only Item0 and Item1 are mapped; any other value leaves the commission
+                    case tgAccepted.BasReject:
+                        // Only these two values are mapped; any other value leaves the commission
                         // status unchanged.
                         this._returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
-                    case tgAccepted.Item1:
+                    case tgAccepted.AltAccept:
                         this._returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
                 }
             }
 
-            // Runs after Accepted, so a NotAppl of Item0 overrides a NotCommissioned status set
-            // above.
+            // Runs after Accepted, so a not-applicable item ends up Removed even when it was
+            // accepted.
             if (this._gaebXmlPosition.NotApplSpecified)
             {
                 switch (this._gaebXmlPosition.NotAppl)
                 {
-                    case tgYesNo.Item0:
-                        this._returnPosition.ComissionStatus = ComissionStatus.Commissioned;
+                    case tgYesNo.Yes:
+                        this._returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
-                    case tgYesNo.Item1:
+                    case tgYesNo.No:
                         break;
                 }
             }
@@ -311,10 +311,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             {
                 switch (this._gaebXmlPosition.MarkupIt)
                 {
-                    case tgYesNo.Item0:
+                    case tgYesNo.Yes:
                         this._returnPosition.Complemented = true;
                         break;
-                    case tgYesNo.Item1:
+                    case tgYesNo.No:
                         this._returnPosition.Complemented = false;
                         break;
                 }
@@ -324,10 +324,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             {
                 switch (this._gaebXmlPosition.UPBkdn)
                 {
-                    case tgYesNo.Item0:
+                    case tgYesNo.Yes:
                         this._returnPosition.PriceCompositionRequired = true;
                         break;
-                    case tgYesNo.Item1:
+                    case tgYesNo.No:
                         this._returnPosition.PriceCompositionRequired = false;
                         break;
                 }
@@ -394,7 +394,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             }
 
             if (this._gaebXmlPosition.LumpSumItemSpecified &&
-                this._gaebXmlPosition.LumpSumItem == tgYesNo.Item0)
+                this._gaebXmlPosition.LumpSumItem == tgYesNo.Yes)
             {
                 _returnPosition.IsLumpSum = true;
 
@@ -498,10 +498,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 var quantityAssignment = new QuantityAssignment();
                 switch (quantitySplit.ItemElementName)
                 {
-                    case ItemChoiceType2.Quantity:
+                    case ItemChoiceType2.Qty:
                         quantityAssignment.Quantity = quantitySplit.Item;
                         break;
-                    case ItemChoiceType2.Percentage:
+                    case ItemChoiceType2.QtyPcnt:
                         // Example: a split of 25 on a quantity of 40 gives 25 * 40 * 0.01 = 10.
                         quantityAssignment.Quantity = quantitySplit.Item * _returnPosition.Quantity * (decimal)0.01;
                         break;
@@ -727,11 +727,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             // default of the new item.
             switch (_gaebXmlAddPosition.ItemElementName)
             {
-                case ItemChoiceType4.LumpSumItem:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType1.LumpSumItem;
+                case ItemChoiceType4.RefPerfNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType1.RefPerfNo;
                     break;
-                case ItemChoiceType4.LumpSumItem1:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType1.LumpSumItem1;
+                case ItemChoiceType4.RefRNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType1.RefRNo;
                     break;
             }
 
@@ -762,11 +762,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
         {
             switch (this._gaebXmlAddPosition.MarkupType)
             {
-                case tgMarkupItemMarkupType.Item1:
+                case tgMarkupItemMarkupType.AllInCat:
                     return PositionComplementingType.AllPreviousPositions;
-                case tgMarkupItemMarkupType.Item0:
+                case tgMarkupItemMarkupType.IdentAsMark:
                     return PositionComplementingType.AllPreviousMarkedPositions;
-                case tgMarkupItemMarkupType.Item2:
+                case tgMarkupItemMarkupType.ListInSubQty:
                     return PositionComplementingType.Undefined;
                 // Any unmapped markup type is treated as cost statistics.
                 default:
@@ -782,7 +782,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
         {
             // Only a "yes" value (Item0) marks a time expenditure item.
             if (_gaebXmlPosition.HourItSpecified &&
-                _gaebXmlPosition.HourIt == tgYesNo.Item0)
+                _gaebXmlPosition.HourIt == tgYesNo.Yes)
             {
                 _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
@@ -790,13 +790,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             // The provisional checks come first, so the ALNSerNo branch only applies to
             // non-provisional items.
             if (_gaebXmlPosition.ProvisSpecified &&
-                _gaebXmlPosition.Provis == tgProvis.Item0)
+                _gaebXmlPosition.Provis == tgProvis.WithoutTotal)
             {
                 _returnPosition.PriceType = PriceType.WithoutTotal;
                 _returnPosition.PositionType = PositionType.Optional;
             }
             else if (_gaebXmlPosition.ProvisSpecified &&
-                _gaebXmlPosition.Provis == tgProvis.Item1)
+                _gaebXmlPosition.Provis == tgProvis.WithTotal)
             {
                 _returnPosition.PositionType = PositionType.Optional;
             }
@@ -880,7 +880,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 }
             }
 
-            if (this._gaebXmlPosition.ItemElementName == ItemChoiceType1.LumpSumItem)
+            if (this._gaebXmlPosition.ItemElementName == ItemChoiceType1.RefPerfNo)
             {
                 // A position id is registered only once; a later reference for the same id is
                 // ignored.
@@ -906,7 +906,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 if (this._gaebXmlPosition.RefDescrSpecified)
                 {
                     // =0
-                    if (this._gaebXmlPosition.RefDescr == tgItemRefDescr.Item0)
+                    if (this._gaebXmlPosition.RefDescr == tgItemRefDescr.Ref)
                     {
                         // Remembers this item as the base for following repetition items without
                         // their own text.
@@ -914,9 +914,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                         return;
                     }
                     // =1 with Short Text
-                    else if (this._gaebXmlPosition.RefDescr == tgItemRefDescr.Item1 &&
+                    else if (this._gaebXmlPosition.RefDescr == tgItemRefDescr.Rep &&
                         this._gaebXmlPosition.ShouldSerializeItem() &&
-                        this._gaebXmlPosition.ItemElementName == ItemChoiceType1.LumpSumItem1)
+                        this._gaebXmlPosition.ItemElementName == ItemChoiceType1.RefRNo)
                     {
                         if (!string.IsNullOrWhiteSpace(this._gaebXmlPosition.Item?.IDRef))
                         {
@@ -929,7 +929,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                     }
 
                     // =1 without Short Text
-                    if (this._gaebXmlPosition.RefDescr == tgItemRefDescr.Item1 &&
+                    if (this._gaebXmlPosition.RefDescr == tgItemRefDescr.Rep &&
                         _repetitionPositionHelper.LastEncounteredBasePositionId != null)
 
                     {

@@ -3,6 +3,7 @@ using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer;
 using Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.Components;
+using Dravitia.AVA.Interfaces;
 using Dravitia.GAEB.GAEBXML.Schemas.V2_1;
 using System;
 using System.Collections.Generic;
@@ -156,12 +157,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 {
                     switch (_gaebXmlServSpecGroup.Totals.ItemsElementName[i])
                     {
-                        case ItemsChoiceType.Markup:
+                        case ItemsChoiceType.TotalLSUM:
                             break;
                         // The result depends on order: Discount is ignored if DiscountPercent came
                         // first, but a later DiscountPercent is still set alongside an
                         // AbsoluteDeduction.
-                        case ItemsChoiceType.Discount:
+                        case ItemsChoiceType.DiscountAmt:
                             // Deduction from final sum:
                             // Only set deduction if not yet set by Percentage
                             if (_returnObject.DeductionFactor == 0)
@@ -171,11 +172,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
 
 
                             break;
-                        case ItemsChoiceType.DiscountPercent:
+                        case ItemsChoiceType.DiscountPcnt:
                             // A percentage becomes a factor. For example, 5 gives 0.05.
                             _returnObject.DeductionFactor = _gaebXmlServSpecGroup.Totals.Items[i] / 100;
                             break;
-                        case ItemsChoiceType.DiscountTotal:
+                        case ItemsChoiceType.TotAfterDisc:
                             SetDeductionFactorFromTotalsSum(_returnObject, _gaebXmlServSpecGroup.Totals.Items[i]);
                             break;
                         default:
@@ -236,7 +237,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 _returnObject.ItemNumber = new ItemNumber(_project.ProjectInformation.ItemNumberSchema, (_precedingItemNumber.TrimEnd('.') + ".").TrimStart('.'));
                 return;
             }
-            _returnObject.AssignItemNumber(project: _project, itemNumberString: _gaebXmlServSpecGroup.RNoPart, parentGroup: null, precedingItemNumber: _precedingItemNumber);
+            _returnObject.AssignItemNumber(project: _project, gaebXmlRnoPart: _gaebXmlServSpecGroup.RNoPart, precedingItemNumber: _precedingItemNumber);
         }
 
         /// <summary>

@@ -11,11 +11,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
     {
         internal static Contents.ServiceSpecificationContents.ComissionStatus Get(tgAccepted givenGaebXmlComissionStatus)
         {
-            if (givenGaebXmlComissionStatus == tgAccepted.Yes)
+            if (givenGaebXmlComissionStatus == tgAccepted.AltAccept)
             {
                 return Contents.ServiceSpecificationContents.ComissionStatus.Commissioned;
             }
-            else if (givenGaebXmlComissionStatus == tgAccepted.No)
+            else if (givenGaebXmlComissionStatus == tgAccepted.BasReject)
             {
                 return Contents.ServiceSpecificationContents.ComissionStatus.Removed;
             }

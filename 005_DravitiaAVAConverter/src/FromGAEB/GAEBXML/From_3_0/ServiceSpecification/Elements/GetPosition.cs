@@ -195,7 +195,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
             #endregion
 
             #region Estimation-Quantity (Geschätzte Menge)
-            if (_gaebXmlPosition.ShouldSerializeItem1ElementName() && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.Item1)
+            if (_gaebXmlPosition.ShouldSerializeItem1ElementName() && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.PredQty)
             {
                 _returnPosition.EstimatedQuantity = _gaebXmlPosition.Item1;
             }
@@ -211,22 +211,21 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
 
             #region Placement (Platzierung)
 
-            // Only No and UnderConstruction change the status. Any other accepted value leaves the
-            // default.
+            // A rejected basic item is removed, an accepted alternate commissioned.
             if (_gaebXmlPosition.AcceptedSpecified)
             {
                 switch (_gaebXmlPosition.Accepted)
                 {
-                    case tgAccepted.No:
+                    case tgAccepted.BasReject:
                         _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
-                    case tgAccepted.UnderConstruction:
-                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
+                    case tgAccepted.AltAccept:
+                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
                 }
             }
 
-            // Runs after Accepted, so NotAppl = Yes wins and sets Proposal whatever Accepted said.
+            // Runs after Accepted, so NotAppl = Yes wins and sets Removed whatever Accepted said.
             if (_gaebXmlPosition.NotApplSpecified)
             {
                 switch (_gaebXmlPosition.NotAppl)
@@ -264,7 +263,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
             // Read bidder comments only, when no description is set
             else if (_gaebXmlPosition.BidComm != null && _gaebXmlPosition.BidComm.Count > 0)
             {
-                description = _gaebHtmlReader.DeserializeDescription(additionalDescriptions: _gaebXmlPosition.BidComm.Select(bc => SerializeBidderComments(bc)).ToList());
+                description = _gaebHtmlReader.DeserializeDescription(null, _gaebXmlPosition.BidComm.Select(bc => SerializeBidderComments(bc)).ToList());
             }
 
             if (description != null)
@@ -513,10 +512,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 var quantityAssignment = new QuantityAssignment();
                 switch (qtySplit.ItemElementName)
                 {
-                    case ItemChoiceType2.Item:
+                    case ItemChoiceType2.Qty:
                         quantityAssignment.Quantity = qtySplit.Item;
                         break;
-                    case ItemChoiceType2.Percentage:
+                    case ItemChoiceType2.QtyPcnt:
                         // Percentage splits are scaled by the position quantity, e.g. 25 % of
                         // quantity 80 gives 20.
                         quantityAssignment.Quantity = qtySplit.Item * _returnPosition.Quantity * 0.01m;
@@ -657,8 +656,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
             {
                 _returnPosition.GaebComplementingType = _gaebXmlAddPosition.MarkupType switch
                 {
-                    tgMarkupItemMarkupType.add => PositionComplementingType.AllPreviousMarkedPositions,
-                    tgMarkupItemMarkupType.deduct => PositionComplementingType.AllPreviousPositions,
+                    tgMarkupItemMarkupType.IdentAsMark => PositionComplementingType.AllPreviousMarkedPositions,
+                    tgMarkupItemMarkupType.AllInCat => PositionComplementingType.AllPreviousPositions,
                     _ => PositionComplementingType.Undefined,
                 };
             }
@@ -746,11 +745,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
             // The two item-choice enums are mapped by name. Any other value leaves the default.
             switch (_gaebXmlAddPosition.ItemElementName)
             {
-                case ItemChoiceType4.Item:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType1.Item;
+                case ItemChoiceType4.RefPerfNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType1.RefPerfNo;
                     break;
-                case ItemChoiceType4.Item1:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType1.Item1;
+                case ItemChoiceType4.RefRNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType1.RefRNo;
                     break;
                 default:
                     break;
@@ -786,11 +785,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 _gaebXmlPosition.RefDescrSpecified = _gaebXmlAddPosition.RefDescrSpecified;
                 switch (_gaebXmlAddPosition.RefDescr)
                 {
-                    case tgRefDescr.Only:
-                        _gaebXmlPosition.RefDescr = tgItemRefDescr.Only;
+                    case tgRefDescr.Ref:
+                        _gaebXmlPosition.RefDescr = tgItemRefDescr.Ref;
                         break;
-                    case tgRefDescr.Part:
-                        _gaebXmlPosition.RefDescr = tgItemRefDescr.Part;
+                    case tgRefDescr.Rep:
+                        _gaebXmlPosition.RefDescr = tgItemRefDescr.Rep;
                         break;
                 }
             }
@@ -811,12 +810,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
 
             // Provis takes precedence over the alternative serial number when classifying the
             // position type.
-            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.DescriptionOnly) // Provis = 0, "Reiner Text"
+            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithoutTotal) // Provis = 0, "Reiner Text"
             {
                 _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                 _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
-            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.DescriptionWithPrice) // Provis = 1, "Positionstext mit Preisangabe"
+            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithTotal) // Provis = 1, "Positionstext mit Preisangabe"
             {
                 _returnPosition.PositionType = Interfaces.PositionType.Optional;
             }
@@ -891,7 +890,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 }
             }
 
-            if (_gaebXmlPosition.ItemElementName == ItemChoiceType1.Item)
+            if (_gaebXmlPosition.ItemElementName == ItemChoiceType1.RefPerfNo)
             {
                 if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
                 {
@@ -920,16 +919,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 if (_gaebXmlPosition.RefDescrSpecified)
                 {
                     // Only means: this is the base position
-                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Only)
+                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Ref)
                     {
                         _repetitionPositionHelper.LastEncounteredBasePositionId = _returnPosition.Id;
                     }
                     // Part means this is a repeated position
-                    else if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Part && _gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType1.Item1 && !string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
+                    else if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Rep && _gaebXmlPosition.ShouldSerializeItem() && _gaebXmlPosition.ItemElementName == ItemChoiceType1.RefRNo && !string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
                     {
                         _repetitionPositionHelper.BasePositionGaebXmlIdsByRepetitionPositions.Add(_returnPosition, _gaebXmlPosition.Item.IDRef);
                     }
-                    else if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Part && _repetitionPositionHelper.LastEncounteredBasePositionId.HasValue)
+                    else if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Rep && _repetitionPositionHelper.LastEncounteredBasePositionId.HasValue)
                     {
                         _returnPosition.RepetitionTo = _repetitionPositionHelper.LastEncounteredBasePositionId;
                     }

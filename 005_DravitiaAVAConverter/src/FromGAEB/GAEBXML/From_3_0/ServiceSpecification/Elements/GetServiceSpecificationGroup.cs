@@ -203,10 +203,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 {
                     switch (_gaebXmlServSpecGroup.Totals.ItemsElementName[i])
                     {
-                        case ItemsChoiceType1.tgCur:
+                        case ItemsChoiceType1.TotalLSUM:
                             // Accepted currency, no support yet
                             break;
-                        case ItemsChoiceType1.Deduct:
+                        case ItemsChoiceType1.DiscountAmt:
                             // Avoid overwriting the value that's extracted from the percentage
                             // with an absolute value
                             // We need this check, since GAEB usually has the totals and percentage,
@@ -221,7 +221,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                                 decimal totalsSum = default(decimal);
                                 for (int s = 0; s < _gaebXmlServSpecGroup.Totals.ItemsElementName.Length; s++)
                                 {
-                                    if (_gaebXmlServSpecGroup.Totals.ItemsElementName[s] == ItemsChoiceType1.Total)
+                                    if (_gaebXmlServSpecGroup.Totals.ItemsElementName[s] == ItemsChoiceType1.TotAfterDisc)
                                     {
                                         totalsSum = _gaebXmlServSpecGroup.Totals.Items[s];
                                     }
@@ -241,11 +241,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                                 _returnObject.AbsoluteDeduction = _gaebXmlServSpecGroup.Totals.Items[i];
                             }
                             break;
-                        case ItemsChoiceType1.PerDeduct:
+                        case ItemsChoiceType1.DiscountPcnt:
                             // 5 percent becomes the factor 0.05.
                             _returnObject.DeductionFactor = _gaebXmlServSpecGroup.Totals.Items[i] / 100;
                             break;
-                        case ItemsChoiceType1.Total:
+                        case ItemsChoiceType1.TotAfterDisc:
                             // We use the total from the totals element for calculating the base
                             // percentage or factor of a group
                             SetDeductionFactorFromTotalsSum(_returnObject, _gaebXmlServSpecGroup.Totals.Items[i]);

@@ -15,11 +15,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
         /// </summary>
         internal static ComissionStatus Get(tgAccepted givenGaebxmlComissionStatus)
         {
-            if (givenGaebxmlComissionStatus == tgAccepted.Yes)
+            if (givenGaebxmlComissionStatus == tgAccepted.AltAccept)
             {
                 return ComissionStatus.Commissioned;
             }
-            if (givenGaebxmlComissionStatus == tgAccepted.No)
+            if (givenGaebxmlComissionStatus == tgAccepted.BasReject)
             {
                 return ComissionStatus.Removed;
             }

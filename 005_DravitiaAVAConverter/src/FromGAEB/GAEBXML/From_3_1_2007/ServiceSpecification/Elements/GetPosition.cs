@@ -89,7 +89,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
 
             // Every read below goes through _gaebXmlPosition. When it is null, that is only valid
             // after CastFromAddPosition has filled it.
-            if (_gaebXmlPosition.KeyItSpecified && _gaebXmlPosition.KeyIt == tgYesNo.@true)
+            if (_gaebXmlPosition.KeyItSpecified && _gaebXmlPosition.KeyIt == tgYesNo.Yes)
             {
                 _returnPosition.IsMainPosition = true;
             }
@@ -183,7 +183,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             }
 
             if (_gaebXmlPosition.ShouldSerializeItem1ElementName()
-              && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.TypeOfQuantity)
+              && _gaebXmlPosition.Item1ElementName == Item1ChoiceType.PredQty)
             {
                 _returnPosition.EstimatedQuantity = _gaebXmlPosition.Item1;
             }
@@ -194,15 +194,15 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             }
 
             // Acceptance is read before NotAppl, so a position marked not applicable ends up
-            // NotComissioned even if it was accepted.
+            // Removed even if it was accepted.
             if (_gaebXmlPosition.AcceptedSpecified)
             {
                 switch (_gaebXmlPosition.Accepted)
                 {
-                    case tgAccepted.@true:
+                    case tgAccepted.AltAccept:
                         _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
                         break;
-                    case tgAccepted.@false:
+                    case tgAccepted.BasReject:
                         _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
@@ -212,7 +212,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             {
                 switch (_gaebXmlPosition.NotAppl)
                 {
-                    case tgYesNo.@true:
+                    case tgYesNo.Yes:
                         _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
@@ -261,10 +261,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             {
                 switch (_gaebXmlPosition.MarkupIt)
                 {
-                    case tgYesNo.@true:
+                    case tgYesNo.Yes:
                         _returnPosition.Complemented = true;
                         break;
-                    case tgYesNo.@false:
+                    case tgYesNo.No:
                         _returnPosition.Complemented = false;
                         break;
                 }
@@ -274,10 +274,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             {
                 switch (_gaebXmlPosition.UPBkdn)
                 {
-                    case tgYesNo.@true:
+                    case tgYesNo.Yes:
                         _returnPosition.PriceCompositionRequired = true;
                         break;
-                    case tgYesNo.@false:
+                    case tgYesNo.No:
                         _returnPosition.PriceCompositionRequired = false;
                         break;
                 }
@@ -358,7 +358,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 }
             }
 
-            if (_gaebXmlPosition.LumpSumItemSpecified && _gaebXmlPosition.LumpSumItem == tgYesNo.@true)
+            if (_gaebXmlPosition.LumpSumItemSpecified && _gaebXmlPosition.LumpSumItem == tgYesNo.Yes)
             {
                 _returnPosition.IsLumpSum = true;
                 // When the options are missing, differing quantities are not allowed, so lump-sum
@@ -503,7 +503,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 var qtyAssignment = new QuantityAssignment();
                 switch (qtySplit.ItemElementName)
                 {
-                    case ItemChoiceType1.QtyCont:
+                    case ItemChoiceType1.Qty:
                         qtyAssignment.Quantity = qtySplit.Item;
                         break;
                     case ItemChoiceType1.QtyPcnt:
@@ -600,12 +600,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
 
             if (_gaebXmlAddPosition.ShouldSerializeMarkupType())
             {
-                // Unknown markup types map to AdditionalCostsToPrice, the same as Z.
+                // Unknown markup types map to Undefined, the same as ListInSubQty.
                 _returnPosition.GaebComplementingType = _gaebXmlAddPosition.MarkupType switch
                 {
-                    tgMarkupItemMarkupType.M => PositionComplementingType.AllPreviousMarkedPositions,
-                    tgMarkupItemMarkupType.P => PositionComplementingType.AllPreviousPositions,
-                    tgMarkupItemMarkupType.Z => PositionComplementingType.Undefined,
+                    tgMarkupItemMarkupType.IdentAsMark => PositionComplementingType.AllPreviousMarkedPositions,
+                    tgMarkupItemMarkupType.AllInCat => PositionComplementingType.AllPreviousPositions,
+                    tgMarkupItemMarkupType.ListInSubQty => PositionComplementingType.Undefined,
                     _ => PositionComplementingType.Undefined
                 };
             }
@@ -702,11 +702,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             // new tgItem.
             switch (_gaebXmlAddPosition.ItemElementName)
             {
-                case ItemChoiceType3.Oz:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Oz;
+                case ItemChoiceType3.RefPerfNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefPerfNo;
                     break;
-                case ItemChoiceType3.ItemRef:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.ItemRef;
+                case ItemChoiceType3.RefRNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefRNo;
                     break;
             }
 
@@ -739,11 +739,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 _gaebXmlPosition.RefDescrSpecified = _gaebXmlAddPosition.RefDescrSpecified;
                 switch (_gaebXmlAddPosition.RefDescr)
                 {
-                    case tgRefDescr.@true:
-                        _gaebXmlPosition.RefDescr = tgItemRefDescr.@true;
+                    case tgRefDescr.Ref:
+                        _gaebXmlPosition.RefDescr = tgItemRefDescr.Ref;
                         break;
-                    case tgRefDescr.@false:
-                        _gaebXmlPosition.RefDescr = tgItemRefDescr.@false;
+                    case tgRefDescr.Rep:
+                        _gaebXmlPosition.RefDescr = tgItemRefDescr.Rep;
                         break;
                 }
             }
@@ -754,7 +754,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
 
         private void ReadPositionClassification()
         {
-            if (_gaebXmlPosition.HourItSpecified && _gaebXmlPosition.HourIt == tgYesNo.@true)
+            if (_gaebXmlPosition.HourItSpecified && _gaebXmlPosition.HourIt == tgYesNo.Yes)
             {
                 _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
@@ -836,7 +836,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 }
             }
 
-            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.Oz)
+            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.RefPerfNo)
             {
                 if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
                 {
@@ -864,14 +864,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             {
                 if (_gaebXmlPosition.RefDescrSpecified)
                 {
-                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.@true)
+                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Ref)
                     {
                         _repetitionPositionHelper.LastEncounteredBasePositionId = _returnPosition.Id;
                         return;
                     }
-                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.@false
+                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Rep
                        && _gaebXmlPosition.ShouldSerializeItem()
-                       && _gaebXmlPosition.ItemElementName == ItemChoiceType.ItemRef)
+                       && _gaebXmlPosition.ItemElementName == ItemChoiceType.RefRNo)
                     {
                         if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
                         {
@@ -881,7 +881,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                             return;
                         }
                     }
-                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.@false
+                    if (_gaebXmlPosition.RefDescr == tgItemRefDescr.Rep
                         && _repetitionPositionHelper.LastEncounteredBasePositionId.HasValue)
                     {
                         _returnPosition.RepetitionTo = _repetitionPositionHelper.LastEncounteredBasePositionId;

@@ -222,10 +222,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 {
                     switch (_gaebXmlServSpecGroup.Totals.ItemsElementName[i])
                     {
-                        case ItemsChoiceType1.PriceDiscount:
+                        case ItemsChoiceType1.TotalLSUM:
                             // Ignoring this for now, as we lack testfiles to see how it works
                             break;
-                        case ItemsChoiceType1.PriceTotal:
+                        case ItemsChoiceType1.DiscountAmt:
                             // This is only set if there is no deduction factor yet
                             if (_returnObject.DeductionFactor == 0)
                             {
@@ -234,7 +234,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                                 // If several PriceFinal entries exist, the last one wins.
                                 for (var j = 0; j < _gaebXmlServSpecGroup.Totals.ItemsElementName.Length; j++)
                                 {
-                                    if (_gaebXmlServSpecGroup.Totals.ItemsElementName[j] == ItemsChoiceType1.PriceFinal)
+                                    if (_gaebXmlServSpecGroup.Totals.ItemsElementName[j] == ItemsChoiceType1.TotAfterDisc)
                                     {
                                         consolidatedTotalsSum = _gaebXmlServSpecGroup.Totals.Items[j];
                                     }
@@ -266,11 +266,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                                 _returnObject.AbsoluteDeduction = _gaebXmlServSpecGroup.Totals.Items[i];
                             }
                             break;
-                        case ItemsChoiceType1.PriceFac:
+                        case ItemsChoiceType1.DiscountPcnt:
                             // GAEB gives the factor as a percentage, so 5 becomes 0.05.
                             _returnObject.DeductionFactor = _gaebXmlServSpecGroup.Totals.Items[i] / 100;
                             break;
-                        case ItemsChoiceType1.PriceFinal:
+                        case ItemsChoiceType1.TotAfterDisc:
                             // Example: TotalPrice 1000 and PriceFinal 950 give a factor of 1 -
                             // 950/1000 = 0.05.
                             SetDeductionFactorFromTotalsSum(_returnObject, _gaebXmlServSpecGroup.Totals.Items[i]);

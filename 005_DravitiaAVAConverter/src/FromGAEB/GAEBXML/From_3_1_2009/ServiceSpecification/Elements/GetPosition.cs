@@ -269,7 +269,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             // Read optional tag "NotAppl"
             if (_gaebXmlPosition.NotApplSpecified)
             {
-                // Runs after Accepted, so a not-applicable item ends up as Waiver even when it was
+                // Runs after Accepted, so a not-applicable item ends up Removed even when it was
                 // accepted.
                 switch (_gaebXmlPosition.NotAppl)
                 {

@@ -577,7 +577,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 // row's catalogue assignment by identity.
                 var rows = rebRows.Select(r => r.Row).ToList();
 
-                foreach (var calculation in rows.ConvertUngroupedRowsToCalculations(
+                foreach (var calculation in REBRowConverter.ConvertUngroupedRowsToCalculations(rows,
                     null,
                     (qtoRow, calculation) =>
                     {

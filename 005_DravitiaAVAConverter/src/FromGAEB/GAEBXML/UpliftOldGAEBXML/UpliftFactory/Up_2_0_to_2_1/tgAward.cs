@@ -29,47 +29,36 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
                     CntryName = source.OWN.CntryName
                 };
 
-                // Any other country type leaves the target's default value in place.
-                switch(source.OWN.CntryType)
-                {
-                    case CntryType.EG_BA:
-                        target.OWN.CntryType = GAEB.GAEBXML.Schemas.V2_1.tgCntryType.EG_BA;
-                        break;
-                    case CntryType.INT_BA:
-                        target.OWN.CntryType = GAEB.GAEBXML.Schemas.V2_1.tgCntryType.INT_BA;
-                        break;
-                }
-               
+                // The 2.0 model knows no country type values that tell EEA from other countries,
+                // so the country type is not carried over.
+
                 target.OWN.DPNo = source.OWN.DPNo;
             }
 
-            // The data exchange phase is required: any value outside 0 to 6 throws, which aborts
-            // the whole uplift.
+            // The data exchange phase is required: a phase 2.1 does not know (88) throws, which
+            // aborts the whole uplift.
             switch(source.DP)
             {
-                case (GAEBAwardDP.Item0):
-                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item0;
+                case GAEBAwardDP.Item81:
+                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item81;
                     break;
-                case (GAEBAwardDP.Item1):
-                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item1;
+                case GAEBAwardDP.Item82:
+                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item82;
                     break;
-                case (GAEBAwardDP.Item2):
-                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item2;
+                case GAEBAwardDP.Item83:
+                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item83;
                     break;
-                case (GAEBAwardDP.Item3):
-                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item3;
+                case GAEBAwardDP.Item84:
+                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item84;
                     break;
-                case (GAEBAwardDP.Item4):
-                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item4;
+                case GAEBAwardDP.Item85:
+                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item85;
                     break;
-                case (GAEBAwardDP.Item5):
-                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item5;
-                    break;
-                case (GAEBAwardDP.Item6):
-                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item6;
+                case GAEBAwardDP.Item86:
+                    target.DP = Dravitia.GAEB.GAEBXML.Schemas.V2_1.tgAwardDP.Item86;
                     break;
                 default:
-                    throw new ArgumentException("GAEB XML V2.0 is missing data exchange phase.");
+                    throw new ArgumentException("GAEB XML V2.0 data exchange phase is not supported.");
             }
 
             target.CTR = tgCTR.Get(source.CTR);

@@ -29,11 +29,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
             {
                 switch (source.Accepted)
                 {
-                    case ga20.Accepted.Item0:
-                        upliftedItem.Accepted = ga21.tgAccepted.Item0;
+                    case ga20.Accepted.Acceptedforalternatecategoryonly:
+                        upliftedItem.Accepted = ga21.tgAccepted.AltAccept;
                         break;
-                    case ga20.Accepted.Item1:
-                        upliftedItem.Accepted = ga21.tgAccepted.Item1;
+                    case ga20.Accepted.Basicitemrejected:
+                        upliftedItem.Accepted = ga21.tgAccepted.BasReject;
                         break;
                     default:
                         break;
@@ -42,36 +42,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
             upliftedItem.ALNGroupNo = source.ALNGroupNo;
             upliftedItem.ALNSerNo = source.ALNSerNo;
             upliftedItem.CONo = source.CONo;
-            // COStatus is mapped by name, member for member; a value outside the listed cases
-            // leaves the 2.1 property at its default.
-            switch (source.COStatus)
+            // COStatus is mapped member by member, only when present; a status 2.1 does not know
+            // leaves the 2.1 property unset.
+            if (source.COStatusSpecified && tgCOStatus.TryGet(source.COStatus, out var coStatus))
             {
-                case ga20.COStatus.Accepted:
-                    upliftedItem.COStatus = ga21.tgCOStatus.Accepted;
-                    break;
-                case ga20.COStatus.Canceled_with_RFI:
-                    upliftedItem.COStatus = ga21.tgCOStatus.Canceled_with_RFI;
-                    break;
-                case ga20.COStatus.Canceled_without_RFI:
-                    upliftedItem.COStatus = ga21.tgCOStatus.Canceled_without_RFI;
-                    break;
-                case ga20.COStatus.Distributed:
-                    upliftedItem.COStatus = ga21.tgCOStatus.Distributed;
-                    break;
-                case ga20.COStatus.Finalized_with_COItemType:
-                    upliftedItem.COStatus = ga21.tgCOStatus.Finalized_with_COItemType;
-                    break;
-                case ga20.COStatus.Freelaned:
-                    upliftedItem.COStatus = ga21.tgCOStatus.Freelaned;
-                    break;
-                case ga20.COStatus.Passed_to_Signatory:
-                    upliftedItem.COStatus = ga21.tgCOStatus.Passed_to_Signatory;
-                    break;
-                case ga20.COStatus.Under_Discussion:
-                    upliftedItem.COStatus = ga21.tgCOStatus.Under_Discussion;
-                    break;
-                default:
-                    break;
+                upliftedItem.COStatus = coStatus;
             }
             // An empty or null catalog list stays null on the result rather than becoming an empty
             // list, so no empty element is written.
@@ -86,36 +61,38 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
             upliftedItem.Description = tgDescription.Get(source.Description);
             upliftedItem.DiscountPcnt = source.DiscountPcnt;
             upliftedItem.DiscountPcntSpecified = source.DiscountPcntSpecified;
-            // Only the Item0 value is carried over for HourIt; any other value, or an unspecified
+            // Only the "yes" value is carried over for HourIt; any other value, or an unspecified
             // one, leaves the 2.1 property at its default.
-            if (source.HourItSpecified && source.HourIt == ga20.HourIt.Item0)
+            if (source.HourItSpecified && source.HourIt == ga20.HourIt.IDofworkpaidonhourlybasis)
             {
-                upliftedItem.HourIt = ga21.tgYesNo.Item0;
+                upliftedItem.HourIt = ga21.tgYesNo.Yes;
             }
             upliftedItem.ID = source.ID;
             upliftedItem.IT = source.IT;
             upliftedItem.ITSpecified = source.ITSpecified;
             // The choice name and the object in Item go together; the element name decides how
             // Item is read when written out.
-            switch (source.ItemElementName)
+            if (source.Item != null)
             {
-                case ga20.ItemChoiceType3.IDRef:
-                    upliftedItem.ItemElementName = ga21.ItemChoiceType4.IDRef;
-                    upliftedItem.Item = new ga21.tgRefItem();
-                    break;
-                case ga20.ItemChoiceType3.KeyIt:
-                    upliftedItem.ItemElementName = ga21.ItemChoiceType4.KeyIt;
-                    upliftedItem.Item.IDRef = source.Item.IDRef;
-                    break;
-                default:
-                    break;
+                upliftedItem.Item = new ga21.tgRefItem { IDRef = source.Item.IDRef };
+                switch (source.ItemElementName)
+                {
+                    case ga20.ItemChoiceType3.RefPerfNo:
+                        upliftedItem.ItemElementName = ga21.ItemChoiceType4.RefPerfNo;
+                        break;
+                    case ga20.ItemChoiceType3.RefRNo:
+                        upliftedItem.ItemElementName = ga21.ItemChoiceType4.RefRNo;
+                        break;
+                    default:
+                        break;
+                }
             }
             upliftedItem.ITMarkup = source.ITMarkup;
             upliftedItem.ITMarkupSpecified = source.ITMarkupSpecified;
-            // As with HourIt, KeyIt is carried over only when specified and equal to Item0.
-            if (source.KeyItSpecified && source.KeyIt == ga20.KeyIt.Item0)
+            // As with HourIt, KeyIt is carried over only when specified and "yes".
+            if (source.KeyItSpecified && source.KeyIt == ga20.KeyIt.IDofkeyitem)
             {
-                upliftedItem.KeyIt = ga21.tgYesNo.Item0;
+                upliftedItem.KeyIt = ga21.tgYesNo.Yes;
             }
             // Markup is copied only when flagged as present in 2.0.
             if (source.MarkupSpecified)
@@ -141,33 +118,33 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
             // MarkupType values outside the three listed members leave the 2.1 default.
             switch (source.MarkupType)
             {
-                case ga20.MarkupItemTypeMarkupType.Item2:
-                    upliftedItem.MarkupType = ga21.tgMarkupItemMarkupType.Item2;
+                case ga20.MarkupItemTypeMarkupType.ListInSubQty:
+                    upliftedItem.MarkupType = ga21.tgMarkupItemMarkupType.ListInSubQty;
                     break;
-                case ga20.MarkupItemTypeMarkupType.Item1:
-                    upliftedItem.MarkupType = ga21.tgMarkupItemMarkupType.Item1;
+                case ga20.MarkupItemTypeMarkupType.AllInCat:
+                    upliftedItem.MarkupType = ga21.tgMarkupItemMarkupType.AllInCat;
                     break;
-                case ga20.MarkupItemTypeMarkupType.Item:
-                    upliftedItem.MarkupType = ga21.tgMarkupItemMarkupType.Item;
+                case ga20.MarkupItemTypeMarkupType.IdentAsMark:
+                    upliftedItem.MarkupType = ga21.tgMarkupItemMarkupType.IdentAsMark;
                     break;
                 default:
                     break;
             }
-            // NotAppl is carried over only when specified and equal to Item0.
-            if (source.NotApplSpecified && source.NotAppl == ga20.MarkupItemTypeNotAppl.Item0)
+            // NotAppl is carried over only when specified and "yes".
+            if (source.NotApplSpecified && source.NotAppl == ga20.MarkupItemTypeNotAppl.Yes)
             {
-                upliftedItem.NotAppl = ga21.tgYesNo.Item0;
+                upliftedItem.NotAppl = ga21.tgYesNo.Yes;
             }
             // Provis is only mapped when flagged present; unknown values are dropped.
             if (source.ProvisSpecified)
             {
                 switch (source.Provis)
                 {
-                    case ga20.Provis.Item0:
-                        upliftedItem.Provis = ga21.tgProvis.Item0;
+                    case ga20.Provis.Withoutitemtotal:
+                        upliftedItem.Provis = ga21.tgProvis.WithoutTotal;
                         break;
-                    case ga20.Provis.Item1:
-                        upliftedItem.Provis = ga21.tgProvis.Item1;
+                    case ga20.Provis.Withitemtotal:
+                        upliftedItem.Provis = ga21.tgProvis.WithTotal;
                         break;
                     default:
                         break;

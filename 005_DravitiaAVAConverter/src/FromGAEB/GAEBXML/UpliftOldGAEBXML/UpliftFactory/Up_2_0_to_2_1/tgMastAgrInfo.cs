@@ -41,13 +41,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
             // every other value maps to Item1.
             if (source.BidUpDownSpecified)
             {
-                if (source.BidUpDown == ga20.GAEBAwardAwardInfoMastAgrInfoBidUpDown.Item0)
+                if (source.BidUpDown == ga20.GAEBAwardAwardInfoMastAgrInfoBidUpDown.Yes)
                 {
-                    upliftedItem.BidUpDown = ga21.tgYesNo.Item0;
+                    upliftedItem.BidUpDown = ga21.tgYesNo.Yes;
                 }
                 else
                 {
-                    upliftedItem.BidUpDown = ga21.tgYesNo.Item1;
+                    upliftedItem.BidUpDown = ga21.tgYesNo.No;
                 }
             }
 

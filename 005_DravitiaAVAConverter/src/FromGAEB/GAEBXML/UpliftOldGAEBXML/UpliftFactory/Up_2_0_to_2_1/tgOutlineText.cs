@@ -23,9 +23,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
             };
 
             // OutlTSA is carried over only when specified and equal to Item0.
-            if (source.OutlTSASpecified && source.OutlTSA == ga20.OutlineTextOutlTSA.Item0)
+            if (source.OutlTSASpecified && source.OutlTSA == ga20.OutlineTextOutlTSA.Yes)
             {
-                upliftedItem.OutlTSA = ga21.tgYesNo.Item0;
+                upliftedItem.OutlTSA = ga21.tgYesNo.Yes;
             }
 
             if (source.OutlTxt != null && source.OutlTxt.Count > 0)

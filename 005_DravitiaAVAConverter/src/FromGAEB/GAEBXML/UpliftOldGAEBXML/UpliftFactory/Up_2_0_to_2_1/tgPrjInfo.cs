@@ -25,22 +25,22 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
                 AddText = tgAddText.Get(givenInfo.AddText)
             };
 
-            // BidCommPerm maps Item0 to Item0 and every other value to Item1, only when flagged
+            // BidCommPerm maps "yes" to Yes and every other value to No, only when flagged
             // present.
             if (givenInfo.BidCommPermSpecified)
             {
-                if (givenInfo.BidCommPerm == ga20.GAEBPrjInfoBidCommPerm.Item0)
+                if (givenInfo.BidCommPerm == ga20.GAEBPrjInfoBidCommPerm.Yes)
                 {
-                    upliftedPrjInfo.BidCommPerm = ga21.tgYesNo.Item0;
+                    upliftedPrjInfo.BidCommPerm = ga21.tgYesNo.Yes;
                 }
                 else
                 {
-                    upliftedPrjInfo.BidCommPerm = ga21.tgYesNo.Item1;
+                    upliftedPrjInfo.BidCommPerm = ga21.tgYesNo.No;
                 }
             }
 
-            // Each question and response pair is copied into a new 2.1 communication entry in the
-            // same order.
+            // Each 2.0 communication entry becomes a 2.1 entry in the same order. The 2.0 model
+            // holds each entry as one text, so it is carried over as the question.
             if (givenInfo.Communication != null && givenInfo.Communication.Count > 0)
             {
                 upliftedPrjInfo.Communication = new List<ga21.tgCommunication>();
@@ -48,13 +48,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
                 {
                     upliftedPrjInfo.Communication.Add(new ga21.tgCommunication
                     {
-                        Question = communication.Question,
-                        Response = communication.Response
+                        Question = communication
                     });
                 }
             }
-            // The description items are passed over as the same list object.
-            upliftedPrjInfo.Descrip = givenInfo.Descrip.Items;
+            // The description elements are converted one by one, in order.
+            if (givenInfo.Descrip?.Items != null && givenInfo.Descrip.Items.Count > 0)
+            {
+                upliftedPrjInfo.Descrip = new List<object>();
+                foreach (var item in givenInfo.Descrip.Items)
+                {
+                    upliftedPrjInfo.Descrip.Add(HTMLTextElement.Get(item));
+                }
+            }
             return upliftedPrjInfo;
         }
     }

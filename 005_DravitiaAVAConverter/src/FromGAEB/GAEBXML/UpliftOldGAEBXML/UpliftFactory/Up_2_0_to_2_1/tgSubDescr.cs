@@ -29,28 +29,28 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
                     upliftedSubDescr.ItemElementName = ga21.ItemChoiceType3.QtySpec;
                     // Only the Item0 value is carried over; other values leave Item unset while
                     // the element name is still set.
-                    if (itemAsQtySpec == ga20.ItemTypeSubDescrQtySpec.Item0)
+                    if (itemAsQtySpec == ga20.ItemTypeSubDescrQtySpec.Yes)
                     {
-                        upliftedSubDescr.Item = ga21.tgYesNo.Item0;
+                        upliftedSubDescr.Item = ga21.tgYesNo.Yes;
                     }
                 }
                 else if (source.Item is ga20.QtyTBD itemAsQtyTbd)
                 {
                     upliftedSubDescr.ItemElementName = ga21.ItemChoiceType3.QtyTBD;
-                    if (itemAsQtyTbd == ga20.QtyTBD.Item0)
+                    if (itemAsQtyTbd == ga20.QtyTBD.Yes)
                     {
-                        upliftedSubDescr.Item = ga21.tgYesNo.Item0;
+                        upliftedSubDescr.Item = ga21.tgYesNo.Yes;
                     }
                 }
             }
             upliftedSubDescr.Qty = source.Qty;
             upliftedSubDescr.QU = source.QU;
-            upliftedSubDescr.SubDNr = source.SubDNr;
+            upliftedSubDescr.SubDNo = source.SubDNo;
             upliftedSubDescr.UP = source.UP;
             // UPBkdn is carried over only when specified and equal to Item0.
-            if (source.UPBkdnSpecified && source.UPBkdn == ga20.UPBkdn.Item0)
+            if (source.UPBkdnSpecified && source.UPBkdn == ga20.UPBkdn.RequestforUPbreakdown)
             {
-                upliftedSubDescr.UPBkdn = ga21.tgYesNo.Item0;
+                upliftedSubDescr.UPBkdn = ga21.tgYesNo.Yes;
             }
             // The six unit price components are copied with their Specified flags so absent
             // components stay absent.
@@ -67,9 +67,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
             upliftedSubDescr.UPComp6 = source.UPComp6;
             upliftedSubDescr.UPComp6Specified = source.UPComp6Specified;
             // UPSpec is carried over only when specified and equal to Item0.
-            if (source.UPSpecSpecified && source.UPSpec == ga20.ItemTypeSubDescrUPSpec.Item0)
+            if (source.UPSpecSpecified && source.UPSpec == ga20.ItemTypeSubDescrUPSpec.Yes)
             {
-                upliftedSubDescr.UPSpec = ga21.tgYesNo.Item0;
+                upliftedSubDescr.UPSpec = ga21.tgYesNo.Yes;
             }
 
             return upliftedSubDescr;

@@ -47,14 +47,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
                     upliftedItem.ComplTail.Add(HTMLTextElement.Get(item));
                 }
             }
-            // Kind values other than NotSpecified and Complete leave the 2.1 default.
+            // Kind values other than Owner and Bidder leave the 2.1 default.
             switch (source.Kind)
             {
-                case ga20.BoQTextTextComplementKind.NotSpecified:
-                    upliftedItem.Kind = ga21.tgTextComplementKind.NotSpecified;
+                case ga20.BoQTextTextComplementKind.Owner:
+                    upliftedItem.Kind = ga21.tgTextComplementKind.Owner;
                     break;
-                case ga20.BoQTextTextComplementKind.Complete:
-                    upliftedItem.Kind = ga21.tgTextComplementKind.Complete;
+                case ga20.BoQTextTextComplementKind.Bidder:
+                    upliftedItem.Kind = ga21.tgTextComplementKind.Bidder;
                     break;
                 default:
                     break;

@@ -40,17 +40,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
                     // index.
                     switch (source.ItemsElementName[i])
                     {
-                        case ga20.ItemsChoiceType.Hour:
-                            upliftedTotals.ItemsElementName[i] = ga21.ItemsChoiceType.Hour;
+                        case ga20.ItemsChoiceType.DiscountAmt:
+                            upliftedTotals.ItemsElementName[i] = ga21.ItemsChoiceType.DiscountAmt;
                             break;
-                        case ga20.ItemsChoiceType.Material:
-                            upliftedTotals.ItemsElementName[i] = ga21.ItemsChoiceType.Material;
+                        case ga20.ItemsChoiceType.DiscountPcnt:
+                            upliftedTotals.ItemsElementName[i] = ga21.ItemsChoiceType.DiscountPcnt;
                             break;
-                        case ga20.ItemsChoiceType.Quantity:
-                            upliftedTotals.ItemsElementName[i] = ga21.ItemsChoiceType.Quantity;
+                        case ga20.ItemsChoiceType.TotAfterDisc:
+                            upliftedTotals.ItemsElementName[i] = ga21.ItemsChoiceType.TotAfterDisc;
                             break;
-                        case ga20.ItemsChoiceType.Subcontr:
-                            upliftedTotals.ItemsElementName[i] = ga21.ItemsChoiceType.Subcontr;
+                        case ga20.ItemsChoiceType.TotalLSUM:
+                            upliftedTotals.ItemsElementName[i] = ga21.ItemsChoiceType.TotalLSUM;
                             break;
                         default:
                             break;

@@ -34,7 +34,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 subDescription.AdditionType = deserializedDescription.AdditionType;
             }
 
-            if (_gaebXmlSubDescription.ShouldSerializeItemElementName() && _gaebXmlSubDescription.ItemElementName == ItemChoiceType3.AmountEntered)
+            if (_gaebXmlSubDescription.ShouldSerializeItemElementName() && _gaebXmlSubDescription.ItemElementName == ItemChoiceType3.QtyTBD)
             {
                 subDescription.AmountToBeEnteredByBidder = true;
             }
@@ -57,7 +57,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 StandardsReferenceReader.ReadStandardReferences(subDescription, _gaebXmlSubDescription.Description);
             }
 
-            subDescription.Identifier = _gaebXmlSubDescription.SubDNr;
+            subDescription.Identifier = _gaebXmlSubDescription.SubDNo;
 
             return subDescription;
         }

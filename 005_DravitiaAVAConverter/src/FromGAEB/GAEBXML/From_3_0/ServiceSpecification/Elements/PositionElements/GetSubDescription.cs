@@ -40,7 +40,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
 
             if (_gaebXmlSubDescription.ShouldSerializeItemElementName())
             {
-                if (_gaebXmlSubDescription.ItemElementName == Dravitia.GAEB.GAEBXML.Schemas.V3_0.ItemChoiceType3.PosAmountToEnter)
+                if (_gaebXmlSubDescription.ItemElementName == Dravitia.GAEB.GAEBXML.Schemas.V3_0.ItemChoiceType3.QtyTBD)
                 {
                     returnObject.AmountToBeEnteredByBidder = true;
                 }
@@ -65,7 +65,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
             }
 
             // The identifier is copied even when it is null.
-            returnObject.Identifier = _gaebXmlSubDescription.SubDNr;
+            returnObject.Identifier = _gaebXmlSubDescription.SubDNo;
 
             return returnObject;
         }
