@@ -26,7 +26,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
             int subOrder = 0;
             var result = new BestInfo_Element(order);
 
-            // NotDefined is treated like a missing inquiry type, so no AnfrArt is written. Unknown
+            // Unknown is treated like a missing inquiry type, so no AnfrArt is written. Unknown
             // values fall back to _0.
             if (servSpec.CommerceProperties?.InquiryType != null && servSpec.CommerceProperties?.InquiryType != AVA.Contents.CommerceInquiryType.Unknown)
             {

@@ -36,7 +36,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
             // no number. Example: with no bidder, BestKunde takes 2 right after BestInfo's 1.
             int order = 0;
             // An explicit target phase in the options overrides the specification's own phase.
-            // NotDefined in the options means keep the specification's phase.
+            // Undefined in the options means keep the specification's phase.
             var exPhase = gaebExportOptions.TargetExchangePhase == AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined
                 ? servSpec.ExchangePhase
                 : gaebExportOptions.TargetExchangePhase;
@@ -82,7 +82,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000Commerce
         }
 
         /// <summary>
-        /// Maps the exchange phase to the GAEB data phase. Every offer-related phase, NotDefined
+        /// Maps the exchange phase to the GAEB data phase. Every offer-related phase, Undefined
         /// and any unknown value all map to _14.
         /// </summary>
         private static Bestellung.DP_Field GetDp(int order, AVA.Contents.ServiceSpecificationContents.ExchangePhase input)

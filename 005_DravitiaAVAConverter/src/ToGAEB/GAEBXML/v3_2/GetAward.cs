@@ -74,7 +74,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             }
 
             // An exchange phase set in the options overrides the one stored in the specification;
-            // NotSet means keep the specification's own.
+            // Undefined means keep the specification's own.
             var exchangePhase = gaebExportOptions.TargetExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Undefined
                 ? serviceSpec.ExchangePhase
                 : gaebExportOptions.TargetExchangePhase;

@@ -50,7 +50,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
                 ? serviceSpecification.ExchangePhase
                 : gaebExportOptions.TargetExchangePhase;
             // An explicit target phase in the options wins over the phase stored on the service
-            // specification; NotSet falls back to the stored phase.
+            // specification; Undefined falls back to the stored phase.
             commerceProject.DP = GetOrderDP.Get(exchangePhase);
             // Project info
             commerceProject.OrderInfo = GetOrderInfo.Get(parentProject, gaebExportOptions);

@@ -74,7 +74,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 }
             }
 
-            // An explicit target phase from the options wins. NotSet falls back to the phase
+            // An explicit target phase from the options wins. Undefined falls back to the phase
             // stored on the specification.
             var validExchangePhase = gaebExportOptions.TargetExchangePhase == ExchangePhase.Undefined
                 ? servSpec.ExchangePhase

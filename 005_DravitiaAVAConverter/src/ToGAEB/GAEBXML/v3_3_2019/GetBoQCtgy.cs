@@ -43,8 +43,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             {
                 exportPlugin.HandleGroupStart(input, returnObject);
             }
-            // For alternatives and base groups the status becomes Accepted: Comissioned gives
-            // Item0, NotCommissioned gives Item1, and any other status sets nothing.
+            // For alternatives and base groups the status becomes Accepted: Commissioned gives
+            // AltAccept, Removed gives BasReject, and any other status sets nothing.
             if (input.AlternativeTo != null ||
                 elementCacheHelper.IsBaseGroup(input.Id))
             {

@@ -31,7 +31,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
             var serviceSpecification = parentProject.ServiceSpecifications[0];
             var order = new tgOrder();
             order.GUID = serviceSpecification.Id.ToString();
-            // An explicit target phase in the options wins; NotSet falls back to the phase stored
+            // An explicit target phase in the options wins; Undefined falls back to the phase stored
             // on the specification itself.
             var targetExchangePhase = gaebExportOptions.TargetExchangePhase == ExchangePhase.Undefined
                 ? serviceSpecification.ExchangePhase
