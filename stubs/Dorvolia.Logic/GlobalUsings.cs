@@ -1,10 +1,11 @@
 // The namespaces this stand-in project uses, for every file of it.
 global using Dorvolia.Logic.Automation.Contracts;
-global using Dorvolia.Logic.Base.Contracts;
+global using Dorvolia.Logic.Common;
 global using Dorvolia.Logic.Common.Contracts;
 global using Dorvolia.Logic.Common.Contracts.Exceptions;
 global using Dorvolia.Logic.Common.Version;
 global using Dorvolia.Logic.DataManager.Contracts;
+global using Dorvolia.Logic.DataManager.Contracts.Properties;
 global using Dorvolia.Logic.Database.Contracts;
 global using Dorvolia.Logic.Database.Contracts.DataClasses;
 global using Dorvolia.Logic.Dimensioning;

@@ -8,17 +8,19 @@ public abstract class BaseViewModel : ViewModelBase
     [Ninject.Inject] public Ninject.IKernel Kernel { get; set; }
     [Ninject.Inject] public INavigator Navigator { get; set; }
     [Ninject.Inject] public IMessenger DefaultMessenger { get; set; }
-    [Ninject.Inject] public Dorvolia.Configuration.Services.IConfigurationProvider ConfigurationProvider { get; set; }
+    [Ninject.Inject] public Dorvolia.Configuration.Services.ConfigurationProvider ConfigurationProvider { get; set; }
     public Dorvolia.Configuration.DataClasses.AppConfiguration AppConfiguration => ConfigurationProvider?.AppConfiguration;
     public IMessageBoxService MessageBoxService => GetService<IMessageBoxService>();
     public IMessageService MessageService => GetService<IMessageService>();
     public IDialogService DialogService(string key) => GetService<IDialogService>(key);
     public ModuleContext ModuleContext { get; set; }
+    public Region Region { get; set; }
     public NavigationParameter NavigationParameter { get; set; }
     public ViewModelPurpose Purpose { get; set; }
-    public System.Collections.ObjectModel.ObservableCollection<BaseViewModel> SubViewModels { get; } = new();
+    public SubViewModelCollection SubViewModels { get; } = new();
     public void SetParentViewModel(object parentViewModel) => ParentViewModel = parentViewModel;
-    public void ShowMessage(string text, string caption) => MessageService?.ShowMessage(text, caption, string.Empty);
+    public void ShowMessage(string text, string caption, string details = "") => MessageService?.ShowMessage(text, caption, details);
+    public bool IsActive { get; set; }
     public void ShowStatusMessage(string text, string caption) => MessageService?.ShowStatusMessage(text, caption);
     public virtual void InitializeData() { }
     public virtual void OnClosing(CancelEventArgs cancelEventArgs) { }
