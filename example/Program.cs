@@ -15,7 +15,7 @@ namespace Example
             + " datanorm2json <in> <out.json>, json2datanorm <in.json> <V4|V5> <out>, ugl2json <in> <out.json>, json2ugl <in.json> <V4|V5> <out>,"
             + " ids2json <in> <out.json>, json2ids <in.json> <out>, ids-validate <file>,"
             + " bmecat-validate <file>, bmecat2gldf <in> <outdir>, gldf-validate <file>,"
-            + " gaeb-validate <file>";
+            + " gaeb-validate <file>, gaeb2json <in> <out.json>, json2gaeb <in.json> <DestinationGAEBType> <out>";
 
         public static int Main(string[] args)
         {
@@ -61,6 +61,10 @@ namespace Example
                     return RebRows(args[1]);
                 case "gaeb-validate" when args.Length == 2:
                     return GaebValidate(args[1]);
+                case "gaeb2json" when args.Length == 3:
+                    return GaebToJson(args[1], args[2]);
+                case "json2gaeb" when args.Length == 4:
+                    return JsonToGaeb(args[1], args[2], args[3]);
                 default:
                     return Fail(Usage);
             }
