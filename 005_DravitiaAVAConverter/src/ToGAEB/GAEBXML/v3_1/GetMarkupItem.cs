@@ -163,12 +163,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     if (position.GaebComplementingType == PositionComplementingType.AllPreviousPositions &&
                         ComplementingPositionHelper.CanExportAsAllPreviousPositions(position, complementedPositions, elementCacheHelper))
                     {
-                        returnObject.MarkupType = tgMarkupItemMarkupType.Item1;
+                        returnObject.MarkupType = tgMarkupItemMarkupType.AllInCat;
                     }
                     else if (position.GaebComplementingType == PositionComplementingType.AllPreviousMarkedPositions &&
                              ComplementingPositionHelper.CanExportAsAllPreviousMarkedPositions(position, complementedPositions, elementCacheHelper))
                     {
-                        returnObject.MarkupType = tgMarkupItemMarkupType.Item0;
+                        returnObject.MarkupType = tgMarkupItemMarkupType.IdentAsMark;
                     }
                     else
                     {
@@ -192,14 +192,14 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                             }
                         }
 
-                        returnObject.MarkupType = tgMarkupItemMarkupType.Item2;
+                        returnObject.MarkupType = tgMarkupItemMarkupType.ListInSubQty;
                     }
                 }
                 else
                 {
                     // With no complemented positions the type is still Item2, with no MarkupSubQty
                     // entries.
-                    returnObject.MarkupType = tgMarkupItemMarkupType.Item2;
+                    returnObject.MarkupType = tgMarkupItemMarkupType.ListInSubQty;
                 }
             }
 
@@ -231,7 +231,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 if (!string.IsNullOrWhiteSpace(executionDescription))
                 {
                     returnObject.Item = new tgRefItem { IDRef = executionDescription };
-                    returnObject.ItemElementName = ItemChoiceType3.LongTextReference;
+                    returnObject.ItemElementName = ItemChoiceType3.RefPerfNo;
                 }
             }
 
@@ -277,15 +277,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
         {
             if (input.PositionType == PositionType.Optional)
             {
-                // An option position with PriceType 0 is written with Provis Item1; any other
-                // price type gets Item0.
+                // An option position with PriceType 0 (with total) is written with Provis with
+                // total; any other price type gets without total.
                 if (input.PriceType == 0)
                 {
-                    returnObject.Provis = tgProvis.Item1;
+                    returnObject.Provis = tgProvis.WithTotal;
                 }
                 else
                 {
-                    returnObject.Provis = tgProvis.Item0;
+                    returnObject.Provis = tgProvis.WithoutTotal;
                 }
             }
 

@@ -32,7 +32,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             {
                 // The country code goes into CntryName, tagged as a code rather than a name.
                 output.CntryName = input.CountryCode;
-                output.CntryType = tgCntryType.CountryCode;
+                output.CntryType = tgCntryType.Other;
             }
 
             if (!string.IsNullOrWhiteSpace(input.CreditorOrDebtorIdentifier))
@@ -40,12 +40,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 output.AcctsPayNo = input.CreditorOrDebtorIdentifier;
             }
 
-            // This runs after the country code step, so an EEA party ends up with CntryType EU
-            // even when a country code set CountryCode first. An EEA party without a code gets EU
+            // This runs after the country code step, so an EEA party ends up with CntryType EEA
+            // even when a country code set CountryCode first. An EEA party without a code gets EEA
             // with no CntryName.
             if (input.IsInEuropeanEconomicArea)
             {
-                output.CntryType = tgCntryType.EU;
+                output.CntryType = tgCntryType.EEA;
             }
 
             var address = GetAddress.Get(input);
@@ -64,7 +64,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                         {
                             ItemsElementName = new ItemsChoiceType[]
                             {
-                                ItemsChoiceType.P
+                                ItemsChoiceType.span
                             },
                             Items = new object[]
                             {

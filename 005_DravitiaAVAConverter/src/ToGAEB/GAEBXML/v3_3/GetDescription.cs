@@ -30,7 +30,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
     /// </summary>
     internal static class GetDescription
     {
-        public static List<tgMLText> GetBidderCommentFromDescriptionOrNull(IDescription input)
+        public static List<tgMLText> GetBidderCommentFromDescriptionOrNull(this IDescription input)
         {
             // Null is returned both when the input is null and when its long text holds no bidder
             // comment.
@@ -52,7 +52,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         /// Otherwise it returns a tgCompleteText. The FreeText and DescriptionPart addition types
         /// are always exported, even when they have no text.
         /// </summary>
-        public static object Get(IDescription input, GAEBExportOptions exportOptions = null)
+        public static object Get(this IDescription input, GAEBExportOptions exportOptions = null)
         {
             if (string.IsNullOrWhiteSpace(input?.ShortText)
                 && string.IsNullOrWhiteSpace(input?.HtmlLongText)
@@ -109,7 +109,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             return result;
         }
 
-        public static tgAddText GetAddText(ITextElement input)
+        public static tgAddText GetAddText(this ITextElement input)
         {
             if (string.IsNullOrWhiteSpace(input?.ShortText)
                 && string.IsNullOrWhiteSpace(input?.HtmlLongText))
@@ -142,7 +142,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             return addText;
         }
 
-        public static tgMLText GetMLText(string text)
+        public static tgMLText GetMLText(this string text)
         {
             if (!string.IsNullOrWhiteSpace(text))
             {
@@ -155,7 +155,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             return null;
         }
 
-        public static object GetStandardReference(IDescription avaDescription)
+        public static object GetStandardReference(this IDescription avaDescription)
         {
             if (avaDescription.StandardizedDescription == null)
             {
@@ -289,6 +289,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             return fTextTc;
         }
 
+        /// <summary>
+        /// Converts HTML fragments, in order, into one text-complement-capable free text; the
+        /// commerce GetFText builds its plain free text from this.
+        /// </summary>
+        internal static tgFTextTC GetFTextTcFromHtmlTexts(IEnumerable<string> htmlContents, GAEBExportOptions exportOptions = null)
+        {
+            var fTextTc = new tgFTextTC();
+            FillFTextWithItems(fTextTc, htmlContents, out _, out _, exportOptions ?? new GAEBExportOptions());
+            return fTextTc;
+        }
+
         private static void FillFTextWithItems(
             tgFTextTC fTextTc,
             IEnumerable<string> htmlContents,
@@ -341,13 +352,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                             // Images inside a span cannot live inside a GAEB span. They are
                             // emitted as separate items right after the span, in document order.
                             itemList.Add(CreateTgSpan(htmlNode, out var imageNodes));
-                            itemListItemElements.Add(ItemsChoiceType2.tgspan);
+                            itemListItemElements.Add(ItemsChoiceType2.span);
                             if (imageNodes != null && imageNodes.Any())
                             {
                                 foreach (var imageNode in imageNodes)
                                 {
                                     itemList.Add(imageNode);
-                                    itemListItemElements.Add(ItemsChoiceType2.tgImage);
+                                    itemListItemElements.Add(ItemsChoiceType2.Image);
                                 }
                             }
                             break;
@@ -356,34 +367,34 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                             // ItemsElementName entry is what marks it as a LineBreak, so the two
                             // arrays must always grow together.
                             itemList.Add(string.Empty);
-                            itemListItemElements.Add(ItemsChoiceType2.LineBreak);
+                            itemListItemElements.Add(ItemsChoiceType2.br);
                             break;
                         case "p":
                             itemList.Add(CreateTgPtc(htmlNode, exportOptions));
-                            itemListItemElements.Add(ItemsChoiceType2.tgp);
+                            itemListItemElements.Add(ItemsChoiceType2.p);
                             break;
                         case "table":
                             itemList.Add(CreateTgTableTc(htmlNode, exportOptions));
-                            itemListItemElements.Add(ItemsChoiceType2.tgtableTC);
+                            itemListItemElements.Add(ItemsChoiceType2.table);
                             break;
                         case "ul":
                             itemList.Add(CreateTgUlTc(htmlNode, exportOptions));
-                            itemListItemElements.Add(ItemsChoiceType2.tgUlTC);
+                            itemListItemElements.Add(ItemsChoiceType2.ul);
                             break;
                         case "ol":
                             itemList.Add(CreateTgOlTc(htmlNode, exportOptions));
-                            itemListItemElements.Add(ItemsChoiceType2.tgolTC);
+                            itemListItemElements.Add(ItemsChoiceType2.ol);
                             break;
                         case "div":
                             if (htmlNode.IsTextAdditionSegment())
                             {
                                 itemList.Add(CreateTgTextComplement(htmlNode, exportOptions));
-                                itemListItemElements.Add(ItemsChoiceType2.tgTextComplement);
+                                itemListItemElements.Add(ItemsChoiceType2.TextComplement);
                             }
                             else
                             {
                                 itemList.Add(CreateTgDivTc(htmlNode, exportOptions));
-                                itemListItemElements.Add(ItemsChoiceType2.tgdivTC);
+                                itemListItemElements.Add(ItemsChoiceType2.div);
                             }
                             break;
                         case "image":
@@ -397,15 +408,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                                 continue;
                             }
                             itemList.Add(tgImage);
-                            itemListItemElements.Add(ItemsChoiceType2.tgImage);
+                            itemListItemElements.Add(ItemsChoiceType2.Image);
                             break;
                         case "page":
                             itemList.Add(string.Empty);
-                            itemListItemElements.Add(ItemsChoiceType2.PageBreak);
+                            itemListItemElements.Add(ItemsChoiceType2.page);
                             break;
                         case "textcomplement":
                             itemList.Add(CreateTgTextComplement(htmlNode, exportOptions));
-                            itemListItemElements.Add(ItemsChoiceType2.tgTextComplement);
+                            itemListItemElements.Add(ItemsChoiceType2.TextComplement);
                             break;
                         default:
                             // Unknown/unsupported by the GAEB schema
@@ -421,11 +432,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                             for (int i = 0; i < spans.Count; i++)
                             {
                                 itemList.Add(spans[i]);
-                                itemListItemElements.Add(ItemsChoiceType2.tgspan);
+                                itemListItemElements.Add(ItemsChoiceType2.span);
                                 if (i != spans.Count - 1)
                                 {
                                     itemList.Add(string.Empty);
-                                    itemListItemElements.Add(ItemsChoiceType2.LineBreak);
+                                    itemListItemElements.Add(ItemsChoiceType2.br);
                                 }
                             }
                             break;
@@ -447,7 +458,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         {
             var result = new tgImage
             {
-                Encoding = tgImageEncoding.Base64
+                Encoding = tgImageEncoding.base64
             };
 
             // Source is required,
@@ -466,16 +477,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             if (srcAttribute.Value?.StartsWith("data:image/gif;base64,", StringComparison.OrdinalIgnoreCase) ?? false)
             {
                 base64 = srcAttribute.Value.Substring("data:image/gif;base64,".Length);
-                result.Type = tgImageType.Item1;
+                result.Type = tgImageType.imagegif;
             }
             else if (isPng)
             {
                 base64 = srcAttribute.Value.Substring("data:image/png;base64,".Length);
-                result.Type = tgImageType.Item2;
+                result.Type = tgImageType.imagepng;
             }
             else if (isJpg || isJpeg)
             {
-                result.Type = tgImageType.Item0;
+                result.Type = tgImageType.imagejpeg;
                 base64 = isJpg
                     ? srcAttribute.Value.Substring("data:image/jpg;base64,".Length)
                     : srcAttribute.Value.Substring("data:image/jpeg;base64,".Length);
@@ -714,11 +725,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // that has neither class.
             if (textAdditionNode.HasClass("text-addition-buyer"))
             {
-                tgTextComplement.Kind = tgAttKind.vom;
+                tgTextComplement.Kind = tgAttKind.Owner;
             }
             else
             {
-                tgTextComplement.Kind = tgAttKind.durch;
+                tgTextComplement.Kind = tgAttKind.Bidder;
             }
 
             var textAdditionLabel = textAdditionNode.Attributes["text-addition-label"]?.Value;

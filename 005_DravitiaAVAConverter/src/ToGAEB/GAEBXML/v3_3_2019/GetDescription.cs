@@ -283,6 +283,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             return fText;
         }
 
+        /// <summary>
+        /// Converts HTML fragments, in order, into one text-complement-capable free text; the
+        /// commerce GetFText builds its plain free text from this.
+        /// </summary>
+        internal static tgFTextTC GetFTextTcFromHtmlTexts(IEnumerable<string> htmlContents, GAEBExportOptions exportOptions = null)
+        {
+            var fTextTc = new tgFTextTC();
+            FillFTextWithItems(fTextTc, htmlContents, out _, out _, exportOptions ?? new GAEBExportOptions());
+            return fTextTc;
+        }
+
         private static void FillFTextWithItems(tgFTextTC fTextTc, IEnumerable<string> htmlContents, 
             out bool hasBuyerTextAddition, 
             out bool hasBidderTextAddition,
@@ -348,13 +359,13 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                                 foreach (var imageNode in imageNodes)
                                 {
                                     items.Add(imageNode);
-                                    itemChoices.Add(ItemsChoiceType2.image);
+                                    itemChoices.Add(ItemsChoiceType2.Image);
                                 }
                             }
                             break;
                         case "br":
                             items.Add(string.Empty);
-                            itemChoices.Add(ItemsChoiceType2.LineSpacing);
+                            itemChoices.Add(ItemsChoiceType2.br);
                             break;
                         case "p":
                             items.Add(CreateTgPtc(node, exportOptions));
@@ -376,7 +387,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                             if (HtmlLongTextUtility.IsTextAdditionSegment(node))
                             {
                                 items.Add(CreateTgTextComplement(node, exportOptions));
-                                itemChoices.Add(ItemsChoiceType2.Complement);
+                                itemChoices.Add(ItemsChoiceType2.TextComplement);
                             }
                             else
                             {
@@ -395,15 +406,15 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                             }
 
                             items.Add(tgImage);
-                            itemChoices.Add(ItemsChoiceType2.image);
+                            itemChoices.Add(ItemsChoiceType2.Image);
                             break;
                         case "page":
                             items.Add(string.Empty);
-                            itemChoices.Add(ItemsChoiceType2.PageBreak);
+                            itemChoices.Add(ItemsChoiceType2.page);
                             break;
                         case "textcomplement":
                             items.Add(CreateTgTextComplement(node, exportOptions));
-                            itemChoices.Add(ItemsChoiceType2.Complement);
+                            itemChoices.Add(ItemsChoiceType2.TextComplement);
                             break;
                         default:
                             // Unknown elements are turned into plain spans, one for each line of
@@ -423,7 +434,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                                 if (counter != unknownElementNodes.Count - 1)
                                 {
                                     items.Add(string.Empty);
-                                    itemChoices.Add(ItemsChoiceType2.LineSpacing);
+                                    itemChoices.Add(ItemsChoiceType2.br);
                                 }
                             }
                             break;
@@ -461,16 +472,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             if (source.Value?.StartsWith("data:image/gif;base64,", StringComparison.OrdinalIgnoreCase) ?? false)
             {
                 imageSource = source.Value.Substring("data:image/gif;base64,".Length);
-                img.Type = tgImageType.gif;
+                img.Type = tgImageType.imagegif;
             }
             else if (hasPngPrefix)
             {
                 imageSource = source.Value.Substring("data:image/png;base64,".Length);
-                img.Type = tgImageType.png;
+                img.Type = tgImageType.imagepng;
             }
             else if (hasJpgPrefix || hasJpegPrefix)
             {
-                img.Type = tgImageType.jpg;
+                img.Type = tgImageType.imagejpeg;
                 imageSource = hasJpgPrefix ? source.Value.Substring("data:image/jpg;base64,".Length) : source.Value.Substring("data:image/jpeg;base64,".Length);
             }
             else
@@ -710,7 +721,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             // Buyer or Bidder
             if (textAdditionNode.HasClass("text-addition-buyer"))
             {
-                textComplement.Kind = tgAttKind.Buyer;
+                textComplement.Kind = tgAttKind.Owner;
             }
             else
             {

@@ -55,25 +55,25 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
                     ? ItemNumberType.Alphanumeric
                     : ItemNumberType.Numeric;
 
-                ItemNumberSchemaTierType schemaType = ItemNumberSchemaTierType.Unknown;
+                ItemNumberSchemaTierType schemaType = ItemNumberSchemaTierType.Undefined;
                 if (itemNumberPart.ShouldSerializeType())
                 {
                     switch (itemNumberPart.Type)
                     {
-                        case tgBoQBkdnType.Item0:
+                        case tgBoQBkdnType.Lot:
                             schemaType = ItemNumberSchemaTierType.Lot;
                             break;
 
-                        case tgBoQBkdnType.Item1:
-                            schemaType = ItemNumberSchemaTierType.Category;
+                        case tgBoQBkdnType.BoQLevel:
+                            schemaType = ItemNumberSchemaTierType.Group;
                             break;
 
-                        case tgBoQBkdnType.Item2:
+                        case tgBoQBkdnType.Item:
                             schemaType = ItemNumberSchemaTierType.Position;
                             break;
 
-                        case tgBoQBkdnType.Item3:
-                            schemaType = ItemNumberSchemaTierType.SubPosition;
+                        case tgBoQBkdnType.Index:
+                            schemaType = ItemNumberSchemaTierType.Index;
                             break;
                     }
                 }
@@ -93,8 +93,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
                 if (itemNumberPart.ShouldSerializeAlignment()
                     && itemNumberPart.AlignmentSpecified)
                 {
-                    // Item1 means left alignment; any other value means right.
-                    returnObject.Tiers.Last().Alignment = itemNumberPart.Alignment == tgLeftRight.Item1
+                    // Left alignment is read as left; any other value means right.
+                    returnObject.Tiers.Last().Alignment = itemNumberPart.Alignment == tgLeftRight.left
                         ? ItemNumberSchemaTierAlignment.Left
                         : ItemNumberSchemaTierAlignment.Right;
                 }
