@@ -144,7 +144,9 @@ public static class Dimensioning
     public static string RemainingSound => nameof(RemainingSound);
     public static string RemainingSound_SymbolFooter => nameof(RemainingSound_SymbolFooter);
     public static string RemoveAccessoryCommand_Content => nameof(RemoveAccessoryCommand_Content);
+    public static string Report_NetTotal => nameof(Report_NetTotal);
     public static string Report_PosNr => nameof(Report_PosNr);
+    public static string Report_SalesTax => nameof(Report_SalesTax);
     public static string ResetLayoutExecutedRestartMessage => nameof(ResetLayoutExecutedRestartMessage);
     public static string SaveBeforeShowProject => nameof(SaveBeforeShowProject);
     public static string SaveEntityCommand_ErrorDataModified => nameof(SaveEntityCommand_ErrorDataModified);
@@ -178,6 +180,7 @@ public static class Dimensioning
     public static string StreamOut_Free => nameof(StreamOut_Free);
     public static string Technical_Inquiry_Dorvolia_Net => nameof(Technical_Inquiry_Dorvolia_Net);
     public static string TenderReport_Alternative_Short => nameof(TenderReport_Alternative_Short);
+    public static string TenderReport_AsPosition => nameof(TenderReport_AsPosition);
     public static string ToleranceAlternativeAttenuation => nameof(ToleranceAlternativeAttenuation);
     public static string ToleranceAttenuation => nameof(ToleranceAttenuation);
     public static string TotalPrice => nameof(TotalPrice);

@@ -34,6 +34,7 @@ public static class Logic_Base
     public static string XDataSheet_AirOutletWA => nameof(XDataSheet_AirOutletWA);
     public static string XDataSheet_AirOutletWB => nameof(XDataSheet_AirOutletWB);
     public static string XDataSheet_AirOutletY => nameof(XDataSheet_AirOutletY);
+    public static string XDataSheet_AirPressure => nameof(XDataSheet_AirPressure);
     public static string XDataSheet_AirTechnology => nameof(XDataSheet_AirTechnology);
     public static string XDataSheet_ComfortCriteria => nameof(XDataSheet_ComfortCriteria);
     public static string XDataSheet_ConnectionSize => nameof(XDataSheet_ConnectionSize);
@@ -70,6 +71,7 @@ public static class Logic_Base
     public static string XDataSheet_SplitterThickness => nameof(XDataSheet_SplitterThickness);
     public static string XDataSheet_StaticPressureLossTarget => nameof(XDataSheet_StaticPressureLossTarget);
     public static string XDataSheet_TechnicalData => nameof(XDataSheet_TechnicalData);
+    public static string XDataSheet_Temperature => nameof(XDataSheet_Temperature);
     public static string XDataSheet_TemperatureDeltaKelvin => nameof(XDataSheet_TemperatureDeltaKelvin);
     public static string XDataSheet_TotalCrossSection => nameof(XDataSheet_TotalCrossSection);
     public static string XDataSheet_VelocityAFree => nameof(XDataSheet_VelocityAFree);

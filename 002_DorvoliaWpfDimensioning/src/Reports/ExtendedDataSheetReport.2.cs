@@ -134,6 +134,11 @@ namespace Dorvolia.Wpf.Dimensioning.Reports
             set => this.xrPictureRoom.ImageUrl = value;
         }
 
+        // Design conditions tables, left and right
+        public DevExpress.XtraReports.UI.XRTable DimensioningLeftTable => this.xrTableDimLeft;
+
+        public DevExpress.XtraReports.UI.XRTable DimensioningRightTable => this.xrTableDimRight;
+
         // Tendering text table
         public DevExpress.XtraReports.UI.XRTable TenderPositionText => this.xrTableTenderPositionText;
 

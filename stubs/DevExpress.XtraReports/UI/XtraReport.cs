@@ -24,6 +24,7 @@ public class XtraReport : Band, ISupportInitialize
     public string Version { get; set; }
     public bool IsDocumentCreated { get; private set; }
     public void CreateDocument() => IsDocumentCreated = true;
+    public PrintingSystemBase PrintingSystem { get; } = new();
     protected virtual void OnDisposing() { }
     protected override void Dispose(bool disposing) { if (disposing) OnDisposing(); base.Dispose(disposing); }
     public void BeginInit() { }

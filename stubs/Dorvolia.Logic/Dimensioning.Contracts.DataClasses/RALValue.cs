@@ -1,10 +1,7 @@
-// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.DataClasses.RALValue (compile-only, not served by any registry): a RAL colour of a product property.
+// Stand-in for the host program's Dorvolia.Logic.Dimensioning.Contracts.DataClasses.RALValue (compile-only, not served by any registry): a RAL colour of a product property, one of the property's values.
 namespace Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
 
-public class RALValue : IValue<int>
+public class RALValue : PropertyValue<int>
 {
-    public RALValue(IRALValue value, string text) { UntypedValue = value?.UntypedValue; Text = text; }
-    public object UntypedValue { get; }
-    public string Text { get; }
-    public int Value => UntypedValue is int value ? value : 0;
+    public RALValue(IRALValue value, string text) : base(value?.UntypedValue is int number ? number : 0, text) { UntypedValue = value?.UntypedValue; }
 }
