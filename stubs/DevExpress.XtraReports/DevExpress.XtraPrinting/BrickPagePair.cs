@@ -3,8 +3,7 @@ namespace DevExpress.XtraPrinting;
 
 public class BrickPagePair
 {
-    private BrickPagePair(Brick brick, Page page) { Brick = brick; Page = page; }
-    public Brick Brick { get; }
+    private BrickPagePair(Page page) { Page = page; }
     public Page Page { get; }
-    public static BrickPagePair Create(Brick brick, Page page) => new(brick, page);
+    public static BrickPagePair Create(Brick brick, Page page) => new(page);
 }
