@@ -83,7 +83,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
 
             if (!string.IsNullOrWhiteSpace(Gaeb90ServSpecGroup.Label))
             {
-                ReturnObject.ShortText = Gaeb90ServSpecGroup.Label.Sanitize();
+                ReturnObject.ShortText = Gaeb90ServSpecGroup.Label.Sanitize().TrimEnd();
             }
 
             if (!string.IsNullOrWhiteSpace(Gaeb90ServSpecGroup.HierarchyLevelLabel)
