@@ -455,7 +455,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
             // Commission status
             if (_gaeb2000Position.Entf == true)
             {
-                _returnPosition.ComissionStatus = Contents.ServiceSpecificationContents.ComissionStatus.Postponed;
+                _returnPosition.ComissionStatus = Contents.ServiceSpecificationContents.ComissionStatus.Removed;
             }
 
             // Quantity assignments

@@ -1,0 +1,55 @@
+using System.Linq;
+using Dravitia.AVA.Contents.ServiceSpecificationContents;
+using Dravitia.AVA.Interfaces;
+using Xunit;
+using static Dravitia.AVA.Converter.Tests.Gaeb2000And90Files;
+
+namespace Dravitia.AVA.Converter.Tests
+{
+    public class Gaeb90Tests
+    {
+        [Fact]
+        public void HandWrittenD83Imports()
+        {
+            var project = Import("Gaeb90/Kindergarten.D83");
+
+            Assert.Equal(ExchangePhase.OfferRequest, project.ServiceSpecifications[0].ExchangePhase);
+            AssertKindergarten(project, withGroups: true);
+        }
+
+        [Theory]
+        [InlineData("81", ExchangePhase.Base)]
+        [InlineData("82", ExchangePhase.CostEstimate)]
+        [InlineData("83", ExchangePhase.OfferRequest)]
+        [InlineData("84", ExchangePhase.Offer)]
+        [InlineData("85", ExchangePhase.SideOffer)]
+        [InlineData("86", ExchangePhase.Grant)]
+        public void ExchangePhaseIsReadAndWrittenByItsCode(string dp, ExchangePhase phase)
+        {
+            var text = ReadText("Gaeb90/Kindergarten.D83");
+            // Record 00 holds the phase in columns 11 and 12
+            var project = Import("Gaeb90/Kindergarten.D8x", text.Substring(0, 10) + dp + text.Substring(12));
+
+            Assert.Equal(phase, project.ServiceSpecifications[0].ExchangePhase);
+            Assert.Equal(dp, Write(Converter.ConvertToGaeb(project, destinationType: DestinationGAEBType.GAEB90)).Substring(10, 2));
+        }
+
+        [Theory]
+        [InlineData("NNN", PositionType.Regular, PriceType.WithTotal, ServiceType.Regular)]
+        [InlineData("NEN", PositionType.Optional, PriceType.WithoutTotal, ServiceType.Regular)]
+        [InlineData("NMN", PositionType.Optional, PriceType.WithTotal, ServiceType.Regular)]
+        [InlineData("SNN", PositionType.Regular, PriceType.WithTotal, ServiceType.HourlyPaidWork)]
+        public void PositionKindsAreReadAndWrittenByTheirCode(string kinds, PositionType positionType, PriceType priceType, ServiceType serviceType)
+        {
+            // Record 21 holds position kind 1, position kind 2 and the position type in columns 12 to 14
+            var text = ReadText("Gaeb90/Kindergarten.D83").Replace("21010010   NNN", "21010010   " + kinds);
+
+            var project = Import("Gaeb90/Kindergarten.D83", text);
+
+            var position = project.ServiceSpecifications[0].RecursiveElements().OfType<Position>().First();
+            Assert.Equal((positionType, priceType, serviceType), (position.PositionType, position.PriceType, position.ServiceType));
+            var written = Write(Converter.ConvertToGaeb(project, destinationType: DestinationGAEBType.GAEB90));
+            Assert.Contains("21010010   " + kinds, written);
+        }
+    }
+}
