@@ -30,7 +30,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         /// This method returns the bidder comment of the description. If there is none, it returns null.
         /// This will return a list because this is a specialized element type for this use case
         /// </summary>
-        public static List<tgMLText> GetBidderCommentFromDescriptionOrNull(IDescription input)
+        public static List<tgMLText> GetBidderCommentFromDescriptionOrNull(this IDescription input)
         {
             // A null input or one without a bidder comment yields null rather than an empty list,
             // so the caller can leave the element out entirely.
@@ -52,7 +52,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         /// only a short text, and a tgCompleteText otherwise. The return type is object because the
         /// caller gets one of these different shapes.
         /// </summary>
-        public static object Get(IDescription input, GAEBExportOptions exportOptions = null)
+        public static object Get(this IDescription input, GAEBExportOptions exportOptions = null)
         {
             // An input with no short text and no long text is still exported when its addition
             // type is OnlyLongText or Supplement, since those flags must reach the output. A null
@@ -117,7 +117,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         /// Builds an additional text. It returns null only when both short and long text are blank;
         /// each present part fills its own property.
         /// </summary>
-        public static tgAddText GetAddText(ITextElement input)
+        public static tgAddText GetAddText(this ITextElement input)
         {
             if (string.IsNullOrWhiteSpace(input?.ShortText) && string.IsNullOrWhiteSpace(input?.HtmlLongText))
             {
@@ -148,7 +148,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         /// <summary>
         /// Treats the argument as plain text. Blank input yields null instead of an empty element.
         /// </summary>
-        public static tgMLText GetMLText(string text)
+        public static tgMLText GetMLText(this string text)
         {
             if (!string.IsNullOrWhiteSpace(text))
             {
@@ -166,7 +166,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         /// when structured STLB data exists, otherwise null. The plain string takes priority when
         /// both are set.
         /// </summary>
-        public static object GetStandardReference(IDescription avaDescription)
+        public static object GetStandardReference(this IDescription avaDescription)
         {
             if (avaDescription.StandardizedDescription == null)
             {
@@ -187,10 +187,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                         standardReference.Type = tgStLNoType.StLB;
                         break;
                     case Contents.StandardReferenceType.StLK:
-                        standardReference.Type = tgStLNoType.VDBkP;
+                        standardReference.Type = tgStLNoType.StLK;
                         break;
                     case Contents.StandardReferenceType.STLBBauZ:
-                        standardReference.Type = tgStLNoType.StLV;
+                        standardReference.Type = tgStLNoType.STLBBauZ;
                         break;
                 }
                 return standardReference;
@@ -363,7 +363,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                                 foreach (var image in images)
                                 {
                                     items.Add(image);
-                                    itemTypes.Add(ItemsChoiceType2.image);
+                                    itemTypes.Add(ItemsChoiceType2.Image);
                                 }
                             }
                             break;
@@ -375,19 +375,19 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                             break;
                         case "p":
                             items.Add(CreateTgPtc(node, exportOptions));
-                            itemTypes.Add(ItemsChoiceType2.pTC);
+                            itemTypes.Add(ItemsChoiceType2.p);
                             break;
                         case "table":
                             items.Add(CreateTgTableTc(node, exportOptions));
-                            itemTypes.Add(ItemsChoiceType2.tableTC);
+                            itemTypes.Add(ItemsChoiceType2.table);
                             break;
                         case "ul":
                             items.Add(CreateTgUlTc(node, exportOptions));
-                            itemTypes.Add(ItemsChoiceType2.ulTC);
+                            itemTypes.Add(ItemsChoiceType2.ul);
                             break;
                         case "ol":
                             items.Add(CreateTgOlTc(node, exportOptions));
-                            itemTypes.Add(ItemsChoiceType2.olTC);
+                            itemTypes.Add(ItemsChoiceType2.ol);
                             break;
                         case "div":
                             // Divs that are text-addition segments become TextAddition elements.
@@ -395,12 +395,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                             if (node.IsTextAdditionSegment())
                             {
                                 items.Add(CreateTgTextComplement(node, exportOptions));
-                                itemTypes.Add(ItemsChoiceType2.TextAddition);
+                                itemTypes.Add(ItemsChoiceType2.TextComplement);
                             }
                             else
                             {
                                 items.Add(CreateTgDivTc(node, exportOptions));
-                                itemTypes.Add(ItemsChoiceType2.divTC);
+                                itemTypes.Add(ItemsChoiceType2.div);
                             }
                             break;
                         case "image":
@@ -409,16 +409,16 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                             if (tgImage != null)
                             {
                                 items.Add(tgImage);
-                                itemTypes.Add(ItemsChoiceType2.image);
+                                itemTypes.Add(ItemsChoiceType2.Image);
                             }
                             break;
                         case "page":
                             items.Add(string.Empty);
-                            itemTypes.Add(ItemsChoiceType2.pagebr);
+                            itemTypes.Add(ItemsChoiceType2.page);
                             break;
                         case "textcomplement":
                             items.Add(CreateTgTextComplement(node, exportOptions));
-                            itemTypes.Add(ItemsChoiceType2.TextAddition);
+                            itemTypes.Add(ItemsChoiceType2.TextComplement);
                             break;
                         default:
                             // Leftover empty markup such as comments is skipped, so no item and no
@@ -457,7 +457,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
         static tgImage CreateTgImage(HtmlNode imageNode)
         {
             var output = new tgImage();
-            output.Encoding = tgImageEncoding.Base64;
+            output.Encoding = tgImageEncoding.base64;
 
             var srcAttribute = imageNode.Attributes.FirstOrDefault(attribute => string.Equals(attribute.Name, "src", StringComparison.OrdinalIgnoreCase));
             if (srcAttribute == null)
@@ -474,17 +474,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 // The data-URI prefix is stripped, so only the raw base64 payload is stored, e.g.
                 // "data:image/png;base64,AAA" gives "AAA".
                 base64Value = srcAttribute.Value.Substring("data:image/gif;base64,".Length);
-                output.Type = tgImageType.GIF;
+                output.Type = tgImageType.imagegif;
             }
             else if (isPng)
             {
                 base64Value = srcAttribute.Value.Substring("data:image/png;base64,".Length);
-                output.Type = tgImageType.PNG;
+                output.Type = tgImageType.imagepng;
             }
             else if (isJpg || isJpeg)
             {
                 // Return the format that initially worked, also known as JPEG in this case
-                output.Type = tgImageType.JPG;
+                output.Type = tgImageType.imagejpeg;
                 base64Value = isJpg
                     ? srcAttribute.Value.Substring("data:image/jpg;base64,".Length)
                     : srcAttribute.Value.Substring("data:image/jpeg;base64,".Length);
@@ -712,11 +712,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
             if (textAdditionNode.HasClass("text-addition-buyer"))
             {
-                output.Kind = tgAttKind.buyer;
+                output.Kind = tgAttKind.Owner;
             }
             else
             {
-                output.Kind = tgAttKind.bidder;
+                output.Kind = tgAttKind.Bidder;
             }
 
             // Add the label

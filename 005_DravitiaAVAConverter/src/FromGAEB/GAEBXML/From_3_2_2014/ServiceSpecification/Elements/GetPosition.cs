@@ -203,7 +203,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
 
             // Item1
             if (_gaebXmlPosition.ShouldSerializeItem1ElementName() &&
-                _gaebXmlPosition.Item1ElementName == Item1ChoiceType.Item1)
+                _gaebXmlPosition.Item1ElementName == Item1ChoiceType.PredQty)
             {
                 _returnPosition.EstimatedQuantity = _gaebXmlPosition.Item1;
             }
@@ -495,19 +495,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 // Any hold-out type that is not listed maps to NewPart.
                 _returnPosition.HoldOutProperties.HoldOutType = _gaebXmlPosition.HoldOutType switch
                 {
-                    tgHoldOutType.Recycling => HoldOutType.Base,
-                    tgHoldOutType.Reinstallation => HoldOutType.Extension,
-                    tgHoldOutType.OldPart => HoldOutType.Rent,
+                    tgHoldOutType.BaseUseItem => HoldOutType.Base,
+                    tgHoldOutType.ExtUseItem => HoldOutType.Extension,
+                    tgHoldOutType.RentUseItem => HoldOutType.Rent,
                     _ => HoldOutType.Unknown,
                 };
                 _returnPosition.HoldOutProperties.HoldOutDuration = _gaebXmlPosition.UseDur;
                 _returnPosition.HoldOutProperties.HoldOutDurationUnit = _gaebXmlPosition.UseDurLblTime switch
                 {
-                    tgUseDurLblTime.Hours => HoldOutDurationUnit.Hours,
-                    tgUseDurLblTime.Days => HoldOutDurationUnit.Days,
-                    tgUseDurLblTime.Weeks => HoldOutDurationUnit.Weeks,
-                    tgUseDurLblTime.Months => HoldOutDurationUnit.Months,
-                    tgUseDurLblTime.Years => HoldOutDurationUnit.Minutes,
+                    tgUseDurLblTime.hour => HoldOutDurationUnit.Hours,
+                    tgUseDurLblTime.day => HoldOutDurationUnit.Days,
+                    tgUseDurLblTime.week => HoldOutDurationUnit.Weeks,
+                    tgUseDurLblTime.month => HoldOutDurationUnit.Months,
+                    tgUseDurLblTime.minute => HoldOutDurationUnit.Minutes,
                     _ => HoldOutDurationUnit.Unknown,
                 };
 
@@ -528,10 +528,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 var qtyAssignment = new QuantityAssignment();
                 switch (gaebXmlQuSplit.ItemElementName)
                 {
-                    case ItemChoiceType1.Qty1:
+                    case ItemChoiceType1.Qty:
                         qtyAssignment.Quantity = gaebXmlQuSplit.Item;
                         break;
-                    case ItemChoiceType1.Qty2:
+                    case ItemChoiceType1.QtyPcnt:
                         // Qty2 is a percentage of the position quantity. A split of 25 on a
                         // quantity of 40 gives 10.
                         qtyAssignment.Quantity = (gaebXmlQuSplit.Item * _returnPosition.Quantity) * (decimal)0.01;
@@ -616,8 +616,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             {
                 _returnPosition.GaebComplementingType = _gaebXmlAddPosition.MarkupType switch
                 {
-                    tgMarkupType.Mark_OZDT_absolut => PositionComplementingType.AllPreviousMarkedPositions,
-                    tgMarkupType.Mark_OZDT_in_Prozent => PositionComplementingType.AllPreviousPositions,
+                    tgMarkupType.IdentAsMark => PositionComplementingType.AllPreviousMarkedPositions,
+                    tgMarkupType.AllInCat => PositionComplementingType.AllPreviousPositions,
                     _ => PositionComplementingType.Undefined,
                 };
             }
@@ -706,11 +706,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             // its tgItem default.
             switch (_gaebXmlAddPosition.ItemElementName)
             {
-                case ItemChoiceType2.Quantity:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Quantity;
+                case ItemChoiceType2.RefPerfNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefPerfNo;
                     break;
-                case ItemChoiceType2.Quantity2:
-                    _gaebXmlPosition.ItemElementName = ItemChoiceType.Quantity2;
+                case ItemChoiceType2.RefRNo:
+                    _gaebXmlPosition.ItemElementName = ItemChoiceType.RefRNo;
                     break;
             }
 
@@ -759,12 +759,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             }
             // Provis No marks a planned optional item and Provis Yes a plain optional item. Provis
             // takes precedence over the alternative serial number.
-            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.No)
+            if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithoutTotal)
             {
                 _returnPosition.PriceType = PriceType.WithoutTotal;
                 _returnPosition.PositionType = PositionType.Optional;
             }
-            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.Yes)
+            else if (_gaebXmlPosition.ProvisSpecified && _gaebXmlPosition.Provis == tgProvis.WithTotal)
             {
                 _returnPosition.PositionType = PositionType.Optional;
             }
@@ -834,7 +834,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 }
             }
 
-            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.Quantity &&
+            if (_gaebXmlPosition.ItemElementName == ItemChoiceType.RefPerfNo &&
                 !string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef) &&
                 !_finalizer.ExecutionDescriptionReferencesByPositionId.ContainsKey(_returnPosition.Id))
             {
@@ -865,7 +865,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                     }
                     if (_gaebXmlPosition.RefDescr == tgRefDescr.Rep &&
                         _gaebXmlPosition.ShouldSerializeItem() &&
-                        _gaebXmlPosition.ItemElementName == ItemChoiceType.Quantity2)
+                        _gaebXmlPosition.ItemElementName == ItemChoiceType.RefRNo)
                     {
                         // Explicit repetition position, with reference
                         if (!string.IsNullOrWhiteSpace(_gaebXmlPosition.Item?.IDRef))
