@@ -64,6 +64,23 @@ namespace Dravitia.AVA.Converter.Tests
             Assert.Equal(new[] { "N", "N", "A" }, Regex.Matches(written, @"\[PosKennZ\](\w)\[end\]").Select(m => m.Groups[1].Value));
         }
 
+        [Fact]
+        public void SurchargePositionAddsToAllPositionsBefore()
+        {
+            var project = Import("Gaeb2000/KindergartenZuschlag.P84");
+
+            var servSpec = project.ServiceSpecifications[0];
+            var positions = servSpec.RecursiveElements().OfType<Position>().ToList();
+            var surcharge = positions[2];
+            Assert.Equal(PositionComplementingType.AllPreviousPositions, surcharge.GaebComplementingType);
+            Assert.All(positions.Take(2), p => Assert.Contains(surcharge.Id, p.ComplementedBy));
+            // ZuschlArt A: 10 % on 125.5 * 10 + 48 * 5 = 1495
+            Assert.Equal(149.5m, surcharge.TotalPrice);
+            Assert.Equal(1644.5m, servSpec.TotalPrice);
+
+            Assert.Contains("[ZuschlArt]A[end]", Write(Converter.ConvertToGaeb(project, destinationType: DestinationGAEBType.GAEB2000)));
+        }
+
         [Theory]
         [InlineData("Gaeb2000/Kindergarten.P83", "[DP]83", "81", ExchangePhase.Base)]
         [InlineData("Gaeb2000/Kindergarten.P83", "[DP]83", "82", ExchangePhase.CostEstimate)]
