@@ -1,0 +1,200 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Dravitia.AVA;
+using Dravitia.AVA.Contents;
+using Dravitia.AVA.Contents.ServiceSpecificationContents;
+using Dravitia.AVA.IO;
+using Dravitia.GAEB;
+using Dravitia.GAEB.GAEBXML.Reader;
+using Dravitia.GAEB.Writer;
+using Xunit;
+
+namespace Dravitia.AVA.Converter.Tests
+{
+    /// <summary>
+    /// GAEB XML files read with 004, converted to the AVA project and written as its JSON, as the
+    /// gaeb2json verb does; and back to GAEB XML as json2gaeb does.
+    /// </summary>
+    public class GaebXmlTests
+    {
+        private static string DataFile(string name) => Path.Combine("Data", "GaebXml", name);
+
+        private static Project Import(Stream gaebXml)
+        {
+            var gaebFile = GAEB_XML_Reader.ReadGaebxml(gaebXml);
+            var project = Converter.ConvertFromGaeb(gaebFile, new GaebImportConverterOptions());
+            return JsonHelper.DeserializeFromJson(JsonHelper.SerializeToJson(project));
+        }
+
+        private static Project Import(string fileName)
+        {
+            using var stream = File.OpenRead(DataFile(fileName));
+            return Import(stream);
+        }
+
+        private static Project ImportText(string gaebXml) => Import(new MemoryStream(Encoding.UTF8.GetBytes(gaebXml)));
+
+        private static MemoryStream Export(Project project, DestinationGAEBType destinationType, GAEBTargetExchangePhase phase = GAEBTargetExchangePhase.None)
+        {
+            var gaebFile = Converter.ConvertToGaeb(project, phase, destinationType: destinationType);
+            var stream = GAEBWriter.GetStream(gaebFile);
+            stream.Position = 0;
+            return stream;
+        }
+
+        private static List<Position> Positions(Project project) =>
+            project.ServiceSpecifications[0].RecursiveElements().OfType<Position>().ToList();
+
+        private static (string, decimal, string, string, string, decimal) Values(Position position) =>
+            (position.ItemNumber.StringRepresentation, position.Quantity, position.UnitTag, position.ShortText.Trim(), position.LongText.Trim(), position.UnitPrice);
+
+        // The hand-written X83: two groups, three positions, 01.0020 with a unit price of 3.20.
+        private static readonly (string, decimal, string, string, string, decimal)[] HallPositions =
+        {
+            ("01.0010", 125.5m, "m3", "Soil excavation", "Excavate soil and store it beside the pit.", 0m),
+            ("01.0020", 40m, "m2", "Subgrade", "Compact the subgrade.", 3.20m),
+            ("02.0010", 12.5m, "m3", "Foundation", "Strip foundation of concrete C25/30.", 0m),
+        };
+
+        [Theory]
+        [InlineData("Hall_3_3.X83")]
+        [InlineData("Hall_3_2.X83")]
+        public void X83ReadsProjectGroupsPositionsAndTextsAsOfferRequest(string fileName)
+        {
+            var project = Import(fileName);
+
+            Assert.Equal("P-17", project.ProjectInformation.Name);
+            Assert.Equal("Sports hall", project.ProjectInformation.DescriptionShort);
+            var servSpec = Assert.Single(project.ServiceSpecifications);
+            Assert.Equal(ExchangePhase.OfferRequest, servSpec.ExchangePhase);
+            Assert.Equal("Hall", servSpec.Name);
+            Assert.Equal("Town hall, room 12", servSpec.SubmissionLocation);
+            Assert.Equal("Town of Example", servSpec.ProjectInformation.Buyer.Name);
+            var groups = servSpec.Elements.OfType<ServiceSpecificationGroup>().ToList();
+            Assert.Equal(new[] { ("01", "Earthworks"), ("02", "Concrete") },
+                groups.Select(g => (g.ItemNumber.StringRepresentation.TrimEnd('.'), g.ShortText.Trim())));
+            Assert.Equal(HallPositions, Positions(project).Select(Values));
+            // 40 m2 x 3.20 = 128.00, the only priced position.
+            Assert.Equal(128.00m, servSpec.TotalPrice);
+        }
+
+        [Theory]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_1)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_2)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_2_Commerce)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3_Commerce)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3_2019)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3_2019_Commerce)]
+        public void X83WrittenBackReadsTheSame(DestinationGAEBType destinationType)
+        {
+            var project = Import("Hall_3_3.X83");
+
+            var readBack = Import(Export(project, destinationType));
+
+            Assert.Equal(HallPositions, Positions(readBack).Select(Values));
+            // Orders (commerce) carry their items without the groups.
+            var expectedGroups = destinationType.ToString().EndsWith("Commerce") ? new string[0] : new[] { "Earthworks", "Concrete" };
+            Assert.Equal(expectedGroups, readBack.ServiceSpecifications[0].Elements.OfType<ServiceSpecificationGroup>().Select(g => g.ShortText.Trim()));
+        }
+
+        [Fact]
+        public void X84KeepsUnitPricesAndTotals()
+        {
+            var project = Import("Hall_3_3.X84");
+            // Written back as an offer and read again, the prices must stay.
+            var readBack = Import(Export(project, DestinationGAEBType.GAEBXML_V3_3, GAEBTargetExchangePhase.Offer));
+
+            foreach (var p in new[] { project, readBack })
+            {
+                var servSpec = p.ServiceSpecifications[0];
+                Assert.Equal(ExchangePhase.Offer, servSpec.ExchangePhase);
+                // 125.5 x 18.40 = 2309.20; 40 x 3.20 = 128.00; 12.5 x 120.00 = 1500.00
+                Assert.Equal(new[] { (18.40m, 2309.20m), (3.20m, 128.00m), (120.00m, 1500.00m) },
+                    Positions(p).Select(pos => (pos.UnitPrice, pos.TotalPrice)));
+                Assert.Equal(new[] { 2437.20m, 1500.00m }, servSpec.Elements.OfType<ServiceSpecificationGroup>().Select(g => g.TotalPrice));
+                Assert.Equal(3937.20m, servSpec.TotalPrice);
+            }
+        }
+
+        [Theory]
+        [InlineData("Hall_2_0.X83")]
+        [InlineData("Hall_2_1.X83")]
+        [InlineData("Hall_3_0.X83")]
+        [InlineData("Hall_3_1_2007.X83")]
+        [InlineData("Hall_3_1_2009.X83")]
+        public void OlderVersionsImportWithTheirPositions(string fileName)
+        {
+            var project = Import(fileName);
+
+            var servSpec = Assert.Single(project.ServiceSpecifications);
+            Assert.Equal(ExchangePhase.OfferRequest, servSpec.ExchangePhase);
+            Assert.Equal("Earthworks", Assert.Single(servSpec.Elements.OfType<ServiceSpecificationGroup>()).ShortText.Trim());
+            Assert.Equal(new[]
+            {
+                ("01.0010", 125.5m, "m3", "Soil excavation", "Excavate soil and store it beside the pit.", 0m),
+                ("01.0020", 40m, "m2", "Subgrade", "Compact the subgrade.", 0m),
+            }, Positions(project).Select(Values));
+        }
+
+        [Theory]
+        [InlineData("81", ExchangePhase.Base, GAEBTargetExchangePhase.Base)]
+        [InlineData("82", ExchangePhase.CostEstimate, GAEBTargetExchangePhase.CostEstimate)]
+        [InlineData("83", ExchangePhase.OfferRequest, GAEBTargetExchangePhase.OfferRequest)]
+        [InlineData("84", ExchangePhase.Offer, GAEBTargetExchangePhase.Offer)]
+        [InlineData("85", ExchangePhase.SideOffer, GAEBTargetExchangePhase.SideOffer)]
+        [InlineData("86", ExchangePhase.Grant, GAEBTargetExchangePhase.Grant)]
+        public void ExchangePhaseIsReadFromAndWrittenAsTheDataPhase(string dp, ExchangePhase phase, GAEBTargetExchangePhase targetPhase)
+        {
+            var gaebXml = File.ReadAllText(DataFile("Hall_3_3.X83"))
+                .Replace("DA83/3.3", $"DA{dp}/3.3")
+                .Replace("<DP>83</DP>", $"<DP>{dp}</DP>");
+
+            var project = ImportText(gaebXml);
+            Assert.Equal(phase, project.ServiceSpecifications[0].ExchangePhase);
+
+            // Written with the phase as target, the file carries the data phase again.
+            var written = new StreamReader(Export(project, DestinationGAEBType.GAEBXML_V3_3, targetPhase)).ReadToEnd();
+            Assert.Contains($"<DP>{dp}</DP>", written);
+        }
+
+        [Theory]
+        [InlineData("Recog", AddendumStatus.Recognized)]
+        [InlineData("Filed", AddendumStatus.Filed)]
+        [InlineData("Offered", AddendumStatus.Offered)]
+        [InlineData("Withdrawn", AddendumStatus.Withdrawn)]
+        [InlineData("Rejected", AddendumStatus.Rejected)]
+        [InlineData("ObjToRecj", AddendumStatus.RejectionObjected)]
+        [InlineData("FormAckn", AddendumStatus.FormallyAcknowledged)]
+        [InlineData("Approved", AddendumStatus.Approved)]
+        public void AddendumStatusIsReadAndWrittenBack(string coStatus, AddendumStatus status)
+        {
+            var gaebXml = File.ReadAllText(DataFile("Hall_3_3.X83"))
+                .Replace("<LblBoQ>Shell of the sports hall</LblBoQ>",
+                    $"<LblBoQ>Shell of the sports hall</LblBoQ>\n        <CONo>1</CONo>\n        <COStatus>{coStatus}</COStatus>");
+
+            var project = ImportText(gaebXml);
+            Assert.Equal(status, project.ServiceSpecifications[0].AddendumStatus);
+
+            var written = new StreamReader(Export(project, DestinationGAEBType.GAEBXML_V3_3)).ReadToEnd();
+            Assert.Contains($"<COStatus>{coStatus}</COStatus>", written);
+        }
+
+        [Theory]
+        [InlineData("<NotAppl>Yes</NotAppl>", ComissionStatus.Removed)]
+        [InlineData("<NotAppl>No</NotAppl>", ComissionStatus.Undefined)]
+        public void NotApplicableItemIsRemovedAndWrittenBack(string flag, ComissionStatus status)
+        {
+            var gaebXml = File.ReadAllText(DataFile("Hall_3_3.X83"))
+                .Replace("<Item RNoPart=\"0020\">", $"<Item RNoPart=\"0020\">{flag}");
+
+            var project = ImportText(gaebXml);
+            Assert.Equal(status, Positions(project)[1].ComissionStatus);
+
+            var readBack = Import(Export(project, DestinationGAEBType.GAEBXML_V3_3));
+            Assert.Equal(status, Positions(readBack)[1].ComissionStatus);
+        }
+    }
+}
