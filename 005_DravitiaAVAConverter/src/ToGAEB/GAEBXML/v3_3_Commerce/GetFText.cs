@@ -17,6 +17,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
         private static readonly XmlSerializer FTextTcAsFTextSerializer =
             new XmlSerializer(typeof(tgFTextTC), new XmlRootAttribute(nameof(tgFText)));
 
+        private static readonly XmlSerializer FTextSerializer = new XmlSerializer(typeof(tgFText));
+
         /// <summary>
         /// The fragments are converted in order as the description writer converts a long text.
         /// Text complements have no place in a plain free text and are left out; the remaining
@@ -50,7 +52,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
             using (var writer = new StringWriter())
             {
                 FTextTcAsFTextSerializer.Serialize(writer, fTextTc);
-                return tgFText.Deserialize(writer.ToString());
+                using (var reader = new StringReader(writer.ToString()))
+                {
+                    return (tgFText)FTextSerializer.Deserialize(reader);
+                }
             }
         }
     }
