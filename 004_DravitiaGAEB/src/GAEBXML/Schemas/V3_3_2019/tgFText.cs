@@ -78,18 +78,5 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019
                 }
             }
         }
-        
-        public static tgFText Deserialize(string input) {
-            System.IO.StringReader stringReader = null;
-            try {
-                stringReader = new System.IO.StringReader(input);
-                return ((tgFText)(Serializer.Deserialize(System.Xml.XmlReader.Create(stringReader))));
-            }
-            finally {
-                if ((stringReader != null)) {
-                    stringReader.Dispose();
-                }
-            }
-        }
     }
 }
