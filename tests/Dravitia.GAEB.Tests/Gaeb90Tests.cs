@@ -7,6 +7,7 @@ using Dravitia.GAEB.GAEB90;
 using Dravitia.GAEB.GAEB90.GAEB;
 using Dravitia.GAEB.GAEB90.Reader;
 using Dravitia.GAEB.GAEB90.Writer;
+using Dravitia.GAEB.Writer;
 using Xunit;
 
 namespace Dravitia.GAEB.Tests
@@ -26,12 +27,12 @@ namespace Dravitia.GAEB.Tests
             var file = GAEB_90_Reader.ReadGaeb90(new MemoryStream(original));
             AssertKindergarten(file);
 
-            var written = GAEB90_Writer.GetStream(file, null).ToArray();
+            var written = GAEBWriter.GetStream(file, (GaebSerializationOptions)null).ToArray();
             Assert.Equal(original, written);
 
             var readAgain = GAEB_90_Reader.ReadGaeb90(new MemoryStream(written));
             AssertKindergarten(readAgain);
-            Assert.Equal(written, GAEB90_Writer.GetStream(readAgain, null).ToArray());
+            Assert.Equal(written, GAEBWriter.GetStream(readAgain, (GaebSerializationOptions)null).ToArray());
         }
 
         private static void AssertKindergarten(GAEB_File_90 file)
