@@ -5,7 +5,8 @@ public enum ProjectPositionType
 {
     None,
     Accessory,
-    AccessoryItem,
+    // one node kind under two names: the project tree says AccessoryItem/ProjectItem, the detail factory Accessory/Product
+    AccessoryItem = Accessory,
     AirOutlets,
     Artikel,
     Child,
@@ -15,7 +16,7 @@ public enum ProjectPositionType
     Plant,
     Position,
     Product,
-    ProjectItem,
+    ProjectItem = Product,
     Reference,
     Room,
     RoomSurface,
