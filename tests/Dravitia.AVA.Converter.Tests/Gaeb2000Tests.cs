@@ -1,8 +1,11 @@
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Interfaces;
+using Dravitia.GAEB.Validation;
 using Xunit;
 using static Dravitia.AVA.Converter.Tests.Gaeb2000And90Files;
 
@@ -34,6 +37,16 @@ namespace Dravitia.AVA.Converter.Tests
             var readBack = ReadBack(written, type);
 
             AssertKindergarten(readBack, withGroups: type != DestinationGAEBType.GAEB2000Commerce);
+        }
+
+        [Fact]
+        public void TierNamesAreWrittenBetweenTypeAndLength()
+        {
+            var text = ReadText("Gaeb2000/Kindergarten.P83").Replace("[Typ]LVStufe[end]", "[Typ]LVStufe[end]\r\n     [Bez]Titel[end]");
+            var written = Write(Converter.ConvertToGaeb(Import("Gaeb2000/Kindergarten.P83", text), destinationType: DestinationGAEBType.GAEB2000));
+
+            Assert.Matches(@"\[Typ\]LVStufe\[end\]\s*\[Bez\]Titel\[end\]\s*\[Laenge\]2\[end\]", written);
+            Assert.True(GaebSchemaValidator.ValidateGaebFile(new MemoryStream(Encoding.UTF8.GetBytes(written))).IsSchemaCompliant);
         }
 
         [Fact]
@@ -101,6 +114,24 @@ namespace Dravitia.AVA.Converter.Tests
         }
 
         [Theory]
+        [InlineData("83", 2965)]
+        [InlineData("84", 0)]
+        public void PricedPositionsWithoutGBCountInARequestButNotInAnOffer(string dp, decimal total)
+        {
+            var project = Import("Gaeb2000/Kindergarten.P83", ReadText("Gaeb2000/Kindergarten.P83").Replace("[DP]83", "[DP]" + dp));
+            var servSpec = project.ServiceSpecifications[0];
+            var positions = servSpec.RecursiveElements().OfType<Position>().ToList();
+            positions[0].SetUnitPrice(10m);
+            positions[1].SetUnitPrice(5m);
+            positions[2].SetUnitPrice(40m);
+
+            // 125.5 * 10 + 48 * 5 = 1495 and 36.75 * 40 = 1470
+            var groupTotals = servSpec.Elements.Cast<ServiceSpecificationGroup>().Select(g => g.TotalPrice);
+            Assert.Equal(total == 0 ? new[] { 0m, 0m } : new[] { 1495m, 1470m }, groupTotals);
+            Assert.Equal(total, servSpec.TotalPrice);
+        }
+
+        [Theory]
         [InlineData("[Entf]J[end]", ComissionStatus.Removed, PositionType.Regular, PriceType.WithTotal)]
         [InlineData("[Bedarf]E[end]", ComissionStatus.Undefined, PositionType.Optional, PriceType.WithoutTotal)]
         [InlineData("[Bedarf]M[end]", ComissionStatus.Undefined, PositionType.Optional, PriceType.WithTotal)]
@@ -125,12 +156,12 @@ namespace Dravitia.AVA.Converter.Tests
         }
 
         /// <summary>
-        /// The Kindergarten LV as an offer (84), where a position without a total still counts.
+        /// The Kindergarten LV as an offer (84), its first position with a total (GB).
         /// </summary>
         private static string OfferWithFirstPositionField(string field)
         {
             return ReadText("Gaeb2000/Kindergarten.P83").Replace("[DP]83", "[DP]84")
-                .Replace("[OZ]010010[end]", "[OZ]010010[end]\r\n     " + field);
+                .Replace("[OZ]010010[end]", "[OZ]010010[end]\r\n     [GB]1255[end]\r\n     " + field);
         }
     }
 }

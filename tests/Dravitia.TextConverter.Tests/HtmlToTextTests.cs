@@ -26,6 +26,17 @@ namespace Dravitia.TextConverter.Tests
                 "2   5 St"), text);
         }
 
+        [Fact]
+        public void HeaderSpanningTwoColumnsLeavesTheNextHeaderOverTheThirdColumn()
+        {
+            var html = "<table><tr><th colspan=\"2\">Leistung</th><th>Menge</th></tr><tr><td>1</td><td>Aushub</td><td>10 m3</td></tr></table>";
+
+            // column widths 8, 6 and 5, each but the last followed by one space
+            Assert.Equal(string.Join(Environment.NewLine,
+                "Leistung        Menge",
+                "1        Aushub 10 m3"), html.ConvertHtmlToPlaintext());
+        }
+
         [Theory]
         [InlineData("x<br><br>", true, false, "x\n\n")]
         [InlineData("<p> x </p><br>", false, false, "x")]

@@ -27,8 +27,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
              *  1 => Chapter
              *  0 => Position numbering scheme
              */
-            var laengeField = new LVGlied.Laenge_Field(1) { Value = input.Length >= 100 ? 99 : input.Length };
-            // Type, length and name take fixed orders 0, 1 and 2 regardless of which are present.
+            var laengeField = new LVGlied.Laenge_Field(2) { Value = input.Length >= 100 ? 99 : input.Length };
+            // Type, name and length take fixed orders 0, 1 and 2 regardless of which are present.
             var tier = new LVGlied_Element(order)
             {
                 Typ = new LVGlied.Typ_Field(0) { Value = tierType },
@@ -38,7 +38,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             // Add the name of the current tier
             if (!string.IsNullOrWhiteSpace(input.TierName))
             {
-                tier.Bez = new LVGlied.Bez_Field(2) { Value = input.TierName };
+                tier.Bez = new LVGlied.Bez_Field(1) { Value = input.TierName };
             }
             return tier;
         }

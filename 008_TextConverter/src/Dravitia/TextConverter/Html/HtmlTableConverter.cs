@@ -130,7 +130,7 @@ namespace Dravitia.TextConverter.Html
 		/// </summary>
 		private static void AppendEmptyCellsFromColumnspanWhenNecessary(List<string> inputList, HtmlNode input)
 		{
-			var columnspanAttribute = input.Attributes.FirstOrDefault(curr => curr.Name == "columnspan");
+			var columnspanAttribute = input.Attributes.FirstOrDefault(curr => curr.Name == "colspan");
 			if (columnspanAttribute != null &&
 				int.TryParse(columnspanAttribute.Value, out var columnspanAttributeValue) &&
 				columnspanAttributeValue > 1)

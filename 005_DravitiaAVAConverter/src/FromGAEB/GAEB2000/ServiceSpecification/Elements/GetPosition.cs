@@ -843,10 +843,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                 _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
                 _returnPosition.PositionType = Interfaces.PositionType.Alternative;
             }
-            else if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest
+            else if (_finalizer.Project.ServiceSpecifications[0].ExchangePhase == Contents.ServiceSpecificationContents.ExchangePhase.Offer
                 && _gaeb2000Position.GB == null)
             {
-                // If the position only has an unit price in GB2000-X83, declare price as Obligatory if it's not a complementing position
+                // If the position only has an unit price in GB2000-X84, declare price as Obligatory if it's not a complementing position
                 if (_gaeb2000AddPosition?.GBZuschl == null)
                 {
                     _returnPosition.PriceType = Interfaces.PriceType.WithoutTotal;
