@@ -8,5 +8,11 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3 {
         
         /// <remarks/>
         BasReject,
+        
+        /// <remarks/>
+        Accepted = AltAccept,
+        
+        /// <remarks/>
+        NotAccepted = BasReject,
     }
 }

@@ -30,9 +30,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     return tgCOStatus.FormAckn;
                 case AddendumStatus.Approved:
                     return tgCOStatus.Approved;
-                // Any value not listed falls back to the first code.
+                // Any status not listed above falls back to Filed, so a new model member is
+                // exported as filed until it gets its own case.
                 default:
-                    return tgCOStatus.Recog;
+                    return tgCOStatus.Filed;
             }
         }
     }

@@ -31,9 +31,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                     return tgCOStatus.FormAckn;
                 case AddendumStatus.Approved:
                     return tgCOStatus.Approved;
-                // Any value not listed falls back to the first code.
+
+                // Unknown and any status not listed here fall back to the same code as Filed,
+                // so the result always carries some valid status.
+                case AddendumStatus.Unknown:
                 default:
-                    return tgCOStatus.Recog;
+                    return tgCOStatus.Filed;
             }
         }
     }

@@ -76,8 +76,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 
 			if (input.Alignment != ItemNumberSchemaTierAlignment.Left)
 			{
-				// Any non-left alignment is written as right.
-				result.Alignment = input.Alignment == ItemNumberSchemaTierAlignment.Right ? tgLeftRight.right : tgLeftRight.left;
+				// Right maps to Item1, any other non-left alignment to right.
+				result.Alignment = input.Alignment == ItemNumberSchemaTierAlignment.Right ? tgLeftRight.Item1 : tgLeftRight.right;
 			}
 
 			return result;

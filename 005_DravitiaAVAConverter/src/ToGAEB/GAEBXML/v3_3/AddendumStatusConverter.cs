@@ -28,9 +28,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                     return tgCOStatus.FormAckn;
                 case AddendumStatus.Approved:
                     return tgCOStatus.Approved;
-                // Any value not listed falls back to the first code.
+                // Any value not listed falls back to Filed.
                 default:
-                    return tgCOStatus.Recog;
+                    return tgCOStatus.Filed;
             }
         }
     }

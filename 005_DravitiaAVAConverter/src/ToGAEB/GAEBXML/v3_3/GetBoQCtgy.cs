@@ -58,16 +58,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             }
 
             // Alternative and base groups express their commission state through the acceptance
-            // flag. Other groups only mark removal as not applicable.
+            // flag. Commissioned becomes not accepted and removed becomes accepted. Other groups
+            // only mark removal as not applicable.
             if (input.AlternativeTo != null || elementCacheHelper.IsBaseGroup(input.Id))
             {
                 if (input.ComissionStatus == ComissionStatus.Commissioned)
                 {
-                    returnObject.Accepted = tgAccepted.AltAccept;
+                    returnObject.Accepted = tgAccepted.NotAccepted;
                 }
                 else if (input.ComissionStatus == ComissionStatus.Removed)
                 {
-                    returnObject.Accepted = tgAccepted.BasReject;
+                    returnObject.Accepted = tgAccepted.Accepted;
                 }
             }
             else

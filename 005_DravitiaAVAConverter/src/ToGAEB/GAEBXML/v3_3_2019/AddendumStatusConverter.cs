@@ -28,9 +28,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     return tgCOStatus.FormAckn;
                 case AddendumStatus.Approved:
                     return tgCOStatus.Approved;
-                // Any value not listed falls back to the first code.
+                // Any state not listed above is exported as a filed change order.
                 default:
-                    return tgCOStatus.Recog;
+                    return tgCOStatus.Filed;
             }
         }
     }

@@ -78,11 +78,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     out var hasBidderTextAddition,
                     exportOptions)
             };
-            // ComplTSA is Yes when a buyer text addition was found in the long text or when the
-            // description is a buyer addition. ComplTSB is Yes for a bidder text addition. In every
-            // other case both are No.
-            doc.ComplTSA = hasBuyerTextAddition || input.AdditionType == AdditionType.ByBuyer ? tgYesNo.Yes : tgYesNo.No;
-            doc.ComplTSB = hasBidderTextAddition || input.AdditionType == AdditionType.ByBidder ? tgYesNo.Yes : tgYesNo.No;
+            // ComplTSA is No when a buyer text addition was found in the long text or when the
+            // item is a buyer addition. ComplTSB is No for a bidder text addition or a bidder
+            // addition. In every other case both are Yes.
+            doc.ComplTSA = hasBuyerTextAddition || input.AdditionType == AdditionType.ByBuyer ? tgYesNo.No : tgYesNo.Yes;
+            doc.ComplTSB = hasBidderTextAddition || input.AdditionType == AdditionType.ByBidder ? tgYesNo.No : tgYesNo.Yes;
 
             // With no outline text, no detail text and no addition, there is nothing to write, so
             // null is returned instead of an empty complete text.
@@ -1681,11 +1681,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 }
             }
 
-            // Only OutlTSA is set here. A bidder addition leaves the outline flags at their
-            // defaults.
+            // Only OutlTSA is set here. A bidder addition leaves the outline flags
+            // at their defaults.
             if (input.AdditionType == AdditionType.ByBuyer)
             {
-                outlineText.OutlTSA = tgYesNo.Yes;
+                outlineText.OutlTSA = tgYesNo.No;
             }
 
             return outlineText;

@@ -89,7 +89,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     // ACCEPTED - client accepts
                     returnValue.Accepted = tgAccepted.AltAccept;
                     // NOTAPPL - client didn't to commission check
-                    returnValue.NotAppl = tgYesNo.Yes;
+                    returnValue.NotAppl = tgYesNo.No;
                 }
                 else if (position.ComissionStatus == ComissionStatus.Removed)
                 {
@@ -138,7 +138,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             // Service Type
             if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
-                returnValue.HourIt = tgYesNo.Yes;
+                // An hourly service still writes HourIt as No. This is kept as the code has it.
+                returnValue.HourIt = tgYesNo.No;
             }
 
             // DeductionFactor

@@ -9,5 +9,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
         left,
 
         right,
+
+        Item1 = right,
     }
 }

@@ -52,7 +52,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             AddCommerceProperties();
 
             // Only an explicit "No" marks a sale; a missing flag leaves the default service type.
-            if (_gaebXmlPosition.ServiceSpecified && _gaebXmlPosition.Service == tgYesNo.Yes)
+            if (_gaebXmlPosition.ServiceSpecified && _gaebXmlPosition.Service == tgYesNo.No)
             {
                 _returnPosition.ServiceType = ServiceType.HourlyPaidWork;
             }
