@@ -94,17 +94,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     case AwardType.NegotiationProcurementWithoutPublicAnnouncement:
                         toReturn.Cat = tgAwardInfoCat.NegProc;
                         break;
-                    case AwardType.NegotiationProcurement:
-                        toReturn.Cat = tgAwardInfoCat.NegProcOpen;
-                        break;
                     case AwardType.OpenCall:
                         toReturn.Cat = tgAwardInfoCat.OpenCall;
                         break;
                     case AwardType.SelectedCallWithoutPublicCompetition:
                         toReturn.Cat = tgAwardInfoCat.SelectCall;
-                        break;
-                    case AwardType.SelectedCall:
-                        toReturn.Cat = tgAwardInfoCat.SelectCallPostOpen;
                         break;
                     case AwardType.DirectAward:
                         toReturn.Cat = tgAwardInfoCat.NegCont;
@@ -112,12 +106,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     case AwardType.InternationalNATOProcurement:
                         toReturn.Cat = tgAwardInfoCat.IntNATO;
                         break;
-                    case AwardType.CompetitiveDialog:
-                        toReturn.Cat = tgAwardInfoCat.CompetDialog;
-                        break;
-                    case AwardType.InnovationPartnership:
-                        toReturn.Cat = tgAwardInfoCat.InnovationPartnership;
-                        break;
+                    // Award kinds without a case leave Cat unset.
                     default:
                         break;
                 }

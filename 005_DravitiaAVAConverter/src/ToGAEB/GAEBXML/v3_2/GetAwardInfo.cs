@@ -84,9 +84,6 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
 					case AwardType.ClosedProducrement:
 						awardInfo.Cat = tgCat.ClosedProc;
 						break;
-					case AwardType.NegotiationProcurementWithoutPublicAnnouncement:
-						awardInfo.Cat = tgCat.NegProc;
-						break;
 					case AwardType.NegotiationProcurement:
 						awardInfo.Cat = tgCat.NegProcOpen;
 						break;

@@ -114,9 +114,6 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     case AwardType.CompetitiveDialog:
                         returnObject.Cat = tgCat.CompetDialog;
                         break;
-                    case AwardType.InnovationPartnership:
-                        returnObject.Cat = tgCat.InnovationPartnership;
-                        break;
                 }
             }
 

@@ -291,14 +291,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             {
                 switch (type)
                 {
-                    case PriceComponentType.Wages:
-                        return tgUpCompType.Wages;
-                    case PriceComponentType.Materials:
-                        return tgUpCompType.Materials;
-                    case PriceComponentType.Plant:
-                        return tgUpCompType.Plant;
-                    case PriceComponentType.Miscellaneous:
-                        return tgUpCompType.Miscellaneous;
+                    case PriceComponentType.Wages: return tgUpCompType.Wages;
+                    case PriceComponentType.Materials: return tgUpCompType.Materials;
+                    case PriceComponentType.Miscellaneous: return tgUpCompType.Miscellaneous;
+                    case PriceComponentType.Unknown:
+                    default: break;
                 }
             }
             return tgUpCompType.Unknown;

@@ -253,29 +253,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ProjectInformati
                         case tgAwardInfoCat.NegProc:
                             Project.ProjectInformation.AwardType = AwardType.NegotiationProcurementWithoutPublicAnnouncement;
                             break;
-                        case tgAwardInfoCat.NegProcOpen:
-                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurement;
-                            break;
                         case tgAwardInfoCat.OpenCall:
                             Project.ProjectInformation.AwardType = AwardType.OpenCall;
                             break;
                         case tgAwardInfoCat.SelectCall:
                             Project.ProjectInformation.AwardType = AwardType.SelectedCallWithoutPublicCompetition;
                             break;
-                        case tgAwardInfoCat.SelectCallPostOpen:
-                            Project.ProjectInformation.AwardType = AwardType.SelectedCall;
-                            break;
                         case tgAwardInfoCat.NegCont:
                             Project.ProjectInformation.AwardType = AwardType.DirectAward;
                             break;
                         case tgAwardInfoCat.IntNATO:
                             Project.ProjectInformation.AwardType = AwardType.InternationalNATOProcurement;
-                            break;
-                        case tgAwardInfoCat.CompetDialog:
-                            Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
-                            break;
-                        case tgAwardInfoCat.InnovationPartnership:
-                            Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
                             break;
                         default:
                             break;

@@ -43,7 +43,6 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                     case tgCtlgType.costgroupDIN27693:
                     case tgCtlgType.costgroupDIN27606:
                     case tgCtlgType.costgroupDIN2761200812:
-                    case tgCtlgType.costgroupDIN276201812:
                         retVal.CatalogueType = CatalogueType.DIN276;
                         break;
                     case tgCtlgType.costunit:

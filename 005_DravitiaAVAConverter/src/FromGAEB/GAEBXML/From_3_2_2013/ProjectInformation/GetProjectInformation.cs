@@ -293,9 +293,6 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ProjectInformati
                         case tgCat.ClosedProc:
                             Project.ProjectInformation.AwardType = AwardType.ClosedProducrement;
                             break;
-                        case tgCat.NegProc:
-                            Project.ProjectInformation.AwardType = AwardType.NegotiationProcurementWithoutPublicAnnouncement;
-                            break;
                         case tgCat.NegProcOpen:
                             Project.ProjectInformation.AwardType = AwardType.NegotiationProcurement;
                             break;

@@ -315,9 +315,6 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ProjectInformati
                         case tgCat.CompetDialog:
                             Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
                             break;
-                        case tgCat.InnovationPartnership:
-                            Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
-                            break;
                         default:
                             break;
                     }

@@ -41,7 +41,6 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                     case tgCtlgType.costgroupDIN27693:
                     case tgCtlgType.costgroupDIN27606:
                     case tgCtlgType.costgroupDIN2761200812:
-                    case tgCtlgType.costgroupDIN276201812:
                         catalogue.CatalogueType = CatalogueType.DIN276;
                         break;
                     case tgCtlgType.costunit:

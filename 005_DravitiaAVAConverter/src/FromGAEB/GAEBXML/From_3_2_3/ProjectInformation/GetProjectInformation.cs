@@ -331,9 +331,6 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ProjectInformation
                         case tgCat.CompetDialog:
                             Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
                             break;
-                        case tgCat.InnovationPartnership:
-                            Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
-                            break;
                     }
                 }
 

@@ -341,9 +341,6 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ProjectInformati
                             case tgCat.CompetDialog:
                                 Project.ProjectInformation.AwardType = AwardType.CompetitiveDialog;
                                 break;
-                            case tgCat.InnovationPartnership:
-                                Project.ProjectInformation.AwardType = AwardType.InnovationPartnership;
-                                break;
                         }
                     }
 
