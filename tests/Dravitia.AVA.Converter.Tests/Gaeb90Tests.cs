@@ -39,6 +39,7 @@ namespace Dravitia.AVA.Converter.Tests
         [InlineData("NEN", PositionType.Optional, PriceType.WithoutTotal, ServiceType.Regular)]
         [InlineData("NMN", PositionType.Optional, PriceType.WithTotal, ServiceType.Regular)]
         [InlineData("SNN", PositionType.Regular, PriceType.WithTotal, ServiceType.HourlyPaidWork)]
+        [InlineData("ANN", PositionType.Alternative, PriceType.WithoutTotal, ServiceType.Regular)]
         public void PositionKindsAreReadAndWrittenByTheirCode(string kinds, PositionType positionType, PriceType priceType, ServiceType serviceType)
         {
             // Record 21 holds position kind 1, position kind 2 and the position type in columns 12 to 14

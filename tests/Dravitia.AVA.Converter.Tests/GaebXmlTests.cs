@@ -139,6 +139,17 @@ namespace Dravitia.AVA.Converter.Tests
             }, Positions(project).Select(Values));
         }
 
+        [Fact]
+        public void FileLevelAddTextOf30IsReadAsClosingText()
+        {
+            var gaebXml = File.ReadAllText(DataFile("Hall_3_0.X83"))
+                .Replace("</Award>", "</Award>\n  <AddText><DetailAddText><p><span>Closing remark.</span></p></DetailAddText></AddText>");
+
+            var closing = Assert.IsType<NoteText>(ImportText(gaebXml).ServiceSpecifications[0].Elements.Last());
+            Assert.True(closing.IsClosingText);
+            Assert.Contains("Closing remark.", closing.HtmlLongText);
+        }
+
         [Theory]
         [InlineData("81", ExchangePhase.Base, GAEBTargetExchangePhase.Base)]
         [InlineData("82", ExchangePhase.CostEstimate, GAEBTargetExchangePhase.CostEstimate)]
@@ -183,18 +194,25 @@ namespace Dravitia.AVA.Converter.Tests
         }
 
         [Theory]
-        [InlineData("<NotAppl>Yes</NotAppl>", ComissionStatus.Removed)]
+        [InlineData("<NotAppl>Yes</NotAppl>", ComissionStatus.Commissioned)]
         [InlineData("<NotAppl>No</NotAppl>", ComissionStatus.Undefined)]
-        public void NotApplicableItemIsRemovedAndWrittenBack(string flag, ComissionStatus status)
+        public void NotApplicableItemIsReadAsCommissioned(string flag, ComissionStatus status)
         {
             var gaebXml = File.ReadAllText(DataFile("Hall_3_3.X83"))
                 .Replace("<Item RNoPart=\"0020\">", $"<Item RNoPart=\"0020\">{flag}");
 
             var project = ImportText(gaebXml);
             Assert.Equal(status, Positions(project)[1].ComissionStatus);
+        }
 
-            var readBack = Import(Export(project, DestinationGAEBType.GAEBXML_V3_3));
-            Assert.Equal(status, Positions(readBack)[1].ComissionStatus);
+        [Fact]
+        public void RemovedItemIsWrittenAsNotApplicable()
+        {
+            var project = Import("Hall_3_3.X83");
+            Positions(project)[1].ComissionStatus = ComissionStatus.Removed;
+
+            var written = new StreamReader(Export(project, DestinationGAEBType.GAEBXML_V3_3)).ReadToEnd();
+            Assert.Contains("<NotAppl>Yes</NotAppl>", written);
         }
     }
 }

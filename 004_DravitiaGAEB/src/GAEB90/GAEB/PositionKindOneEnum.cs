@@ -17,6 +17,9 @@ namespace Dravitia.GAEB.GAEB90.GAEB
         /// <summary>A: alternative position</summary>
         AlternativePosition,
 
+        /// <summary>A: alternative position, priced without total</summary>
+        LumpSumService = AlternativePosition,
+
         /// <summary>S: hourly paid work</summary>
         LabourPosition
     }

@@ -15,6 +15,15 @@ namespace Dravitia.GAEB.GAEB90.GAEB
         BasicGroup,
 
         /// <summary>A: alternative group</summary>
-        AlternateGroup
+        AlternateGroup,
+
+        /// <summary>A: alternative group</summary>
+        EvenGroupPriced = AlternateGroup,
+
+        /// <summary>G: base group of alternatives</summary>
+        NormalGroupPriced = BasicGroup,
+
+        /// <summary>G: base group of alternatives</summary>
+        BasicAlternativeGroupPriced = BasicGroup
     }
 }

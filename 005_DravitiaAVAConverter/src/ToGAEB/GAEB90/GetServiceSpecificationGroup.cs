@@ -130,7 +130,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                         BasicAlternativeGroup = $"{(baseGroupPos > 999 ? 999 : baseGroupPos):000}",
                         IDofAlternative = input.AlternativeIdentifier.GetValueOrDefault() > 9 ? 9 : input.AlternativeIdentifier // IDOfAlternative can only be one digit
                     };
-                    returnObject.Type = ServSepcGroupType.AlternateGroup;
+                    returnObject.Type = ServSepcGroupType.EvenGroupPriced;
                 }
 
                 // Alternatives return here, so the base group and group identifier rules below
@@ -153,7 +153,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                 {
                     BasicAlternativeGroup = $"{alternativeNumber:000}"
                 };
-                returnObject.Type = ServSepcGroupType.BasicGroup;
+                returnObject.Type = ServSepcGroupType.NormalGroupPriced;
                 return;
             }
 
@@ -161,7 +161,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             if(input.AlternativeIdentifier != null)
             {
                 returnObject.AlternativeDescriptorServSpecGroup = new AlternativeDescriptor { IDofAlternative = input.AlternativeIdentifier };
-                returnObject.Type = ServSepcGroupType.AlternateGroup;
+                returnObject.Type = ServSepcGroupType.EvenGroupPriced;
             }
 
             // The group is not a basic group, but has an ID. Therefore is an alternative basic group
@@ -174,9 +174,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
 
                 // Group with alternative identifier should not get the basic alternative group type
                 // It seems, WinAVA exports alternatives from the upload all with group type 2
-                if (returnObject.Type == ServSepcGroupType.RegularGroup)
+                if (returnObject.Type == ServSepcGroupType.NormalGroupPriced)
                 {
-                    returnObject.Type = ServSepcGroupType.BasicGroup;
+                    returnObject.Type = ServSepcGroupType.BasicAlternativeGroupPriced;
                 }
             }
         }

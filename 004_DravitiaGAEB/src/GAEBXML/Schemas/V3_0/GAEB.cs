@@ -16,6 +16,8 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0
         
         private tgAward _award;
         
+        private System.Collections.Generic.List<tgAddText> _addText;
+        
         private static System.Xml.Serialization.XmlSerializer serializer;
         
         public tgGAEBInfo GAEBInfo {
@@ -54,6 +56,19 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0
             }
         }
         
+        [System.Xml.Serialization.XmlElementAttribute("AddText")]
+        public System.Collections.Generic.List<tgAddText> AddText {
+            get {
+                if ((this._addText == null)) {
+                    this._addText = new System.Collections.Generic.List<tgAddText>();
+                }
+                return this._addText;
+            }
+            set {
+                this._addText = value;
+            }
+        }
+        
         private static System.Xml.Serialization.XmlSerializer Serializer {
             get {
                 if ((serializer == null)) {
@@ -73,6 +88,11 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0
         
         public virtual bool ShouldSerializeAward() {
             return (this._award != null);
+        }
+        
+        public virtual bool ShouldSerializeAddText() {
+            return ((this._addText != null) 
+                        && (this._addText.Count > 0));
         }
         
         public virtual string Serialize() {

@@ -174,7 +174,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019
                         avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.StLK;
                         break;
                     case tgStLNoType.STLBBauZ:
-                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.STLBBauZ;
+                        avaDescription.StandardizedDescription.StandardReferenceType = StandardReferenceType.Unknown;
                         break;
                     // Unlisted enum values leave the reference type at its default instead of
                     // failing.

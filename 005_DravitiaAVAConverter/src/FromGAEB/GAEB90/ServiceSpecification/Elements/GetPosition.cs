@@ -359,7 +359,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                 This means that unfortunately in Gaeb90, quantity entries do not
                 always have the type property set to quantity entry
             */
-            if (gaeb90Position.PositionKind2 == PositionKindTwoEnum.NecessityPosition)
+            if (gaeb90Position.PositionKind1 == PositionKindOneEnum.LumpSumService
+                || gaeb90Position.PositionKind2 == PositionKindTwoEnum.NecessityPosition)
             {
                 tempPosition.PriceType = PriceType.WithoutTotal;
             }

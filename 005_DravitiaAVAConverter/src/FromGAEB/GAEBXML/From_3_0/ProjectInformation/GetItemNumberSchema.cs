@@ -70,10 +70,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
                 else if (tier.ShouldSerializeLblBoQBkdn())
                 {
                     // Without an explicit Type, a label reading "Titel" in any casing marks the
-                    // tier as a lot.
+                    // tier as the Index type above does.
                     if (tier.LblBoQBkdn?.ToUpperInvariant() == "Titel".ToUpperInvariant())
                     {
-                        tierType = ItemNumberSchemaTierType.Lot;
+                        tierType = ItemNumberSchemaTierType.Index;
                     }
                 }
 

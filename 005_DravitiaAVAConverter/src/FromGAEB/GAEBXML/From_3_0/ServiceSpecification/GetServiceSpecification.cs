@@ -209,12 +209,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification
         /// </summary>
         private void SetFinishingAddTexts(Contents.ServiceSpecification givenServiceSpecification)
         {
-            // The 3.0 schema model (004) has no file-level AddText after the award yet, so there
-            // are no closing texts to read; the award's AddText are the opening texts above.
-            var fileLevelAddTexts = new List<tgAddText>();
-            if (fileLevelAddTexts.Count > 0)
+            if (GaebFileXml.AddText != null && GaebFileXml.AddText.Count > 0)
             {
-                foreach (var addText in fileLevelAddTexts)
+                foreach (var addText in GaebFileXml.AddText)
                 {
                     var serializedAddText = addText.Serialize();
 
