@@ -96,11 +96,27 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000
 
         /// <summary>
         /// Phases 00 to 04 and 13 are rejected; any other value, or no phase at all, is accepted.
-        /// The DP field of the Vergabe element knows no such phase (an unknown code reads as no
-        /// value), so every file that was read passes.
         /// </summary>
         private bool Gaeb2000ExchangePhaseValid()
         {
+            if (_gaeb2000.GAEB?.Vergabe?.DP?.Value.HasValue == true)
+            {
+                switch (_gaeb2000.GAEB.Vergabe.DP.Value.Value)
+                {
+                    case GAEB.GAEB2000.GAEB.Elements.Vergabe.DP_Field.EnumerationItems.Item00:
+                        return false;
+                    case GAEB.GAEB2000.GAEB.Elements.Vergabe.DP_Field.EnumerationItems.Item01:
+                        return false;
+                    case GAEB.GAEB2000.GAEB.Elements.Vergabe.DP_Field.EnumerationItems.Item02:
+                        return false;
+                    case GAEB.GAEB2000.GAEB.Elements.Vergabe.DP_Field.EnumerationItems.Item03:
+                        return false;
+                    case GAEB.GAEB2000.GAEB.Elements.Vergabe.DP_Field.EnumerationItems.Item04:
+                        return false;
+                    case GAEB.GAEB2000.GAEB.Elements.Vergabe.DP_Field.EnumerationItems.Item13:
+                        return false;
+                }
+            }
             return true;
         }
     }

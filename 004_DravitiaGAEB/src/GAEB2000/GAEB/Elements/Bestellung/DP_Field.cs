@@ -25,7 +25,18 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Bestellung
 			_93,
 			_94,
 			_96,
-			_97
+			_97,
+
+			// Names the converter uses for the values above, by their position.
+			Item06 = _81,
+			Item07 = _82,
+			Item08 = _83,
+			Item09 = _84,
+			Item10 = _85,
+			Item11 = _86,
+			Item14 = _93,
+			Item15 = _94,
+			Item16 = _96
 		}
 
 		private EnumerationItems? _Value;
@@ -65,7 +76,8 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Bestellung
 			}
 			else
 			{
-				return Value.ToString().TrimStart('_');
+				// The converter's Item.. names share their values; the code's own "_" name is written.
+				return Array.Find(Enum.GetNames(typeof(EnumerationItems)), n => n[0] == '_' && Enum.Parse<EnumerationItems>(n) == Value).TrimStart('_');
 			}
 		}
 

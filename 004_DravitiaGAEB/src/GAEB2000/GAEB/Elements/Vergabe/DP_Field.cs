@@ -34,6 +34,20 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Vergabe
             _94,
             _96,
             _97,
+
+            // Names the converter uses for the values above, by their position.
+            Item00 = _40,
+            Item01 = _50,
+            Item02 = _51,
+            Item03 = _61,
+            Item04 = _71,
+            Item06 = _81,
+            Item07 = _82,
+            Item08 = _83,
+            Item09 = _84,
+            Item10 = _85,
+            Item11 = _86,
+            Item13 = _89,
         }
 
         public override string GetName() => "DP";
@@ -67,7 +81,8 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Vergabe
             {
                 return "";
             }
-            return Value.ToString().TrimStart('_');
+            // The converter's Item.. names share their values; the code's own "_" name is written.
+            return Array.Find(Enum.GetNames(typeof(EnumerationItems)), n => n[0] == '_' && Enum.Parse<EnumerationItems>(n) == Value).TrimStart('_');
         }
 
         public override string ToString(IGaeb2000OutputTransformer gaeb2000OutputTransformer, string parentName) => ToString();
