@@ -88,5 +88,13 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("99")]
         Item99,
+
+        // Names the converter uses for the codes above.
+        _31 = Item31,
+        _82 = Item82,
+        _83 = Item83,
+        _84 = Item84,
+        _93 = Item93,
+        _94 = Item94,
     }
 }

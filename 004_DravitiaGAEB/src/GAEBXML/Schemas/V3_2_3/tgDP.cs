@@ -87,5 +87,19 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2_3
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("99")]
         Item99,
+
+        // Names the converter uses for the codes above.
+        X81 = Item81,
+        X82 = Item82,
+        X83 = Item83,
+        X84 = Item84,
+        X86 = Item86,
+        X89 = Item89,
+        X93 = Item93,
+        X94 = Item94,
+        X96 = Item96,
+        X97 = Item97,
+        X98 = Item98,
+        X99 = Item99,
     }
 }

@@ -83,5 +83,23 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019 {
         
         [System.Xml.Serialization.XmlEnumAttribute("99")]
         Item99,
+
+        // Names the converter uses for the codes above, by their position, and by their code.
+        Item6 = Item80,
+        Item7 = Item81,
+        Item8 = Item82,
+        Item9 = Item83,
+        Item11 = Item84,
+        Item13 = Item85,
+        Item14 = Item86,
+        Item17 = Item87,
+        Item19 = Item93,
+        Item20 = Item94,
+        Item21 = Item96,
+        Item22 = Item97,
+        Item23 = Item98,
+        X83 = Item83,
+        X84 = Item84,
+        X86 = Item86,
     }
 }

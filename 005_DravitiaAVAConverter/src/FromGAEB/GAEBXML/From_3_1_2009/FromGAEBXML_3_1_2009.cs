@@ -59,16 +59,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009
             // If Award is absent this dereferences null and throws.
             switch (_gaebXmlFile.Award.DP)
             {
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item81:
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item82:
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item83:
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item84:
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item85:
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item86:
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item93:
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item94:
-                // Phase 31 is accepted as well as 81 to 86, 93 and 94.
-                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item31:
+                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._82:
+                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._83:
+                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._84:
+                // _91 was listed too, a code the schema model does not have and so cannot read.
+                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._93:
+                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._94:
+                // Phase 31 is accepted as well as the listed 8x and 9x phases.
+                case GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._31:
                     return true;
                 default:
                     return false;

@@ -101,21 +101,30 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013
                     return true;
                 }
 
-                // Only the listed phases are accepted; they are the ones GetExchangePhase maps or
-                // the commerce phases.
-                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item81
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item82
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item83
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item84
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item85
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item86
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item89
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item93
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item94
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item96
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item97
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item98
-                    || _gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item99)
+                // The trailing comments give the phase codes; enum member numbers do not match
+                // them, e.g. Item2 stands for 0082. The codes 0091, 0111, 0124 and 0126 to 0130
+                // have no member in the schema model and cannot be read, so they are not listed.
+                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item2) // 0082
+                {
+                    return true;
+                }
+
+                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item3) // 0083
+                {
+                    return true;
+                }
+
+                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item4) // 0084
+                {
+                    return true;
+                }
+
+                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item5) // 0085
+                {
+                    return true;
+                }
+
+                if (_gaebXmlFile.Award.DP == global::Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013.tgDP.Item7) // 0087
                 {
                     return true;
                 }

@@ -92,7 +92,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014
         
         /// <summary>
         /// An award without a DP element is accepted. With a DP element, only the listed phases are
-        /// accepted.
+        /// accepted, and Item14 is not among them.
         /// </summary>
         private bool GaebxmlExchangePhaseValid()
         {
@@ -104,20 +104,24 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014
                 }
                 switch (_gaebXmlFile.Award.DP)
                 {
-                    case tgDP.Item81:
-                    case tgDP.Item82:
-                    case tgDP.Item83:
-                    case tgDP.Item84:
-                    case tgDP.Item85:
-                    case tgDP.Item86:
-                    case tgDP.Item89:
-                    case tgDP.Item93:
-                    case tgDP.Item94:
-                    case tgDP.Item96:
-                    case tgDP.Item97:
-                    case tgDP.Item98:
-                    case tgDP.Item99:
-                    return true;
+                    case tgDP.Item2:
+                    case tgDP.Item3:
+                    case tgDP.Item4:
+                    case tgDP.Item5:
+                    case tgDP.Item6:
+                    case tgDP.Item7:
+                    case tgDP.Item8:
+                    case tgDP.Item9:
+                    case tgDP.Item10:
+                    case tgDP.Item12:
+                    case tgDP.Item11:
+                    case tgDP.Item13:
+                    case tgDP.Item15:
+                    case tgDP.Item16:
+                    case tgDP.Item17:
+                    case tgDP.Item18:
+                    case tgDP.Item19:
+                        return true;
                 }
             }
             // A file without an award, or with an award in an unlisted phase, still passes if it

@@ -95,22 +95,23 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3
                     return true;
                 }
 
+                // The list also named X88, a code the schema model does not have and so cannot
+                // read; it is left out.
                 switch (_gaebXmlFile.Award.DP)
                 {
-                    case tgDP.Item81:
-                    case tgDP.Item82:
-                    case tgDP.Item83:
-                    case tgDP.Item84:
-                    case tgDP.Item85:
-                    case tgDP.Item86:
-                    case tgDP.Item89:
-                    case tgDP.Item93:
-                    case tgDP.Item94:
-                    case tgDP.Item96:
-                    case tgDP.Item97:
-                    case tgDP.Item98:
-                    case tgDP.Item99:
-                    return true;
+                    case tgDP.X81:
+                    case tgDP.X82:
+                    case tgDP.X83:
+                    case tgDP.X84:
+                    case tgDP.X86:
+                    case tgDP.X89:
+                    case tgDP.X93:
+                    case tgDP.X94:
+                    case tgDP.X96:
+                    case tgDP.X97:
+                    case tgDP.X98:
+                    case tgDP.X99:
+                        return true;
                 }
             }
 

@@ -95,21 +95,29 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3
                     return true;
                 }
 
-                // Only the listed phases are accepted; they are the ones GetExchangePhase maps or
-                // the commerce phases.
-                if (_gaebXmlFile.Award.DP == tgDP.Item81
-                    || _gaebXmlFile.Award.DP == tgDP.Item82
-                    || _gaebXmlFile.Award.DP == tgDP.Item83
-                    || _gaebXmlFile.Award.DP == tgDP.Item84
-                    || _gaebXmlFile.Award.DP == tgDP.Item85
-                    || _gaebXmlFile.Award.DP == tgDP.Item86
-                    || _gaebXmlFile.Award.DP == tgDP.Item89
-                    || _gaebXmlFile.Award.DP == tgDP.Item93
-                    || _gaebXmlFile.Award.DP == tgDP.Item94
-                    || _gaebXmlFile.Award.DP == tgDP.Item96
-                    || _gaebXmlFile.Award.DP == tgDP.Item97
-                    || _gaebXmlFile.Award.DP == tgDP.Item98
-                    || _gaebXmlFile.Award.DP == tgDP.Item99)
+                // The list also named Item51, Item53, Item54, Item56, Item60, Item61 and Item70,
+                // codes the schema model does not have and so cannot read; they are left out.
+                if (_gaebXmlFile.Award.DP == tgDP.Item52)
+                {
+                    return true;
+                }
+                if (_gaebXmlFile.Award.DP == tgDP.Item80)
+                {
+                    return true;
+                }
+                if (_gaebXmlFile.Award.DP == tgDP.Item81)
+                {
+                    return true;
+                }
+                if (_gaebXmlFile.Award.DP == tgDP.Item82)
+                {
+                    return true;
+                }
+                if (_gaebXmlFile.Award.DP == tgDP.Item83)
+                {
+                    return true;
+                }
+                if (_gaebXmlFile.Award.DP == tgDP.Item84)
                 {
                     return true;
                 }

@@ -101,21 +101,22 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019
                     return true;
                 }
 
-                // Only the listed phases are accepted; they are the ones GetExchangePhase maps or
-                // the commerce phases.
-                if (_gaebXmlFile.Award.DP == tgDP.Item81
-                    || _gaebXmlFile.Award.DP == tgDP.Item82
-                    || _gaebXmlFile.Award.DP == tgDP.Item83
-                    || _gaebXmlFile.Award.DP == tgDP.Item84
-                    || _gaebXmlFile.Award.DP == tgDP.Item85
-                    || _gaebXmlFile.Award.DP == tgDP.Item86
-                    || _gaebXmlFile.Award.DP == tgDP.Item89
-                    || _gaebXmlFile.Award.DP == tgDP.Item93
-                    || _gaebXmlFile.Award.DP == tgDP.Item94
-                    || _gaebXmlFile.Award.DP == tgDP.Item96
-                    || _gaebXmlFile.Award.DP == tgDP.Item97
-                    || _gaebXmlFile.Award.DP == tgDP.Item98
-                    || _gaebXmlFile.Award.DP == tgDP.Item99)
+                // This list must stay in step with GetExchangePhase.Get(tgDP). Values accepted
+                // here that have no case there map to Undefined by default.
+                if (_gaebXmlFile.Award.DP == tgDP.Item6
+                    || _gaebXmlFile.Award.DP == tgDP.Item7
+                    || _gaebXmlFile.Award.DP == tgDP.Item8
+                    || _gaebXmlFile.Award.DP == tgDP.Item9
+                    || _gaebXmlFile.Award.DP == tgDP.Item11
+                    || _gaebXmlFile.Award.DP == tgDP.Item13
+                    || _gaebXmlFile.Award.DP == tgDP.Item14
+                    || _gaebXmlFile.Award.DP == tgDP.Item17
+                    || _gaebXmlFile.Award.DP == tgDP.Item19
+                    || _gaebXmlFile.Award.DP == tgDP.Item20
+                    || _gaebXmlFile.Award.DP == tgDP.Item21
+                    || _gaebXmlFile.Award.DP == tgDP.Item22
+                    || _gaebXmlFile.Award.DP == tgDP.Item23
+                    )
                 {
                     return true;
                 }

@@ -13,6 +13,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         {
             switch (input)
             {
+                // X80, X88 and X89 had cases too (80, 88, 89), for phases the model does not have.
                 case ExchangePhase.Base:
                     return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item81;
                 case ExchangePhase.CostEstimate:
@@ -25,7 +26,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                     return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item85;
                 case ExchangePhase.Grant:
                     return Dravitia.GAEB.GAEBXML.Schemas.V3_3.tgDP.Item86;
-                // Any phase not listed throws rather than falling back to a default.
+                // Any phase not listed throws rather than falling back to a default, so a newly
+                // added phase fails loudly until it is mapped.
                 default:
                     throw new ArgumentException(Resource.GetDP_Get_Unsupported_ExchangePhase, nameof(input));
             }

@@ -14,19 +14,22 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
         {
             switch (input)
             {
+                // X31, X32, X33 and X89 had cases too, for phases the model does not have.
                 case ExchangePhase.Base:
                     return tgDP.Item81;
                 case ExchangePhase.CostEstimate:
                     return tgDP.Item82;
                 case ExchangePhase.OfferRequest:
-                    return tgDP.Item83;
+                    return tgDP.X83;
                 case ExchangePhase.Offer:
-                    return tgDP.Item84;
+                    return tgDP.X84;
                 case ExchangePhase.SideOffer:
                     return tgDP.Item85;
                 case ExchangePhase.Grant:
-                    return tgDP.Item86;
-                // Any phase not listed throws rather than falling back to a default.
+                    return tgDP.X86;
+
+                // Any other phase, including an undefined enum value, throws an ArgumentException
+                // naming input instead of returning a default code.
                 default:
                     throw new ArgumentException(Resource.GetDP_Get_Unsupported_ExchangePhase, nameof(input));
             }

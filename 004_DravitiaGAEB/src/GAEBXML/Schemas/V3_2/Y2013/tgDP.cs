@@ -87,5 +87,12 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2013
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("99")]
         Item99,
+
+        // Names the converter uses for the codes above, as its comments give them.
+        Item2 = Item82,
+        Item3 = Item83,
+        Item4 = Item84,
+        Item5 = Item85,
+        Item7 = Item87,
     }
 }

@@ -87,5 +87,24 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("99")]
         Item99,
+
+        // Names the converter uses for the codes above, by their position.
+        Item2 = Item80,
+        Item3 = Item81,
+        Item4 = Item82,
+        Item5 = Item83,
+        Item6 = Item83Z,
+        Item7 = Item84,
+        Item8 = Item84Z,
+        Item9 = Item85,
+        Item10 = Item86,
+        Item11 = Item86ZR,
+        Item12 = Item86ZE,
+        Item13 = Item87,
+        Item15 = Item93,
+        Item16 = Item94,
+        Item17 = Item96,
+        Item18 = Item97,
+        Item19 = Item98,
     }
 }

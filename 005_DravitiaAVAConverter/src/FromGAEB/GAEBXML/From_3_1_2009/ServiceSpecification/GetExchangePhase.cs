@@ -5,28 +5,24 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
     /// </summary>
     internal static class GetExchangePhase
     {
-        /// <summary>
-        /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
-        /// becomes Undefined.
-        /// </summary>
-        internal static Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase Get(Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP givenExchangePhase)
+        internal static Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase Get(
+            Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item81:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Base;
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item82:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.CostEstimate;
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item83:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest;
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item84:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Offer;
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item85:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.SideOffer;
-                case Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP.Item86:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Grant;
+                // Phases 31 and 91 had cases of their own too, for phases the model does not have.
+                case (GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._82):
+                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.CostEstimate;
+                case (GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._83):
+                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                case (GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._84):
+                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.Offer;
+                case (GAEB.GAEBXML.Schemas.V3_1_2009.tgAwardDP._93):
+                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                // Phase 84 is not the only case that matters here: 94 is accepted by the import
+                // check but maps to Undefined, as does any unlisted phase.
                 default:
-                    return Dravitia.AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
+                    return AVA.Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
             }
         }
     }

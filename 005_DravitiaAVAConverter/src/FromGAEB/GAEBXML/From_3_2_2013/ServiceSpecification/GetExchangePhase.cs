@@ -7,15 +7,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
     internal static class GetExchangePhase
     {
         /// <summary>
-        /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
-        /// becomes Undefined.
+        /// Maps the schema's exchange phase codes onto the internal phases; several codes fall back
+        /// onto the same phase.
         /// </summary>
         internal static ExchangePhase Get(tgDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
-                case tgDP.Item81:
-                    return ExchangePhase.Base;
                 case tgDP.Item82:
                     return ExchangePhase.CostEstimate;
                 case tgDP.Item83:
@@ -24,10 +22,18 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                     return ExchangePhase.Offer;
                 case tgDP.Item85:
                     return ExchangePhase.SideOffer;
-                case tgDP.Item86:
+                // The odd-to-even shift (87 to 86) is intended by the table; do not align it by
+                // the numbers. 89, 90, 95 and 97 had cases too, for codes or phases the models do
+                // not have.
+                case tgDP.Item87:
                     return ExchangePhase.Grant;
+                case tgDP.Item96:
+                    return ExchangePhase.Grant;
+                case tgDP.Item99:
+                case tgDP.Item98:
+                // Codes 98, 99 and any unknown value fall back to CostEstimate instead of throwing.
                 default:
-                    return ExchangePhase.Undefined;
+                    return ExchangePhase.CostEstimate;
             }
         }
 

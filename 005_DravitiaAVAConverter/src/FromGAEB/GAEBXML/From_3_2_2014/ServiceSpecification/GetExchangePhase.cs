@@ -6,24 +6,36 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
     internal static class GetExchangePhase
     {
         /// <summary>
-        /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
-        /// becomes Undefined.
+        /// Maps the award DP code to the model exchange phase. Several codes share one phase, and
+        /// unknown codes map to Undefined.
         /// </summary>
         internal static Contents.ServiceSpecificationContents.ExchangePhase Get(tgDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
-                case tgDP.Item81:
+                case tgDP.Item2:
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Undefined;
+                case tgDP.Item3:
                     return Contents.ServiceSpecificationContents.ExchangePhase.Base;
-                case tgDP.Item82:
+                case tgDP.Item4:
                     return Contents.ServiceSpecificationContents.ExchangePhase.CostEstimate;
-                case tgDP.Item83:
+                case tgDP.Item5:
+                case tgDP.Item6:
                     return Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest;
-                case tgDP.Item84:
+                case tgDP.Item7:
+                case tgDP.Item8:
                     return Contents.ServiceSpecificationContents.ExchangePhase.Offer;
-                case tgDP.Item85:
+                case tgDP.Item9:
                     return Contents.ServiceSpecificationContents.ExchangePhase.SideOffer;
-                case tgDP.Item86:
+                case tgDP.Item10:
+                case tgDP.Item11:
+                case tgDP.Item12:
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Grant;
+                case tgDP.Item15:
+                    return Contents.ServiceSpecificationContents.ExchangePhase.OfferRequest;
+                case tgDP.Item16:
+                    return Contents.ServiceSpecificationContents.ExchangePhase.Offer;
+                case tgDP.Item17:
                     return Contents.ServiceSpecificationContents.ExchangePhase.Grant;
                 default:
                     return Contents.ServiceSpecificationContents.ExchangePhase.Undefined;

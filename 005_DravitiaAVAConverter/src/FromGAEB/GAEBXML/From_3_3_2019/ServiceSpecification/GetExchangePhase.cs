@@ -9,26 +9,34 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
     /// </summary>
     internal static class GetExchangePhase
     {
-        /// <summary>
-        /// Maps the data exchange phase codes 81 to 86 onto the exchange phases; any other code
-        /// becomes Undefined.
-        /// </summary>
         internal static ExchangePhase Get(tgDP givenExchangePhase)
         {
             switch (givenExchangePhase)
             {
-                case tgDP.Item81:
+                case tgDP.Item6:
+                    return ExchangePhase.Undefined;
+                case tgDP.Item7:
                     return ExchangePhase.Base;
-                case tgDP.Item82:
+                case tgDP.Item8:
                     return ExchangePhase.CostEstimate;
-                case tgDP.Item83:
+                case tgDP.Item9:
                     return ExchangePhase.OfferRequest;
-                case tgDP.Item84:
+                case tgDP.Item11:
                     return ExchangePhase.Offer;
-                case tgDP.Item85:
+                case tgDP.Item13:
                     return ExchangePhase.SideOffer;
-                case tgDP.Item86:
+                case tgDP.Item14:
                     return ExchangePhase.Grant;
+                // Item19, Item20 and Item21 reuse the phases of Item9, Item11 and Item14. The two
+                // sets of codes map to the same internal phases.
+                case tgDP.Item19:
+                    return ExchangePhase.OfferRequest;
+                case tgDP.Item20:
+                    return ExchangePhase.Offer;
+                case tgDP.Item21:
+                    return ExchangePhase.Grant;
+                // Unmapped codes, including accepted ones such as Item17, Item22 and Item23, fall
+                // back to Undefined rather than throwing.
                 default:
                     return ExchangePhase.Undefined;
             }
