@@ -6,5 +6,11 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
         
         /// <remarks/>
         Item0,
+        
+        /// <remarks/>
+        EG_BA,
+        
+        /// <remarks/>
+        INT_BA,
     }
 }

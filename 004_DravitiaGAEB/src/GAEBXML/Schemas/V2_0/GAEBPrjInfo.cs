@@ -20,7 +20,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
         
         private System.Nullable<GAEBPrjInfoBidCommPerm> _bidCommPerm;
         
-        private System.Collections.Generic.List<string> _communication;
+        private System.Collections.Generic.List<GAEBPrjInfoCommunication> _communication;
         
         private System.Collections.Generic.List<Text> _addText;
         
@@ -102,11 +102,11 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute("Communication", DataType="normalizedString")]
-        public System.Collections.Generic.List<string> Communication {
+        [System.Xml.Serialization.XmlElementAttribute("Communication")]
+        public System.Collections.Generic.List<GAEBPrjInfoCommunication> Communication {
             get {
                 if ((this._communication == null)) {
-                    this._communication = new System.Collections.Generic.List<string>();
+                    this._communication = new System.Collections.Generic.List<GAEBPrjInfoCommunication>();
                 }
                 return this._communication;
             }

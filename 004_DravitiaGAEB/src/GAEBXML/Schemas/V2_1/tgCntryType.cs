@@ -10,5 +10,10 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
         EEA,
 
         Other,
+
+        // Names the 2.0 uplift uses for the values above, in their order.
+        EG_BA = EEA,
+
+        INT_BA = Other,
     }
 }

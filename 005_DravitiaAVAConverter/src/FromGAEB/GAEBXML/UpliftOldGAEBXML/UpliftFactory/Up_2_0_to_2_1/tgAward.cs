@@ -29,9 +29,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
                     CntryName = source.OWN.CntryName
                 };
 
-                // The 2.0 model knows no country type values that tell EEA from other countries,
-                // so the country type is not carried over.
-
+                // Any other country type leaves the target's default value in place.
+                switch(source.OWN.CntryType)
+                {
+                    case CntryType.EG_BA:
+                        target.OWN.CntryType = GAEB.GAEBXML.Schemas.V2_1.tgCntryType.EG_BA;
+                        break;
+                    case CntryType.INT_BA:
+                        target.OWN.CntryType = GAEB.GAEBXML.Schemas.V2_1.tgCntryType.INT_BA;
+                        break;
+                }
+               
                 target.OWN.DPNo = source.OWN.DPNo;
             }
 

@@ -39,8 +39,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
                 }
             }
 
-            // Each 2.0 communication entry becomes a 2.1 entry in the same order. The 2.0 model
-            // holds each entry as one text, so it is carried over as the question.
+            // Each question and response pair is copied into a new 2.1 communication entry in the
+            // same order.
             if (givenInfo.Communication != null && givenInfo.Communication.Count > 0)
             {
                 upliftedPrjInfo.Communication = new List<ga21.tgCommunication>();
@@ -48,7 +48,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.UpliftOldGAEBXML.UpliftFactory
                 {
                     upliftedPrjInfo.Communication.Add(new ga21.tgCommunication
                     {
-                        Question = communication
+                        Question = communication.Question,
+                        Response = communication.Response
                     });
                 }
             }
