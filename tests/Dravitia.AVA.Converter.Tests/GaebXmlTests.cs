@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -144,8 +145,6 @@ namespace Dravitia.AVA.Converter.Tests
         [InlineData("82", ExchangePhase.CostEstimate, GAEBTargetExchangePhase.CostEstimate)]
         [InlineData("83", ExchangePhase.OfferRequest, GAEBTargetExchangePhase.OfferRequest)]
         [InlineData("84", ExchangePhase.Offer, GAEBTargetExchangePhase.Offer)]
-        [InlineData("85", ExchangePhase.SideOffer, GAEBTargetExchangePhase.SideOffer)]
-        [InlineData("86", ExchangePhase.Grant, GAEBTargetExchangePhase.Grant)]
         public void ExchangePhaseIsReadFromAndWrittenAsTheDataPhase(string dp, ExchangePhase phase, GAEBTargetExchangePhase targetPhase)
         {
             var gaebXml = File.ReadAllText(DataFile("Hall_3_3.X83"))
@@ -158,6 +157,25 @@ namespace Dravitia.AVA.Converter.Tests
             // Written with the phase as target, the file carries the data phase again.
             var written = new StreamReader(Export(project, DestinationGAEBType.GAEBXML_V3_3, targetPhase)).ReadToEnd();
             Assert.Contains($"<DP>{dp}</DP>", written);
+        }
+
+        // The accepted phases as the import checks list them: GAEB 2000 refuses 89 (Item13), GAEB
+        // XML 3.3 imports 52 (listed; no phase of the model, so Undefined) and refuses 86 (not listed).
+        [Theory]
+        [InlineData("Gaeb2000/Kindergarten.P83", "[DP]83", "[DP]89", null)]
+        [InlineData("GaebXml/Hall_3_3.X83", "<DP>83</DP>", "<DP>52</DP>", ExchangePhase.Undefined)]
+        [InlineData("GaebXml/Hall_3_3.X83", "<DP>83</DP>", "<DP>86</DP>", null)]
+        public void OnlyTheListedExchangePhasesAreImported(string file, string dpInFile, string dp, ExchangePhase? phase)
+        {
+            var text = Gaeb2000And90Files.ReadText(file).Replace(dpInFile, dp);
+            Func<Project> import = file.EndsWith(".P83") ? () => Gaeb2000And90Files.Import(file, text) : () => ImportText(text);
+
+            if (phase == null)
+            {
+                Assert.Throws<NotSupportedException>(import);
+                return;
+            }
+            Assert.Equal(phase, import().ServiceSpecifications[0].ExchangePhase);
         }
 
         [Theory]
