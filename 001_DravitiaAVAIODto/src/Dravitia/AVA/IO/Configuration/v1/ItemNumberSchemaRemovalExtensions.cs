@@ -122,8 +122,9 @@ namespace Dravitia.AVA.IO.Configuration.v1
                 // as it is now part of the parent group
                 if (group.ItemNumber?.ItemNumberSchema is not null)
                 {
-                    // This value is cleared but not saved in the dictionary, so restoring cannot
+                    // This value is saved in the dictionary before clearing, so restoring can
                     // bring it back.
+                    originalItemNumbers.Add(group.ItemNumber, group.ItemNumber.ItemNumberSchema);
                     group.ItemNumber.ItemNumberSchema = null;
                 }
 
