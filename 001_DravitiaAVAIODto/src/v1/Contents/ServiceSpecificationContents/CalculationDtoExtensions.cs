@@ -15,8 +15,8 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
     {
         #region To Dto
         /// <summary>
-        /// Catalogue references are converted by hand so that shared references pass through the
-        /// reference handler; project catalogues are never written to the DTO by this mapper.
+        /// Project catalogues and catalogue references are converted by hand so that shared
+        /// instances pass through the reference handler.
         /// </summary>
         [MapperIgnoreSource(nameof(Calculation.CatalogueReferences))]
         [MapperIgnoreTarget(nameof(CalculationDto.CatalogueReferences))]
@@ -50,6 +50,22 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
             // The pair is registered before the catalogue references are converted, so a nested
             // object that leads back to this calculation can find the DTO already made.
             referenceHandler.AddReference(source, retObject);
+
+            if (source.ProjectCatalogues?.Any() == true)
+            {
+                retObject.ProjectCatalogues = new();
+                foreach (var projectCatalogue in source.ProjectCatalogues)
+                {
+                    if (referenceHandler.TryGetRetReference<CatalogueDto>(projectCatalogue, out var exportedCatalogue))
+                    {
+                        retObject.ProjectCatalogues.Add(exportedCatalogue);
+                        continue;
+                    }
+
+                    var convertedCatalogue = projectCatalogue.ConvertToDto(referenceHandler);
+                    retObject.ProjectCatalogues.Add(convertedCatalogue!);
+                }
+            }
 
             // A null or empty list leaves the DTO's CatalogueReferences as the mapper produced it,
             // since the list is created only when there is at least one entry.
