@@ -28,6 +28,7 @@ namespace Dorvolia.Wpf.Dimensioning.Controls.SizePivot
         private Func<TResultItem, decimal?> valueFunction;
         private Func<TResultItem, PivotColor> colorFunction;
         private Size? pivotSelectedSize;
+        private bool secondColumnVisible;
 
 
 
@@ -95,7 +96,17 @@ namespace Dorvolia.Wpf.Dimensioning.Controls.SizePivot
 
 
 
-        public bool SecondColumnVisible { get; set; }
+        public bool SecondColumnVisible
+        {
+            get { return secondColumnVisible; }
+            set
+            {
+                if (value == secondColumnVisible)
+                    return;
+                secondColumnVisible = value;
+                OnPropertyChanged();
+            }
+        }
 
         public Func<TResultItem, decimal?> ValueFunction
         {
