@@ -102,9 +102,9 @@ public partial class ValueWithUnitView : UserControl, INotifyDependencyPropertyC
 
 	public Unit[] UnitList
 	{
-		// Copies to a new array on each read; with the default empty array, Any() is false and the
-		// null checks on UnitList are never reached.
-		get => ((IEnumerable<Unit>)GetValue(UnitListProperty)).ToArray();
+		// Copies to a new array on each read; a null value reads as null, so the null checks on
+		// UnitList apply.
+		get => ((IEnumerable<Unit>)GetValue(UnitListProperty))?.ToArray();
 		set => SetValue(UnitListProperty, value);
 	}
 
@@ -541,11 +541,14 @@ public partial class ValueWithUnitView : UserControl, INotifyDependencyPropertyC
 			self.UnitList = new[] { (Unit)e.NewValue };
 		}
 
-		// When no default unit is set yet, the previous internal unit becomes the default, so the
-		// base unit for conversions is never left Undefined once any unit has been chosen.
+		// When no default unit is set yet, the previous internal unit (or the new unit, if none was
+		// set) becomes the default, so the base unit for conversions is never left Undefined once
+		// any unit has been chosen.
 		if (self.DefaultUnit == default)
 		{
-			self.DefaultUnit = self.InternalCurrentUnit;
+			self.DefaultUnit = self.InternalCurrentUnit != Unit.Undefined
+				? self.InternalCurrentUnit
+				: (Unit)e.NewValue;
 		}
 
 		// Undefined means "use the default unit", so the internal unit, the format and the
