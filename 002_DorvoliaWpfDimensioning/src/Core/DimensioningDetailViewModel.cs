@@ -522,9 +522,10 @@ public class DimensioningDetailViewModel<TResultItem> : BaseDetailEntityViewMode
         // events never accumulate. Example: price 100 with two accessories of 3 × 10 and 1 × 25
         // gives 100 + 30 + 25 = 155.
         SelectedItem.MetaProperties.TotalPrice = SelectedItem.MetaProperties.Price;
-        // Accessories is enumerated without a null check here, unlike in
+        // Accessories is skipped when it is null, as in
         // AddToProjectCommandExecute; each accessory contributes its instance count times its unit
         // price.
-        foreach (var accessory in SelectedItem.Accessories) SelectedItem.MetaProperties.TotalPrice += accessory.MetaProperties.CountOfInstances * accessory.MetaProperties.Price;
+        if (SelectedItem.Accessories is not null)
+            foreach (var accessory in SelectedItem.Accessories) SelectedItem.MetaProperties.TotalPrice += accessory.MetaProperties.CountOfInstances * accessory.MetaProperties.Price;
     }
 }
