@@ -86,9 +86,9 @@ namespace Dorvolia.Wpf.Dimensioning.Core
 
         public bool HideEmptyOctaves
         {
-            // Returns the inverse of the value the setter stores, so reading back a written true
-            // gives false.
-            get => !this.columnFactory.HideEmptyOctaves;
+            // Returns the value the setter stores, so reading back a written true
+            // gives true.
+            get => this.columnFactory.HideEmptyOctaves;
             set => this.columnFactory.HideEmptyOctaves = value;
         }
 
