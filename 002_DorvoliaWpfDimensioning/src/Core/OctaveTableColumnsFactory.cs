@@ -61,7 +61,7 @@ namespace Dorvolia.Wpf.Dimensioning.Core
             return new GridColumnModel
                    {
                        Binding        = $"{nameof(MultiOctaveRow.GetThis)}[{index}]",
-                       ValueConverter = new SoundPowerDisplayTextConverter { ShowValuesLessThan20 = octaveInfo.ShowValuesLess20 },
+                       ValueConverter = new SoundPowerDisplayTextConverter { ShowValuesLessThan20 = ShowValuesLessThan20 || octaveInfo.ShowValuesLess20 },
                        Name           = $"Col{index}",
                        DisplayName    = octaveInfo.Header,
                        AllowSorting   = DefaultBoolean.False,
