@@ -62,7 +62,7 @@ namespace Dorvolia.Wpf.Dimensioning.Core
 
             var rangeMin = range != null ? range.MinValue    : decimal.MaxValue;
             // Every list entry must convert to decimal or Convert throws.
-            var listMin  = values != null ? values.Select( v => Convert.ToDecimal( v.UntypedValue ) ).Min() : decimal.MaxValue;
+            var listMin  = values != null && values.Any() ? values.Select( v => Convert.ToDecimal( v.UntypedValue ) ).Min() : decimal.MaxValue;
             return Math.Min( rangeMin, listMin );
 
         }
