@@ -13,10 +13,11 @@ namespace Dorvolia.Wpf.Dimensioning.DataClasses
         { }
 
         /// <summary>
-        /// This constructor ignores the serialized data and does not call the base deserialization
-        /// constructor, so a deserialized instance starts empty.
+        /// This constructor passes the serialized data to the base deserialization
+        /// constructor, so a deserialized instance keeps its stored entries.
         /// </summary>
         protected DataFormatDictionary(SerializationInfo serializationInfo, StreamingContext streamingContext)
+            : base(serializationInfo, streamingContext)
         { }
     }
 }
