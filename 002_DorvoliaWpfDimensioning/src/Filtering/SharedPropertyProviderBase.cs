@@ -240,7 +240,7 @@ where TResultItem : ProductInstance, IPositionInfo
             if ((property, productClasses) == (0, null))
                 AllowedProducts.Add((propertyId, newAllowedProducts));
 
-            foreach (var product in productClasses)
+            foreach (var product in productClasses ?? new List<IProductClass>())
             {
                 if (!productClasses.Contains(product))
                     productClasses.Add(product);
@@ -342,6 +342,8 @@ where TResultItem : ProductInstance, IPositionInfo
             filterVm.FilterPropertyChanged -= FilterPropertyChanged;
         }
         FilterViewModels.Clear();
+        PropertyInitializationBy.Clear();
+        PropertyValueRestriction.Clear();
     }
 
     private void FilterPropertyChanged(object sender, FilterPropertyChangedEventArgs e)
@@ -359,7 +361,7 @@ where TResultItem : ProductInstance, IPositionInfo
         foreach (var productInstance in SelectedProductInstances)
         {
             if (!productInstance.ContainsKey(e.PropertyId))
-                return;
+                continue;
             var value = productInstance[e.PropertyId];
             if (value == null)
                 continue;
@@ -367,7 +369,7 @@ where TResultItem : ProductInstance, IPositionInfo
             // The selected value is matched against the valid values to find which product classes
             // carry it. A null result means no value list exists for this property, so it adds no
             // step.
-            List<IProductClass> productClassesForRange = validValues.Item1?.FirstOrDefault(v => v.UntypedValue == value.UntypedValue)?.Products;
+            List<IProductClass> productClassesForRange = validValues.Item1?.FirstOrDefault(v => Equals(v.UntypedValue, value.UntypedValue))?.Products;
             if(productClassesForRange != null) // if productClassesForRange == null -> property is not source
                 SetAllowedProducts(e.PropertyId, productClassesForRange);
         }
@@ -744,7 +746,7 @@ where TResultItem : ProductInstance, IPositionInfo
     IEqualityComparer<IValue> EqualityComparerIValueByKey =>
         ComparerFactory.CreateComparer<IValue>(
             a => a == null ? 0 : a.UntypedValue.GetHashCode(),
-            (a, b) => (a == null && b == null) || (a != null && b != null && (a.UntypedValue ?? a.Text) == (b.UntypedValue ?? b.Text)));
+            (a, b) => (a == null && b == null) || (a != null && b != null && Equals(a.UntypedValue ?? a.Text, b.UntypedValue ?? b.Text)));
 
     IEqualityComparer<IValue> EqualityComparerIValueByValue =>
         ComparerFactory.CreateComparer<IValue>(
