@@ -96,11 +96,11 @@ public class FilterProductViewModel : BaseFilterViewModel, IFilterPartViewModel<
             }
             break;
          case BaseTypePropertyId:
-            // Base types are reset to all offered values whenever any offered value is missing
-            // from the selection, so the filter always ends up holding every offered base type.
+            // Base types are reset to all offered values when the selection is empty or holds a
+            // value that is no longer offered, so a valid partial selection is kept.
             if (overrideExistingValue || AirFlowControllerFilter.SelectedBaseTypeKeys == null ||
                 !AirFlowControllerFilter.SelectedBaseTypeKeys.Any() ||
-                !BaseTypeDataSource.All(b => AirFlowControllerFilter.SelectedBaseTypeKeys.Any(x => x == b.Value)))
+                !AirFlowControllerFilter.SelectedBaseTypeKeys.All(x => BaseTypeDataSource.Any(b => b.Value == x)))
             {
                AirFlowControllerFilter.SelectedBaseTypeKeys = BaseTypeDataSource.Select(v => v.Value).ToList();
             }
