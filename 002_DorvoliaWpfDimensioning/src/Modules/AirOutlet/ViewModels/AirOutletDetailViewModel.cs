@@ -84,9 +84,8 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.AirOutlet.ViewModels
 
         private void OnFilterChanged()
         {
-            // Throws if Filter is set to null, because EnvironmentInfo is read without a null
-            // check.
-            Room = Filter.EnvironmentInfo.Room;
+            // A null Filter clears the room.
+            Room = Filter?.EnvironmentInfo.Room;
         }
 
         public override void ListSelectedItemChanged(object selectedItem)
