@@ -123,7 +123,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.AirOutlet.ViewModels.Filter
                         // Goes through the view-model property so the binding is notified; a
                         // default key that matches no option gives an empty list, which the next
                         // line fills with all boxes.
-                        PlenumBoxKeyList = !string.IsNullOrEmpty(defaultPelenumBoxKey) ? PlenumBoxDataSource.Where(v => v.Value == defaultPelenumBoxKey).ToList<object>() : null;
+                        PlenumBoxKeyList = !string.IsNullOrEmpty(defaultPelenumBoxKey) ? PlenumBoxDataSource.Where(v => v.Value == defaultPelenumBoxKey).Select(v => v.Value).ToList<object>() : null;
                         PreventEmptyPlenumBox();
                     }
                     break;
@@ -568,8 +568,8 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.AirOutlet.ViewModels.Filter
             {
                 product.BladeType = BladeTypeDataSource?.FirstOrDefault(v => v.Value == AirOutletFilter.BladeTypeKey);
             }
-            // Refreshes the properties that depend on PropertyIDs.LipSeal.
-            SharedPropertyProvider.InitDependentProperties(PropertyIDs.LipSeal);
+            // Refreshes the properties that depend on PropertyIDs.BladeType.
+            SharedPropertyProvider.InitDependentProperties(PropertyIDs.BladeType);
         }
 
         private void OnFrontplateColoringChanged()
