@@ -204,8 +204,8 @@ public class FilterProductViewModel :
         // Ids with no match in the current list come back as null entries rather than being
         // dropped.
         get => AirOutletFilter?.SelectedProductIds?.Select(pId => ProductsDataSource.FirstOrDefault(p => p.Id == pId)).Cast<object>().ToList();
-        // Id 0 is removed, so null or unset products never end up in the filter's selection.
-        set => AirOutletFilter.SelectedProductIds = value?.Cast<IProductClass>().Select(p => p.Id).Where(id => id != 0).ToArray();
+        // Null entries and id 0 are removed, so null or unset products never end up in the filter's selection.
+        set => AirOutletFilter.SelectedProductIds = value?.Cast<IProductClass>().Where(p => p != null).Select(p => p.Id).Where(id => id != 0).ToArray();
     }
 
     public bool RestrictProduct(IProductClass product) {
