@@ -226,7 +226,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.AirOutlet.ViewModels.Filter
                     if (MoreSignificant(idProperty, PropertyNames.PropertyNamePlenumBox))
                     {
                         yield return resultItemAfterHoleSize;
-                        yield break;
+                        continue;
                     }
 
                     var resultAfterPlenumBox =
@@ -293,11 +293,11 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.AirOutlet.ViewModels.Filter
             }
 
             // Keys are resolved to entries of PlenumBoxDataSource. A key with no matching entry
-            // yields null, which the Where then dereferences.
+            // yields null, which the Where then skips.
             IEnumerable<PropertyValue<string>> filteredPlenumBoxDataSource =
                 airOutletFilter.PlenumBoxKeyList.Select(plenumBoxKey =>
                         PlenumBoxDataSource.FirstOrDefault(plenumBox => plenumBox.Value == plenumBoxKey))
-                    .Where(plenumBox => PlenumBoxDataSource.Any(p => p.Value == plenumBox.Value &&
+                    .Where(plenumBox => plenumBox != null && PlenumBoxDataSource.Any(p => p.Value == plenumBox.Value &&
                                                                      p.Products.Any(product =>
                                                                          product.Id == item.ProductClass.Id)));
 
