@@ -89,7 +89,7 @@ public class DorvoliaNetListViewModel : BaseListEntityViewModel<DorvoliaNetInsta
             return;
         }
 
-        if (SelectedItem == null)
+        if (sender is not DorvoliaNetInstance changingEntry)
         {
             return;
         }
@@ -100,13 +100,13 @@ public class DorvoliaNetListViewModel : BaseListEntityViewModel<DorvoliaNetInsta
         // above CurrentMax and larger than the old value, so lowering an already exceeded count
         // never asks. For example, with CurrentMax 4, going from 3 to 5 asks, but going from 6 to
         // 5 does not.
-        if ((int)eventArgs.Value > SelectedItem.CurrentMax)
+        if ((int)eventArgs.Value > changingEntry.CurrentMax)
         {
 
             if ((int)eventArgs.OldValue < (int)eventArgs.Value)
             {
                 string message;
-                switch (SelectedItem.SelectionInfo.Key)
+                switch (changingEntry.SelectionInfo.Key)
                 {
                     case "0412":
                         message = Dorvolia.Glossary.Dimensioning.MaximumExceeded_AB01;
