@@ -40,7 +40,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
                 // Returns early when the old and new lists are both null or hold equal items in
                 // the same order. A reload that brings the same options then raises no change
                 // notification, so the bound list is not refreshed needlessly.
-                if (_addonPartL1DataSource == null && value == null || _addonPartL1DataSource != null && _addonPartL1DataSource.SequenceEqual(value)) return;
+                if (_addonPartL1DataSource == null && value == null || _addonPartL1DataSource != null && value != null && _addonPartL1DataSource.SequenceEqual(value)) return;
                 _addonPartL1DataSource = value;
                 this.OnPropertyChanged(nameof(AddonPartL1DataSource));
             }
@@ -52,7 +52,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
             get => _addonPartL2DataSource;
             set
             {
-                if (_addonPartL2DataSource == null && value == null || _addonPartL2DataSource != null && _addonPartL2DataSource.SequenceEqual(value)) return;
+                if (_addonPartL2DataSource == null && value == null || _addonPartL2DataSource != null && value != null && _addonPartL2DataSource.SequenceEqual(value)) return;
                 _addonPartL2DataSource = value;
                 this.OnPropertyChanged(nameof(AddonPartL2DataSource));
             }
@@ -64,7 +64,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
             get => _connectionNozzleL1DataSource;
             set
             {
-                if (_connectionNozzleL1DataSource == null && value == null || _connectionNozzleL1DataSource != null && _connectionNozzleL1DataSource.SequenceEqual(value)) return;
+                if (_connectionNozzleL1DataSource == null && value == null || _connectionNozzleL1DataSource != null && value != null && _connectionNozzleL1DataSource.SequenceEqual(value)) return;
                 _connectionNozzleL1DataSource = value;
                 this.OnPropertyChanged(nameof(ConnectionNozzleL1DataSource));
             }
@@ -76,7 +76,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
             get => _connectionNozzleL2DataSource;
             set
             {
-                if (_connectionNozzleL2DataSource == null && value == null || _connectionNozzleL2DataSource != null && _connectionNozzleL2DataSource.SequenceEqual(value)) return;
+                if (_connectionNozzleL2DataSource == null && value == null || _connectionNozzleL2DataSource != null && value != null && _connectionNozzleL2DataSource.SequenceEqual(value)) return;
                 _connectionNozzleL2DataSource = value;
                 this.OnPropertyChanged(nameof(ConnectionNozzleL2DataSource));
             }
@@ -88,7 +88,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
             get => _installationTypeDataSource;
             set
             {
-                if (_installationTypeDataSource == null && value == null || _installationTypeDataSource != null && _installationTypeDataSource.SequenceEqual(value)) return;
+                if (_installationTypeDataSource == null && value == null || _installationTypeDataSource != null && value != null && _installationTypeDataSource.SequenceEqual(value)) return;
                 _installationTypeDataSource = value;
                 this.OnPropertyChanged(nameof(InstallationTypeDataSource));
             }
@@ -100,7 +100,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
             get => _installationVariantDataSource;
             set
             {
-                if (_installationVariantDataSource == null && value == null || _installationVariantDataSource != null && _installationVariantDataSource.SequenceEqual(value)) return;
+                if (_installationVariantDataSource == null && value == null || _installationVariantDataSource != null && value != null && _installationVariantDataSource.SequenceEqual(value)) return;
                 _installationVariantDataSource = value;
                 this.OnPropertyChanged(nameof(InstallationVariantDataSource));
             }
