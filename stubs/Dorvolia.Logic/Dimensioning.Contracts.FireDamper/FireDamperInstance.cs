@@ -21,6 +21,7 @@ public class FireDamperInstance : ProductInstance, IPositionInfo
     public IValue<string> BoardsOR32 { get; set; }
     public IValue<string> ConnectionNozzleL1 { get; set; }
     public IValue<string> ConnectionNozzleL2 { get; set; }
+    public IValue<string> ControlUnit { get; set; }
     public IValue<string> DamperBladeType { get; set; }
     public IValue<string> Design { get; set; }
     public IValue<string> FillingPlate { get; set; }

@@ -666,7 +666,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
 		{
 			foreach (var productInstance in SharedPropertyProvider.ProductInstances)
 			{
-				productInstance.Actuator = (WiParts.Contracts.IValue<string>)ControlUnitDataSource?.FirstOrDefault(v => v.Value == FireDamperFilter.ControlUnitKey);
+				productInstance.ControlUnit = (WiParts.Contracts.IValue<string>)ControlUnitDataSource?.FirstOrDefault(v => v.Value == FireDamperFilter.ControlUnitKey);
 			}
 
 			SharedPropertyProvider.InitDependentProperties(88);
