@@ -119,7 +119,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.FireDamper.ViewModels.Filter
 
         private void OnSelectedProductGroupKeyChanged()
         {
-            SelectedProductGroup = ProductGroupDataSource.FirstOrDefault(v => v.Value == FireDamperFilter.ProductGroupKey);
+            SelectedProductGroup = ProductGroupDataSource.FirstOrDefault(v => v.Value == FireDamperFilter.ProductGroupKey) ?? ProductGroupForContext;
             // Shapes are restricted by the selected group, so SelectedProductGroup must be
             // assigned before InitShapes runs.
             InitShapes();
