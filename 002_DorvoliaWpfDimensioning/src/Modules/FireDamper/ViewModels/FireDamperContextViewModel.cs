@@ -75,6 +75,7 @@ public class FireDamperContextViewModel
     public override void OnClosing(CancelEventArgs cancelEventArgs)
     {
         base.OnClosing(cancelEventArgs);
+        if (cancelEventArgs.Cancel) return;
         searcher.FoundItem -= Searcher_FoundItem;
         searcher.SearchEnded -= SearcherOnSearchEnded;
     }
