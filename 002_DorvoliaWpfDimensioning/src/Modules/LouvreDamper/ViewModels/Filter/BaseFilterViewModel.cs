@@ -108,7 +108,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter
 
     public virtual void OnFilterChanged()
     {
-      this.OnPropertyChanged("AirFlowControllerFilter");
+      this.OnPropertyChanged("LouvreDamperFilter");
     }
 
     protected virtual void Filter_PropertyChanged(object sender, PropertyChangedEventArgs e)
