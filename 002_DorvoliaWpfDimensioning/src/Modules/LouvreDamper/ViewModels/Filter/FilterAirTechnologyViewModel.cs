@@ -195,9 +195,14 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter
       switch (this.ModuleContext)
       {
         case Literals.ModuleContext.MultiLeafDamper:
-          // Max throws on an empty selection. This is reached only after
-          // OnSelectedProductIdsChanged has confirmed products exist, or through id 150 or a
-          // linkage change.
+          // With no selected products there is nothing to derive a maximum from, so the previous
+          // range stays in place, as for the inflow velocity range.
+          if (this.SharedPropertyProvider.SelectedProductInstances == null
+            || !this.SharedPropertyProvider.SelectedProductInstances.Any())
+          {
+            return;
+          }
+
           rangeMax = (decimal)this.SharedPropertyProvider.SelectedProductInstances.Max(p => this.SharedPropertyProvider.CalculatorLouvreDamper.PressureDropMax(p));
           break;
         case Literals.ModuleContext.PressureReliefDamper:
