@@ -197,14 +197,14 @@ public class FilterArrangementViewModel : BaseFilterViewModel, IFilterPartViewMo
         {
             width = SubtractFrameOffsets(width);
             // Without a single-size range from the provider, both counts fall back to 1.
-            maxCount = rangeSingle is not null ? CalculateCount(width, rangeSingle.MaxValue) : 1;
+            maxCount = rangeSingle is not null ? CalculateCount(width, rangeSingle.MaxValue, true) : 1;
             minCount = rangeSingle is not null ? CalculateCount(width, rangeSingle.MinValue) : 1;
         }
         else
         {
             int wMin = SubtractFrameOffsets((int)rangeOverall.MinValue);
             int wMax = SubtractFrameOffsets((int)rangeOverall.MaxValue);
-            maxCount = rangeSingle is not null ? CalculateCount(wMin, rangeSingle.MaxValue) : 1;
+            maxCount = rangeSingle is not null ? CalculateCount(wMin, rangeSingle.MaxValue, true) : 1;
             minCount = rangeSingle is not null ? CalculateCount(wMax, rangeSingle.MinValue) : 1;
         }
 
@@ -213,15 +213,15 @@ public class FilterArrangementViewModel : BaseFilterViewModel, IFilterPartViewMo
 
     /// <summary>
     /// Divides the space left after the first unit by one unit plus an 85 gap between units. For
-    /// example, w 1000 and wSingle 300 give 700 / 385 = 1.82, which truncates to 1. The two
-    /// additions then return 3.
+    /// example, w 1000 and wSingle 300 give 700 / 385 = 1.82, which truncates to 1. Adding the
+    /// first unit then returns 2. Rounded up, the fewest units no wider than wSingle: 3.
     /// </summary>
-    private int CalculateCount(double w, double wSingle)
+    private int CalculateCount(double w, double wSingle, bool roundUp = false)
     {
         double count = ((double)w - wSingle) / (wSingle + 85);
         // A zero quotient, or a negative one above -1, casts to 0, so the method returns 1.
         if (count > 0)
-            count = Math.Truncate(count) + 1;
+            count = roundUp ? Math.Ceiling(count) : Math.Truncate(count);
         return (int)count + 1;
     }
     
