@@ -82,6 +82,9 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter
                     150, (() => LinkageTypeDataSource, () => LouvreDamperFilter!.LinkageTypeKey)
                 },
                 {
+                    149, (() => BearingBushingDataSource, () => LouvreDamperFilter!.BearingBushingKey)
+                },
+                {
                     145, (() => WallFrameDataSource, () => LouvreDamperFilter!.WallFrameKey)
                 },
                 {
@@ -326,6 +329,9 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter
                 case "LinkageTypeKey":
                     PropertyValueChanged(150);
                     break;
+                case "BearingBushingKey":
+                    PropertyValueChanged(149);
+                    break;
                 case "WallFrameKey":
                     PropertyValueChanged(145);
                     break;
@@ -374,7 +380,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter
             foreach (var productInstance in SharedPropertyProvider.ProductInstances)
             {
                 productInstance.Tint =
-                    TintDataSource.FirstOrDefault(v => v.Value == LouvreDamperFilter.TintKey);
+                    TintDataSource?.FirstOrDefault(v => v.Value == LouvreDamperFilter.TintKey);
             }
 
             SharedPropertyProvider.InitDependentProperties(137);
@@ -594,7 +600,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter
             get => tintDataSource;
             set
             {
-                if (tintDataSource?.SequenceEqual(value!) ?? value == null)
+                if (value == null ? tintDataSource == null : tintDataSource?.SequenceEqual(value) == true)
                     return;
 
                 tintDataSource = value;
