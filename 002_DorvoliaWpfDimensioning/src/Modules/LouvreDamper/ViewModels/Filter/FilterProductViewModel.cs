@@ -64,9 +64,9 @@ public class FilterProductViewModel : BaseFilterViewModel, IFilterPartViewModel<
                 }
                 if (overrideExistingValue)
                 {
-                    // Forcing defaults selects every listed product, not just the first, even when
-                    // only one may be chosen.
-                    SelectedProducts = ProductsDataSource.Cast<object>().ToList();
+                    // Forcing defaults selects every listed product, or only the first when just
+                    // one may be chosen.
+                    SelectedProducts = (ExclusiveProductSelection ? ProductsDataSource.Cast<object>().Take(1) : ProductsDataSource.Cast<object>()).ToList();
                 }
                 break;
             case (int)PropertyId.DamperType:
@@ -224,9 +224,10 @@ public class FilterProductViewModel : BaseFilterViewModel, IFilterPartViewModel<
         var products = SharedPropertyProvider.ProductClassProvider.GetProductClassesByGroup(productGroup.Value);
         ProductsDataSource = products.Where(RestrictProduct).ToArray();
 
-        // An existing selection is kept as is, and allowed products are then not reinitialised.
+        // An existing selection is kept as is; allowed products are still reinitialised.
         if(SelectedProducts.Any())
         {
+            SharedPropertyProvider.InitAllowedProducts(ProductsDataSource);
             return;
         }
 
