@@ -45,16 +45,22 @@ class LouvreDamperRangesContainerList : List<LouvreDamperRangesContainer>
                 // With no linkage types, a single null entry is looped over.
                 foreach (var linkageType in linkageTypes.Item1 ?? new PropertyValue[1])
                 {
-                    productSample.LinkageType = new PropertyValue<string>(linkageType.UntypedValue.ToString(), linkageType.Text);
+                    if (linkageType is not null)
+                    {
+                        productSample.LinkageType = new PropertyValue<string>(linkageType.UntypedValue.ToString(), linkageType.Text);
+                    }
                     var widths = PropertyProvider.RestrictedValidValues((int)PropertyId.Width, productSample).Item1;
-                    var firstWidth = widths.FirstOrDefault();
-                    var lastWidth = widths.LastOrDefault();
+                    var firstWidth = widths?.FirstOrDefault();
+                    var lastWidth = widths?.LastOrDefault();
                     
                     // With one valid width, first and last coincide and the same size is
                     // calculated twice.
                     foreach (var width in new[] { firstWidth, lastWidth })
                     {
-                        productSample.Width = (int)width.UntypedValue;
+                        if (width is not null)
+                        {
+                            productSample.Width = (int)width.UntypedValue;
+                        }
 
                         var heights = PropertyProvider.RestrictedValidValues((int)PropertyId.Height, productSample).Item1;
                         if (heights is not null && heights.Any())
