@@ -199,9 +199,10 @@ public class OptionsDetailViewModel : BaseDetailEntityViewModel<AppConfiguration
         try
         {
             // A false result returns without switching mode, so the user stays in Edit; the
-            // finally block still reports success because no exception was set.
+            // finally block then reports an error.
             if (!DataManager.SaveConfiguration(SelectedItem!))
             {
+                exception = new InvalidOperationException();
                 return;
             }
 
