@@ -179,7 +179,12 @@ public class ProductDocumentationDetailViewModel : BaseDetailEntityViewModel<Pro
         }
         // The selected path must be an absolute URI, since the Uri constructor throws on relative
         // or malformed strings.
-        DocumentExists = await fileDownloader.DownloadAsync(new Uri(SelectedItem.Path), LocalDocumentPath);
+        var item = SelectedItem;
+        var downloaded = await fileDownloader.DownloadAsync(new Uri(item.Path), LocalDocumentPath);
+        if (ReferenceEquals(item, SelectedItem))
+            DocumentExists = downloaded;
+        else
+            CheckLocalFileExists();
     }
 
     public IUiDelegateCommand OpenExternalCommand { get; private set; }
