@@ -23,12 +23,12 @@ public class AddNewPositionCommand : UiDelegateCommandBase
 
     public Func<bool> CanExecuteFunction { get; set; }
     /// <summary>
-    /// When CanExecuteFunction is set, its result alone decides, because &amp;&amp; binds tighter
-    /// than ??. The read-only and current-project checks then do not apply.
+    /// When CanExecuteFunction is set, its result replaces the base check.
+    /// The read-only and current-project checks always apply.
     /// </summary>
     public override bool CanExecute(object parameter)
     {
-        return CanExecuteFunction?.Invoke() ?? base.CanExecute(parameter)
+        return (CanExecuteFunction?.Invoke() ?? base.CanExecute(parameter))
                                             && positionTreeViewModel.ReadOnly == false
                                             && positionTreeViewModel.CurrentProject != null;
     }
