@@ -23,7 +23,7 @@ public class DropRecordEventArgsConverter : EventArgsConverterBase<TreeListDropE
         // Null when the target node holds something other than a ProjectPositionEntity.
         operationArgs.TargetPositionEntity = args.TargetNode.Content as ProjectPositionEntity;
         operationArgs.DropTargetType = args.DropTargetType;
-        operationArgs.IsFromOutside = args.SourceControl == args.DataControl;
+        operationArgs.IsFromOutside = args.SourceControl != args.DataControl;
         return operationArgs;
     }
 }
