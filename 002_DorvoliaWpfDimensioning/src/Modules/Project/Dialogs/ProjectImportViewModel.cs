@@ -104,8 +104,8 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Dialogs
         }
 
         /// <summary>
-        /// Replace formats OriginalProject.Caption and Project.Caption, so both must be set
-        /// whenever Replace is selected. The setter stores a field the getter never reads.
+        /// Replace formats OriginalProject.Caption and Project.Caption; a missing one formats as
+        /// empty. The setter stores a field the getter never reads.
         /// </summary>
         public string ImportActionExplanation
         {
@@ -116,7 +116,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Dialogs
                     case ProjectImportAction.AsNew:
                         return GD.ImportActionExplanation_AsNew;
                     case ProjectImportAction.Replace:
-                        return string.Format(GD.ImportActionExplanation_Replace, OriginalProject.Caption, Project.Caption,
+                        return string.Format(GD.ImportActionExplanation_Replace, OriginalProject?.Caption, Project?.Caption,
                                              ExportDate);
                     default:
                         throw new ArgumentOutOfRangeException();
@@ -142,9 +142,9 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Dialogs
         /// </summary>
         private void OnImportFileChanged()
         {
-            // OriginalProject is not cleared here, so a value from an earlier file stays until
-            // Init or a later match replaces it.
+            // OriginalProject is cleared here too, so a value from an earlier file never stays.
             Project = null;
+            OriginalProject = null;
             if (string.IsNullOrEmpty(ImportFile))
             {
                 return;
@@ -163,8 +163,8 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Dialogs
                 // before they are shared.
                 UnifyContacts(projectExportWrapper.Project);
                 Project = projectExportWrapper.Project;
-                // Without a Guid there is nothing to look up, and OriginalProject keeps its
-                // previous value.
+                // Without a Guid there is nothing to look up, and OriginalProject stays
+                // null.
                 if (!string.IsNullOrEmpty(Project.Guid))
                 {
                     // DataManager must be set before a file with a Guid is read, or this line
