@@ -32,8 +32,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Dialogs
 
         private void RefreshItemsSource()
         {
-            // A new collection is assigned without a change notification, so a view already bound
-            // keeps the old list.
+            // A new collection is assigned and a change notification is raised once it is filled.
             ItemsSource = new ObservableCollection<ProjectUpdateProcotolItemViewModel>();
             foreach (var pair in ProjectUpdater.ProjectUpdateProtocol.Entries)
             {
@@ -42,6 +41,8 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.Project.Dialogs
                 item.Entries = new ObservableCollection<string>(pair.Value);
                 ItemsSource.Add(item);
             }
+
+            OnPropertyChanged(nameof(ItemsSource));
         }
     }
 }
