@@ -216,8 +216,7 @@ public abstract class BaseFilterViewModel: BaseViewModel
         // Consumes "values"
         var propertyProductIds = value.Products.Select(p => p.Id);
 
-        return validProductsForProperty.All( 
-            prodId => propertyProductIds.Contains( prodId ) ) 
+        return propertyProductIds.Contains( SilencerFilter.ProductId ) 
                 ? value 
                 : null; 
     }
