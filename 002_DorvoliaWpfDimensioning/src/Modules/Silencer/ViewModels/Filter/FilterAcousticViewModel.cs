@@ -132,8 +132,7 @@ public class FilterAcousticViewModel : BaseFilterViewModel, IFilterPartViewModel
                 if (SilencerFilter.EnvironmentInfo.SoundSourceId != null)
                 {
                     var soundSource = SoundSources.FirstOrDefault(s => s.Id == SilencerFilter.EnvironmentInfo.SoundSourceId.Value);
-                    var soundSourceOctave = MultiOctaveTable.StringToOctave(soundSource.SoundPressures);
-                    if(!info.Octave.Equals(soundSourceOctave))
+                    if(soundSource is null || !info.Octave.Equals(MultiOctaveTable.StringToOctave(soundSource.SoundPressures)))
                     {
                         SilencerFilter.EnvironmentInfo.SoundSourceId = null;
                     }
