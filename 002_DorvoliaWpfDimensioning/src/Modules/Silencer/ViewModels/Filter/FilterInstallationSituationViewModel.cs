@@ -66,7 +66,7 @@ public class FilterInstallationSituationViewModel : BaseFilterViewModel, IFilter
         set
         {
             if ((connectionTypeDataSource == null && value == null) ||
-                      connectionTypeDataSource is not null &&
+                      connectionTypeDataSource is not null && value is not null &&
                       connectionTypeDataSource?.SequenceEqual(value) == true)
                 return;
             connectionTypeDataSource = value;
@@ -85,6 +85,9 @@ public class FilterInstallationSituationViewModel : BaseFilterViewModel, IFilter
             silencerMountingSituation.ConnectionType = ConnectionTypeDataSource?.FirstOrDefault(v => v.Value == SilencerFilter.ConnectionTypeKey);
         }
         SharedPropertyProvider.InitDependentProperties(8);
+        OnPropertyChanged(nameof(ConnectionType));
+        OnPropertyChanged(nameof(Inflow));
+        OnPropertyChanged(nameof(Outflow));
     }
     /// <summary>
     /// Returns 0 when nothing is selected, which reads as ducted in and ducted out. It returns -1
