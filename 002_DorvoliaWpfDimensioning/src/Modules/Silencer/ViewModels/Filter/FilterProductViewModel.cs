@@ -210,9 +210,9 @@ public class FilterProductViewModel : BaseFilterViewModel, IFilterPartViewModel<
             return;
         }
 
-        if (!SharedPropertyProvider.ProductInstances.Any())
+        if (!SharedPropertyProvider.ProductInstances.Any() && Products.FirstOrDefault(p => p.Id == SilencerFilter.ProductId) is { } baseProduct)
         {
-            return;
+            SharedPropertyProvider.ProductInstances.Add(new Logic.Dimensioning.Contracts.Silencer.SilencerInstance(baseProduct, SilencerFilter.EnvironmentInfo, octaveStringConverter));
         }
 
         var product = Products.FirstOrDefault(p => p.Id == SilencerFilter.ProductId);
@@ -253,9 +253,9 @@ public class FilterProductViewModel : BaseFilterViewModel, IFilterPartViewModel<
             return;
         }
 
-        if (!SharedPropertyProvider.ProductInstances.Any())
+        if (!SharedPropertyProvider.ProductInstances.Any() && Products.FirstOrDefault(p => p.Id == SilencerFilter.ProductId) is { } baseProduct)
         {
-            return;
+            SharedPropertyProvider.ProductInstances.Add(new Logic.Dimensioning.Contracts.Silencer.SilencerInstance(baseProduct, SilencerFilter.EnvironmentInfo, octaveStringConverter));
         }
 
         var product = Products.FirstOrDefault(p => p.Id == SilencerFilter.ProductId);
@@ -269,8 +269,8 @@ public class FilterProductViewModel : BaseFilterViewModel, IFilterPartViewModel<
 
         SharedPropertyProvider.ProductInstances.Clear();
         // Builds one clone per selected type and per thickness, for example 3 types × 4
-        // thicknesses = 12 instances. Every thickness in the data source is used, not only the
-        // selected keys.
+        // thicknesses = 12 instances. A null thickness selection counts as all thicknesses
+        // selected.
         foreach (var pv in SplitterTypeDataSource)
         {
             if (SilencerFilter.SelectedSplitterTypes is null || SilencerFilter.SelectedSplitterTypes.Contains(pv.Value))
@@ -278,6 +278,11 @@ public class FilterProductViewModel : BaseFilterViewModel, IFilterPartViewModel<
 
                 foreach (var value in SplitterThicknessDataSource)
                 {
+                    if (SilencerFilter.SelectedSplitterThicknessKeys is not null && !SilencerFilter.SelectedSplitterThicknessKeys.Contains(value.Value))
+                    {
+                        continue;
+                    }
+
                     var newTempInstance = (Logic.Dimensioning.Contracts.Silencer.SilencerInstance)productInstanceCloner.Clone(tempInstance);
                     newTempInstance.SplitterType = pv;
                     newTempInstance.SplitterThickness = value.Value;
