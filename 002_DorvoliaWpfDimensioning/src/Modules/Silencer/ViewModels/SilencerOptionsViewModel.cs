@@ -62,6 +62,10 @@ public class SilencerOptionsViewModel : Dorvolia.Wpf.WiSel.Base.ViewModels.BaseV
         // A null property name tells bindings that all properties changed, because each one now
         // reads from a different configuration.
         OnPropertyChanged((string)null);
+        if (Configuration != null)
+        {
+            InitMultiOctaveTable();
+        }
     }
 
     protected override void OnViewModeChanged(ViewModes oldViewMode)
