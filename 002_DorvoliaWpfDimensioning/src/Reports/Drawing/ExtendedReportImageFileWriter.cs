@@ -39,6 +39,7 @@ namespace Dorvolia.Wpf.Dimensioning.Reports.Drawing
                 using (MemoryStream outStream = new MemoryStream())
                 {
                     encoder.Save(outStream);
+                    outStream.Position = 0;
                     encoder.Frames.Clear();
                     // The JPG name is the raw order key, not hashed like the PNG names, so the key
                     // has to be a valid file name.
