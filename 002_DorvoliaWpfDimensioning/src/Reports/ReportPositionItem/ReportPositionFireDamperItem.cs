@@ -53,9 +53,9 @@ namespace Dorvolia.Wpf.Dimensioning.Reports.ReportPositionItem
 
             tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Length, "L", FireDamper.Length, GlossaryResources.GetResourceByEnum(Literals.Unit.Millimeter));
             // The size row only appears when Size has a positive value that differs from Width.
-            // Note that the row prints Width, not Size.
+            // Note that the row prints Size.
             if (FireDamper.Size != null && FireDamper.Size > 0 && FireDamper.Size != FireDamper.Width)
-                tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Size, "Ø", FireDamper.Width, GlossaryResources.GetResourceByEnum(Literals.Unit.Millimeter));
+                tableGenerator.AddFormularValueRow(Logic_Base.XDataSheet_Size, "Ø", FireDamper.Size.Value, GlossaryResources.GetResourceByEnum(Literals.Unit.Millimeter));
             // Only this family gets the two partial-length rows. Their indices "1" and "2"
             // together make up Length.
             if (FireDamper.ProductClass != null && FireDamper.ProductClass.Family == "EK92")
