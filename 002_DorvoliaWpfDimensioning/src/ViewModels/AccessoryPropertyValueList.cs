@@ -98,18 +98,17 @@ public class AccessoryPropertyValueList : ObservableCollection<AccessoryProperty
         var orderedGuidList2 = new List<int>();
 
         // Colour options are skipped here and appended at the end. Each other option is inserted
-        // after as many placed options as list it as a dependant. Example: if A (placed) lists B,
-        // B goes at index 1, after A.
+        // directly after the last placed option that lists it as a dependant, or appended when none
+        // does. Example: if A (placed) lists B, B goes at index 1, after A.
         foreach (var propertyPair in propertyTree)
             if (!ralAccessoryPropertyValues.Contains(propertyPair.Key))
             {
-                var index = 0;
-                foreach (var id in orderedGuidList2)
-                foreach (var id2 in propertyTree[id])
-                    if (propertyPair.Key == id2)
-                        index++;
+                var index = -1;
+                for (var i = 0; i < orderedGuidList2.Count; i++)
+                    if (propertyTree[orderedGuidList2[i]].Contains(propertyPair.Key))
+                        index = i + 1;
 
-                if (index >= orderedGuidList2.Count) orderedGuidList2.Add(propertyPair.Key);
+                if (index < 0 || index >= orderedGuidList2.Count) orderedGuidList2.Add(propertyPair.Key);
                 else orderedGuidList2.Insert(index, propertyPair.Key);
             }
 
@@ -141,12 +140,14 @@ public class AccessoryPropertyValueList : ObservableCollection<AccessoryProperty
             //RAL Property.
             if (prop.IsRAL)
             {
-                // A colour option stays visible only while the changed option is among its own
-                // listed dependencies and it still offers a choice; otherwise it is hidden.
-                if (propertyTree.ContainsKey(prop.Property.Id))
+                // A colour option is only rechecked when it is a listed dependant of the changed
+                // option; it stays visible while it still offers a choice, otherwise it is hidden.
+                if (!propertyTree.ContainsKey(oldItem.Property.Id) ||
+                    !propertyTree[oldItem.Property.Id].Contains(prop.Property.Id))
+                    continue;
+
                 {
-                    if (propertyTree[prop.Property.Id].Contains(oldItem.Property.Id) &&
-                        CheckValidValuesHasAtleastTwoValues(prop.Property))
+                    if (CheckValidValuesHasAtleastTwoValues(prop.Property))
                     {
                         if (!visibleProperties.Contains(prop))
                         {
