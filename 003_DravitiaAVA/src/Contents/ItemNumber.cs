@@ -169,8 +169,8 @@ namespace Dravitia.AVA.Contents
         public ReadOnlyObservableCollection<string> Identifiers => _identifiers ?? (_identifiers = new ReadOnlyObservableCollection<string>(IdentifiersWriteable));
 
         /// <summary>
-        /// Identifiers follow structural changes to the tiers. The string is rejoined with "."
-        /// here, not the schema's separator, before re-parsing.
+        /// Identifiers follow structural changes to the tiers. The string is rejoined with the
+        /// used separator before re-parsing.
         /// </summary>
         private void Tiers_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
@@ -180,11 +180,11 @@ namespace Dravitia.AVA.Contents
                 {
                     IdentifiersWriteable.RemoveAt(e.OldStartingIndex);
                     StringRepresentation = string.Join(
-                        ".",
+                        this.GetUsedSeparator(),
                         Identifiers) +
                                            (Identifiers.Count == ItemNumberSchema.Tiers.Count
                                                ? string.Empty
-                                               : ".");
+                                               : this.GetUsedSeparator());
                 }
             }
             else if (e.Action == NotifyCollectionChangedAction.Add)
@@ -195,11 +195,11 @@ namespace Dravitia.AVA.Contents
                     // position.
                     IdentifiersWriteable.Insert(e.NewStartingIndex, new string('0', ItemNumberSchema.Tiers[e.NewStartingIndex].Length));
                     StringRepresentation = string.Join(
-                        ".",
+                        this.GetUsedSeparator(),
                         Identifiers) +
                                             (Identifiers.Count == ItemNumberSchema.Tiers.Count
                                                ? string.Empty
-                                               : ".");
+                                               : this.GetUsedSeparator());
                 }
                 SetIdentifiersFromString(false);
             }
@@ -229,11 +229,11 @@ namespace Dravitia.AVA.Contents
                     }
                 }
                 StringRepresentation = string.Join(
-                           ".",
+                           this.GetUsedSeparator(),
                            Identifiers) +
                        (Identifiers.Count == ItemNumberSchema.Tiers.Count
                            ? string.Empty
-                           : ".");
+                           : this.GetUsedSeparator());
                 SetIdentifiersFromString(false);
             }
             else
