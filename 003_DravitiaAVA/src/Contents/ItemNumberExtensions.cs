@@ -32,7 +32,7 @@ namespace Dravitia.AVA.Contents
                 : itemNumber.GetUsedSeparator();
 
             // If there are not enough tiers for the identifiers, we should increment the last one
-            var usedTier = itemNumber.Identifiers.Count > itemNumber.ItemNumberSchema.Tiers.Count + 1
+            var usedTier = itemNumber.Identifiers.Count > itemNumber.ItemNumberSchema.Tiers.Count
                 ? itemNumber.ItemNumberSchema.Tiers.Last()
                 : itemNumber.ItemNumberSchema.Tiers[itemNumber.Identifiers.Count - 1];
 
@@ -87,7 +87,7 @@ namespace Dravitia.AVA.Contents
 
             // Leading fillers are swapped for '0' so the byte arithmetic sees plain digits. For
             // example, filler ' ' turns " 9" into "09".
-            var textBytes = Encoding.ASCII.GetBytes(identifier.TrimStart(schema.Filler[0]).PadLeft(uniformSingleIdentifierLength, '0'));
+            var textBytes = Encoding.ASCII.GetBytes(identifier.TrimStart(usedSchemaFiller[0]).PadLeft(uniformSingleIdentifierLength, '0'));
 
             // Each pass adds one, so increment 3 on "07" gives "10".
             for (var i = 0; i < increment; i++)
