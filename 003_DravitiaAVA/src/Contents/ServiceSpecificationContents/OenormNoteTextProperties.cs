@@ -16,7 +16,7 @@ namespace Dravitia.AVA.Contents.ServiceSpecificationContents
         /// <summary>
         /// The copy takes over the inherited ÖNORM values as well as the own flag.
         /// </summary>
-        public OenormNoteTextProperties Copy()
+        public override OenormNoteTextProperties Copy()
         {
             return new OenormNoteTextProperties
             {
