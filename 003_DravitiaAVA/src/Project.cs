@@ -98,14 +98,17 @@ namespace Dravitia.AVA
         public string GaebXmlId { get => _gaebXmlId; set => SetProperty(ref _gaebXmlId, value); }
 
         /// <summary>
-        /// Specifications already sharing this ProjectInformation are skipped, so they are not
-        /// reassigned and the messenger is not handed over again; null entries are ignored.
+        /// Specifications already sharing this ProjectInformation are not reassigned it, but every
+        /// specification is handed the shared messenger; null entries are ignored.
         /// </summary>
         private void PropagateProjectInformation()
         {
-            foreach (var serv in ServiceSpecifications.Where(currentServSpec => currentServSpec != null && !ReferenceEquals(currentServSpec.ProjectInformation, ProjectInformation)))
+            foreach (var serv in ServiceSpecifications.Where(currentServSpec => currentServSpec != null))
             {
-                serv.ProjectInformation = ProjectInformation;
+                if (!ReferenceEquals(serv.ProjectInformation, ProjectInformation))
+                {
+                    serv.ProjectInformation = ProjectInformation;
+                }
                 // All specifications share the single messenger instance, so one change at project
                 // level reaches every one of them.
                 serv.PriceAccuracyMessenger = _priceAccuracyMessenger;
