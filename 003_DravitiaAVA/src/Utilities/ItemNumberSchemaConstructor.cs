@@ -270,7 +270,7 @@ namespace Dravitia.AVA.Utilities
             var allGroupsWithoutPositions = false;
             foreach (var level in itemNumberInformationDict.OrderBy(l => l.Key).Select(l => l.Value))
             {
-                if (level.TierType == ItemNumberSchemaTierType.Group)
+                if (level.TierType == ItemNumberSchemaTierType.Group || level.TierType == ItemNumberSchemaTierType.Index)
                 {
                     // GroupMaxLength is 0 when no group has a segment at this level. In that case
                     // the overall length for the level is used, so the tier never gets length 0.
