@@ -100,7 +100,7 @@ namespace Dravitia.AVA.Utilities
         }
 
         /// <summary>
-        /// Stack-based nesting: an element with neither UnitPrice nor UnitTag counts as a group and
+        /// Stack-based nesting: an element with neither UnitPrice, UnitTag nor LongText counts as a group and
         /// is pushed; anything else is a leaf under the group on top. For example, "01", "01.02",
         /// price item, "02" gives 01 &gt; 01.02 &gt; item, then 02 at top level because "02" does
         /// not start with "01".
@@ -112,7 +112,8 @@ namespace Dravitia.AVA.Utilities
             foreach (var element in elements)
             {
                 if (!element.UnitPrice.HasValue &&
-                    element.UnitTag == null)
+                    element.UnitTag == null &&
+                    string.IsNullOrWhiteSpace(element.LongText))
                 {
                     // Treat it as an intermediate group
                     if (stack.Count == 0)
@@ -126,7 +127,7 @@ namespace Dravitia.AVA.Utilities
                         // A group with a null ItemNumber never matches here, so it falls into the
                         // popping loop and, because it matches nothing, ends up at top level with
                         // an emptied stack.
-                        if (element.ItemNumber?.StartsWith(stackElement?.ItemNumber ?? string.Empty) == true)
+                        if (IsNestedItemNumber(element.ItemNumber, stackElement?.ItemNumber))
                         {
                             stackElement?.Children.Add(element);
                             stack.Push(element);
@@ -135,8 +136,8 @@ namespace Dravitia.AVA.Utilities
                         {
                             var itemFound = false;
                             // Pops until an ancestor's number is a prefix; the match is pushed
-                            // back so later siblings can still nest under it. Prefix matching is
-                            // plain string matching, so "1" also counts as a parent of "10".
+                            // back so later siblings can still nest under it. A prefix only counts
+                            // when it ends at a number boundary, so "1" is not a parent of "10".
                             while (!itemFound)
                             {
                                 if (stack.Count == 0)
@@ -148,7 +149,7 @@ namespace Dravitia.AVA.Utilities
                                 else
                                 {
                                     var previousStackEntry = stack.Pop();
-                                    if (element.ItemNumber?.StartsWith(previousStackEntry?.ItemNumber ?? string.Empty) == true)
+                                    if (IsNestedItemNumber(element.ItemNumber, previousStackEntry?.ItemNumber))
                                     {
                                         itemFound = true;
                                         stack.Push(previousStackEntry);
@@ -176,6 +177,19 @@ namespace Dravitia.AVA.Utilities
             }
 
             return topLevelElements;
+        }
+
+        private static bool IsNestedItemNumber(string itemNumber, string parentItemNumber)
+        {
+            if (itemNumber?.StartsWith(parentItemNumber ?? string.Empty) != true)
+            {
+                return false;
+            }
+
+            return string.IsNullOrEmpty(parentItemNumber)
+                || itemNumber.Length == parentItemNumber.Length
+                || !char.IsDigit(parentItemNumber[parentItemNumber.Length - 1])
+                || !char.IsDigit(itemNumber[parentItemNumber.Length]);
         }
 
         /// <summary>
@@ -236,6 +250,15 @@ namespace Dravitia.AVA.Utilities
                     else if (projectStructureCreationElementsDictionary?.TryGetValue(element, out var _existingServiceSpecificationGroup) == true)
                     {
                         var group = _existingServiceSpecificationGroup as ServiceSpecificationGroup;
+                        if (group == null)
+                        {
+                            container.Elements.Add(_existingServiceSpecificationGroup);
+                            if (element.Children != null && element.Children.Any())
+                            {
+                                AttachElements(container, element.Children, projectStructureCreationElementsDictionary);
+                            }
+                            continue;
+                        }
 
                         // Reached only for a reused group that carries a price; the cast to
                         // Position then gives null unless the element is a position.
