@@ -283,6 +283,13 @@ using Dravitia.GAEB;
                     return false;
                 if (this._LB == null)
                     flag = true;
+                if (this._GT != null)
+                {
+                    if (flag)
+                        return false;
+                }
+                else if (!flag)
+                    flag = true;
                 if (this._F1 != null)
                 {
                     if (flag)
@@ -394,8 +401,13 @@ using Dravitia.GAEB;
 	            }
 	            if (ValueToSet.Length >= 3 && this._ValidSingle(ValueToSet.Substring(0, 3), 3))
                 {
-		            this._F1 = ValueToSet.Substring(0, 3);
+		            this._GT = ValueToSet.Substring(0, 3);
 		            ValueToSet = ValueToSet.Substring(3);
+	            }
+	            if (ValueToSet.Length >= 1 && this._ValidSingle(ValueToSet.Substring(0, 1), 1))
+                {
+		            this._F1 = ValueToSet.Substring(0, 1);
+		            ValueToSet = ValueToSet.Substring(1);
 	            }
 	            if (ValueToSet.Length >= 1 && this._ValidSingle(ValueToSet.Substring(0, 1), 1))
                 {
