@@ -59,7 +59,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.KEBereich
 	
 		public override void SetFromString(string ValueToSet)
 		{
-			_Value = ValueToSet;
+			Value = ValueToSet;
 		}
 
 		public GAEB2000MathFormelCalculator.CalculationResult Result { get; private set; }
