@@ -64,7 +64,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.KEElement {
         }
 
         public override void SetFromString(string ValueToSet) {
-            _Value = ValueToSet;
+            Value = ValueToSet;
         }
         #endregion
 
