@@ -99,7 +99,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.KatKtr
                 }
                 if (splitElements[splitElements.Count-1].Length>0 && splitElements[splitElements.Count - 1][splitElements[splitElements.Count - 1].Length - 1] == '\\')
                 {
-                    splitElements[splitElements.Count - 1] += "|" + splittedElement;
+                    splitElements[splitElements.Count - 1] = splitElements[splitElements.Count - 1].Substring(0, splitElements[splitElements.Count - 1].Length - 1) + "|" + splittedElement;
                 }
                 else
                 {
