@@ -106,8 +106,8 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.KatWaehrung
             {
                 return;
             }
-            Faktor = new Faktor_Field(1);
-            Faktor.SetFromString(cutInputs[0]);
+            Faktor = cutInputs[0].Length > 0 ? new Faktor_Field(1) : null;
+            Faktor?.SetFromString(cutInputs[0]);
             Zielwaehrung = new Zielwaehrung_Field(2);
             Zielwaehrung.SetFromString(cutInputs[1]);
             Kurs = new Kurs_Field(3);
