@@ -116,8 +116,8 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.KgrGruppe
             }
             TeilschlAlpha = new TeilschlAlpha_Field(1);
             TeilschlAlpha.SetFromString(SplittedSet[0]);
-            TeilschlNum = new TeilschlNum_Field(2);
-            TeilschlNum.SetFromString(SplittedSet[1]);
+            TeilschlNum = SplittedSet[1].Length > 0 ? new TeilschlNum_Field(2) : null;
+            TeilschlNum?.SetFromString(SplittedSet[1]);
             Bez = new Bez_Field(3);
             Bez.SetFromString(SplittedSet[2]);
         }
