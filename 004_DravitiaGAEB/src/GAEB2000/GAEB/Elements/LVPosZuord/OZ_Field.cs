@@ -43,7 +43,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LVPosZuord
 				return false;
 			}
 			
-			return Regex.IsMatch(ValueToSet, @"[\d ]*[a-zA-Z]?");
+			return Regex.IsMatch(ValueToSet, @"^[\d ]*[a-zA-Z]?\z");
 		}
 
 		public override string ToString()
