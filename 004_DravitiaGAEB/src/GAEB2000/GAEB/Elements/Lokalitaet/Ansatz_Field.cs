@@ -44,7 +44,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Lokalitaet
 		 }
 		 public override void SetFromString(string ValueToSet)
 		 {
-			_Value = ValueToSet;			
+			Value = ValueToSet;			
 		 }
 		 public GAEB2000MathFormelCalculator.CalculationResult Result { get; private set; }
 		public Ansatz_Field(int GivenOrder)
