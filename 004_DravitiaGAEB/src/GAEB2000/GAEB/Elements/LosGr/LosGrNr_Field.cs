@@ -95,7 +95,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LosGr
 		 }
 		 private bool _FormatOZValid(string ValueToSet)
 		 {
-			return ValueToSet.Length <= 14 && System.Text.RegularExpressions.Regex.IsMatch(ValueToSet, @"[\d ]*[a-zA-Z]?");
+			return ValueToSet.Length <= 14 && System.Text.RegularExpressions.Regex.IsMatch(ValueToSet, @"^[\d ]*[a-zA-Z]?\z");
 		 }
 		 public override String ToString()
 		 {			
