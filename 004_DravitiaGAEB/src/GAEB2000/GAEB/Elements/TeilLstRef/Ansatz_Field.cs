@@ -78,7 +78,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.TeilLstRef
 
 		public override void SetFromString(string ValueToSet)
 		{
-			_Value = ValueToSet;
+			Value = ValueToSet;
 		}
 
 		public Ansatz_Field(int GivenOrder)
