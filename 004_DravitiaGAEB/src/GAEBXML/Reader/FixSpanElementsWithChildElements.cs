@@ -47,16 +47,16 @@ namespace Dravitia.GAEB.GAEBXML.Reader
                         {
                             if (child is XText textNode)
                             {
-                                // New spans are created without a namespace, unlike the other
-                                // fixers, which copy the parent's.
-                                return new XElement("span", textNode.Value);
+                                // New spans are created in the namespace of the span they
+                                // replace, like the other fixers.
+                                return new XElement(invalidSpanElement.Name.Namespace + "span", textNode.Value);
                             }
 
                             if (child is XElement element)
                             {
                                 if (element.Name.LocalName.Equals("span", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    return new XElement("span", element.Value);
+                                    return new XElement(invalidSpanElement.Name.Namespace + "span", element.Value);
                                 }
 
                                 if (element.Name.LocalName.Equals("p", StringComparison.OrdinalIgnoreCase))
@@ -68,7 +68,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader
                                 if (element.Name.LocalName.Equals("br", StringComparison.OrdinalIgnoreCase))
                                 {
 
-                                    return new XElement("br");
+                                    return new XElement(invalidSpanElement.Name.Namespace + "br");
                                 }
 
                                 // Any other element is wrapped in a new element of the same name,
