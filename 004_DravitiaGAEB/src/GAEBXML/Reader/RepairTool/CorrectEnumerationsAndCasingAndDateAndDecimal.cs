@@ -85,9 +85,10 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool
                     }
 
                 case GAEB_XML_Version.V3_3:
-                    // Unlike ReadFile, 2023-01 is not listed here, so those files go to the 2019
+                    // As in ReadFile, 2021-05 and 2023-01 use the V3_3 corrector; others go to the 2019
                     // corrector.
-                    if (fileInfo.VersionDateOfFile == GAEB_XML_VersionDate.Y2021_05)
+                    if (fileInfo.VersionDateOfFile == GAEB_XML_VersionDate.Y2021_05
+                        || fileInfo.VersionDateOfFile == GAEB_XML_VersionDate.Y2023_01)
                     {
                         return new V3_3.SchemaCorrector(xDoc).CorrectDocument();
                     }
