@@ -31,6 +31,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool
                 // Every child is moved, not only the BoQCtgy ones, so items next to categories are
                 // kept in document order.
                 var elementsToMove = offendingItemList.Elements().ToList();
+                elementsToMove.ForEach(element => element.Remove());
                 // Add all elements to the parent BoQCtgy
                 offendingItemList.AddAfterSelf(elementsToMove);
                 offendingItemList.Remove();
