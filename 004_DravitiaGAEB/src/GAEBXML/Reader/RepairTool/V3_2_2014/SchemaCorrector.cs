@@ -163,7 +163,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_2_2014
             // and are stripped, e.g. "1,234.5" becomes "1234.5".
             var patternGermanDecimals = "^(-?\\s*[0-9,]+[.]\\d*)$";
             // Accepts a number whose last separator is a comma: dots before it count as grouping
-            // and are stripped, e.g. "1.234,5" becomes "1234,5" and keeps its comma.
+            // and are stripped, e.g. "1.234,5" becomes "1234.5" with the comma turned into a dot.
             var patternEnglishDecimals = "^(-?\\s*[0-9.]+[,]\\d*)$";
             // Values such as "1.2.3" match neither pattern above but are kept, because they hold
             // only digits and separators.
@@ -178,7 +178,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_2_2014
             }
             else if (System.Text.RegularExpressions.Regex.IsMatch(updatedValue, patternEnglishDecimals))
             {
-                attribute.Value = updatedValue.Replace(".", string.Empty);
+                attribute.Value = updatedValue.Replace(".", string.Empty).Replace(",", ".");
             }
             else if (string.IsNullOrWhiteSpace(updatedValue))
             {
@@ -213,7 +213,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_2_2014
             }
             else if (System.Text.RegularExpressions.Regex.IsMatch(updatedValue, patternEnglishDecimals))
             {
-                attribute.Value = updatedValue.Replace(".", string.Empty);
+                attribute.Value = updatedValue.Replace(".", string.Empty).Replace(",", ".");
             }
             else if (string.IsNullOrWhiteSpace(updatedValue))
             {
