@@ -1201,7 +1201,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
 			var correctPatternA =
 				"^(-?\\s*[0-9,]+[.]\\d*)$";
 			// Pattern B is the mirror case, a single comma with dots only before it. The dots are
-			// dropped and the comma is kept as the separator, so "1.234,5" becomes "1234,5".
+			// dropped and the comma becomes the dot separator, so "1.234,5" becomes "1234.5".
 			var correctPatternB =
 				"^(-?\\s*[0-9.]+[,]\\d*)$";
 			// This pattern accepts digits, dots and commas in any mix. Values that reach it are
@@ -1222,7 +1222,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
 				correctedQuantity, correctPatternB))
 			{
 				element.Value =
-					correctedQuantity.Replace(".", string.Empty);
+					correctedQuantity.Replace(".", string.Empty).Replace(",", ".");
 				return;
 			}
 
@@ -1286,7 +1286,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
 				correctedQuantity, correctPatternB))
 			{
 				element.Value =
-					correctedQuantity.Replace(".", string.Empty);
+					correctedQuantity.Replace(".", string.Empty).Replace(",", ".");
 				return;
 			}
 
