@@ -46,7 +46,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
             var cleanIntegerRegex = @"^(\s*-?\s*[0-9.,]+\s*)$";
             // The order of the tests matters. A value with one dot and no comma after it is taken
             // by this branch, so "1.5" stays "1.5". A value with one comma and no dot after it
-            // falls to the next branch, so "1,5" stays "1,5".
+            // falls to the next branch, so "1,5" becomes "1.5".
             if (Regex.IsMatch(currentValue, germanRegex))
             {
                 // Drops the commas and keeps the dot, e.g. "1,234.5" becomes "1234.5" and
@@ -55,9 +55,9 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
             }
             else if (Regex.IsMatch(currentValue, standardRegex))
             {
-                // Drops the dots and keeps the comma, e.g. "1.234,5" becomes "1234,5". The comma
-                // stays as the decimal mark.
-                element.Value = currentValue.Replace(".", string.Empty);
+                // Drops the dots and turns the comma into the decimal dot, e.g. "1.234,5" becomes
+                // "1234.5".
+                element.Value = currentValue.Replace(".", string.Empty).Replace(",", ".");
             }
             else if (string.IsNullOrWhiteSpace(currentValue))
             {
@@ -97,7 +97,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
             }
             else if (Regex.IsMatch(currentValue, standardRegex))
             {
-                element.Value = currentValue.Replace(".", string.Empty);
+                element.Value = currentValue.Replace(".", string.Empty).Replace(",", ".");
             }
             else if (string.IsNullOrWhiteSpace(currentValue))
             {
@@ -137,7 +137,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
             }
             else if (Regex.IsMatch(currentValue, standardRegex))
             {
-                element.Value = currentValue.Replace(".", string.Empty);
+                element.Value = currentValue.Replace(".", string.Empty).Replace(",", ".");
             }
             else if (string.IsNullOrWhiteSpace(currentValue))
             {
@@ -177,7 +177,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
             }
             else if (Regex.IsMatch(currentValue, standardRegex))
             {
-                element.Value = currentValue.Replace(".", string.Empty);
+                element.Value = currentValue.Replace(".", string.Empty).Replace(",", ".");
             }
             else if (string.IsNullOrWhiteSpace(currentValue))
             {
@@ -217,7 +217,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
             }
             else if (Regex.IsMatch(currentValue, standardRegex))
             {
-                element.Value = currentValue.Replace(".", string.Empty);
+                element.Value = currentValue.Replace(".", string.Empty).Replace(",", ".");
             }
             else if (string.IsNullOrWhiteSpace(currentValue))
             {
@@ -257,7 +257,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
             }
             else if (Regex.IsMatch(currentValue, standardRegex))
             {
-                element.Value = currentValue.Replace(".", string.Empty);
+                element.Value = currentValue.Replace(".", string.Empty).Replace(",", ".");
             }
             else if (string.IsNullOrWhiteSpace(currentValue))
             {
@@ -297,7 +297,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
             }
             else if (Regex.IsMatch(currentValue, standardRegex))
             {
-                element.Value = currentValue.Replace(".", string.Empty);
+                element.Value = currentValue.Replace(".", string.Empty).Replace(",", ".");
             }
             else if (string.IsNullOrWhiteSpace(currentValue))
             {
