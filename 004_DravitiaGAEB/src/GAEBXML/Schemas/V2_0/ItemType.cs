@@ -1060,6 +1060,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_0
             }
             set {
                 this.itField = value;
+                this.itFieldSpecified = true;
                 _shouldSerializeIT = true;
             }
         }
