@@ -405,6 +405,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1
             {
                 _it = value;
                 _shouldSerializeIT = true;
+                itFieldSpecified = true;
             }
         }
         
