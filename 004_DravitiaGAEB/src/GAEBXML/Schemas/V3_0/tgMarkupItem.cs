@@ -582,6 +582,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_0
             {
                 this._it = value;
                 this._shouldSerializeIT = true;
+                this.itFieldSpecified = true;
             }
         }
         
