@@ -1328,6 +1328,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2_3
             {
                 _it = value;
                 _shouldSerializeIT = true;
+                itFieldSpecified = true;
             }
         }
         
