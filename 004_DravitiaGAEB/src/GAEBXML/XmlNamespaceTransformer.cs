@@ -51,7 +51,7 @@ namespace Dravitia.GAEB.GAEBXML
             {
                 // This is a lazy query, yet the XElement constructor below enumerates it
                 // immediately. So the set is complete by the time the root checks isRoot.
-                newElementValue = element.Elements().Select(e => ClearNamespaceRecursive(e, shortNamesOfNamespacesToKeepByNamespace, encounteredNamespacesToKeep, false));
+                newElementValue = element.Nodes().Select(n => n is XElement e ? (object)ClearNamespaceRecursive(e, shortNamesOfNamespacesToKeepByNamespace, encounteredNamespacesToKeep, false) : n);
             }
 
             // Create a new element with the new element name and value
