@@ -40,18 +40,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ProjectInformation
                 addressInformation = addressInformation ?? new PartyInformation();
                 addressInformation.CountryCode = givenElement.NameStaat.Value;
             }
-            // ZusText is read here only when nothing else produced a record, because the address
+            // ZusText is read here only when there is no address block, because the address
             // path already copied these texts into Remarks and reading them again would duplicate
             // them.
-            if (addressInformation == null && givenElement?.ZusText?.Any() == true)
+            if (givenElement?.Adresse == null && givenElement?.ZusText?.Any() == true)
             {
                 var remarks = ReadRemarksFromZusText(givenElement.ZusText);
                 if (!string.IsNullOrWhiteSpace(remarks))
                 {
-                    addressInformation = new PartyInformation()
-                    {
-                        Remarks = remarks
-                    };
+                    addressInformation = addressInformation ?? new PartyInformation();
+                    addressInformation.Remarks = remarks;
                 }
             }
             return addressInformation;
@@ -87,15 +85,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ProjectInformation
                 addressInformation = addressInformation ?? new PartyInformation();
                 addressInformation.CountryCode = givenElement.NameStaat.Value;
             }
-            if (addressInformation == null && givenElement?.ZusText?.Any() == true)
+            if (givenElement?.Adresse == null && givenElement?.ZusText?.Any() == true)
             {
                 var remarks = ReadRemarksFromZusText(givenElement.ZusText);
                 if (!string.IsNullOrWhiteSpace(remarks))
                 {
-                    addressInformation = new PartyInformation()
-                    {
-                        Remarks = remarks
-                    };
+                    addressInformation = addressInformation ?? new PartyInformation();
+                    addressInformation.Remarks = remarks;
                 }
             }
             return addressInformation;
