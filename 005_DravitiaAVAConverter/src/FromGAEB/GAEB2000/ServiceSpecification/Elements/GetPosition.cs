@@ -692,7 +692,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                 _gaeb2000Position.NachtrStatus = new Position.NachtrStatus_Field(_gaeb2000AddPosition.NachtrStatus.Order);
                 // The numeric codes written here are the ones Get translates back. An unmatched
                 // value becomes an empty string, which Get treats as an unknown status.
-                switch (_gaeb2000AddPosition.NachtrStatus.Value.Value)
+                switch (_gaeb2000AddPosition.NachtrStatus.Value)
                 {
                     case ZuschlPosition.NachtrStatus_Field.EnumerationItems._1:
                         _gaeb2000Position.NachtrStatus.Value = "1";
