@@ -46,7 +46,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90
                 });
             }
 
-            if(!string.IsNullOrWhiteSpace(Gaeb90File.ProjectInformation.Information?.LabelingBidder))
+            if(!string.IsNullOrWhiteSpace(Gaeb90File.ProjectInformation?.Information?.LabelingBidder))
             {
                 _project.ServiceSpecifications[0].Bidder = new PartyInformation { Name = Gaeb90File.ProjectInformation.Information.LabelingBidder.Sanitize().Trim() };
             }
