@@ -129,9 +129,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                 foreach (var basePositionReference in repPositionHelper.BasePositionGaebXmlIdsByRepetitionPositions)
                 {
                     // Repetition links are resolved only after all elements exist, because the
-                    // base position can come later in the file. Only top-level positions are
-                    // searched here, and a position is never linked to itself.
-                    var referenceToPosition = givenServiceSpecification.Elements.OfType<Position>().FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
+                    // base position can come later in the file. Positions nested in categories are
+                    // searched as well, and a position is never linked to itself.
+                    var referenceToPosition = givenServiceSpecification.RecursiveElements().OfType<Position>().FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
                     if (referenceToPosition != null && referenceToPosition != basePositionReference.Key)
                     {
                         basePositionReference.Key.RepetitionTo = referenceToPosition.Id;
