@@ -123,7 +123,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
             // However, sometimes this isn't the case and we need to use the group's taxrate
             // as the tax rate for child elements
             var serviceSpecGroupTaxRateDiffersFromParentTaxRate = _gaebXmlServSpecGroup.Totals?.VATSpecified == true
-                && Math.Abs((_gaebXmlServSpecGroup.Totals.VAT / 100) - _serviceSpecification.ProjectTaxRate) > 0.0001M;
+                && Math.Abs((_gaebXmlServSpecGroup.Totals.VAT / 100) - (_parentServSpecTaxRate ?? _serviceSpecification.ProjectTaxRate)) > 0.0001M;
             var childServSpecTaxRate = serviceSpecGroupTaxRateDiffersFromParentTaxRate
                 ? _gaebXmlServSpecGroup.Totals.VAT / 100
                 : _parentServSpecTaxRate;
