@@ -286,7 +286,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
 
                         case ItemsChoiceType1.TotAfterDisc:
                             // Only evaluated if DeductionFactor is 0, priority is given to BDP and BDC
-                            SetDeductionFactorFromTotalsSum(_returnObject, _gaebXmlServSpecGroup.Totals.Items[i]);
+                            if (_returnObject.DeductionFactor == 0)
+                            {
+                                SetDeductionFactorFromTotalsSum(_returnObject, _gaebXmlServSpecGroup.Totals.Items[i]);
+                            }
                             break;
                         default:
                             throw new NotImplementedException();
