@@ -157,11 +157,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
                 }
 
                 // Base items are resolved only after the whole body has been read, so a repetition
-                // item can name a base item that appears later in the file. Only top-level
-                // positions in Elements are searched, and an item is never linked to itself.
+                // item can name a base item that appears later in the file. All created positions
+                // are searched, at any depth, and an item is never linked to itself.
                 foreach (var basePositionReference in repetitionPositions.BasePositionGaebXmlIdsByRepetitionPositions)
                 {
-                    var basePosition = givenServiceSpecification.Elements.OfType<Position>().FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
+                    var basePosition = givenServiceSpecification.RecursiveElements().OfType<Position>().FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
                     if (basePosition != null && basePosition != basePositionReference.Key)
                     {
                         basePositionReference.Key.RepetitionTo = basePosition.Id;
