@@ -154,10 +154,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 // Set the repetition links
                 foreach (var basePositionReference in repetitionPositionHelper.BasePositionGaebXmlIdsByRepetitionPositions)
                 {
-                    // Only top-level elements are searched, so a base position nested inside a
-                    // group is never found here. The first match by GaebXmlId wins.
+                    // All elements are searched, including those nested inside groups. The first
+                    // match by GaebXmlId wins.
                     var basePosition = givenServiceSpecification
-                        .Elements
+                        .RecursiveElements()
                         .OfType<Position>()
                         .FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
                     // A position pointing at its own GaebXmlId gets no link, and neither does one
