@@ -383,11 +383,15 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
 			if (rootNode != null)
 			{
 				var rootNodeHasSeenSpanNode = false;
-				for (int i = 0; i < rootNode.ChildNodes.Count; i++)
+				var rootChildNodes = rootNode.ChildNodes.ToList();
+				for (int i = 0; i < rootChildNodes.Count; i++)
 				{
-					var childNode = rootNode.ChildNodes[i];
-					ReplaceNodeIfNecessary(childNode, rootNodeHasSeenSpanNode, i == rootNode.ChildNodes.Count - 1);
-					ReadNode(childNode, stringBuilder);
+					var childNode = rootChildNodes[i];
+					ReplaceNodeIfNecessary(childNode, rootNodeHasSeenSpanNode, i == rootChildNodes.Count - 1);
+					if (rootNode.ChildNodes.Contains(childNode))
+					{
+						ReadNode(childNode, stringBuilder);
+					}
 					rootNodeHasSeenSpanNode = childNode.Name == "span";
 				}
 			}
