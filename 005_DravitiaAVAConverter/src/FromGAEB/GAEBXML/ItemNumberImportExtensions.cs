@@ -78,9 +78,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
             }
             int currentItemNumberSchemaTier = GetCurrentItemNumberSchemaTier(precedingItemNumber);
 
-            // Zero means the preceding number has a single part, i.e. no parent tier was given. No
-            // tier is adjusted then.
-            if (currentItemNumberSchemaTier == 0)
+            // Zero means the first tier, which is adjusted like any other. A negative value would
+            // mean no tier could be determined; no tier is adjusted then.
+            if (currentItemNumberSchemaTier < 0)
             {
                 return;
             }
@@ -115,7 +115,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
             if (project.ProjectInformation.ItemNumberSchema?.Tiers.Count > currentItemNumberSchemaTier)
             {
                 var currentTier = project.ProjectInformation.ItemNumberSchema.Tiers[currentItemNumberSchemaTier];
-                if (gaebXmlRnoPart.Length > currentTier.Length)
+                if (gaebXmlRnoPart?.Length > currentTier.Length)
                 {
                     // Leading zeroes that only mark skipped tiers are dropped when the part is
                     // longer than its tier. Example: "00012" against a tier of length 3 becomes
