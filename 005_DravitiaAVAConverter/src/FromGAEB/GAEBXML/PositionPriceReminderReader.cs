@@ -25,11 +25,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
                     var diff = gaebUnitPrice - position.UnitPrice;
                     if (diff != decimal.Zero)
                     {
-                        // Example: a difference of 3.00 over 1.5 hours sets the position's own
-                        // hourly wage to 2.00. The wage becomes the difference alone, not an
-                        // amount added to the existing wage.
+                        // Example: a difference of 3.00 over 1.5 hours raises the position's own
+                        // hourly wage by 2.00. The difference is added to the existing wage.
                         var calculatedWage = diff / position.LabourComponents.TotalTime;
-                        position.LabourComponents.HourlyWage = calculatedWage;
+                        position.LabourComponents.HourlyWage = position.LabourComponents.HourlyWage + calculatedWage;
                         position.LabourComponents.UseOwnHourlyWage = true;
                     }
                 }
