@@ -402,8 +402,8 @@ namespace Dravitia.AVA.Converter.ToGAEB
         /// </summary>
         public void EnsureAllReferencedExecutionDescriptionsHaveAnIdentifier()
         {
-            // The used list is built once and is not updated, so unnamed descriptions processed in
-            // the same call can get the same identifier.
+            // The used list is built once and extended with each assigned identifier, so unnamed
+            // descriptions processed in the same call get distinct identifiers.
             var availableIds = _executionDescriptionsById
                     .Select(ed => ed.Value.Identifier)
                     .Where(id => !string.IsNullOrWhiteSpace(id))
@@ -449,6 +449,7 @@ namespace Dravitia.AVA.Converter.ToGAEB
                         var identifier = $"{availableId:0000}";
 
                         emptyExecutionDescription.Identifier = identifier;
+                        availableIds.Add(identifier);
                     }
                 }
             }
