@@ -287,10 +287,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
                 var hasAdditionType = input.AdditionType != AdditionType.None;
                 if (hasText || hasAdditionType || hasStandardizedDescription)
                 {
-                    // The description builder gets the current order but the counter is not
-                    // advanced here. The following LeitBeschr or Mengensplit element therefore
-                    // shares the same order value as Beschreibung.
-                    retVal.Beschreibung = GetBeschreibung.Get(input, imageConverter, currentOrder);
+                    // The description builder gets the current order and the counter is advanced
+                    // here. The following LeitBeschr or Mengensplit element therefore comes
+                    // after Beschreibung.
+                    retVal.Beschreibung = GetBeschreibung.Get(input, imageConverter, currentOrder++);
                 }
             }
 
