@@ -131,8 +131,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
 
                 }
 
-                // The factor is divided by 100 before writing, e.g. 3 becomes 0.03.
-                returnObject.NachlassProz = input.DeductionFactor == 0 ? null : new ZuschlPosition.NachlassProz_Field(fieldOrder++) { Value = input.DeductionFactor / 100 };
+                // The factor is multiplied by 100 before writing, e.g. 0.03 becomes 3.
+                returnObject.NachlassProz = input.DeductionFactor == 0 ? null : new ZuschlPosition.NachlassProz_Field(fieldOrder++) { Value = input.DeductionFactor * 100 };
                 returnObject.GB = input.TotalPrice == 0 ? null : new ZuschlPosition.GB_Field(fieldOrder++) { Value = input.TotalPrice };
             }
 
