@@ -111,9 +111,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             {
                 return originalStringRepresentation;
             }
-            // Splits on '.' only; numbers stored with another separator come back as a single
-            // segment. A segment of all zeros, e.g. "000", trims to an empty string.
-            var itemNumberSegmentsWithoutEmpties = originalStringRepresentation.Split('.')
+            // Splits on the separator the item number uses. A segment of all zeros, e.g. "000",
+            // trims to an empty string.
+            var itemNumberSegmentsWithoutEmpties = originalStringRepresentation.Split(new[] { separator }, StringSplitOptions.None)
                 .Where(segment => !string.IsNullOrWhiteSpace(segment))
                 // Each segment might be filled up with leading zeros, like "001". Trim those off because of GAEB 90.
                 .Select(segment => segment.Trim().TrimStart('0'));
