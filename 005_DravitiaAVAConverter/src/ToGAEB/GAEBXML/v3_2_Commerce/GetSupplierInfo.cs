@@ -35,8 +35,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
             {
                 result.RegNo = input.RegistrationNumber;
             }
-            // Only the ID and address count here: a supplier with only a tax or registration
-            // number is dropped as empty.
+            // A supplier with no ID, address, tax or registration number is dropped as empty.
             if (!result.ShouldSerializeAny())
             {
                 return null;
@@ -47,7 +46,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2_Commerce
         public static bool ShouldSerializeAny(this tgSupplierInfo input)
         {
             return input.ShouldSerializeIDNo()
-                || input.ShouldSerializeAddress();
+                || input.ShouldSerializeAddress()
+                || !string.IsNullOrWhiteSpace(input.TaxNo)
+                || !string.IsNullOrWhiteSpace(input.RegNo);
         }
     }
 }
