@@ -58,8 +58,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 result.AddText = new System.Collections.Generic.List<tgAddText> { new tgAddText { DetailAddText = new tgFText { ItemsElementName = new[] { ItemsChoiceType.span }, Items = new object[] { new tgspan { Value = input.Remarks } } } } };
             }
 
-            // The emptiness check ignores country and creditor fields, so a party holding only
-            // those is returned as null.
+            // The emptiness check includes country and creditor fields, so a party holding only
+            // those is still returned.
             if (!result.ShouldSerializeAny())
             {
                 return null;
@@ -70,7 +70,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
 
         public static bool ShouldSerializeAny(this tgCTR input)
         {
-            return input.ShouldSerializeDPNo() || input.ShouldSerializeAwardNo() || input.ShouldSerializeAddress() || input.ShouldSerializeAddText();
+            return input.ShouldSerializeDPNo() || input.ShouldSerializeAwardNo() || input.ShouldSerializeAddress() || input.ShouldSerializeAddText()
+                || !string.IsNullOrWhiteSpace(input.CntryName) || !string.IsNullOrWhiteSpace(input.AcctsPayNo);
         }
     }
 }
