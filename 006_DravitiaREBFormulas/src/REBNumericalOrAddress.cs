@@ -176,10 +176,10 @@ namespace Dravitia.REB.Formulas
 
         public static bool operator ==(REBNumericalOrAddress x, REBNumericalOrAddress y)
         {
-            // A null on the left always yields false, even when both sides are null.
+            // A null on the left is equal only to another null.
             if (x is null)
             {
-                return false;
+                return y is null;
             }
             return x.Equals(y);
         }
@@ -207,8 +207,8 @@ namespace Dravitia.REB.Formulas
 
                 // Is this an address?
                 return HasNumericalValue
-                    ? NumericalValue == itemToCompare.NumericalValue
-                    : AddressValue == itemToCompare.AddressValue;
+                    ? itemToCompare.HasNumericalValue && NumericalValue == itemToCompare.NumericalValue
+                    : !itemToCompare.HasNumericalValue && AddressValue == itemToCompare.AddressValue;
             }
             return base.Equals(obj);
         }
