@@ -32,7 +32,7 @@ namespace Dravitia.REB.Formulas
             // The index defaults to "0" only when a page or an index is present, e.g. page "12",
             // row "a" → "0012A0". When nothing remains, null is returned instead of "".
             var cleanedIndex = string.IsNullOrWhiteSpace(PageNumber) && string.IsNullOrWhiteSpace(Index) ? null : string.IsNullOrWhiteSpace(Index) ? "0" : Index;
-            var parsedItemAsString = PageNumber?.PadLeft(4, '0') + RowNumber + cleanedIndex;
+            var parsedItemAsString = (string.IsNullOrWhiteSpace(PageNumber) ? PageNumber : PageNumber.PadLeft(4, '0')) + RowNumber + cleanedIndex;
             if (string.IsNullOrWhiteSpace(parsedItemAsString))
             {
                 return null;
