@@ -136,10 +136,10 @@ namespace Dravitia.REB.Formulas.Utilities
                                     // Only referenced rows that are present and valid are summed;
                                     // missing or invalid ones are silently skipped.
                                     var replacedValue = replacedValues.Sum(c => c.Result);
-                                    // String.Replace replaces every occurrence, including the same
-                                    // text inside a longer token. Results use the invariant
+                                    // Only the matched text at its own position is replaced, so the
+                                    // same text inside a longer token stays. Results use the invariant
                                     // culture so that the decimal point stays ".".
-                                    calc.Formula = calc.Formula.Replace(matchString, replacedValue.ToString(CultureInfo.InvariantCulture));
+                                    calc.Formula = calc.Formula.Remove(matches.Index, matches.Length).Insert(matches.Index, replacedValue.ToString(CultureInfo.InvariantCulture));
                                     if (calc.Formula != currentFormula)
                                     {
                                         calculatedInLastRun++;
@@ -153,7 +153,7 @@ namespace Dravitia.REB.Formulas.Utilities
                                 var postitionLine = resultsByAddress[strippedAddress];
                                 if (postitionLine.Valid)
                                 {
-                                    calc.Formula = calc.Formula.Replace(matchString, postitionLine.Result.ToString(CultureInfo.InvariantCulture));
+                                    calc.Formula = calc.Formula.Remove(matches.Index, matches.Length).Insert(matches.Index, postitionLine.Result.ToString(CultureInfo.InvariantCulture));
                                     if (calc.Formula != currentFormula)
                                     {
                                         calculatedInLastRun++;
