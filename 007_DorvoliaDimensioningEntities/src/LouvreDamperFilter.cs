@@ -495,7 +495,7 @@ namespace Dorvolia.Dimensioning.Entities
                     return;
 
                 bladeAngle = value;
-                OnFilterPropertyChanged(Property.BladeBearingKey);
+                OnPropertyChanged();
             }
         }
 
