@@ -43,6 +43,7 @@ namespace Dorvolia.Dimensioning.Entities
 
                 price = value;
                 OnPropertyChanged();
+                OnPropertyChanged(nameof(IsTotalPriceVisible));
             }
         }
 
