@@ -182,7 +182,16 @@ namespace Dorvolia.Dimensioning.Entities
         {
             // Lazily finds the root as the position of this project without a parent, and caches
             // it; if none exists yet, null is returned and the search runs again next time.
-            get { return rootPosition ?? (rootPosition = Positions.FirstOrDefault(p => p.Project == this && p.ParentPosition == null)); }
+            get
+            {
+                if (rootPosition == null)
+                {
+                    rootPosition = Positions.FirstOrDefault(p => p.Project == this && p.ParentPosition == null);
+                    if (rootPosition != null)
+                        rootPosition.PropertyChanged += OnRootPositionChanged;
+                }
+                return rootPosition;
+            }
             set
             {
                 // The cached field is compared, not the getter, so no lazy lookup happens here.
