@@ -350,6 +350,11 @@ namespace Dorvolia.Dimensioning.Entities
                     if (!value.ChildPositions.Contains(this))
                         value.ChildPositions.Add(this);
                 }
+                else
+                {
+                    parentPosition = null;
+                    parentPositionId = null;
+                }
                 OnPropertyChanged(nameof(ParentPosition));
             }
         }
@@ -367,10 +372,18 @@ namespace Dorvolia.Dimensioning.Entities
                     return;
                 childPositions.Clear();
                 // Children are attached in PositionNr order; that is ordinal string order, so "10"
-                // sorts before "2". The ParentPosition setter adds each one back to this
-                // collection.
+                // sorts before "2". Each one is added back to this collection, through the
+                // ParentPosition setter unless it is already linked to this position.
                 foreach (var position in value.OrderBy(p => p.PositionNr))
-                    position.ParentPosition = this;
+                {
+                    if (Equals(position.ParentPosition, this))
+                    {
+                        if (!childPositions.Contains(position))
+                            childPositions.Add(position);
+                    }
+                    else
+                        position.ParentPosition = this;
+                }
             }
         }
 
