@@ -68,9 +68,9 @@ namespace Dravitia.TextConverter.Rtf
 			})
 			.Where(x => x != null);
 
-			// When the first piece starts with a space, the space after \rtf1 is kept so that
-			// leading space is not swallowed as the control word delimiter.
-			string firstLinebreak = rtfContent.Any() && rtfContent.First().StartsWith(" ")
+			// When the first piece starts with a space or a digit, the space after \rtf1 is kept so that
+			// the text is neither swallowed as the control word delimiter nor merged into its parameter.
+			string firstLinebreak = rtfContent.Any() && (rtfContent.First().StartsWith(" ") || char.IsDigit(rtfContent.First().FirstOrDefault()))
 				? "{\\rtf1 "
 				: "{\\rtf1";
 
