@@ -217,7 +217,7 @@ namespace Dravitia.ProductData.Conversion
                             contentType = Path.GetExtension(filePathRelativeToBmeCatFile).ToLowerInvariant() switch
                             {
                                 ".pdf" => FilesFileContentType.documentpdf,
-                                ".ldt" => FilesFileContentType.sensorsensldt,
+                                ".ldt" => FilesFileContentType.ldceulumdat,
                                 ".jpg" => FilesFileContentType.imagejpg,
                                 ".jpeg" => FilesFileContentType.imagejpg,
                                 ".png" => FilesFileContentType.imagepng,
