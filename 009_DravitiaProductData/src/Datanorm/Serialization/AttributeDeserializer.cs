@@ -33,7 +33,7 @@ namespace Dravitia.ProductData.Datanorm.Serialization
                     continue;
                 }
                 // Fields are trimmed, so padding spaces never reach string values or the number
-                // parsers.
+                // parsers. Date fields keep their leading spaces because they are read by position.
                 var datanormField = datanormLineRaw[i].Trim();
                 var attribute = recordPropertyInfo.Attribute;
 
@@ -63,7 +63,7 @@ namespace Dravitia.ProductData.Datanorm.Serialization
                         DeserializeDatanormDecimalValueAttribute(record, recordPropertyInfo.PropertyInfo, datanormField, decimalAttribute);
                         break;
                     case DatanormDateValueAttribute dateValueAttribute:
-                        DeserializeDatanormDateValueAttribute(record, recordPropertyInfo.PropertyInfo, datanormField, dateValueAttribute);
+                        DeserializeDatanormDateValueAttribute(record, recordPropertyInfo.PropertyInfo, datanormLineRaw[i].TrimEnd(), dateValueAttribute);
                         break;
                     case DatanormBoolValueAttribute boolValueAttribute:
                         DeserializeDatanormBoolValueAttribute(record, recordPropertyInfo.PropertyInfo, datanormField, boolValueAttribute);
