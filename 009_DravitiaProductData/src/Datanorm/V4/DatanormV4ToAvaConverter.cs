@@ -134,9 +134,8 @@ namespace Dravitia.ProductData.Datanorm.V4
                 if (!string.IsNullOrWhiteSpace(articleRecord1.LongTextBlockNumber)
                     && longTexts.TryGetValue(articleRecord1.LongTextBlockNumber, out var textRecords))
                 {
-                    var longText = textRecords.SelectMany(t => new[] { t.LongText01, t.LongText02 })
-                        .Where(t => !string.IsNullOrWhiteSpace(t))
-                        .Aggregate((c, n) => c + Environment.NewLine + n);
+                    var longText = string.Join(Environment.NewLine, textRecords.SelectMany(t => new[] { t.LongText01, t.LongText02 })
+                        .Where(t => !string.IsNullOrWhiteSpace(t)));
                     if (!string.IsNullOrWhiteSpace(longText))
                     {
                         position.LongText = longText;
