@@ -53,7 +53,7 @@ namespace Dravitia.ProductData.UGL.Records
         /// Total Surcharge Price
         /// Length: 11
         /// </summary>
-        [UglDecimalValue(Order = 6, Length = 11, DigitsAfterComma = 0)]
+        [UglDecimalValue(Order = 6, Length = 11, DigitsAfterComma = 2)]
         public decimal PositionTotalPriceNet { get; set; }
     }
 }
