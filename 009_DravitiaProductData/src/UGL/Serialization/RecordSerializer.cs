@@ -161,8 +161,10 @@ namespace Dravitia.ProductData.UGL.Serialization
             // that are too long keep their first characters, and negative numbers keep their sign
             // in front of the padding zeros.
             var formatted = $"{value:0}"
-                .WithMaxLength(totalLength)
-                .PadLeft(totalLength, '0');
+                .WithMaxLength(totalLength);
+            formatted = formatted.StartsWith("-", StringComparison.Ordinal)
+                ? "-" + formatted.Substring(1).PadLeft(totalLength - 1, '0')
+                : formatted.PadLeft(totalLength, '0');
             return formatted;
         }
     }
