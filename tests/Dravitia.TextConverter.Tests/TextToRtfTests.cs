@@ -35,5 +35,16 @@ namespace Dravitia.TextConverter.Tests
             Assert.Equal(@"{\rtf1a\{b{\bkmkstart Feld1}x{\bkmkend Feld1}{\pict\pngblip 0102}}",
                 TextToRtf.ConvertPlainTextToRtf(segmentedRtf));
         }
+
+        [Fact]
+        public void LeadingDigitsOfSegmentsStayText()
+        {
+            var segmentedRtf = new SegmentedRtf { Segments = { new RtfTextSegment { Text = "12 Stück" } } };
+
+            var rtf = TextToRtf.ConvertPlainTextToRtf(segmentedRtf);
+
+            Assert.Equal(@"{\rtf1 12 Stück}", rtf);
+            Assert.Equal("12 Stück", RtfToText.ConvertRtfToText(rtf));
+        }
     }
 }
