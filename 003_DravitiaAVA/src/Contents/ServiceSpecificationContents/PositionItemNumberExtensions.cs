@@ -71,10 +71,10 @@ namespace Dravitia.AVA.Contents.ServiceSpecificationContents
                 // tiers becomes "01.0.02".
                 if (i >= itemNumberStrings.Count - 1)
                 {
-                    fullItemNumberStringRepresentation += $"0.";
+                    fullItemNumberStringRepresentation += $"0{position.ItemNumber.GetUsedSeparator()}";
                     continue;
                 }
-                fullItemNumberStringRepresentation += $"{itemNumberStrings[i]}.";
+                fullItemNumberStringRepresentation += $"{itemNumberStrings[i]}{position.ItemNumber.GetUsedSeparator()}";
             }
             fullItemNumberStringRepresentation += itemNumberStrings.Last();
             var newItemNumber = new ItemNumber
