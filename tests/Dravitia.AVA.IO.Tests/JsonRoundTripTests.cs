@@ -3,6 +3,7 @@ using System.Linq;
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Interfaces;
+using Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents;
 using Xunit;
 
 namespace Dravitia.AVA.IO.Tests
@@ -61,6 +62,34 @@ namespace Dravitia.AVA.IO.Tests
             Assert.Equal(catalogue.Id, readCatalogue.Id);
             var reference = Assert.Single(readPosition.CatalogueReferences);
             Assert.Same(readCatalogue, reference.Catalogue);
+        }
+
+        [Fact]
+        public void CalculationKeepsItsCataloguesThroughTheDto()
+        {
+            var catalogue = new Catalogue { Name = "Bauteil A", CatalogueType = CatalogueType.Location };
+            var calculation = new Calculation { Formula = "2*3" };
+            calculation.ProjectCatalogues.Add(catalogue);
+            calculation.CatalogueReferences.Add(new CatalogueReference { CatalogueReferenceId = catalogue.Id });
+
+            var read = calculation.ConvertToDto().ConvertFromDto();
+
+            Assert.Equal(catalogue.Id, Assert.Single(read.ProjectCatalogues).Id);
+            Assert.Equal("Bauteil A", Assert.Single(read.CatalogueReferences).Catalogue.Name);
+        }
+
+        [Fact]
+        public void GroupDtoKeepsItsItemNumberSchemaAfterConversion()
+        {
+            var schema = new ItemNumberSchema();
+            schema.Tiers.Add(new ItemNumberSchemaTier(2, ItemNumberType.Numeric, ItemNumberSchemaTierType.Group));
+            schema.Tiers.Add(new ItemNumberSchemaTier(4, ItemNumberType.Numeric, ItemNumberSchemaTierType.Position));
+            var group = new ServiceSpecificationGroup { ProjectItemNumberSchema = schema, ItemNumber = new ItemNumber(schema, "01") };
+            var dto = group.ConvertToDto();
+
+            dto.ConvertFromDto();
+
+            Assert.NotNull(dto.ItemNumber.ItemNumberSchema);
         }
     }
 }
