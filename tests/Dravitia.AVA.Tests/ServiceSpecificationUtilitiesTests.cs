@@ -140,6 +140,65 @@ namespace Dravitia.AVA.Tests
         }
 
         [Fact]
+        public void StructureKeepsElementsAfterNotesAndTellsGroupTenFromGroupOne()
+        {
+            var elements = new List<ProjectStructureCreationElement>
+            {
+                new ProjectStructureCreationElement { ItemNumber = "1", ShortText = "Eins" },
+                new ProjectStructureCreationElement { ShortText = "Hinweis", LongText = "Vorbemerkung" },
+                new ProjectStructureCreationElement { ItemNumber = "1.1", ShortText = "Mauern", Quantity = 3m, UnitPrice = 2m, UnitTag = "m" },
+                new ProjectStructureCreationElement { ItemNumber = "10", ShortText = "Zehn" },
+                new ProjectStructureCreationElement { ItemNumber = "10.1", ShortText = "Putz", Quantity = 1m, UnitPrice = 5m, UnitTag = "m" }
+            };
+
+            var servSpec = ProjectStructureGenerator.GenerateProjectStructure(elements);
+
+            // 3 * 2 = 6 under 1, 1 * 5 = 5 under 10
+            Assert.Equal(2, servSpec.Elements.Count);
+            var one = Assert.IsType<ServiceSpecificationGroup>(servSpec.Elements[0]);
+            Assert.Equal(new[] { "Hinweis", "Mauern" }, one.Elements.Cast<ITextElement>().Select(e => e.ShortText));
+            Assert.Equal(6m, one.TotalPrice);
+            Assert.Equal("Putz", ((Position)Assert.Single(Assert.IsType<ServiceSpecificationGroup>(servSpec.Elements[1]).Elements)).ShortText);
+            Assert.Equal(11m, servSpec.TotalPrice);
+
+            var note = new NoteText { ShortText = "nur Kurztext" };
+            var position = NewPosition("1.1", 1m, 4m);
+            var fromModel = ProjectStructureGenerator.GenerateProjectStructure(new List<IElement> { note, position });
+            Assert.Equal(new IElement[] { note, position }, fromModel.Elements);
+        }
+
+        [Fact]
+        public void SchemaWithSkippableTiersKeepsTheGroupTier()
+        {
+            var servSpec = new ServiceSpecification();
+            var group = new ServiceSpecificationGroup { ItemNumber = new ItemNumber { StringRepresentation = "1" } };
+            group.Elements.Add(NewPosition("1.1", 1m));
+            group.Elements.Add(NewPosition("1.20", 1m));
+            servSpec.Elements.Add(group);
+
+            ItemNumberSchemaConstructor.ConstructItemNumberSchemaIfNonePresent(servSpec, true);
+
+            Assert.Equal(new[] { (ItemNumberSchemaTierType.Group, 1), (ItemNumberSchemaTierType.Position, 2) },
+                servSpec.ProjectItemNumberSchema.Tiers.Select(t => (t.TierType, t.Length)));
+        }
+
+        [Fact]
+        public void ItemNumbersWithTheirOwnSeparatorFollowTierChanges()
+        {
+            var schema = new ItemNumberSchema { Separator = "-" };
+            schema.Tiers.Add(new ItemNumberSchemaTier(2, ItemNumberType.Numeric, ItemNumberSchemaTierType.Group));
+            schema.Tiers.Add(new ItemNumberSchemaTier(2, ItemNumberType.Numeric, ItemNumberSchemaTierType.Group));
+            schema.Tiers.Add(new ItemNumberSchemaTier(4, ItemNumberType.Numeric, ItemNumberSchemaTierType.Position));
+            var position = new Position { ItemNumber = new ItemNumber(schema, "01-10") };
+            var itemNumber = new ItemNumber(schema, "01-02-0010");
+
+            Assert.Equal("01.  .0010", position.ToSpacedItemNumber());
+            schema.Tiers.RemoveAt(1);
+            Assert.Equal(new[] { "01", "0010" }, itemNumber.Identifiers);
+            Assert.Equal("01-0010", itemNumber.StringRepresentation);
+        }
+
+        [Fact]
         public void LongTextSplitsIntoTextAdditionsAndBidderCommentAndBack()
         {
             var html = System.IO.File.ReadAllText(System.IO.Path.Combine("Data", "HtmlTexts", "long-text-with-additions.html"));
