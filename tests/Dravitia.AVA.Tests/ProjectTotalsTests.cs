@@ -108,6 +108,18 @@ namespace Dravitia.AVA.Tests
             Assert.Equal(63.03m, servSpec.TotalPrice);
         }
 
+        [Fact]
+        public void ProjectSettingsReachSpecificationsThatAlreadyShareTheProjectInformation()
+        {
+            var project = new Project { PriceAccuracy = 2 };
+            var servSpec = new ServiceSpecification { ProjectInformation = project.ProjectInformation };
+            project.ServiceSpecifications.Add(servSpec);
+            servSpec.Elements.Add(NewPosition(3m, 1.005m));
+
+            // 1.005 rounded to two places: 1.01; 3 * 1.01 = 3.03
+            Assert.Equal(3.03m, servSpec.TotalPrice);
+        }
+
         [Theory]
         [InlineData(1.2345, 2, PriceRoundingMode.Normal, 1.23)]
         [InlineData(1.235, 2, PriceRoundingMode.Normal, 1.24)]
