@@ -31,5 +31,23 @@ namespace Dravitia.REB.Formulas.Tests
             Assert.Equal("10/2", position.QuantityComponents[4].Formula);
             Assert.Equal(6 + 4 + 7 + 14 + 5, position.Quantity);
         }
+
+        [Fact]
+        public void AReferenceInsideALongerAddressIsLeftForThatAddress()
+        {
+            var position = new Position();
+            position.QuantityComponents.Add(new Calculation { Description = "0001C0", Formula = "2" });
+            position.QuantityComponents.Add(new Calculation { Description = "0011C0", Formula = "5" });
+            position.QuantityComponents.Add(new Calculation { Description = "0001D0", Formula = "1C+11C" });
+            var project = new Project();
+            project.ServiceSpecifications.Add(new ServiceSpecification());
+            project.ServiceSpecifications[0].Elements.Add(position);
+
+            new REBFormulaReferencesResolver(project).ResolveREBFormulaReferences();
+
+            // 1C is 0001C0 = 2 and 11C is 0011C0 = 5
+            Assert.Equal("2+5", position.QuantityComponents[2].Formula);
+            Assert.Equal(2 + 5 + 7, position.Quantity);
+        }
     }
 }
