@@ -27,6 +27,21 @@ namespace Dorvolia.Dimensioning.Entities.Tests
         }
 
         [Fact]
+        public void BladeAngleRaisesItsNameButNoPropertyId()
+        {
+            var filter = new LouvreDamperFilter();
+            var ids = new List<int>();
+            var names = new List<string>();
+            filter.FilterPropertyChanged += (_, e) => ids.Add(e.PropertyId);
+            filter.PropertyChanged += (_, e) => names.Add(e.PropertyName);
+
+            filter.BladeAngle = 30;
+
+            Assert.Empty(ids);
+            Assert.Equal(new[] { "BladeAngle" }, names);
+        }
+
+        [Fact]
         public void AirOutletFilterRaisesTheAirOutletPropertyId()
         {
             var filter = new AirOutletFilter();
