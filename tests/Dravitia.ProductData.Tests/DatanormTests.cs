@@ -111,6 +111,14 @@ namespace Dravitia.ProductData.Tests
         }
 
         [Fact]
+        public void V4HeaderDateWithASpaceForItsLeadingZeroIsRead()
+        {
+            var header = (V4.HeaderRecord)RecordDeserializerV4.DeserializeDatanormRecord("V  50324Sanitary catalogue");
+
+            Assert.Equal(new DateTime(2024, 3, 5), header.CreationDate.Date);
+        }
+
+        [Fact]
         public async Task WriterSetsDateAndCopyrightOnlyWhileWritingInCodePage850()
         {
             var file = await ReadAsync("sample-v5.dat");

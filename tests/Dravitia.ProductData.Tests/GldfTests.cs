@@ -77,6 +77,14 @@ namespace Dravitia.ProductData.Tests
         }
 
         [Fact]
+        public async Task AnLdtFileIsListedAsEulumdatPhotometry()
+        {
+            var containers = await BMEcatToGldfConverter.ConvertBMECatToGldfAsync(await ReadCatalogAsync(), "Tester", ReadBesideCatalog);
+
+            Assert.Equal(FilesFileContentType.ldceulumdat, containers[0].GldfProduct.GeneralDefinitions.Files.Single().contentType);
+        }
+
+        [Fact]
         public async Task MissingAssetsAreSkipped()
         {
             var containers = await BMEcatToGldfConverter.ConvertBMECatToGldfAsync(await ReadCatalogAsync(), "Tester", p => Task.FromResult<byte[]>(null));

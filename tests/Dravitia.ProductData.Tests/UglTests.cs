@@ -76,5 +76,17 @@ namespace Dravitia.ProductData.Tests
             using var written = UglWriter.GetStream(uglFile, false);
             Assert.Equal(File.ReadAllBytes(SamplePath), ((MemoryStream)written).ToArray());
         }
+
+        [Fact]
+        public async Task ANegativeAmountIsWrittenWithItsSignInFrontAndReadsBack()
+        {
+            var uglFile = await ReadSampleAsync();
+            uglFile.Records.OfType<UglPositionArticleDataRecord>().First().GrossUnitPrice = -12.34m;
+
+            using var written = UglWriter.GetStream(uglFile, false);
+            var readBack = await UglReader.ReadUglAsync(written);
+
+            Assert.Equal(-12.34m, readBack.Records.OfType<UglPositionArticleDataRecord>().First().GrossUnitPrice);
+        }
     }
 }
