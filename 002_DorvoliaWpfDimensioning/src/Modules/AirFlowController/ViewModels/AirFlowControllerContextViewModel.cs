@@ -67,6 +67,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.AirFlowController.ViewModels
         public override void OnClosing(CancelEventArgs cancelEventArgs)
         {
             base.OnClosing(cancelEventArgs);
+            if (cancelEventArgs.Cancel) return;
             searcher.FoundItem -= Searcher_FoundItem;
             searcher.SearchEnded -= Searcher_OnSearchEnded;
         }
