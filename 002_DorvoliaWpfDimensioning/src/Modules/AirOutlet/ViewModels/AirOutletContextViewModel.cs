@@ -51,6 +51,7 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.AirOutlet.ViewModels
 
         public override void OnClosing(System.ComponentModel.CancelEventArgs cancelEventArgs) {
             base.OnClosing(cancelEventArgs);
+            if (cancelEventArgs.Cancel) return;
             searcher.FoundItem -= Searcher_FoundItem;
         }
 
