@@ -83,6 +83,7 @@ public class LouvreDamperContextViewModel : DimensioningContextViewModel<LouvreD
 	public override void OnClosing(System.ComponentModel.CancelEventArgs cancelEventArgs)
 	{
 		base.OnClosing(cancelEventArgs);
+		if (cancelEventArgs.Cancel) return;
 		searcher.FoundItem -= Searcher_FoundItem;
 		searcher.SearchEnded -= SearcherOnSearchEnded;
 	}
