@@ -82,6 +82,7 @@ public class SilencerContextViewModel :
     public override void OnClosing(CancelEventArgs cancelEventArgs)
     {
         base.OnClosing(cancelEventArgs);
+        if (cancelEventArgs.Cancel) return;
 
         searcher.FoundItem -= SilencerSearcher_FoundItem;
         searcher.SearchEnded -= SearcherOnSearchEnded;
