@@ -184,7 +184,7 @@ public class FilterProductViewModel : BaseFilterViewModel, IFilterPartViewModel<
    {
       // The order matters: shapes are rebuilt for the new group, then ShapeKey is forced to a
       // default, then products are filtered by that shape.
-      SelectedProductGroup = ProductGroupDataSource.FirstOrDefault(v => v.Value == AirFlowControllerFilter.ProductGroupKey);
+      SelectedProductGroup = ProductGroupDataSource.FirstOrDefault(v => v.Value == AirFlowControllerFilter.ProductGroupKey) ?? ProductGroupForContext;
       InitShapes();
       InitDefaultValues(ShapePropertyId, true);
       InitProductDataSource();
