@@ -79,6 +79,15 @@ namespace Dorvolia.Wpf.Dimensioning.Tests
             Assert.Equal(decimal.Parse(expected), RangeAndListDecimalRounding.Singleton.Round(op, range, null, decimal.Parse(value)));
         }
 
+        // An empty value list bounds nothing: under GreaterThan 1.1 lies between the range's 0.5 and 3
+        // and stays, as with no list.
+        [Fact]
+        public void DecimalWithAnEmptyListKeepsAValueInsideTheRange()
+        {
+            var range = new RangeWithStepsFloatingPoint(0.5m, 3m, 0.25m);
+            Assert.Equal(1.1m, RangeAndListDecimalRounding.Singleton.Round(ComparisonOperator.GreaterThan, range, Values(), 1.1m));
+        }
+
         // List 1.5, 2.5, 4: ">=" takes the entry below, "<=" and "<" the entry above, ">" the entry
         // below; "=" the nearer one, a tie (2.0) going to the greater.
         [Theory]
