@@ -1,7 +1,10 @@
 using System.Linq;
+using Dorvolia.Dimensioning.Entities;
 using Dorvolia.Literals;
 using Dorvolia.Logic.Dimensioning.Contracts.DataClasses;
+using Dorvolia.Logic.Dimensioning.Contracts.LouvreDamper;
 using Dorvolia.Wpf.Dimensioning.Core;
+using Dorvolia.Wpf.Dimensioning.Modules.LouvreDamper.ViewModels.Filter;
 using WiParts.Contracts;
 using Xunit;
 
@@ -20,6 +23,12 @@ namespace Dorvolia.Wpf.Dimensioning.Tests
             public int MinValue => min;
             public int MaxValue => max;
             public int Step => step;
+        }
+
+        private sealed class SingleWidths(int min, int max)
+            : SharedPropertyProvider(new LouvreDamperFilter(), null, null, null, null, null, null, null, null, null, null, null)
+        {
+            public override (PropertyValueList, IRange) GetValidValues(int idProperty) => (new PropertyValueList(null, null), new IntRange(min, max, 1));
         }
 
         private static IValue[] Values(params object[] values) => values.Select(v => (IValue)new Value(v)).ToArray();
@@ -54,6 +63,18 @@ namespace Dorvolia.Wpf.Dimensioning.Tests
         public void IntRoundsToTheValueList(ComparisonOperator op, int value, int expected)
         {
             Assert.Equal(expected, RangeAndListIntRounding.Singleton.Round(op, null, Values(10, 20, 40), value));
+        }
+
+        // Single units 300..700 wide, 85 apart: an opening of 1000 takes 2 units of 457. One unit
+        // (1000) is too wide and three (276) too narrow, so the fewest round up and the most down.
+        [Fact]
+        public void LouvreColumnsAreTheUnitCountsThatFit()
+        {
+            var viewModel = new FilterArrangementViewModel(null) { SharedPropertyProvider = new SingleWidths(300, 700) };
+            viewModel.InitPropertyDataSource(LouvreDamperProperties.WidthId);
+            viewModel.WallOpeningWidth = 1000;
+
+            Assert.Equal((2m, 2m), (viewModel.ColumnsRange.MinValue, viewModel.ColumnsRange.MaxValue));
         }
 
         [Fact]
