@@ -82,7 +82,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Beschreibung
 				{
 					if(fields[fields.Count - 1].Length > 0 && fields[fields.Count - 1][fields[fields.Count - 1].Length - 1] == '\\')
 					{
-						fields[fields.Count - 1] += "|" + currentString;
+						fields[fields.Count - 1] = fields[fields.Count - 1].Substring(0, fields[fields.Count - 1].Length - 1) + "|" + currentString;
 					}
 					else
 					{
