@@ -122,7 +122,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.DIN277Gruppe
                 // Else: If the previous element Ends with a '\', this is an internal Trenner, which needs to be joined again
                 else if (SplittedStrings[SplittedStrings.Count - 1].Length > 0 && SplittedStrings[SplittedStrings.Count - 1][SplittedStrings[SplittedStrings.Count - 1].Length - 1] == '\\')
                 {
-                    SplittedStrings[SplittedStrings.Count - 1] += "|" + currentString;
+                    SplittedStrings[SplittedStrings.Count - 1] = SplittedStrings[SplittedStrings.Count - 1].Substring(0, SplittedStrings[SplittedStrings.Count - 1].Length - 1) + "|" + currentString;
                 }
                 // Else: The actual string has ended, a new one will be started
                 else { SplittedStrings.Add(currentString); }
