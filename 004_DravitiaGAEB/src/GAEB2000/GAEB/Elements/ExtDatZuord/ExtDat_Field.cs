@@ -90,7 +90,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.ExtDatZuord
 				{
 					//Dann das ursprüngliche Trennzeichen wieder hinzufügen und den ersten Teil des nächsten Strings,
 					//bis zum nächsten Trennzeichen wieder danach stellen
-					valueToSetList[valueToSetList.Count - 1] = valueToSetList[valueToSetList.Count - 1] + "|" + curStr;
+					valueToSetList[valueToSetList.Count - 1] = valueToSetList[valueToSetList.Count - 1].Substring(0, valueToSetList[valueToSetList.Count - 1].Length - 1) + "|" + curStr;
 				}
 				else // Ansonsten einfach den nächsten String zur Liste hinzufügen
 				{
