@@ -108,7 +108,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.KEBereich
 				if (splittedString.Count == 0)
 					splittedString.Add(SplittedField);
 				else if (splittedString[splittedString.Count-1].Length > 0 && splittedString[splittedString.Count-1][splittedString[splittedString.Count-1].Length-1] == '\\')
-					splittedString[splittedString.Count-1] += "|"+SplittedField;
+					splittedString[splittedString.Count-1] = splittedString[splittedString.Count-1].Substring(0, splittedString[splittedString.Count-1].Length-1) + "|"+SplittedField;
 				else
 					splittedString.Add(SplittedField);
 			}
