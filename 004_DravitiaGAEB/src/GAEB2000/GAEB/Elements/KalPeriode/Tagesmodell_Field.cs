@@ -58,7 +58,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.KalPeriode
             {
                 if (substrings.Count == 0) substrings.Add(Spilt);
                 else if (substrings[substrings.Count - 1].Length > 0 && substrings[substrings.Count - 1][substrings[substrings.Count - 1].Length - 1] == '\\')
-                    substrings[substrings.Count - 1] += ("|" + Spilt);
+                    substrings[substrings.Count - 1] = substrings[substrings.Count - 1].Substring(0, substrings[substrings.Count - 1].Length - 1) + "|" + Spilt;
                 else substrings.Add(Spilt);
             }
             if (substrings.Count != 3) return;
