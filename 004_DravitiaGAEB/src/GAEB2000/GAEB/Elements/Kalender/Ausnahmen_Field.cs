@@ -77,7 +77,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Kalender
                 string lastPart = splittedValue[splittedValue.Count-1];
                 if(lastPart.Length > 0 && lastPart[lastPart.Length - 1] == '\\')
                 {
-                    splittedValue[splittedValue.Count - 1] += "|" + currentPresplittedPart;
+                    splittedValue[splittedValue.Count - 1] = splittedValue[splittedValue.Count - 1].Substring(0, splittedValue[splittedValue.Count - 1].Length - 1) + "|" + currentPresplittedPart;
                 }
                 else
                 {
