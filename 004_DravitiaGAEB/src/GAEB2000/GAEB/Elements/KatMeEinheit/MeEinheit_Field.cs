@@ -140,7 +140,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.KatMeEinheit
                 }
                 if (splitElements[splitElements.Count-1].Length>0 && splitElements[splitElements.Count - 1][splitElements[splitElements.Count - 1].Length - 1] == '\\')
                 {
-                    splitElements[splitElements.Count - 1] += "|" + splittedElement;
+                    splitElements[splitElements.Count - 1] = splitElements[splitElements.Count - 1].Substring(0, splitElements[splitElements.Count - 1].Length - 1) + "|" + splittedElement;
                 }
                 else
                 {
