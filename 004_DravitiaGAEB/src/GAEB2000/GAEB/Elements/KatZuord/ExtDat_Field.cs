@@ -76,7 +76,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.KatZuord
                 }
                 if (cutInputs[cutInputs.Count - 1].Length > 0 && cutInputs[cutInputs.Count - 1][cutInputs[cutInputs.Count - 1].Length - 1] == '\\')
                 {
-                    cutInputs[cutInputs.Count - 1] += "|" + currentInput;
+                    cutInputs[cutInputs.Count - 1] = cutInputs[cutInputs.Count - 1].Substring(0, cutInputs[cutInputs.Count - 1].Length - 1) + "|" + currentInput;
                     continue;
                 }
                 cutInputs.Add(currentInput);
