@@ -103,7 +103,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.KgrGruppe
                 var lastItem = SplittedSet[SplittedSet.Count - 1];
                 if (lastItem.Length > 0 && lastItem[lastItem.Length - 1] == '\\')
                 {
-                    SplittedSet[SplittedSet.Count - 1] += "|" + item;
+                    SplittedSet[SplittedSet.Count - 1] = SplittedSet[SplittedSet.Count - 1].Substring(0, SplittedSet[SplittedSet.Count - 1].Length - 1) + "|" + item;
                 }
                 else
                 {
