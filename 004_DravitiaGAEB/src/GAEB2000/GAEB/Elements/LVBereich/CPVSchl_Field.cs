@@ -86,7 +86,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LVBereich
                 }
                 if (Splitted[Splitted.Count - 1].Length > 0 && Splitted[Splitted.Count - 1][Splitted[Splitted.Count - 1].Length - 1] == '\\')
                 {
-                    Splitted[Splitted.Count - 1] += ("|" + Current);
+                    Splitted[Splitted.Count - 1] = Splitted[Splitted.Count - 1].Substring(0, Splitted[Splitted.Count - 1].Length - 1) + "|" + Current;
                     continue;
                 }
                 Splitted.Add(Current);
