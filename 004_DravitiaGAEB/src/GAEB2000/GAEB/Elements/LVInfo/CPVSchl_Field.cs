@@ -84,7 +84,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LVInfo
 				}
 				else if (arrOfFields[arrOfFields.Count - 1].Length > 0 && arrOfFields[arrOfFields.Count - 1][arrOfFields[arrOfFields.Count - 1].Length - 1] == '\\')
 				{
-					arrOfFields[arrOfFields.Count - 1] += "|" + s;
+					arrOfFields[arrOfFields.Count - 1] = arrOfFields[arrOfFields.Count - 1].Substring(0, arrOfFields[arrOfFields.Count - 1].Length - 1) + "|" + s;
 				}
 				else
 				{
