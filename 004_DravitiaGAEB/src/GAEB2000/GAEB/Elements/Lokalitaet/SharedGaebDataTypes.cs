@@ -259,7 +259,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.Lokalitaet
                 if (SplittedStringList[SplittedStringList.Count - 1].Length > 0 &&
                     SplittedStringList[SplittedStringList.Count - 1][SplittedStringList[SplittedStringList.Count - 1].Length - 1] == '\\')
                 {
-                    SplittedStringList[SplittedStringList.Count - 1] = SplittedStringList[SplittedStringList.Count - 1] + "|" + SplittedPart;
+                    SplittedStringList[SplittedStringList.Count - 1] = SplittedStringList[SplittedStringList.Count - 1].Substring(0, SplittedStringList[SplittedStringList.Count - 1].Length - 1) + "|" + SplittedPart;
                 }
                 else
                 {
