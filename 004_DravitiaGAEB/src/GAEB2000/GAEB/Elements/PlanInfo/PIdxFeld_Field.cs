@@ -145,7 +145,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.PlanInfo
                 if (NewVals[NewVals.Count - 1].Length > 0
                    && NewVals[NewVals.Count - 1][NewVals[NewVals.Count - 1].Length - 1] == '\\')
                 {
-                    NewVals[NewVals.Count - 1] += "|" + Split[i];
+                    NewVals[NewVals.Count - 1] = NewVals[NewVals.Count - 1].Substring(0, NewVals[NewVals.Count - 1].Length - 1) + "|" + Split[i];
                 }
                 else
                 {
