@@ -73,7 +73,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.PrjInfo
                 }
                 if (stringParts[stringParts.Count - 1].Length > 0 && stringParts[stringParts.Count - 1][stringParts[stringParts.Count - 1].Length - 1] == '\\')
                 {
-                    stringParts[stringParts.Count - 1] += "|" + currentValue;
+                    stringParts[stringParts.Count - 1] = stringParts[stringParts.Count - 1].Substring(0, stringParts[stringParts.Count - 1].Length - 1) + "|" + currentValue;
                 }
                 else
                 {
