@@ -103,7 +103,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.VBibZuord
                 else if(splittedStringsInBrackets[splittedStringsInBrackets.Count-1].Length > 0 && splittedStringsInBrackets[splittedStringsInBrackets.Count-1][splittedStringsInBrackets[splittedStringsInBrackets.Count-1].Length-1] == '\\')
                 {
                     //Wenn der vorherige String auf einen '\' endet, dann ignoriere diesen.
-                    splittedStringsInBrackets[splittedStringsInBrackets.Count-1] = (splittedStringsInBrackets[splittedStringsInBrackets.Count-1] + "|" + SplittedStringPart);
+                    splittedStringsInBrackets[splittedStringsInBrackets.Count-1] = (splittedStringsInBrackets[splittedStringsInBrackets.Count-1].Substring(0, splittedStringsInBrackets[splittedStringsInBrackets.Count-1].Length - 1) + "|" + SplittedStringPart);
                 }
                 else
                 {
