@@ -54,7 +54,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.ZusText
 				// check if last Element ended with escape character
 				if(concatenationFields[concatenationFields.Count -1].Length > 0 && concatenationFields[concatenationFields.Count -1][concatenationFields[concatenationFields.Count -1].Length - 1] == '\\')
 				{
-					concatenationFields[concatenationFields.Count-1] += "|" + curValue;
+					concatenationFields[concatenationFields.Count-1] = concatenationFields[concatenationFields.Count-1].Substring(0, concatenationFields[concatenationFields.Count-1].Length - 1) + "|" + curValue;
 				}
 				else
 				{
