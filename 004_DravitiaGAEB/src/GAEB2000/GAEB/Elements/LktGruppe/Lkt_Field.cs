@@ -125,8 +125,8 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LktGruppe
 
             this.TeilschlAlpha = new GAEB.Elements.LktGruppe.TeilschlAlpha_Field(1);
             this.TeilschlAlpha.SetFromString(SplittedStringList[0]);
-            this.TeilschlNum = new GAEB.Elements.LktGruppe.TeilschlNum_Field(2);
-            this.TeilschlNum.SetFromString(SplittedStringList[1]);
+            this.TeilschlNum = SplittedStringList[1].Length > 0 ? new GAEB.Elements.LktGruppe.TeilschlNum_Field(2) : null;
+            this.TeilschlNum?.SetFromString(SplittedStringList[1]);
             this.Bez = new GAEB.Elements.LktGruppe.Bez_Field(3);
             this.Bez.SetFromString(SplittedStringList[2]);
         }
