@@ -59,7 +59,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.LohnAend
                 return false;
             }
 
-            return Regex.IsMatch(ValueToSet, @"[\d ]*[a-zA-Z]?");
+            return Regex.IsMatch(ValueToSet, @"^[\d ]*[a-zA-Z]?\z");
         }
 
         public override string ToString()
