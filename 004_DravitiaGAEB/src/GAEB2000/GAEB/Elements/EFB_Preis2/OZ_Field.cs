@@ -52,7 +52,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements.EFB_Preis2
 		private bool _FormatOZValid(string ValueToSet)
 		{
 			if (ValueToSet.Length > 14) return false;
-			if (!Regex.IsMatch(ValueToSet, @"[\d ]*[a-zA-Z]?")) return false;
+			if (!Regex.IsMatch(ValueToSet, @"^[\d ]*[a-zA-Z]?\z")) return false;
 			return true;
 		}
 
