@@ -226,7 +226,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool
         /// <summary>
         /// Same rules as the generated decimal checkers: runs of one separator collapse, commas
         /// before a single dot and dots before a single comma are thousands separators and are
-        /// dropped (the decimal comma itself is left to the decimal repair step), anything that is
+        /// dropped (the decimal comma itself becomes a dot), anything that is
         /// not a number gives null.
         /// </summary>
         private static string CorrectDecimalValue(string value)
@@ -240,7 +240,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool
             }
             if (Regex.IsMatch(corrected, "^(-?\\s*[0-9.]+[,]\\d*)$"))
             {
-                return corrected.Replace(".", string.Empty);
+                return corrected.Replace(".", string.Empty).Replace(",", ".");
             }
             if (string.IsNullOrWhiteSpace(corrected) || !Regex.IsMatch(corrected, "^(\\s*-?\\s*[0-9.,]+\\s*)$"))
             {
