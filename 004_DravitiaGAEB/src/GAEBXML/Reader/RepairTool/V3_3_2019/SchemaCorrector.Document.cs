@@ -71,7 +71,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_3_2019
             var thousandsAndDecimal131 = "^(-?\\s*[0-9.]+[,]\\d*)$";
             var simpleNumberMatch = "^(\\s*-?\\s*[0-9.,]+\\s*)$";
             if (System.Text.RegularExpressions.Regex.IsMatch(value, thousandsAndDecimal140)) { attribute.Value = value.Replace(",", string.Empty); return; }
-            if (System.Text.RegularExpressions.Regex.IsMatch(value, thousandsAndDecimal131)) { attribute.Value = value.Replace(".", string.Empty); return; }
+            if (System.Text.RegularExpressions.Regex.IsMatch(value, thousandsAndDecimal131)) { attribute.Value = value.Replace(".", string.Empty).Replace(",", "."); return; }
             if (string.IsNullOrWhiteSpace(value)) { attribute.Remove(); return; }
             if (!System.Text.RegularExpressions.Regex.IsMatch(value, simpleNumberMatch)) attribute.Remove();
         }
