@@ -144,7 +144,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_2_3
             // separators and are stripped, so "1,234.5" becomes "1234.5".
             var usFormat = @"^(-?\s*[0-9,]+[.]\d*)$";
             // A number whose last separator is a comma. Any dots before it are stripped and the
-            // comma is kept, so "1.234,5" becomes "1234,5".
+            // comma becomes the dot, so "1.234,5" becomes "1234.5".
             var deFormat = @"^(-?\s*[0-9.]+[,]\d*)$";
             // This catches numbers that fit neither format, such as "1,2,3" or "12". They are kept
             // unchanged rather than removed.
@@ -154,7 +154,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_2_3
             if (Regex.IsMatch(val, usFormat))
                 attribute.Value = val.Replace(",", string.Empty);
             else if (Regex.IsMatch(val, deFormat))
-                attribute.Value = val.Replace(".", string.Empty);
+                attribute.Value = val.Replace(".", string.Empty).Replace(",", ".");
             else if (string.IsNullOrWhiteSpace(val))
                 attribute.Remove();
             else if (!Regex.IsMatch(val, otherNumber))
@@ -174,7 +174,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader.RepairTool.V3_2_3
             if (Regex.IsMatch(val, usFormat))
                 attribute.Value = val.Replace(",", string.Empty);
             else if (Regex.IsMatch(val, deFormat))
-                attribute.Value = val.Replace(".", string.Empty);
+                attribute.Value = val.Replace(".", string.Empty).Replace(",", ".");
             else if (string.IsNullOrWhiteSpace(val))
                 attribute.Remove();
             else if (!Regex.IsMatch(val, otherNumber))
