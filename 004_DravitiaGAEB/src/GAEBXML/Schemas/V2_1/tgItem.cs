@@ -1017,6 +1017,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V2_1 {
             set {
                 this._it = value;
                 _shouldSerializeIT = true;
+                itFieldSpecified = true;
             }
         }
         
