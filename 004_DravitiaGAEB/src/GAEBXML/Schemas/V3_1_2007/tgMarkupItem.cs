@@ -457,6 +457,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2007 {
             set {
                 this._it = value;
                 this._shouldSerializeIT = true;
+                this.itFieldSpecified = true;
             }
         }
         
