@@ -482,6 +482,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_1_2009 {
             set {
                 this._it = value;
                 this._shouldSerializeIT = true;
+                this.itFieldSpecified = true;
             }
         }
         
