@@ -140,6 +140,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2.Y2014{
             set {
                 this._it = value;
                 this._shouldSerializeIT = true;
+                this.itFieldSpecified = true;
             }
         }
         
