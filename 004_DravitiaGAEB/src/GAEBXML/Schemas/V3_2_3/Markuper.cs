@@ -360,6 +360,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_2_3 {
             set {
                 this._it = value;
                 _shouldSerializeIT = true;
+                itFieldSpecified = true;
             }
         }
 
