@@ -503,6 +503,7 @@ namespace Dravitia.GAEB.GAEBXML.Schemas.V3_3_2019
             set {
                 this._it = value;
                 this._shouldSerializeIT = true;
+                this.itFieldSpecified = true;
             }
         }
 
