@@ -86,6 +86,25 @@ namespace Dravitia.GAEB.Tests
             Assert.False(file.GAEB.Valid());
         }
 
+        /// <summary>
+        /// Formulas (Ansatz), parts holding an escaped pipe and empty optional number parts: the
+        /// file is valid and each escaped pipe is written back once.
+        /// </summary>
+        [Theory]
+        [InlineData("Kosten.P50", @"Laenge\|Breite", @"Hoehe\|Tiefe")]
+        [InlineData("Waehrungen.P40", @"US-Dollar\|USA", @"|USD|1.08|")]
+        [InlineData("Kostengruppen.P40", @"Bauwerk\|Baukonstruktion", "300||")]
+        public void StructuredFieldsAreValidAndWrittenBackAsRead(string name, string escaped, string other)
+        {
+            var file = Read(ReadData(name));
+            Assert.True(file.GAEB.Valid());
+
+            var written = Encoding.Latin1.GetString(GAEB2000Writer.GetStream(file, includeBrandingComment: false, switchCreationDate: false).ToArray());
+            Assert.Contains(escaped, written);
+            Assert.Contains(other, written);
+            Assert.DoesNotContain(@"\\", written);
+        }
+
         [Fact]
         public void QuantityFormulaOfTheMeasurementIsCalculated()
         {
