@@ -65,6 +65,17 @@ namespace Dravitia.GAEB.Tests
         }
 
         [Fact]
+        public void XmlFileOfPhase85IsCheckedAgainstItsOwnSchema()
+        {
+            var content = Encoding.UTF8.GetString(ReadData("GaebXml", "V3_2_3.X83")).Replace("DA83/3.2", "DA85/3.2").Replace("<DP>83</DP>", "<DP>85</DP>");
+
+            var result = Validate(Encoding.UTF8.GetBytes(content));
+
+            Assert.Empty(result.Errors);
+            Assert.True(result.IsSchemaCompliant);
+        }
+
+        [Fact]
         public void XmlFileWithoutARequiredElementIsNotCompliant()
         {
             var content = Replace("Validation", "Rohbau.X83", "    <ProgSystem>Texteditor</ProgSystem>\n", string.Empty);
