@@ -130,9 +130,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification
                 // A second run is required to add references to positions serving as their repetition guide
                 foreach (var basePositionReference in repetitionPositionHelper.BasePositionGaebXmlIdsByRepetitionPositions)
                 {
-                    // Only top-level positions are searched, so a guide position nested inside a
-                    // category is not found here.
-                    var referencedPositionInGuide = givenServiceSpecification.Elements.OfType<Position>().FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
+                    // Positions nested inside a category are searched as well.
+                    var referencedPositionInGuide = givenServiceSpecification.RecursiveElements().OfType<Position>().FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
                     // A position never becomes a repetition of itself.
                     if (referencedPositionInGuide != null && referencedPositionInGuide != basePositionReference.Key)
                     {
