@@ -174,7 +174,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 // position may appear after the position that repeats it.
                 foreach (var basePositionReference in repPositionHelper.BasePositionGaebXmlIdsByRepetitionPositions)
                 {
-                    var baseItem = givenServiceSpecification.Elements
+                    var baseItem = givenServiceSpecification.RecursiveElements()
                                                             .OfType<Position>()
                                                             .FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
 
