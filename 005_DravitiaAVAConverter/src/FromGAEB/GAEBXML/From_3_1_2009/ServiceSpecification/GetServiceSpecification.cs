@@ -152,11 +152,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 }
 
                 // Repetition links are resolved only after the whole tree exists, because a base
-                // item can appear after its repetition. Only top-level positions are searched, and
+                // item can appear after its repetition. Nested positions are searched as well, and
                 // a position never points to itself.
                 foreach (KeyValuePair<Contents.ServiceSpecificationContents.Position, string> basePositionReference in repetitionPositionHelper.BasePositionGaebXmlIdsByRepetitionPositions)
                 {
-                    var basePosition = givenServiceSpecification.Elements.OfType<Contents.ServiceSpecificationContents.Position>().FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
+                    var basePosition = givenServiceSpecification.RecursiveElements().OfType<Contents.ServiceSpecificationContents.Position>().FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
                     if (!(basePosition is null) && basePosition != basePositionReference.Key)
                     {
                         basePositionReference.Key.RepetitionTo = basePosition.Id;
