@@ -146,10 +146,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 // repetition may point to a base position that appears later in the file.
                 foreach (var basePositionReference in repetitionPositionHelper.BasePositionGaebXmlIdsByRepetitionPositions)
                 {
-                    // Only top-level Position entries of Elements are searched; a base position
-                    // nested inside a category is not found here. With duplicate GaebXmlIds the
-                    // first match wins.
-                    var basePosition = givenServiceSpecification.Elements.OfType<Position>()
+                    // Positions nested inside a category are searched as well. With duplicate
+                    // GaebXmlIds the first match wins.
+                    var basePosition = givenServiceSpecification.RecursiveElements().OfType<Position>()
                             .FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
 
                     // An unresolved reference, or one that resolves to the repeating position
