@@ -88,10 +88,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
             ExpandProjectItemNumberSchemaIfRequired();
             AssignItemNumber();
 
-            // The group's own VAT is used only when it differs from the project rate by more than
-            // 0.0001. For example, VAT 19 with project rate 0.19 falls back to the parent rate,
+            // The group's own VAT is used only when it differs from the parent (or project) rate by
+            // more than 0.0001. For example, VAT 19 with rate 0.19 falls back to the parent rate,
             // while VAT 7 gives 0.07 and is passed down to the children.
-            var taxRate = _gaebXmlServSpecGroup.Totals is { VATSpecified: true } && Math.Abs((_gaebXmlServSpecGroup.Totals.VAT * 0.01M) - _serviceSpecification.ProjectTaxRate) > 0.0001M
+            var taxRate = _gaebXmlServSpecGroup.Totals is { VATSpecified: true } && Math.Abs((_gaebXmlServSpecGroup.Totals.VAT * 0.01M) - (_parentServSpecTaxRate ?? _serviceSpecification.ProjectTaxRate)) > 0.0001M
                 ? _gaebXmlServSpecGroup.Totals.VAT * 0.01M
                 : _parentServSpecTaxRate;
 
