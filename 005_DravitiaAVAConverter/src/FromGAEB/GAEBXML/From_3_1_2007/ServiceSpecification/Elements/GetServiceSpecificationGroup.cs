@@ -136,7 +136,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             var servSpecTaxRate =
                 _gaebXmlServSpecGroup.Totals != null &&
                 _gaebXmlServSpecGroup.Totals.VATSpecified &&
-                Math.Abs(_gaebXmlServSpecGroup.Totals.VAT * 0.01M - _serviceSpecification.ProjectTaxRate) > 0.0001M ?
+                Math.Abs(_gaebXmlServSpecGroup.Totals.VAT * 0.01M - (_parentServSpecTaxRate ?? _serviceSpecification.ProjectTaxRate)) > 0.0001M ?
                     _gaebXmlServSpecGroup.Totals.VAT * 0.01M :
                     _parentServSpecTaxRate;
 
