@@ -144,10 +144,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
 
             AssignItemNumber();
 
-            // A group VAT is kept only when it differs from the project rate by more than 0.0001;
-            // e.g. VAT 19 with project rate 0.19 falls back to the parent rate.
+            // A group VAT is kept only when it differs from the parent (or project) rate by more
+            // than 0.0001; e.g. VAT 19 with rate 0.19 falls back to the parent rate.
             decimal? parentServSpecTaxRate = _gaebXmlServSpecGroup.Totals?.VATSpecified == true
-                                        && Math.Abs((_gaebXmlServSpecGroup.Totals.VAT * 0.01m) - _serviceSpecification.ProjectTaxRate) > 0.0001m
+                                        && Math.Abs((_gaebXmlServSpecGroup.Totals.VAT * 0.01m) - (_parentServSpecTaxRate ?? _serviceSpecification.ProjectTaxRate)) > 0.0001m
                 ? _gaebXmlServSpecGroup.Totals.VAT * 0.01m
                 : _parentServSpecTaxRate;
 
