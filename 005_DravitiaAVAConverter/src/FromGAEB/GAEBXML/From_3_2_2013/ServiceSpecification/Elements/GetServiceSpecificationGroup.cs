@@ -103,11 +103,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             ExpandProjectItemNumberSchemaIfRequired();
             AssignItemNumber();
 
-            // The group's own rate is passed down only when it differs from the project rate by
-            // more than 0.0001; e.g. VAT 19 gives 0.19, which is dropped when the project rate is
+            // The group's own rate is passed down only when it differs from the parent (or project)
+            // rate by more than 0.0001; e.g. VAT 19 gives 0.19, which is dropped when that rate is
             // 0.19, so children inherit the parent rate instead.
             var positionServSpecTaxRate = _gaebXmlServSpecGroup.Totals?.VATSpecified == true
-                                        && Math.Abs(_gaebXmlServSpecGroup.Totals.VAT * .01M - _serviceSpecification.ProjectTaxRate) > .0001M
+                                        && Math.Abs(_gaebXmlServSpecGroup.Totals.VAT * .01M - (_parentServSpecTaxRate ?? _serviceSpecification.ProjectTaxRate)) > .0001M
                                        ? _gaebXmlServSpecGroup.Totals.VAT * .01M
                                        : _parentServSpecTaxRate;
             if (_gaebXmlServSpecGroup.BoQBody.Items != null && _gaebXmlServSpecGroup.BoQBody.Items.Count > 0)
