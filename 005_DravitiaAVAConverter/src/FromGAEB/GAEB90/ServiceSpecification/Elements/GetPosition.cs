@@ -235,11 +235,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
             // In G82 and G83, a given PriceComponent1 means a price breakdown was supplied, so a
             // breakdown is required even when the flag is missing.
             tempPosition.PriceCompositionRequired = gaeb90Position.NeedsPriceComposition ||
-                                  (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.D82 && gaeb90Position.PriceComponent1 != null) ||
-                                  (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.D83 && gaeb90Position.PriceComponent1 != null);
+                                  (gaeb90File.ProjectInformation?.ExchangePhase == DataExchangePhase.D82 && gaeb90Position.PriceComponent1 != null) ||
+                                  (gaeb90File.ProjectInformation?.ExchangePhase == DataExchangePhase.D83 && gaeb90Position.PriceComponent1 != null);
 
             // In some projects, the "offered price" also seems to be the quantity of the service
-            if (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.D82 &&
+            if (gaeb90File.ProjectInformation?.ExchangePhase == DataExchangePhase.D82 &&
                 !tempPosition.QuantityComponents.Any() &&
                 gaeb90Position.Amount == null &&
                 gaeb90Position.OfferedPrice != null &&
@@ -257,7 +257,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
 
             // Same as above - some G82 providers don't set the 'offered' quantity, the price is 
             // stored as the 'Gesamtbetrag' (TotalOfferedPrice)
-            if (gaeb90File.ProjectInformation.ExchangePhase == DataExchangePhase.D82 &&
+            if (gaeb90File.ProjectInformation?.ExchangePhase == DataExchangePhase.D82 &&
                 !tempPosition.QuantityComponents.Any() &&
                 gaeb90Position.Amount == null &&
                 gaeb90Position.OfferedPrice == null &&
