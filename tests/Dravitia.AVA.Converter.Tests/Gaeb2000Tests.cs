@@ -78,6 +78,16 @@ namespace Dravitia.AVA.Converter.Tests
         }
 
         [Fact]
+        public void BuyerRemarksAreReadBesideAnAwardNumberWithoutAddress()
+        {
+            var text = ReadText("Gaeb2000/Kindergarten.P83").Replace("[DP]83[end]",
+                "[DP]83[end]\r\n  #begin[AG]\r\n   [VergNr]V-17[end]\r\n   #begin[ZusText]\r\n    [Text]Bitte Termin beachten[end]\r\n   #end[ZusText]\r\n  #end[AG]");
+
+            var buyer = Import("Gaeb2000/Kindergarten.P83", text).ProjectInformation.Buyer;
+            Assert.Equal(("V-17", "Bitte Termin beachten"), (buyer.AwardIdentifier, buyer.Remarks));
+        }
+
+        [Fact]
         public void SurchargePositionAddsToAllPositionsBefore()
         {
             var project = Import("Gaeb2000/KindergartenZuschlag.P84");
