@@ -1,6 +1,7 @@
 using System.Linq;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
 using Dravitia.AVA.Interfaces;
+using Dravitia.GAEB.GAEB90;
 using Xunit;
 using static Dravitia.AVA.Converter.Tests.Gaeb2000And90Files;
 
@@ -15,6 +16,16 @@ namespace Dravitia.AVA.Converter.Tests
 
             Assert.Equal(ExchangePhase.OfferRequest, project.ServiceSpecifications[0].ExchangePhase);
             AssertKindergarten(project, withGroups: true);
+        }
+
+        [Fact]
+        public void FileWithoutProjectInformationBlockConverts()
+        {
+            var file = (GAEB_File_90)ReadGaeb("Gaeb90/Kindergarten.D83", ReadText("Gaeb90/Kindergarten.D83"));
+            file.ProjectInformation = null;
+
+            var project = Converter.ConvertFromGaeb(file, new GaebImportConverterOptions());
+            Assert.Equal(3, project.ServiceSpecifications[0].RecursiveElements().OfType<Position>().Count());
         }
 
         [Theory]
