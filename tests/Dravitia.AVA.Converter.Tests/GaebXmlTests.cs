@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using Dravitia.AVA;
 using Dravitia.AVA.Contents;
 using Dravitia.AVA.Contents.ServiceSpecificationContents;
@@ -138,6 +139,26 @@ namespace Dravitia.AVA.Converter.Tests
                 ("01.0010", 125.5m, "m3", "Soil excavation", "Excavate soil and store it beside the pit.", 0m),
                 ("01.0020", 40m, "m2", "Subgrade", "Compact the subgrade.", 0m),
             }, Positions(project).Select(Values));
+        }
+
+        // Project 19 %, each category 7 %, a subcategory inside it 19 % again: the subcategory's own
+        // rate holds for its positions, not the 7 % of the category above.
+        [Theory]
+        [InlineData("Hall_2_1.X83")]
+        [InlineData("Hall_3_0.X83")]
+        [InlineData("Hall_3_1_2007.X83")]
+        [InlineData("Hall_3_1_2009.X83")]
+        [InlineData("Hall_3_2.X83")]
+        public void SubcategoryRateEqualToTheProjectRateIsKept(string fileName)
+        {
+            const string vat19 = "<Totals><Total>0</Total><VAT>19</VAT></Totals>";
+            var gaebXml = File.ReadAllText(DataFile(fileName))
+                .Replace("</LblBoQ>", "</LblBoQ>" + vat19)
+                .Replace("<Itemlist>", "<BoQCtgy RNoPart=\"01\"><LblTx><p><span>Sub</span></p></LblTx><BoQBody><Itemlist>")
+                .Replace("</Itemlist>", "</Itemlist></BoQBody>" + vat19 + "</BoQCtgy>");
+            gaebXml = Regex.Replace(gaebXml, @"(</BoQCtgy>\s*</BoQBody>)(\s*</BoQCtgy>)", "$1<Totals><Total>0</Total><VAT>7</VAT></Totals>$2");
+
+            Assert.All(Positions(ImportText(gaebXml)), p => Assert.Equal(0.19m, p.TaxRate));
         }
 
         [Fact]
