@@ -161,6 +161,22 @@ namespace Dravitia.AVA.Converter.Tests
             Assert.All(Positions(ImportText(gaebXml)), p => Assert.Equal(0.19m, p.TaxRate));
         }
 
+        // A top-level item list with a repetition item whose base item lies in category 01.
+        [Theory]
+        [InlineData("Hall_2_1.X83")]
+        [InlineData("Hall_3_0.X83")]
+        [InlineData("Hall_3_1_2007.X83")]
+        [InlineData("Hall_3_1_2009.X83")]
+        [InlineData("Hall_3_2.X83")]
+        public void TopLevelRepetitionFindsItsBaseInACategory(string fileName)
+        {
+            var gaebXml = Regex.Replace(File.ReadAllText(DataFile(fileName)).Replace("<Item RNoPart=\"0020\">", "<Item ID=\"B1\" RNoPart=\"0020\">"),
+                @"</BoQBody>\s*</BoQ>", "<Itemlist><Item RNoPart=\"0030\"><RefDescr>Rep</RefDescr><RefRNo IDRef=\"B1\"/><Qty>5</Qty><QU>m3</QU></Item></Itemlist>$0");
+
+            var positions = Positions(ImportText(gaebXml));
+            Assert.Equal(positions.Single(p => p.GaebXmlId == "B1").Id, positions.Last().RepetitionTo);
+        }
+
         [Fact]
         public void FileLevelAddTextOf30IsReadAsClosingText()
         {
