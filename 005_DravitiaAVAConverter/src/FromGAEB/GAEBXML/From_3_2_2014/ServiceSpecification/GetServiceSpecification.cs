@@ -153,10 +153,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 {
                     // The repetition link is resolved only after every top-level element has been
                     // read, because a repetition position may refer to a base position that
-                    // appears later in the file. Only top-level positions in Elements are
-                    // searched, so a base nested inside a category is not found and the link stays
-                    // unset.
-                    Position basePosition = givenServiceSpecification.Elements.OfType<Position>().FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
+                    // appears later in the file. Positions at any depth are searched, so a base
+                    // nested inside a category is found too.
+                    Position basePosition = givenServiceSpecification.RecursiveElements().OfType<Position>().FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
                     // A position is never linked to itself; a missing base leaves RepetitionTo
                     // unchanged.
                     if (basePosition != null && basePosition != basePositionReference.Key)
