@@ -156,8 +156,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 // Now update the repetition positions accordingly
                 foreach (var basePositionReference in repetitionPositionHelper.BasePositionGaebXmlIdsByRepetitionPositions)
                 {
-                    // Only top-level elements of Elements are searched here.
-                    var basePosition = givenServiceSpecification.Elements
+                    // Elements at any depth are searched here.
+                    var basePosition = givenServiceSpecification.RecursiveElements()
                         .OfType<Contents.ServiceSpecificationContents.Position>()
                         .FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
                     // Base references are resolved by GaebXmlId only after all elements are added,
