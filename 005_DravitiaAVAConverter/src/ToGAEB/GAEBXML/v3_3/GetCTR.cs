@@ -87,15 +87,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
         }
 
         /// <summary>
-        /// Country and accounts-payable fields are not checked here. A contractor that has only
-        /// those is therefore dropped as empty.
+        /// Country and accounts-payable fields count as well, so a contractor that has only those
+        /// is kept.
         /// </summary>
         public static bool ShouldSerializeAny(this tgCTR input)
         {
             return input.ShouldSerializeDPNo() ||
                 input.ShouldSerializeAwardNo() ||
                 input.ShouldSerializeAddress() ||
-                input.ShouldSerializeAddText();
+                input.ShouldSerializeAddText() ||
+                input.ShouldSerializeCntryName() ||
+                input.ShouldSerializeAcctsPayNo();
         }
     }
 }
