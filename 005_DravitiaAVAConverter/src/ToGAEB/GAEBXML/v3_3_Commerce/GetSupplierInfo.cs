@@ -7,7 +7,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
     internal static class GetSupplierInfo
     {
         /// <summary>
-        /// Returns null for a null party or when neither an IDNo nor an Address would be
+        /// Returns null for a null party or when none of IDNo, Address, TaxNo and RegNo would be
         /// serialised.
         /// </summary>
         public static tgSupplierInfo Get(PartyInformation input)
@@ -52,7 +52,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
 
         public static bool ShouldSerializeAny(this tgSupplierInfo input)
         {
-            return input.ShouldSerializeIDNo() || input.ShouldSerializeAddress();
+            return input.ShouldSerializeIDNo() || input.ShouldSerializeAddress() || input.ShouldSerializeTaxNo() || input.ShouldSerializeRegNo();
         }
     }
 }
