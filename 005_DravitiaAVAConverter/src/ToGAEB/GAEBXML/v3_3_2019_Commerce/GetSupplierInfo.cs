@@ -40,8 +40,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
                 returnObject.RegNo = input.RegistrationNumber;
             }
 
-            // Only IDNo and Address decide whether the block is kept, so a party with just a tax
-            // or registration number returns null.
+            // IDNo, Address, TaxNo and RegNo decide whether the block is kept, so a party with just
+            // a tax or registration number is written too.
             if (!returnObject.ShouldSerializeAny())
             {
                 return null;
@@ -53,7 +53,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
         public static bool ShouldSerializeAny(this tgSupplierInfo input)
         {
             return input.ShouldSerializeIDNo()
-                || input.ShouldSerializeAddress();
+                || input.ShouldSerializeAddress()
+                || input.ShouldSerializeTaxNo()
+                || input.ShouldSerializeRegNo();
         }
     }
 }
