@@ -40,6 +40,7 @@ namespace Dravitia.AVA.Converter.Shared
                              string.IsNullOrWhiteSpace(partyInformation.CreditorOrDebtorIdentifier) &&
                              string.IsNullOrWhiteSpace(partyInformation.Fax) &&
                              string.IsNullOrWhiteSpace(partyInformation.VatId) &&
+                             string.IsNullOrWhiteSpace(partyInformation.RegistrationNumber) &&
                              string.IsNullOrWhiteSpace(partyInformation.GlobalLocationNumber) &&
                              !partyInformation.IsInEuropeanEconomicArea;
 
