@@ -269,5 +269,55 @@ namespace Dravitia.AVA.Converter.Tests
             var written = new StreamReader(Export(project, DestinationGAEBType.GAEBXML_V3_3)).ReadToEnd();
             Assert.Contains("<NotAppl>Yes</NotAppl>", written);
         }
+
+        // Group 01 numbered 123 against a first tier of length 2: the tier is widened to 3.
+        [Fact]
+        public void TopLevelGroupLongerThanItsTierWidensTheTier()
+        {
+            var project = ImportText(File.ReadAllText(DataFile("Hall_3_3.X83")).Replace("<BoQCtgy RNoPart=\"01\">", "<BoQCtgy RNoPart=\"123\">"));
+
+            Assert.Equal(new[] { 3, 4 }, project.ProjectInformation.ItemNumberSchema.Tiers.Select(t => t.Length));
+            Assert.Equal(new[] { "123.0010", "123.0020", "002.0010" }, Positions(project).Select(p => p.ItemNumber.StringRepresentation));
+        }
+
+        // A top-level item list with a repetition item of 01.0020, which sits in group 01; for each
+        // 3.2 and 3.3 model (the version date picks it).
+        [Theory]
+        [InlineData("Hall_3_2.X83", "2014-03")]
+        [InlineData("Hall_3_2.X83", "2012-01")]
+        [InlineData("Hall_3_3.X83", "2021-05")]
+        [InlineData("Hall_3_3.X83", "2019-05")]
+        public void TopLevelRepetitionItemIsLinkedToItsBaseInAGroup(string fileName, string versionDate)
+        {
+            var gaebXml = Regex.Replace(File.ReadAllText(DataFile(fileName)), "<VersDate>.*</VersDate>", $"<VersDate>{versionDate}</VersDate>")
+                .Replace("<Item RNoPart=\"0020\">", "<Item RNoPart=\"0020\" ID=\"B1\">")
+                .Replace("</BoQCtgy>\n      </BoQBody>",
+                    "</BoQCtgy>\n        <Itemlist><Item RNoPart=\"0030\"><RefDescr>Rep</RefDescr><RefRNo IDRef=\"B1\"/><Qty>2</Qty><QU>m2</QU></Item></Itemlist>\n      </BoQBody>");
+
+            var positions = Positions(ImportText(gaebXml));
+            Assert.Equal(4, positions.Count);
+            Assert.Equal(positions[1].Id, positions[3].RepetitionTo);
+        }
+
+        // An award carries the bidder as CTR (country code, no registration number), an order as
+        // SupplierInfo (registration number, no country code).
+        [Theory]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_1)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_2)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3_2019)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_2_Commerce)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3_Commerce)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3_2019_Commerce)]
+        public void BidderWithOnlyACountryOrRegistrationNumberIsWrittenBack(DestinationGAEBType destinationType)
+        {
+            var project = Import("Hall_3_3.X84");
+            project.ServiceSpecifications[0].Bidder = new PartyInformation { CountryCode = "DE", RegistrationNumber = "HRB 42" };
+
+            var bidder = Import(Export(project, destinationType, GAEBTargetExchangePhase.Offer)).ServiceSpecifications[0].Bidder;
+
+            var order = destinationType.ToString().EndsWith("Commerce");
+            Assert.Equal(order ? "HRB 42" : "DE", order ? bidder?.RegistrationNumber : bidder?.CountryCode);
+        }
     }
 }
