@@ -104,6 +104,36 @@ namespace Dravitia.AVA.Converter.Tests
             Assert.Contains("[ZuschlArt]A[end]", Write(Converter.ConvertToGaeb(project, destinationType: DestinationGAEBType.GAEB2000)));
         }
 
+        [Fact]
+        public void SurchargeDeductionIsWrittenInPercent()
+        {
+            var project = Import("Gaeb2000/KindergartenZuschlag.P84");
+            project.ServiceSpecifications[0].RecursiveElements().OfType<Position>().ElementAt(2).DeductionFactor = 0.03m;
+
+            var written = Write(Converter.ConvertToGaeb(project, destinationType: DestinationGAEBType.GAEB2000));
+
+            Assert.Contains("[NachlassProz]3[end]", written);
+            Assert.Equal(0.03m, ReadBack(written, DestinationGAEBType.GAEB2000).ServiceSpecifications[0].RecursiveElements().OfType<Position>().ElementAt(2).DeductionFactor);
+        }
+
+        // Two execution descriptions without a number, each referenced by a position
+        [Fact]
+        public void ExecutionDescriptionsWithoutNumberAreNumberedApart()
+        {
+            var project = Import("Gaeb2000/Kindergarten.P83");
+            var servSpec = project.ServiceSpecifications[0];
+            var positions = servSpec.RecursiveElements().OfType<Position>().ToList();
+            var descriptions = new[] { new ExecutionDescription { Label = "A" }, new ExecutionDescription { Label = "B" } };
+            servSpec.Elements.Insert(0, descriptions[0]);
+            servSpec.Elements.Insert(1, descriptions[1]);
+            positions[0].ExecutionDescriptionReference = descriptions[0].Id;
+            positions[2].ExecutionDescriptionReference = descriptions[1].Id;
+
+            var written = Write(Converter.ConvertToGaeb(project, destinationType: DestinationGAEBType.GAEB2000));
+
+            Assert.Equal(new[] { "1", "2" }, Regex.Matches(written, @"\[BezugAusfNr\](\w+)\[end\]").Select(m => m.Groups[1].Value));
+        }
+
         [Theory]
         [InlineData("Gaeb2000/Kindergarten.P83", "[DP]83", "81", ExchangePhase.Base)]
         [InlineData("Gaeb2000/Kindergarten.P83", "[DP]83", "82", ExchangePhase.CostEstimate)]
