@@ -113,7 +113,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
 
             // Determine the tax rate for positions within this group
             decimal? taxRate = (_gaebXmlServSpecGroup.Totals?.VATSpecified == true) // VAT is specified
-                && Math.Abs((_gaebXmlServSpecGroup.Totals.VAT * 0.01m) - _serviceSpecification.ProjectTaxRate) > 0.0001m // Group tax rate differs from default VAT
+                && Math.Abs((_gaebXmlServSpecGroup.Totals.VAT * 0.01m) - (_parentServSpecTaxRate ?? _serviceSpecification.ProjectTaxRate)) > 0.0001m // Group tax rate differs from default VAT
                 ? (_gaebXmlServSpecGroup.Totals.VAT * 0.01m)
                 : _parentServSpecTaxRate;
 
