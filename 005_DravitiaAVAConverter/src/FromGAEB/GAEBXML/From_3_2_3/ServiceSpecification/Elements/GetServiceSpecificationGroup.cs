@@ -107,10 +107,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             // than the schema allows still fits.
             ExpandProjectItemNumberSchemaIfRequired();
             AssignItemNumber();
-            // The group's own VAT is used only when it differs from the project rate by more than
-            // 0.0001; e.g. VAT 19 gives 0.19, and with a project rate of 0.19 the parent rate is
+            // The group's own VAT is used only when it differs from the parent (or project) rate by
+            // more than 0.0001; e.g. VAT 19 gives 0.19, and with a rate of 0.19 the parent rate is
             // kept instead.
-            var taxToBeUsed = _gaebXmlServSpecGroup.Totals?.VATSpecified == true && Math.Abs((_gaebXmlServSpecGroup.Totals.VAT * 0.01M) - _serviceSpecification.ProjectTaxRate) > 0.0001M
+            var taxToBeUsed = _gaebXmlServSpecGroup.Totals?.VATSpecified == true && Math.Abs((_gaebXmlServSpecGroup.Totals.VAT * 0.01M) - (_parentServSpecTaxRate ?? _serviceSpecification.ProjectTaxRate)) > 0.0001M
                             ? _gaebXmlServSpecGroup.Totals.VAT * 0.01M
                             : _parentServSpecTaxRate;
 
