@@ -101,11 +101,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             AssignItemNumber();
 
             // VAT is stored as a percentage, so 19 becomes 0.19. A group rate is only kept when it
-            // differs from the project rate by more than 0.0001; otherwise the parent's rate is
+            // differs from the parent (or project) rate by more than 0.0001; otherwise the parent's rate is
             // inherited, which may be null.
             var serviceSpecTaxRate =
                 _gaebXmlServSpecGroup.Totals?.VATSpecified == true
-                && Math.Abs(_gaebXmlServSpecGroup.Totals.VAT * 0.01M - _serviceSpecification.ProjectTaxRate) > 0.0001M
+                && Math.Abs(_gaebXmlServSpecGroup.Totals.VAT * 0.01M - (_parentServSpecTaxRate ?? _serviceSpecification.ProjectTaxRate)) > 0.0001M
                     ? (decimal?)(_gaebXmlServSpecGroup.Totals.VAT * 0.01M)
                     : _parentServSpecTaxRate;
 
