@@ -111,9 +111,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
             ExpandProjectItemNumberSchemaIfRequired();
             AssignItemNumber();
 
-            // The tax rate is only passed on to the children if it differs from the project tax rate
+            // The tax rate is only passed on to the children if it differs from the parent (or project) tax rate
             decimal? groupTaxRate = (_gaebXmlServSpecGroup.Totals?.VATSpecified ?? false)
-                && Math.Abs(_gaebXmlServSpecGroup.Totals.VAT * 0.01m - _serviceSpecification.ProjectTaxRate) > 0.0001m
+                && Math.Abs(_gaebXmlServSpecGroup.Totals.VAT * 0.01m - (_parentServSpecTaxRate ?? _serviceSpecification.ProjectTaxRate)) > 0.0001m
                 ? _gaebXmlServSpecGroup.Totals.VAT * 0.01m
                 : _parentServSpecTaxRate;
 
