@@ -149,7 +149,11 @@ namespace Dravitia.AVA.Converter.Tests
         [InlineData("Hall_3_1_2007.X83")]
         [InlineData("Hall_3_1_2009.X83")]
         [InlineData("Hall_3_2.X83")]
-        public void SubcategoryRateEqualToTheProjectRateIsKept(string fileName)
+        [InlineData("Hall_3_2.X83", "2014-03")]
+        [InlineData("Hall_3_2.X83", "2012-01")]
+        [InlineData("Hall_3_3.X83")]
+        [InlineData("Hall_3_3.X83", "2019-05")]
+        public void SubcategoryRateEqualToTheProjectRateIsKept(string fileName, string versionDate = null)
         {
             const string vat19 = "<Totals><Total>0</Total><VAT>19</VAT></Totals>";
             var gaebXml = File.ReadAllText(DataFile(fileName))
@@ -157,6 +161,10 @@ namespace Dravitia.AVA.Converter.Tests
                 .Replace("<Itemlist>", "<BoQCtgy RNoPart=\"01\"><LblTx><p><span>Sub</span></p></LblTx><BoQBody><Itemlist>")
                 .Replace("</Itemlist>", "</Itemlist></BoQBody>" + vat19 + "</BoQCtgy>");
             gaebXml = Regex.Replace(gaebXml, @"(</BoQCtgy>\s*</BoQBody>)(\s*</BoQCtgy>)", "$1<Totals><Total>0</Total><VAT>7</VAT></Totals>$2");
+            if (versionDate != null)
+            {
+                gaebXml = Regex.Replace(gaebXml, "<VersDate>.*</VersDate>", $"<VersDate>{versionDate}</VersDate>");
+            }
 
             Assert.All(Positions(ImportText(gaebXml)), p => Assert.Equal(0.19m, p.TaxRate));
         }
