@@ -24,21 +24,21 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = Bezuschl;
+			State = 208;
 			Match(ELEM_GAEB);
-			State = BezZeit;
+			State = 209;
 			Match(GAEBInfo);
-			State = BGBez;
+			State = 211;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==PrjInfo) {
 				{
-				State = BG;
+				State = 210;
 				Match(PrjInfo);
 				}
 			}
 
-			State = BGK;
+			State = 213;
 			_la = TokenStream.LA(1);
 			if ( !(_la==108 || _la==191 || _la==313 || _la==337 || _la==387 || _la==460 || _la==469 || _la==545) ) {
 			ErrorHandler.RecoverInline(this);
@@ -47,19 +47,19 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 				ErrorHandler.ReportMatch(this);
 			    Consume();
 			}
-			State = BibGlied;
+			State = 217;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			while (_la==ZusText) {
 				{
-				State = BGK1a;
+				State = 214;
 				Match(ZusText);
-				State = BibGruppe;
+				State = 219;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				}
 			}
-			State = BibKGZuord;
+			State = 220;
 			compileUnit();
 			}
 		}
@@ -82,59 +82,59 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = BibZuord;
+			State = 222;
 			Match(ELEM_GAEBInfo);
-			State = BieterNr;
+			State = 223;
 			Match(Version);
-			State = BLZ;
+			State = 224;
 			Match(VersMon);
-			State = BuchDatum;
+			State = 225;
 			Match(VersJahr);
-			State = BuchNrAG;
+			State = 226;
 			Match(Datum);
-			State = Datum;
+			State = 228;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==Uhrzeit) {
 				{
-				State = CPVSchl;
+				State = 227;
 				Match(Uhrzeit);
 				}
 			}
 
-			State = DebitorNr;
+			State = 231;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==ProgSystem) {
 				{
-				State = Datum2;
+				State = 230;
 				Match(ProgSystem);
 				}
 			}
 
-			State = DP;
+			State = 234;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==ProgName) {
 				{
-				State = DIN277Gruppe;
+				State = 233;
 				Match(ProgName);
 				}
 			}
 
-			State = EFB_Preis1a;
+			State = 237;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==Zertifikat) {
 				{
-				State = EAN;
+				State = 236;
 				Match(Zertifikat);
 				}
 			}
 
-			State = EFB_Preis1c;
+			State = 239;
 			Match(Zeichensatz);
-			State = EFB_Preis1d;
+			State = 240;
 			compileUnit();
 			}
 		}
@@ -157,43 +157,43 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = EKT1b;
+			State = 242;
 			Match(ELEM_PrjInfo);
-			State = EKTGeraete1b;
+			State = 243;
 			Match(Name);
-			State = EKTLohnAnt1b;
+			State = 245;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==Bez) {
 				{
-				State = EKTLohn1b;
+				State = 244;
 				Match(Bez);
 				}
 			}
 
-			State = EleNr;
+			State = 248;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==Beschreib) {
 				{
-				State = EKTStoffe1b;
+				State = 247;
 				Match(Beschreib);
 				}
 			}
 
-			State = EPAnteil2;
+			State = 254;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==Wae) {
 				{
-				State = Entf;
+				State = 250;
 				Match(Wae);
-				State = EP110;
+				State = 252;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				if (_la==WaeBez) {
 					{
-					State = EP;
+					State = 251;
 					Match(WaeBez);
 					}
 				}
@@ -201,31 +201,31 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 				}
 			}
 
-			State = EPAufgl;
+			State = 259;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			while (_la==Kommunikation) {
 				{
-				State = EPAnteil4;
+				State = 256;
 				Match(Kommunikation);
-				State = EPLohnBis;
+				State = 261;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				}
 			}
-			State = EPVon;
+			State = 265;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			while (_la==ZusText) {
 				{
-				State = EPLohnMittel;
+				State = 262;
 				Match(ZusText);
-				State = ErUhrzeit;
+				State = 267;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				}
 			}
-			State = EtagNr;
+			State = 268;
 			compileUnit();
 			}
 		}
@@ -248,9 +248,9 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = ExtDatZuord;
+			State = 270;
 			Match(ELEM_ZusText);
-			State = FaelligDatum;
+			State = 271;
 			_la = TokenStream.LA(1);
 			if ( !(_la==Text || _la==TextRTF) ) {
 			ErrorHandler.RecoverInline(this);
@@ -259,19 +259,19 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 				ErrorHandler.ReportMatch(this);
 			    Consume();
 			}
-			State = FertigProz;
+			State = 275;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			while (_la==ExtDat) {
 				{
-				State = Faktor;
+				State = 272;
 				Match(ExtDat);
-				State = FreierPuffer;
+				State = 277;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				}
 			}
-			State = FrMenge;
+			State = 278;
 			compileUnit();
 			}
 		}
@@ -294,65 +294,65 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = GAEBInfo;
+			State = 280;
 			Match(ELEM_Vergabe);
-			State = GB;
+			State = 281;
 			Match(DP);
-			State = Gehaelter;
+			State = 283;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==VergabeInfo) {
 				{
-				State = GBZuschl;
+				State = 282;
 				Match(VergabeInfo);
 				}
 			}
 
-			State = Geraetekosten2;
+			State = 286;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AG) {
 				{
-				State = GeraeteKost1a;
+				State = 285;
 				Match(AG);
 				}
 			}
 
-			State = GwlDauer;
+			State = 291;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			while (_la==Bedarfstraeger) {
 				{
-				State = Gesamt1c;
+				State = 288;
 				Match(Bedarfstraeger);
-				State = GwlEnde;
+				State = 293;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				}
 			}
-			State = Herstellkosten;
+			State = 295;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AN) {
 				{
-				State = GwlProz;
+				State = 294;
 				Match(AN);
 				}
 			}
 
-			State = InstHaltArt;
+			State = 301;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AusfOrt) {
 				{
-				State = HinweisTx;
+				State = 297;
 				Match(AusfOrt);
-				State = ILN;
+				State = 299;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				if (_la==BenachOrt) {
 					{
-					State = IDNr;
+					State = 298;
 					Match(BenachOrt);
 					}
 				}
@@ -360,41 +360,41 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 				}
 			}
 
-			State = Kalender;
+			State = 306;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			while (_la==ZusText) {
 				{
-				State = InstHaltInfo;
+				State = 303;
 				Match(ZusText);
-				State = KalkLohn;
+				State = 308;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				}
 			}
-			State = KalkLohn1a;
+			State = 309;
 			Match(LV);
-			State = KalName;
+			State = 311;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==LohnAend) {
 				{
-				State = KalkLohn1b;
+				State = 310;
 				Match(LohnAend);
 				}
 			}
 
-			State = KatBez;
+			State = 314;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==BauVertragInfo) {
 				{
-				State = Katalog;
+				State = 313;
 				Match(BauVertragInfo);
 				}
 			}
 
-			State = KatGlied;
+			State = 316;
 			compileUnit();
 			}
 		}
@@ -417,41 +417,41 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = KatKgr;
+			State = 318;
 			Match(ELEM_VergabeInfo);
-			State = KatLB;
+			State = 320;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==Art) {
 				{
-				State = KatKtr;
+				State = 319;
 				Match(Art);
 				}
 			}
 
-			State = KatNam;
+			State = 323;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==SonderArt) {
 				{
-				State = KatMeEinheit;
+				State = 322;
 				Match(SonderArt);
 				}
 			}
 
-			State = KEGlied;
+			State = 329;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==Wae) {
 				{
-				State = KatWaehrung;
+				State = 325;
 				Match(Wae);
-				State = KEBereich;
+				State = 327;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				if (_la==WaeBez) {
 					{
-					State = KatZuord;
+					State = 326;
 					Match(WaeBez);
 					}
 				}
@@ -459,29 +459,29 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 				}
 			}
 
-			State = KgrGruppe;
+			State = 332;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AngebDatum) {
 				{
-				State = Kgr;
+				State = 331;
 				Match(AngebDatum);
 				}
 			}
 
-			State = KostTr;
+			State = 338;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==ErDatum) {
 				{
-				State = KontoNr;
+				State = 334;
 				Match(ErDatum);
-				State = Kostenstelle;
+				State = 336;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				if (_la==ErUhrzeit) {
 					{
-					State = Kosten;
+					State = 335;
 					Match(ErUhrzeit);
 					}
 				}
@@ -489,169 +489,169 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 				}
 			}
 
-			State = KPVon;
+			State = 341;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==ZusEnde) {
 				{
-				State = KPName;
+				State = 340;
 				Match(ZusEnde);
 				}
 			}
 
-			State = KurzAuf;
+			State = 344;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AbgabeOrt) {
 				{
-				State = Ktr;
+				State = 343;
 				Match(AbgabeOrt);
 				}
 			}
 
-			State = KurztextTA;
+			State = 347;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AusfBeginn) {
 				{
-				State = Kurztext;
+				State = 346;
 				Match(AusfBeginn);
 				}
 			}
 
-			State = LaenTeilschl;
+			State = 350;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AusfEnde) {
 				{
-				State = Laenge;
+				State = 349;
 				Match(AusfEnde);
 				}
 			}
 
-			State = Langtext;
+			State = 353;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AuftrNr) {
 				{
-				State = LandBez;
+				State = 352;
 				Match(AuftrNr);
 				}
 			}
 
-			State = LB;
+			State = 356;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AuftrDatum) {
 				{
-				State = LangtextTB;
+				State = 355;
 				Match(AuftrDatum);
 				}
 			}
 
-			State = LfdNr;
+			State = 359;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AbnahmeArt) {
 				{
-				State = LeitBeschr;
+				State = 358;
 				Match(AbnahmeArt);
 				}
 			}
 
-			State = LiefArtNrID;
+			State = 362;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AbnahmeDatum) {
 				{
-				State = LiefArtNr;
+				State = 361;
 				Match(AbnahmeDatum);
 				}
 			}
 
-			State = LiefUhrzeit;
+			State = 365;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==GwlDauer) {
 				{
-				State = LiefKennZ;
+				State = 364;
 				Match(GwlDauer);
 				}
 			}
 
-			State = LktGruppe;
+			State = 368;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==GwlEinheit) {
 				{
-				State = Lkt;
+				State = 367;
 				Match(GwlEinheit);
 				}
 			}
 
-			State = Lohnkosten1a;
+			State = 371;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==GwlEnde) {
 				{
-				State = LohnAendSatz;
+				State = 370;
 				Match(GwlEnde);
 				}
 			}
 
-			State = Lohnkosten2;
+			State = 374;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AusfProz) {
 				{
-				State = Lohnkosten1d;
+				State = 373;
 				Match(AusfProz);
 				}
 			}
 
-			State = LohnNebenK1b;
+			State = 377;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==GwlProz) {
 				{
-				State = LohnNebenK1a;
+				State = 376;
 				Match(GwlProz);
 				}
 			}
 
-			State = LosNr;
+			State = 382;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			while (_la==NaInfo) {
 				{
-				State = Lokalitaet;
+				State = 379;
 				Match(NaInfo);
-				State = LVBereich;
+				State = 384;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				}
 			}
-			State = LVInfo;
+			State = 386;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==InstHaltInfo) {
 				{
-				State = LVGlied;
+				State = 385;
 				Match(InstHaltInfo);
 				}
 			}
 
-			State = LVKatInfo;
+			State = 389;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==RahmVertInfo) {
 				{
-				State = LVKatDatum;
+				State = 388;
 				Match(RahmVertInfo);
 				}
 			}
 
-			State = LVPosZuord;
+			State = 391;
 			compileUnit();
 			}
 		}
@@ -674,71 +674,71 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = Marke;
+			State = 393;
 			Match(ELEM_NaInfo);
-			State = ME;
+			State = 394;
 			Match(NachtrNr);
-			State = MeEinheit;
+			State = 396;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==NachtrPhase) {
 				{
-				State = MeAng;
+				State = 395;
 				Match(NachtrPhase);
 				}
 			}
 
-			State = MengeProz;
+			State = 399;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==NachtrStatus) {
 				{
-				State = Mengensplit;
+				State = 398;
 				Match(NachtrStatus);
 				}
 			}
 
-			State = Mittellohn1a;
+			State = 402;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==NaErsteller) {
 				{
-				State = Mittellohn;
+				State = 401;
 				Match(NaErsteller);
 				}
 			}
 
-			State = NachlassProz;
+			State = 405;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==NaGrund) {
 				{
-				State = NachlassAbs;
+				State = 404;
 				Match(NaGrund);
 				}
 			}
 
-			State = NachtrStatus;
+			State = 408;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==BezugsLV) {
 				{
-				State = NachtrPhase;
+				State = 407;
 				Match(BezugsLV);
 				}
 			}
 
-			State = NaGrund;
+			State = 411;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==NaDatum) {
 				{
-				State = NaErsteller;
+				State = 410;
 				Match(NaDatum);
 				}
 			}
 
-			State = Name;
+			State = 413;
 			compileUnit();
 			}
 		}
@@ -761,25 +761,25 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = Name2;
+			State = 415;
 			Match(ELEM_InstHaltInfo);
-			State = Name3;
+			State = 416;
 			Match(InstHaltArt);
-			State = Name4;
+			State = 417;
 			Match(BehandlArt);
-			State = NUKosten2;
+			State = 422;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AuftrUebDat) {
 				{
-				State = NameStaat;
+				State = 418;
 				Match(AuftrUebDat);
-				State = NUKosten1c;
+				State = 420;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
 				if (_la==AuftrUebUhr) {
 					{
-					State = NUKosten1a;
+					State = 419;
 					Match(AuftrUebUhr);
 					}
 				}
@@ -787,27 +787,27 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 				}
 			}
 
-			State = Pachten1a;
+			State = 425;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==AuftrRecht) {
 				{
-				State = OZ;
+				State = 424;
 				Match(AuftrRecht);
 				}
 			}
 
-			State = PErsteller;
+			State = 428;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
 			if (_la==Terminierung) {
 				{
-				State = PDatum;
+				State = 427;
 				Match(Terminierung);
 				}
 			}
 
-			State = PlanInfo;
+			State = 430;
 			compileUnit();
 			}
 		}
