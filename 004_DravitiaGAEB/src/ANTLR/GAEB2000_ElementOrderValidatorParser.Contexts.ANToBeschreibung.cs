@@ -19,7 +19,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
     /// Each must equal this rule's position in the parser's rule-name table, or error messages and
     /// tree printing will show the wrong rule name.
     /// </summary>
-    public override int RuleIndex { get { return 14; } }
+    public override int RuleIndex { get { return RULE_element_AN; } }
     [System.Diagnostics.DebuggerNonUserCode]
     public override void EnterRule(global::Antlr4.Runtime.Tree.IParseTreeListener listener)
     {
@@ -53,7 +53,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
   public class Element_BGContext : global::Antlr4.Runtime.ParserRuleContext
   {
     [System.Diagnostics.DebuggerNonUserCode]
-    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_BG() { return GetToken(16, 0); }
+    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_BG() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_BG, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
     public global::Antlr4.Runtime.Tree.ITerminalNode BGBez() { return GetToken(GAEB2000_ElementOrderValidatorParser.BGBez, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
@@ -75,7 +75,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
     /// Must stay unique among the parser's rules. Listeners that switch on RuleIndex would
     /// otherwise treat two element kinds alike.
     /// </summary>
-    public override int RuleIndex { get { return 15; } }
+    public override int RuleIndex { get { return RULE_element_BG; } }
     [System.Diagnostics.DebuggerNonUserCode]
     public override void EnterRule(global::Antlr4.Runtime.Tree.IParseTreeListener listener)
     {
@@ -108,7 +108,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
   public class Element_AusfOrtContext : global::Antlr4.Runtime.ParserRuleContext
   {
     [System.Diagnostics.DebuggerNonUserCode]
-    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_AusfOrt() { return GetToken(17, 0); }
+    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_AusfOrt() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_AusfOrt, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
     public global::Antlr4.Runtime.Tree.ITerminalNode Adresse() { return GetToken(GAEB2000_ElementOrderValidatorParser.Adresse, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
@@ -130,7 +130,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
       : base(parent, invokingState)
     {
     }
-    public override int RuleIndex { get { return 16; } }
+    public override int RuleIndex { get { return RULE_element_AusfOrt; } }
     [System.Diagnostics.DebuggerNonUserCode]
     public override void EnterRule(global::Antlr4.Runtime.Tree.IParseTreeListener listener)
     {
@@ -159,7 +159,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
   public class Element_BenachOrtContext : global::Antlr4.Runtime.ParserRuleContext
   {
     [System.Diagnostics.DebuggerNonUserCode]
-    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_BenachOrt() { return GetToken(18, 0); }
+    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_BenachOrt() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_BenachOrt, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
     public global::Antlr4.Runtime.Tree.ITerminalNode Adresse() { return GetToken(GAEB2000_ElementOrderValidatorParser.Adresse, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
@@ -181,7 +181,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
       : base(parent, invokingState)
     {
     }
-    public override int RuleIndex { get { return 17; } }
+    public override int RuleIndex { get { return RULE_element_BenachOrt; } }
     [System.Diagnostics.DebuggerNonUserCode]
     public override void EnterRule(global::Antlr4.Runtime.Tree.IParseTreeListener listener)
     {
@@ -211,7 +211,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
   public class Element_LVContext : global::Antlr4.Runtime.ParserRuleContext
   {
     [System.Diagnostics.DebuggerNonUserCode]
-    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_LV() { return GetToken(19, 0); }
+    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_LV() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_LV, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
     public global::Antlr4.Runtime.Tree.ITerminalNode LVInfo() { return GetToken(GAEB2000_ElementOrderValidatorParser.LVInfo, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
@@ -264,7 +264,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
       : base(parent, invokingState)
     {
     }
-    public override int RuleIndex { get { return 18; } }
+    public override int RuleIndex { get { return RULE_element_LV; } }
     [System.Diagnostics.DebuggerNonUserCode]
     public override void EnterRule(global::Antlr4.Runtime.Tree.IParseTreeListener listener)
     {
@@ -293,7 +293,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
   public class Element_LVInfoContext : global::Antlr4.Runtime.ParserRuleContext
   {
     [System.Diagnostics.DebuggerNonUserCode]
-    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_LVInfo() { return GetToken(20, 0); }
+    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_LVInfo() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_LVInfo, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
     public global::Antlr4.Runtime.Tree.ITerminalNode Name() { return GetToken(GAEB2000_ElementOrderValidatorParser.Name, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
@@ -355,7 +355,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
       : base(parent, invokingState)
     {
     }
-    public override int RuleIndex { get { return 19; } }
+    public override int RuleIndex { get { return RULE_element_LVInfo; } }
     [System.Diagnostics.DebuggerNonUserCode]
     public override void EnterRule(global::Antlr4.Runtime.Tree.IParseTreeListener listener)
     {
@@ -383,7 +383,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
   public class Element_LVGliedContext : global::Antlr4.Runtime.ParserRuleContext
   {
     [System.Diagnostics.DebuggerNonUserCode]
-    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_LVGlied() { return GetToken(21, 0); }
+    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_LVGlied() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_LVGlied, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
     public global::Antlr4.Runtime.Tree.ITerminalNode Typ() { return GetToken(GAEB2000_ElementOrderValidatorParser.Typ, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
@@ -399,7 +399,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
       : base(parent, invokingState)
     {
     }
-    public override int RuleIndex { get { return 20; } }
+    public override int RuleIndex { get { return RULE_element_LVGlied; } }
     [System.Diagnostics.DebuggerNonUserCode]
     public override void EnterRule(global::Antlr4.Runtime.Tree.IParseTreeListener listener)
     {
@@ -428,7 +428,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
   public class Element_HinweisContext : global::Antlr4.Runtime.ParserRuleContext
   {
     [System.Diagnostics.DebuggerNonUserCode]
-    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_Hinweis() { return GetToken(22, 0); }
+    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_Hinweis() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Hinweis, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
     public global::Antlr4.Runtime.Tree.ITerminalNode Beschreibung() { return GetToken(GAEB2000_ElementOrderValidatorParser.Beschreibung, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
@@ -440,7 +440,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
       : base(parent, invokingState)
     {
     }
-    public override int RuleIndex { get { return 21; } }
+    public override int RuleIndex { get { return RULE_element_Hinweis; } }
     [System.Diagnostics.DebuggerNonUserCode]
     public override void EnterRule(global::Antlr4.Runtime.Tree.IParseTreeListener listener)
     {
@@ -469,7 +469,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
   public class Element_BeschreibungContext : global::Antlr4.Runtime.ParserRuleContext
   {
     [System.Diagnostics.DebuggerNonUserCode]
-    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_Beschreibung() { return GetToken(23, 0); }
+    public global::Antlr4.Runtime.Tree.ITerminalNode ELEM_Beschreibung() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Beschreibung, 0); }
     [System.Diagnostics.DebuggerNonUserCode]
     public CompileUnitContext compileUnit()
     {
@@ -501,7 +501,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : global::Antlr4.Runti
       : base(parent, invokingState)
     {
     }
-    public override int RuleIndex { get { return 22; } }
+    public override int RuleIndex { get { return RULE_element_Beschreibung; } }
     [System.Diagnostics.DebuggerNonUserCode]
     public override void EnterRule(global::Antlr4.Runtime.Tree.IParseTreeListener listener)
     {

@@ -12,7 +12,7 @@ using Antlr4.Runtime.Tree;
 public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	public class Element_AbhaengigkeitContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Abhaengigkeit() { return GetToken(94, 0); }
+		public ITerminalNode ELEM_Abhaengigkeit() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Abhaengigkeit, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode VIdent() { return GetToken(GAEB2000_ElementOrderValidatorParser.VIdent, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -31,7 +31,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 94; } }
+		public override int RuleIndex { get { return RULE_element_Abhaengigkeit; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -52,7 +52,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_RestriktionContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Restriktion() { return GetToken(95, 0); }
+		public ITerminalNode ELEM_Restriktion() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Restriktion, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode RTyp() { return GetToken(GAEB2000_ElementOrderValidatorParser.RTyp, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -67,7 +67,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 95; } }
+		public override int RuleIndex { get { return RULE_element_Restriktion; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -88,7 +88,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_ZusatzInfoContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_ZusatzInfo() { return GetToken(96, 0); }
+		public ITerminalNode ELEM_ZusatzInfo() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_ZusatzInfo, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode Name() { return GetToken(GAEB2000_ElementOrderValidatorParser.Name, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -101,7 +101,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 96; } }
+		public override int RuleIndex { get { return RULE_element_ZusatzInfo; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -122,7 +122,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_BestellungContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Bestellung() { return GetToken(97, 0); }
+		public ITerminalNode ELEM_Bestellung() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Bestellung, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode DP() { return GetToken(GAEB2000_ElementOrderValidatorParser.DP, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -147,7 +147,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 97; } }
+		public override int RuleIndex { get { return RULE_element_Bestellung; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -168,7 +168,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_BestInfoContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_BestInfo() { return GetToken(98, 0); }
+		public ITerminalNode ELEM_BestInfo() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_BestInfo, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode AnfrArt() { return GetToken(GAEB2000_ElementOrderValidatorParser.AnfrArt, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -196,7 +196,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode BestZusText() { return GetToken(GAEB2000_ElementOrderValidatorParser.BestZusText, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode AbgabeDatum() { return GetToken(103, 0); }
+		public ITerminalNode AbgabeDatum() { return GetToken(GAEB2000_ElementOrderValidatorParser.AbgabeDatum, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode AbgabeWoche() { return GetToken(GAEB2000_ElementOrderValidatorParser.AbgabeWoche, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -211,7 +211,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 98; } }
+		public override int RuleIndex { get { return RULE_element_BestInfo; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -232,7 +232,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_BestLieferantContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_BestLieferant() { return GetToken(99, 0); }
+		public ITerminalNode ELEM_BestLieferant() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_BestLieferant, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode Adresse() { return GetToken(GAEB2000_ElementOrderValidatorParser.Adresse, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -245,7 +245,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 99; } }
+		public override int RuleIndex { get { return RULE_element_BestLieferant; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -266,7 +266,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_BestKundeContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_BestKunde() { return GetToken(100, 0); }
+		public ITerminalNode ELEM_BestKunde() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_BestKunde, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode Adresse() { return GetToken(GAEB2000_ElementOrderValidatorParser.Adresse, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -279,7 +279,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 100; } }
+		public override int RuleIndex { get { return RULE_element_BestKunde; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -300,7 +300,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_BestLieferortContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_BestLieferort() { return GetToken(101, 0); }
+		public ITerminalNode ELEM_BestLieferort() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_BestLieferort, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode Adresse() { return GetToken(GAEB2000_ElementOrderValidatorParser.Adresse, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -313,7 +313,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 101; } }
+		public override int RuleIndex { get { return RULE_element_BestLieferort; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -334,7 +334,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public partial class Element_BestPositionContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_BestPosition() { return GetToken(102, 0); }
+		public ITerminalNode ELEM_BestPosition() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_BestPosition, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode LfdNr() { return GetToken(GAEB2000_ElementOrderValidatorParser.LfdNr, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]

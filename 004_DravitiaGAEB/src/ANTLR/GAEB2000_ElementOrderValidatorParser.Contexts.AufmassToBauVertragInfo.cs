@@ -19,7 +19,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 28; } }
+		public override int RuleIndex { get { return RULE_element_Aufmass; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -40,7 +40,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_UnterBeschrContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_UnterBeschr() { return GetToken(30, 0); }
+		public ITerminalNode ELEM_UnterBeschr() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_UnterBeschr, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode UbNr() { return GetToken(GAEB2000_ElementOrderValidatorParser.UbNr, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -61,7 +61,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 29; } }
+		public override int RuleIndex { get { return RULE_element_UnterBeschr; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -82,7 +82,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_ProduktContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Produkt() { return GetToken(31, 0); }
+		public ITerminalNode ELEM_Produkt() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Produkt, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode[] Artikel() { return GetTokens(GAEB2000_ElementOrderValidatorParser.Artikel); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -105,7 +105,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 30; } }
+		public override int RuleIndex { get { return RULE_element_Produkt; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -126,7 +126,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_ArtikelContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Artikel() { return GetToken(32, 0); }
+		public ITerminalNode ELEM_Artikel() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Artikel, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode ArtKurztext() { return GetToken(GAEB2000_ElementOrderValidatorParser.ArtKurztext, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -147,7 +147,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 31; } }
+		public override int RuleIndex { get { return RULE_element_Artikel; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -168,7 +168,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_ZuschlPositionContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_ZuschlPosition() { return GetToken(33, 0); }
+		public ITerminalNode ELEM_ZuschlPosition() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_ZuschlPosition, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode OZ() { return GetToken(GAEB2000_ElementOrderValidatorParser.OZ, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -225,7 +225,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 32; } }
+		public override int RuleIndex { get { return RULE_element_ZuschlPosition; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -246,7 +246,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_LosGrContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_LosGr() { return GetToken(34, 0); }
+		public ITerminalNode ELEM_LosGr() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_LosGr, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode LosGrNr() { return GetToken(GAEB2000_ElementOrderValidatorParser.LosGrNr, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -277,7 +277,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 33; } }
+		public override int RuleIndex { get { return RULE_element_LosGr; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -298,7 +298,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_LohnAendContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_LohnAend() { return GetToken(35, 0); }
+		public ITerminalNode ELEM_LohnAend() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_LohnAend, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode BezBezugLohn() { return GetToken(GAEB2000_ElementOrderValidatorParser.BezBezugLohn, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -341,7 +341,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 34; } }
+		public override int RuleIndex { get { return RULE_element_LohnAend; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -362,7 +362,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public partial class Element_BauVertragInfoContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_BauVertragInfo() { return GetToken(36, 0); }
+		public ITerminalNode ELEM_BauVertragInfo() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_BauVertragInfo, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public CompileUnitContext compileUnit() {
 			return GetRuleContext<CompileUnitContext>(0);
@@ -385,7 +385,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 35; } }
+		public override int RuleIndex { get { return RULE_element_BauVertragInfo; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;

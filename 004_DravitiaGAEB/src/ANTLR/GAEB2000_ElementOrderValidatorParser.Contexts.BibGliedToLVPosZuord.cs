@@ -15,7 +15,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
   /// </summary>
   public class Element_BibGliedContext : ParserRuleContext {
 	[System.Diagnostics.DebuggerNonUserCode]
-	public ITerminalNode ELEM_BibGlied() { return GetToken(86, 0); }
+	public ITerminalNode ELEM_BibGlied() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_BibGlied, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public ITerminalNode LaenTeilschl() { return GetToken(GAEB2000_ElementOrderValidatorParser.LaenTeilschl, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
@@ -32,7 +32,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	/// Must match the rule's position in the parser's rule table; listeners, visitors and error
 	/// reporting use this index to identify the node.
 	/// </summary>
-	public override int RuleIndex { get { return 86; } }
+	public override int RuleIndex { get { return RULE_element_BibGlied; } }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public override void EnterRule(IParseTreeListener listener) {
 		// The `as` cast yields null for listeners that do not implement the grammar-specific
@@ -62,7 +62,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 /// </summary>
 public class Element_BibGruppeContext : ParserRuleContext {
 	[System.Diagnostics.DebuggerNonUserCode]
-	public ITerminalNode ELEM_BibGruppe() { return GetToken(87, 0); }
+	public ITerminalNode ELEM_BibGruppe() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_BibGruppe, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public ITerminalNode[] BibGr() { return GetTokens(GAEB2000_ElementOrderValidatorParser.BibGr); }
 	[System.Diagnostics.DebuggerNonUserCode]
@@ -86,7 +86,7 @@ public class Element_BibGruppeContext : ParserRuleContext {
 	/// <summary>
 	/// Must match the rule's position in the parser's rule table, as in the other contexts.
 	/// </summary>
-	public override int RuleIndex { get { return 87; } }
+	public override int RuleIndex { get { return RULE_element_BibGruppe; } }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public override void EnterRule(IParseTreeListener listener) {
 		IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -112,7 +112,7 @@ public class Element_BibGruppeContext : ParserRuleContext {
 /// </summary>
 public class Element_ExtDatZuordContext : ParserRuleContext {
 	[System.Diagnostics.DebuggerNonUserCode]
-	public ITerminalNode ELEM_ExtDatZuord() { return GetToken(88, 0); }
+	public ITerminalNode ELEM_ExtDatZuord() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_ExtDatZuord, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public ITerminalNode ExtDat() { return GetToken(GAEB2000_ElementOrderValidatorParser.ExtDat, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
@@ -136,7 +136,7 @@ public class Element_ExtDatZuordContext : ParserRuleContext {
 	/// <summary>
 	/// Must match the rule's position in the parser's rule table.
 	/// </summary>
-	public override int RuleIndex { get { return 88; } }
+	public override int RuleIndex { get { return RULE_element_ExtDatZuord; } }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public override void EnterRule(IParseTreeListener listener) {
 		IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -162,7 +162,7 @@ public class Element_ExtDatZuordContext : ParserRuleContext {
 /// </summary>
 public class Element_VorgangContext : ParserRuleContext {
 	[System.Diagnostics.DebuggerNonUserCode]
-	public ITerminalNode ELEM_Vorgang() { return GetToken(89, 0); }
+	public ITerminalNode ELEM_Vorgang() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Vorgang, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public ITerminalNode VorgangInfo() { return GetToken(GAEB2000_ElementOrderValidatorParser.VorgangInfo, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
@@ -220,7 +220,7 @@ public class Element_VorgangContext : ParserRuleContext {
 	/// <summary>
 	/// Must match the rule's position in the parser's rule table.
 	/// </summary>
-	public override int RuleIndex { get { return 89; } }
+	public override int RuleIndex { get { return RULE_element_Vorgang; } }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public override void EnterRule(IParseTreeListener listener) {
 		IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -246,7 +246,7 @@ public class Element_VorgangContext : ParserRuleContext {
 /// </summary>
 public class Element_VorgangInfoContext : ParserRuleContext {
 	[System.Diagnostics.DebuggerNonUserCode]
-	public ITerminalNode ELEM_VorgangInfo() { return GetToken(90, 0); }
+	public ITerminalNode ELEM_VorgangInfo() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_VorgangInfo, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public ITerminalNode VorgIdent() { return GetToken(GAEB2000_ElementOrderValidatorParser.VorgIdent, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
@@ -301,7 +301,7 @@ public class Element_VorgangInfoContext : ParserRuleContext {
 	/// <summary>
 	/// Must match the rule's position in the parser's rule table.
 	/// </summary>
-	public override int RuleIndex { get { return 90; } }
+	public override int RuleIndex { get { return RULE_element_VorgangInfo; } }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public override void EnterRule(IParseTreeListener listener) {
 		IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -327,7 +327,7 @@ public class Element_VorgangInfoContext : ParserRuleContext {
 /// </summary>
 public class Element_TerminContext : ParserRuleContext {
 	[System.Diagnostics.DebuggerNonUserCode]
-	public ITerminalNode ELEM_Termin() { return GetToken(91, 0); }
+	public ITerminalNode ELEM_Termin() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Termin, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public ITerminalNode VStartDat() { return GetToken(GAEB2000_ElementOrderValidatorParser.VStartDat, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
@@ -366,7 +366,7 @@ public class Element_TerminContext : ParserRuleContext {
 	/// <summary>
 	/// Must match the rule's position in the parser's rule table.
 	/// </summary>
-	public override int RuleIndex { get { return 91; } }
+	public override int RuleIndex { get { return RULE_element_Termin; } }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public override void EnterRule(IParseTreeListener listener) {
 		IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -392,7 +392,7 @@ public class Element_TerminContext : ParserRuleContext {
 /// </summary>
 public class Element_VBibZuordContext : ParserRuleContext {
 	[System.Diagnostics.DebuggerNonUserCode]
-	public ITerminalNode ELEM_VBibZuord() { return GetToken(92, 0); }
+	public ITerminalNode ELEM_VBibZuord() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_VBibZuord, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public ITerminalNode BibZuord() { return GetToken(GAEB2000_ElementOrderValidatorParser.BibZuord, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
@@ -420,7 +420,7 @@ public class Element_VBibZuordContext : ParserRuleContext {
 	/// <summary>
 	/// Must match the rule's position in the parser's rule table.
 	/// </summary>
-	public override int RuleIndex { get { return 92; } }
+	public override int RuleIndex { get { return RULE_element_VBibZuord; } }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public override void EnterRule(IParseTreeListener listener) {
 		IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -446,7 +446,7 @@ public class Element_VBibZuordContext : ParserRuleContext {
 /// </summary>
 public class Element_LVPosZuordContext : ParserRuleContext {
 	[System.Diagnostics.DebuggerNonUserCode]
-	public ITerminalNode ELEM_LVPosZuord() { return GetToken(93, 0); }
+	public ITerminalNode ELEM_LVPosZuord() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_LVPosZuord, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public ITerminalNode LVName() { return GetToken(GAEB2000_ElementOrderValidatorParser.LVName, 0); }
 	[System.Diagnostics.DebuggerNonUserCode]
@@ -466,7 +466,7 @@ public class Element_LVPosZuordContext : ParserRuleContext {
 	/// <summary>
 	/// Must match the rule's position in the parser's rule table.
 	/// </summary>
-	public override int RuleIndex { get { return 93; } }
+	public override int RuleIndex { get { return RULE_element_LVPosZuord; } }
 	[System.Diagnostics.DebuggerNonUserCode]
 	public override void EnterRule(IParseTreeListener listener) {
 		IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;

@@ -15,7 +15,7 @@ namespace Dravitia.GAEB.ANTLR
             // Pushes this context as the active rule. The rule index 103 must match this rule's
             // position in the parser's rule tables, or listeners and error messages will name the
             // wrong rule.
-            EnterRule(_localctx, 206, 103);
+            EnterRule(_localctx, 206, RULE_compileUnit);
             // EnterRule above must always be balanced by ExitRule in the finally block, even when
             // matching fails, so that Context points back at the caller afterwards.
             try

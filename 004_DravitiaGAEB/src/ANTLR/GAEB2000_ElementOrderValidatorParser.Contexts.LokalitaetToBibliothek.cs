@@ -63,7 +63,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 78; } }
+		public override int RuleIndex { get { return RULE_element_Lokalitaet; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -84,7 +84,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_AblaufplanungContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Ablaufplanung() { return GetToken(79, 0); }
+		public ITerminalNode ELEM_Ablaufplanung() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Ablaufplanung, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode DP() { return GetToken(GAEB2000_ElementOrderValidatorParser.DP, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -127,7 +127,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 79; } }
+		public override int RuleIndex { get { return RULE_element_Ablaufplanung; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -148,7 +148,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_PlanInfoContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_PlanInfo() { return GetToken(80, 0); }
+		public ITerminalNode ELEM_PlanInfo() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_PlanInfo, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public CompileUnitContext compileUnit() {
 			return GetRuleContext<CompileUnitContext>(0);
@@ -187,7 +187,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 80; } }
+		public override int RuleIndex { get { return RULE_element_PlanInfo; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -208,7 +208,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_KalendariumContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Kalendarium() { return GetToken(81, 0); }
+		public ITerminalNode ELEM_Kalendarium() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Kalendarium, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode[] Tagestyp() { return GetTokens(GAEB2000_ElementOrderValidatorParser.Tagestyp); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -235,7 +235,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 81; } }
+		public override int RuleIndex { get { return RULE_element_Kalendarium; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -256,7 +256,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_TagestypContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Tagestyp() { return GetToken(82, 0); }
+		public ITerminalNode ELEM_Tagestyp() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Tagestyp, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode TTIdent() { return GetToken(GAEB2000_ElementOrderValidatorParser.TTIdent, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -283,7 +283,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 82; } }
+		public override int RuleIndex { get { return RULE_element_Tagestyp; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -304,7 +304,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_KalenderContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Kalender() { return GetToken(83, 0); }
+		public ITerminalNode ELEM_Kalender() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Kalender, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode KalIdent() { return GetToken(GAEB2000_ElementOrderValidatorParser.KalIdent, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -335,7 +335,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 83; } }
+		public override int RuleIndex { get { return RULE_element_Kalender; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -356,7 +356,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_KalPeriodeContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_KalPeriode() { return GetToken(84, 0); }
+		public ITerminalNode ELEM_KalPeriode() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_KalPeriode, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode KPIdent() { return GetToken(GAEB2000_ElementOrderValidatorParser.KPIdent, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -383,7 +383,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 84; } }
+		public override int RuleIndex { get { return RULE_element_KalPeriode; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -404,7 +404,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_BibliothekContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Bibliothek() { return GetToken(85, 0); }
+		public ITerminalNode ELEM_Bibliothek() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Bibliothek, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode Name() { return GetToken(GAEB2000_ElementOrderValidatorParser.Name, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -429,7 +429,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 85; } }
+		public override int RuleIndex { get { return RULE_element_Bibliothek; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;

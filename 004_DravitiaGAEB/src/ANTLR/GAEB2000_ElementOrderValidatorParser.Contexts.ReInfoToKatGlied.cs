@@ -77,7 +77,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		/// reporting. It must equal this rule's position in the grammar, so contexts below carry
 		/// consecutive indices 53 to 60 in declaration order.
 		/// </summary>
-		public override int RuleIndex { get { return 52; } }
+		public override int RuleIndex { get { return RULE_element_ReInfo; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			// The cast lets listeners of other grammars walk the tree. A listener that is not of
@@ -107,7 +107,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	/// </summary>
 	public class Element_LVKatalogContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_LVKatalog() { return GetToken(54, 0); }
+		public ITerminalNode ELEM_LVKatalog() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_LVKatalog, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode DP() { return GetToken(GAEB2000_ElementOrderValidatorParser.DP, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -135,7 +135,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 53; } }
+		public override int RuleIndex { get { return RULE_element_LVKatalog; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -156,7 +156,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_LVKatInfoContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_LVKatInfo() { return GetToken(55, 0); }
+		public ITerminalNode ELEM_LVKatInfo() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_LVKatInfo, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public CompileUnitContext compileUnit() {
 			return GetRuleContext<CompileUnitContext>(0);
@@ -183,7 +183,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 54; } }
+		public override int RuleIndex { get { return RULE_element_LVKatInfo; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -204,7 +204,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_KatalogContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Katalog() { return GetToken(56, 0); }
+		public ITerminalNode ELEM_Katalog() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Katalog, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode DP() { return GetToken(GAEB2000_ElementOrderValidatorParser.DP, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -229,7 +229,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 55; } }
+		public override int RuleIndex { get { return RULE_element_Katalog; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -250,7 +250,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_KatMeEinheitContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_KatMeEinheit() { return GetToken(57, 0); }
+		public ITerminalNode ELEM_KatMeEinheit() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_KatMeEinheit, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode Name() { return GetToken(GAEB2000_ElementOrderValidatorParser.Name, 0); }
 		/// <summary>
@@ -274,7 +274,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 56; } }
+		public override int RuleIndex { get { return RULE_element_KatMeEinheit; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -295,7 +295,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_KatWaehrungContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_KatWaehrung() { return GetToken(58, 0); }
+		public ITerminalNode ELEM_KatWaehrung() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_KatWaehrung, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode Name() { return GetToken(GAEB2000_ElementOrderValidatorParser.Name, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -321,7 +321,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 57; } }
+		public override int RuleIndex { get { return RULE_element_KatWaehrung; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -342,7 +342,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_KatKtrContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_KatKtr() { return GetToken(59, 0); }
+		public ITerminalNode ELEM_KatKtr() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_KatKtr, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode Name() { return GetToken(GAEB2000_ElementOrderValidatorParser.Name, 0); }
 		/// <summary>
@@ -366,7 +366,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 58; } }
+		public override int RuleIndex { get { return RULE_element_KatKtr; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -387,7 +387,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_KatLBContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_KatLB() { return GetToken(60, 0); }
+		public ITerminalNode ELEM_KatLB() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_KatLB, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode Name() { return GetToken(GAEB2000_ElementOrderValidatorParser.Name, 0); }
 		/// <summary>
@@ -414,7 +414,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 59; } }
+		public override int RuleIndex { get { return RULE_element_KatLB; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -435,7 +435,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public partial class Element_KatGliedContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_KatGlied() { return GetToken(61, 0); }
+		public ITerminalNode ELEM_KatGlied() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_KatGlied, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode LaenTeilschl() { return GetToken(GAEB2000_ElementOrderValidatorParser.LaenTeilschl, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -454,7 +454,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		/// Rule index 60 follows Element_KatLB's 59. Reordering rules changes these numbers
 		/// together.
 		/// </summary>
-		public override int RuleIndex { get { return 60; } }
+		public override int RuleIndex { get { return RULE_element_KatGlied; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;

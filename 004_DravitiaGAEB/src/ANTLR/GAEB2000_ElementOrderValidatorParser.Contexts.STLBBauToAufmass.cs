@@ -13,7 +13,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	/// </summary>
 	public class Element_STLBBauContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_STLBBau() { return GetToken(24, 0); }
+		public ITerminalNode ELEM_STLBBau() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_STLBBau, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode STLBBauKat() { return GetToken(GAEB2000_ElementOrderValidatorParser.STLBBauKat, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -38,7 +38,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		/// regenerated with rules in a different order, this value and the indices in the
 		/// neighbouring contexts shift together.
 		/// </summary>
-		public override int RuleIndex { get { return 23; } }
+		public override int RuleIndex { get { return RULE_element_STLBBau; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			// A listener of any other type is skipped without error. This lets general-purpose
@@ -67,7 +67,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	/// </summary>
 	public class Element_AusfBeschrContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_AusfBeschr() { return GetToken(25, 0); }
+		public ITerminalNode ELEM_AusfBeschr() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_AusfBeschr, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode AusfNr() { return GetToken(GAEB2000_ElementOrderValidatorParser.AusfNr, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -90,7 +90,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		/// The rule index is fixed at 24 for this rule. Listener and visitor dispatch does not
 		/// depend on it, but the runtime's rule-name lookups do.
 		/// </summary>
-		public override int RuleIndex { get { return 24; } }
+		public override int RuleIndex { get { return RULE_element_AusfBeschr; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -117,7 +117,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	/// </summary>
 	public class Element_LVBereichContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_LVBereich() { return GetToken(26, 0); }
+		public ITerminalNode ELEM_LVBereich() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_LVBereich, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode OZ() { return GetToken(GAEB2000_ElementOrderValidatorParser.OZ, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -201,7 +201,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		/// <summary>
 		/// The index is 25 and must stay in step with the parser's rule list.
 		/// </summary>
-		public override int RuleIndex { get { return 25; } }
+		public override int RuleIndex { get { return RULE_element_LVBereich; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -227,7 +227,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	/// </summary>
 	public class Element_PositionContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Position() { return GetToken(27, 0); }
+		public ITerminalNode ELEM_Position() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Position, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode OZ() { return GetToken(GAEB2000_ElementOrderValidatorParser.OZ, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -347,7 +347,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		/// <summary>
 		/// The index is 26 and must stay in step with the parser's rule list.
 		/// </summary>
-		public override int RuleIndex { get { return 26; } }
+		public override int RuleIndex { get { return RULE_element_Position; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -372,7 +372,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	/// </summary>
 	public class Element_MengensplitContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Mengensplit() { return GetToken(28, 0); }
+		public ITerminalNode ELEM_Mengensplit() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Mengensplit, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode[] KatZuord() { return GetTokens(GAEB2000_ElementOrderValidatorParser.KatZuord); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -394,7 +394,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		/// <summary>
 		/// The index is 27 and must stay in step with the parser's rule list.
 		/// </summary>
-		public override int RuleIndex { get { return 27; } }
+		public override int RuleIndex { get { return RULE_element_Mengensplit; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -415,7 +415,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public partial class Element_AufmassContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Aufmass() { return GetToken(29, 0); }
+		public ITerminalNode ELEM_Aufmass() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Aufmass, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode Ansatz091() { return GetToken(GAEB2000_ElementOrderValidatorParser.Ansatz091, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]

@@ -46,7 +46,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 44; } }
+		public override int RuleIndex { get { return RULE_element_VLohn1c; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -67,7 +67,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_Zuschlag1cContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Zuschlag1c() { return GetToken(46, 0); }
+		public ITerminalNode ELEM_Zuschlag1c() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Zuschlag1c, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode StoffGK1c() { return GetToken(GAEB2000_ElementOrderValidatorParser.StoffGK1c, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -84,7 +84,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 45; } }
+		public override int RuleIndex { get { return RULE_element_Zuschlag1c; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -105,7 +105,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_Angebot1cContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Angebot1c() { return GetToken(47, 0); }
+		public ITerminalNode ELEM_Angebot1c() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Angebot1c, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode VLohn() { return GetToken(GAEB2000_ElementOrderValidatorParser.VLohn, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -128,7 +128,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 46; } }
+		public override int RuleIndex { get { return RULE_element_Angebot1c; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -149,7 +149,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_EFB_Preis1dContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_EFB_Preis1d() { return GetToken(48, 0); }
+		public ITerminalNode ELEM_EFB_Preis1d() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_EFB_Preis1d, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode VLohn1d() { return GetToken(GAEB2000_ElementOrderValidatorParser.VLohn1d, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -164,7 +164,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 47; } }
+		public override int RuleIndex { get { return RULE_element_EFB_Preis1d; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -185,7 +185,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_VLohn1dContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_VLohn1d() { return GetToken(49, 0); }
+		public ITerminalNode ELEM_VLohn1d() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_VLohn1d, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode StdVSatz() { return GetToken(GAEB2000_ElementOrderValidatorParser.StdVSatz, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -200,7 +200,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 48; } }
+		public override int RuleIndex { get { return RULE_element_VLohn1d; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -221,7 +221,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_Angebot1dContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Angebot1d() { return GetToken(50, 0); }
+		public ITerminalNode ELEM_Angebot1d() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Angebot1d, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode VLohn() { return GetToken(GAEB2000_ElementOrderValidatorParser.VLohn, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -244,7 +244,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 49; } }
+		public override int RuleIndex { get { return RULE_element_Angebot1d; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -265,7 +265,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_EFB_Preis2Context : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_EFB_Preis2() { return GetToken(51, 0); }
+		public ITerminalNode ELEM_EFB_Preis2() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_EFB_Preis2, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode OZ() { return GetToken(GAEB2000_ElementOrderValidatorParser.OZ, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -292,7 +292,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 50; } }
+		public override int RuleIndex { get { return RULE_element_EFB_Preis2; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -313,7 +313,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public class Element_RechnungContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_Rechnung() { return GetToken(52, 0); }
+		public ITerminalNode ELEM_Rechnung() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_Rechnung, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode DP() { return GetToken(GAEB2000_ElementOrderValidatorParser.DP, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -358,7 +358,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 51; } }
+		public override int RuleIndex { get { return RULE_element_Rechnung; } }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public override void EnterRule(IParseTreeListener listener) {
 			IGAEB2000_ElementOrderValidatorListener typedListener = listener as IGAEB2000_ElementOrderValidatorListener;
@@ -379,7 +379,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 	public partial class Element_ReInfoContext : ParserRuleContext {
 		[System.Diagnostics.DebuggerNonUserCode]
-		public ITerminalNode ELEM_ReInfo() { return GetToken(53, 0); }
+		public ITerminalNode ELEM_ReInfo() { return GetToken(GAEB2000_ElementOrderValidatorParser.ELEM_ReInfo, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]
 		public ITerminalNode ReNr() { return GetToken(GAEB2000_ElementOrderValidatorParser.ReNr, 0); }
 		[System.Diagnostics.DebuggerNonUserCode]

@@ -40,7 +40,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 
 			State = 213;
 			_la = TokenStream.LA(1);
-			if ( !(_la==108 || _la==191 || _la==313 || _la==337 || _la==387 || _la==460 || _la==469 || _la==545) ) {
+			if ( !(_la==Ablaufplanung || _la==Bestellung || _la==Katalog || _la==KostErm || _la==LVKatalog || _la==Raumbuch || _la==Rechnung || _la==Vergabe) ) {
 			ErrorHandler.RecoverInline(this);
 			}
 			else {

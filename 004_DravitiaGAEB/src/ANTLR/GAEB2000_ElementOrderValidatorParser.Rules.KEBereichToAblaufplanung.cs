@@ -17,7 +17,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1794;
-			Match(72);
+			Match(ELEM_KEBereich);
 			State = 1795;
 			Match(EleNr);
 			State = 1796;
@@ -92,7 +92,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 				State = 1825;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
-				if (_la==SummePsch || _la==593 || _la==ZuschlagProz) {
+				if (_la==SummePsch || _la==ZuschlagAbs || _la==ZuschlagProz) {
 					{
 					State = 1823;
 					ErrorHandler.Sync(this);
@@ -108,7 +108,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 						{
 						State = 1821;
 						_la = TokenStream.LA(1);
-						if ( !(_la==593 || _la==595) ) {
+						if ( !(_la==ZuschlagAbs || _la==ZuschlagProz) ) {
 						ErrorHandler.RecoverInline(this);
 						}
 						else {
@@ -156,7 +156,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1833;
-			Match(73);
+			Match(ELEM_KEElement);
 			State = 1834;
 			Match(EleNr);
 			State = 1836;
@@ -481,7 +481,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1925;
-			Match(74);
+			Match(ELEM_TeilLstRef);
 			State = 1926;
 			Match(KatZuord);
 			State = 1928;
@@ -564,7 +564,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1948;
-			Match(75);
+			Match(ELEM_Raumbuch);
 			State = 1949;
 			Match(DP);
 			State = 1950;
@@ -609,7 +609,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1960;
-			Match(76);
+			Match(ELEM_RaumInfo);
 			State = 1961;
 			Match(Name);
 			State = 1963;
@@ -692,7 +692,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1983;
-			Match(77);
+			Match(ELEM_RaumGlied);
 			State = 1984;
 			Match(LaenTeilschl);
 			State = 1986;
@@ -731,7 +731,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1991;
-			Match(78);
+			Match(ELEM_Lokalitaet);
 			State = 1992;
 			Match(Teilschl);
 			State = 1993;
@@ -870,7 +870,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2038;
-			Match(79);
+			Match(ELEM_Ablaufplanung);
 			State = 2039;
 			Match(DP);
 			State = 2041;

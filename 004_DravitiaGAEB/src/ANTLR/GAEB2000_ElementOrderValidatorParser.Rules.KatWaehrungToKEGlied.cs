@@ -15,12 +15,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_KatWaehrungContext element_KatWaehrung() {
 		Element_KatWaehrungContext _localctx = new Element_KatWaehrungContext(Context, State);
-		EnterRule(_localctx, 114, 57);
+		EnterRule(_localctx, 114, RULE_element_KatWaehrung);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1551; Match(58);
+			State = 1551; Match(ELEM_KatWaehrung);
 			State = 1552; Match(Name);
 			State = 1554;
 			// Sync lets the error strategy resynchronise before the optional check, so a stray
@@ -83,12 +83,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_KatKtrContext element_KatKtr() {
 		Element_KatKtrContext _localctx = new Element_KatKtrContext(Context, State);
-		EnterRule(_localctx, 116, 58);
+		EnterRule(_localctx, 116, RULE_element_KatKtr);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1569; Match(59);
+			State = 1569; Match(ELEM_KatKtr);
 			State = 1570; Match(Name);
 			State = 1572;
 			ErrorHandler.Sync(this);
@@ -142,12 +142,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_KatLBContext element_KatLB() {
 		Element_KatLBContext _localctx = new Element_KatLBContext(Context, State);
-		EnterRule(_localctx, 118, 59);
+		EnterRule(_localctx, 118, RULE_element_KatLB);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1586; Match(60);
+			State = 1586; Match(ELEM_KatLB);
 			State = 1587; Match(Name);
 			State = 1589;
 			ErrorHandler.Sync(this);
@@ -202,12 +202,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_KatGliedContext element_KatGlied() {
 		Element_KatGliedContext _localctx = new Element_KatGliedContext(Context, State);
-		EnterRule(_localctx, 120, 60);
+		EnterRule(_localctx, 120, RULE_element_KatGlied);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1604; Match(61);
+			State = 1604; Match(ELEM_KatGlied);
 			State = 1605; Match(LaenTeilschl);
 			State = 1607;
 			ErrorHandler.Sync(this);
@@ -236,12 +236,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_LBGruppeContext element_LBGruppe() {
 		Element_LBGruppeContext _localctx = new Element_LBGruppeContext(Context, State);
-		EnterRule(_localctx, 122, 61);
+		EnterRule(_localctx, 122, RULE_element_LBGruppe);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1612; Match(62);
+			State = 1612; Match(ELEM_LBGruppe);
 			State = 1613; Match(LB);
 			State = 1615;
 			ErrorHandler.Sync(this);
@@ -296,12 +296,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_KatKgrContext element_KatKgr() {
 		Element_KatKgrContext _localctx = new Element_KatKgrContext(Context, State);
-		EnterRule(_localctx, 124, 62);
+		EnterRule(_localctx, 124, RULE_element_KatKgr);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1628; Match(63);
+			State = 1628; Match(ELEM_KatKgr);
 			State = 1629; Match(Name);
 			State = 1631;
 			ErrorHandler.Sync(this);
@@ -353,12 +353,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_KgrGruppeContext element_KgrGruppe() {
 		Element_KgrGruppeContext _localctx = new Element_KgrGruppeContext(Context, State);
-		EnterRule(_localctx, 126, 63);
+		EnterRule(_localctx, 126, RULE_element_KgrGruppe);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1646; Match(64);
+			State = 1646; Match(ELEM_KgrGruppe);
 			State = 1647; Match(Kgr);
 			State = 1649;
 			ErrorHandler.Sync(this);
@@ -413,12 +413,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_KatLktContext element_KatLkt() {
 		Element_KatLktContext _localctx = new Element_KatLktContext(Context, State);
-		EnterRule(_localctx, 128, 64);
+		EnterRule(_localctx, 128, RULE_element_KatLkt);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1662; Match(65);
+			State = 1662; Match(ELEM_KatLkt);
 			State = 1663; Match(Name);
 			State = 1665;
 			ErrorHandler.Sync(this);
@@ -470,12 +470,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_LktGruppeContext element_LktGruppe() {
 		Element_LktGruppeContext _localctx = new Element_LktGruppeContext(Context, State);
-		EnterRule(_localctx, 130, 65);
+		EnterRule(_localctx, 130, RULE_element_LktGruppe);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1680; Match(66);
+			State = 1680; Match(ELEM_LktGruppe);
 			State = 1681; Match(Lkt);
 			State = 1683;
 			ErrorHandler.Sync(this);
@@ -529,12 +529,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_KatDIN277Context element_KatDIN277() {
 		Element_KatDIN277Context _localctx = new Element_KatDIN277Context(Context, State);
-		EnterRule(_localctx, 132, 66);
+		EnterRule(_localctx, 132, RULE_element_KatDIN277);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1696; Match(67);
+			State = 1696; Match(ELEM_KatDIN277);
 			State = 1697; Match(Name);
 			State = 1699;
 			ErrorHandler.Sync(this);
@@ -586,12 +586,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_DIN277GruppeContext element_DIN277Gruppe() {
 		Element_DIN277GruppeContext _localctx = new Element_DIN277GruppeContext(Context, State);
-		EnterRule(_localctx, 134, 67);
+		EnterRule(_localctx, 134, RULE_element_DIN277Gruppe);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1714; Match(68);
+			State = 1714; Match(ELEM_DIN277Gruppe);
 			State = 1715; Match(DIN277Eintr);
 			State = 1717;
 			ErrorHandler.Sync(this);
@@ -647,12 +647,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_KostErmContext element_KostErm() {
 		Element_KostErmContext _localctx = new Element_KostErmContext(Context, State);
-		EnterRule(_localctx, 136, 68);
+		EnterRule(_localctx, 136, RULE_element_KostErm);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1730; Match(69);
+			State = 1730; Match(ELEM_KostErm);
 			State = 1731; Match(DP);
 			State = 1732; Match(KEInfo);
 			State = 1747;
@@ -721,12 +721,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_KEInfoContext element_KEInfo() {
 		Element_KEInfoContext _localctx = new Element_KEInfoContext(Context, State);
-		EnterRule(_localctx, 138, 69);
+		EnterRule(_localctx, 138, RULE_element_KEInfo);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1751; Match(70);
+			State = 1751; Match(ELEM_KEInfo);
 			State = 1752; Match(Name);
 			State = 1753; Match(Art);
 			State = 1755;
@@ -806,7 +806,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 					{
 					State = 1775;
 					_la = TokenStream.LA(1);
-					if ( !(_la==593 || _la==595) ) {
+					if ( !(_la==ZuschlagAbs || _la==ZuschlagProz) ) {
 					ErrorHandler.RecoverInline(this);
 					}
 					else {
@@ -851,12 +851,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser
 	[RuleVersion(0)]
 	public Element_KEGliedContext element_KEGlied() {
 		Element_KEGliedContext _localctx = new Element_KEGliedContext(Context, State);
-		EnterRule(_localctx, 140, 70);
+		EnterRule(_localctx, 140, RULE_element_KEGlied);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 1785; Match(71);
+			State = 1785; Match(ELEM_KEGlied);
 			State = 1786; Match(Typ);
 			State = 1787; Match(LaenTeilschl);
 			State = 1789;

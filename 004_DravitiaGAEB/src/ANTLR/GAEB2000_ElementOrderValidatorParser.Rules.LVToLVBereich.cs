@@ -13,12 +13,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 		Element_LVContext _localctx = new Element_LVContext(Context, State);
 		// The rule index passed here must match the context's RuleIndex and the serialized ATN.
 		// Changing it desynchronises the error reporting and the prediction.
-		EnterRule(_localctx, 36, 18);
+		EnterRule(_localctx, 36, RULE_element_LV);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 648; Match(19);
+			State = 648; Match(ELEM_LV);
 			State = 649; Match(LVInfo);
 			State = 664;
 			// Sync before a decision lets the error strategy skip stray tokens at loop or
@@ -136,12 +136,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_LVInfoContext element_LVInfo() {
 		Element_LVInfoContext _localctx = new Element_LVInfoContext(Context, State);
-		EnterRule(_localctx, 38, 19);
+		EnterRule(_localctx, 38, RULE_element_LVInfo);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 674; Match(20);
+			State = 674; Match(ELEM_LVInfo);
 			State = 675; Match(Name);
 			State = 676; Match(Bez);
 			State = 680;
@@ -292,12 +292,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_LVGliedContext element_LVGlied() {
 		Element_LVGliedContext _localctx = new Element_LVGliedContext(Context, State);
-		EnterRule(_localctx, 40, 20);
+		EnterRule(_localctx, 40, RULE_element_LVGlied);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 723; Match(21);
+			State = 723; Match(ELEM_LVGlied);
 			State = 724; Match(Typ);
 			State = 726;
 			ErrorHandler.Sync(this);
@@ -327,11 +327,11 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_HinweisContext element_Hinweis() {
 		Element_HinweisContext _localctx = new Element_HinweisContext(Context, State);
-		EnterRule(_localctx, 42, 21);
+		EnterRule(_localctx, 42, RULE_element_Hinweis);
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 731; Match(22);
+			State = 731; Match(ELEM_Hinweis);
 			State = 732; Match(Beschreibung);
 			State = 733; compileUnit();
 			}
@@ -350,12 +350,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_BeschreibungContext element_Beschreibung() {
 		Element_BeschreibungContext _localctx = new Element_BeschreibungContext(Context, State);
-		EnterRule(_localctx, 44, 22);
+		EnterRule(_localctx, 44, RULE_element_Beschreibung);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 735; Match(23);
+			State = 735; Match(ELEM_Beschreibung);
 			State = 737;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -477,12 +477,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_STLBBauContext element_STLBBau() {
 		Element_STLBBauContext _localctx = new Element_STLBBauContext(Context, State);
-		EnterRule(_localctx, 46, 23);
+		EnterRule(_localctx, 46, RULE_element_STLBBau);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 766; Match(24);
+			State = 766; Match(ELEM_STLBBau);
 			State = 767; Match(STLBBauKat);
 			// At least one STLBBauIdent is required. Further identifiers are taken as long as the
 			// lookahead is one.
@@ -517,12 +517,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_AusfBeschrContext element_AusfBeschr() {
 		Element_AusfBeschrContext _localctx = new Element_AusfBeschrContext(Context, State);
-		EnterRule(_localctx, 48, 24);
+		EnterRule(_localctx, 48, RULE_element_AusfBeschr);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 777; Match(25);
+			State = 777; Match(ELEM_AusfBeschr);
 			State = 778; Match(AusfNr);
 			State = 779; Match(AusfBez);
 			// At least one Beschreibung is required after AusfBez. Further ones are collected by
@@ -558,12 +558,12 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_LVBereichContext element_LVBereich() {
 		Element_LVBereichContext _localctx = new Element_LVBereichContext(Context, State);
-		EnterRule(_localctx, 50, 25);
+		EnterRule(_localctx, 50, RULE_element_LVBereich);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
-			State = 789; Match(26);
+			State = 789; Match(ELEM_LVBereich);
 			State = 790; Match(OZ);
 			State = 791; Match(BezTx);
 			State = 795;

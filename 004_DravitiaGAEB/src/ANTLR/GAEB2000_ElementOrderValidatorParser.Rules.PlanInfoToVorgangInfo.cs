@@ -18,7 +18,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			State = 2076;
 			// The opening token is matched by its numeric type because no named constant for it is
 			// used here; the same holds for the numbered Match calls opening the other rules.
-			Match(80);
+			Match(ELEM_PlanInfo);
 			State = 2078;
 			// Sync lets the error strategy drop or report stray tokens before the optional check,
 			// so one misplaced element does not fail the whole rule.
@@ -169,7 +169,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2118;
-			Match(81);
+			Match(ELEM_Kalendarium);
 			// A calendar section needs at least one Tagestyp followed by at least one Kalender;
 			// the first of each is matched outright and the loop takes the rest.
 			State = 2119;
@@ -242,7 +242,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2141;
-			Match(82);
+			Match(ELEM_Tagestyp);
 			State = 2142;
 			Match(TTIdent);
 			// TTIdent and TTName are both required and in this order; TTArt is optional and
@@ -311,7 +311,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2161;
-			Match(83);
+			Match(ELEM_Kalender);
 			State = 2162;
 			Match(KalIdent);
 			State = 2163;
@@ -386,7 +386,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2185;
-			Match(84);
+			Match(ELEM_KalPeriode);
 			State = 2186;
 			Match(KPIdent);
 			State = 2188;
@@ -456,7 +456,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2206;
-			Match(85);
+			Match(ELEM_Bibliothek);
 			State = 2207;
 			Match(Name);
 			State = 2209;
@@ -524,7 +524,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			{
 			State = 2224;
 			// A library member holds only a required LaenTeilschl and an optional Bez.
-			Match(86);
+			Match(ELEM_BibGlied);
 			State = 2225;
 			Match(LaenTeilschl);
 			State = 2227;
@@ -561,7 +561,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2231;
-			Match(87);
+			Match(ELEM_BibGruppe);
 			State = 2232;
 			Match(BibGr);
 			State = 2234;
@@ -624,7 +624,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2247;
-			Match(88);
+			Match(ELEM_ExtDatZuord);
 			State = 2248;
 			Match(ExtDat);
 			State = 2250;
@@ -691,7 +691,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			// Only VorgangInfo is required in a task; every later child is optional or repeated,
 			// but the groups must keep this order, so a Termin after a VBibZuord fails.
 			State = 2264;
-			Match(89);
+			Match(ELEM_Vorgang);
 			State = 2265;
 			Match(VorgangInfo);
 			State = 2267;
@@ -812,7 +812,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2307;
-			Match(90);
+			Match(ELEM_VorgangInfo);
 			State = 2309;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);

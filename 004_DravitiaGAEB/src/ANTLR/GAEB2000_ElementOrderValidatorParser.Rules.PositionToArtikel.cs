@@ -21,13 +21,13 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_PositionContext element_Position() {
 		Element_PositionContext _localctx = new Element_PositionContext(Context, State);
-		EnterRule(_localctx, 52, 26);
+		EnterRule(_localctx, 52, RULE_element_Position);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 840;
-			Match(27);
+			Match(ELEM_Position);
 			State = 841;
 			Match(OZ);
 			State = 847;
@@ -498,16 +498,16 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_MengensplitContext element_Mengensplit() {
 		Element_MengensplitContext _localctx = new Element_MengensplitContext(Context, State);
-		EnterRule(_localctx, 54, 27);
+		EnterRule(_localctx, 54, RULE_element_Mengensplit);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 983;
-			Match(28);
+			Match(ELEM_Mengensplit);
 			State = 984;
 			_la = TokenStream.LA(1);
-			if ( !(_la==Menge || _la==399) ) {
+			if ( !(_la==Menge || _la==MengeProz) ) {
 			ErrorHandler.RecoverInline(this);
 			}
 			else {
@@ -548,13 +548,13 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_AufmassContext element_Aufmass() {
 		Element_AufmassContext _localctx = new Element_AufmassContext(Context, State);
-		EnterRule(_localctx, 56, 28);
+		EnterRule(_localctx, 56, RULE_element_Aufmass);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 994;
-			Match(29);
+			Match(ELEM_Aufmass);
 			State = 996;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -629,13 +629,13 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_UnterBeschrContext element_UnterBeschr() {
 		Element_UnterBeschrContext _localctx = new Element_UnterBeschrContext(Context, State);
-		EnterRule(_localctx, 58, 29);
+		EnterRule(_localctx, 58, RULE_element_UnterBeschr);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1016;
-			Match(30);
+			Match(ELEM_UnterBeschr);
 			State = 1017;
 			Match(UbNr);
 			State = 1018;
@@ -679,13 +679,13 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_ProduktContext element_Produkt() {
 		Element_ProduktContext _localctx = new Element_ProduktContext(Context, State);
-		EnterRule(_localctx, 60, 30);
+		EnterRule(_localctx, 60, RULE_element_Produkt);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1026;
-			Match(31);
+			Match(ELEM_Produkt);
 			State = 1028;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -744,13 +744,13 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 	[RuleVersion(0)]
 	public Element_ArtikelContext element_Artikel() {
 		Element_ArtikelContext _localctx = new Element_ArtikelContext(Context, State);
-		EnterRule(_localctx, 62, 31);
+		EnterRule(_localctx, 62, RULE_element_Artikel);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 1045;
-			Match(32);
+			Match(ELEM_Artikel);
 			State = 1047;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);

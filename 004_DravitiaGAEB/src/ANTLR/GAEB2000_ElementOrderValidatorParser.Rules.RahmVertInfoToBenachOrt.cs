@@ -18,7 +18,7 @@ namespace Dravitia.GAEB.ANTLR
 			try {
 				EnterOuterAlt(_localctx, 1);
 				{
-				State = 432; Match(9);
+				State = 432; Match(ELEM_RahmVertInfo);
 				State = 434;
 				ErrorHandler.Sync(this);
 				_la = TokenStream.LA(1);
@@ -148,7 +148,7 @@ namespace Dravitia.GAEB.ANTLR
 			try {
 				EnterOuterAlt(_localctx, 1);
 				{
-				State = 464; Match(10);
+				State = 464; Match(ELEM_AG);
 				State = 465; Match(Adresse);
 				State = 467;
 				ErrorHandler.Sync(this);
@@ -238,7 +238,7 @@ namespace Dravitia.GAEB.ANTLR
 			try {
 				EnterOuterAlt(_localctx, 1);
 				{
-				State = 489; Match(11);
+				State = 489; Match(ELEM_Adresse);
 				State = 490; Match(Name1);
 				State = 492;
 				ErrorHandler.Sync(this);
@@ -411,7 +411,7 @@ namespace Dravitia.GAEB.ANTLR
 			try {
 				EnterOuterAlt(_localctx, 1);
 				{
-				State = 541; Match(12);
+				State = 541; Match(ELEM_KatZuord);
 				State = 542; Match(ExtDat);
 				State = 543; Match(KatNam);
 				State = 544; Match(KatBez);
@@ -441,7 +441,7 @@ namespace Dravitia.GAEB.ANTLR
 			try {
 				EnterOuterAlt(_localctx, 1);
 				{
-				State = 548; Match(13);
+				State = 548; Match(ELEM_Bank);
 				State = 549; Match(Bez);
 				State = 550; Match(BLZ);
 				State = 551; Match(KontoNr);
@@ -472,7 +472,7 @@ namespace Dravitia.GAEB.ANTLR
 			try {
 				EnterOuterAlt(_localctx, 1);
 				{
-				State = 554; Match(14);
+				State = 554; Match(ELEM_Bedarfstraeger);
 				State = 555; Match(Adresse);
 				State = 557;
 				ErrorHandler.Sync(this);
@@ -532,7 +532,7 @@ namespace Dravitia.GAEB.ANTLR
 			try {
 				EnterOuterAlt(_localctx, 1);
 				{
-				State = 570; Match(15);
+				State = 570; Match(ELEM_AN);
 				State = 571; Match(Adresse);
 				State = 573;
 				ErrorHandler.Sync(this);
@@ -663,7 +663,7 @@ namespace Dravitia.GAEB.ANTLR
 			try {
 				EnterOuterAlt(_localctx, 1);
 				{
-				State = 610; Match(16);
+				State = 610; Match(ELEM_BG);
 				State = 611; Match(BGBez);
 				State = 612; Match(BGDatum);
 				State = 613; Match(BGNr);
@@ -694,7 +694,7 @@ namespace Dravitia.GAEB.ANTLR
 			try {
 				EnterOuterAlt(_localctx, 1);
 				{
-				State = 616; Match(17);
+				State = 616; Match(ELEM_AusfOrt);
 				State = 617; Match(Adresse);
 				State = 619;
 				ErrorHandler.Sync(this);
@@ -754,7 +754,7 @@ namespace Dravitia.GAEB.ANTLR
 			try {
 				EnterOuterAlt(_localctx, 1);
 				{
-				State = 632; Match(18);
+				State = 632; Match(ELEM_BenachOrt);
 				State = 633; Match(Adresse);
 				State = 635;
 				ErrorHandler.Sync(this);

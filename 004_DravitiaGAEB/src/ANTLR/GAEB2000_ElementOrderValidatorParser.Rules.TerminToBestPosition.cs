@@ -22,7 +22,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			// and recovery. They must keep matching that ATN, so editing them by hand breaks
 			// recovery.
 			State = 2356;
-			Match(91);
+			Match(ELEM_Termin);
 			State = 2357;
 			Match(VStartDat);
 			State = 2358;
@@ -128,7 +128,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2382;
-			Match(92);
+			Match(ELEM_VBibZuord);
 			State = 2383;
 			Match(BibZuord);
 			State = 2385;
@@ -227,7 +227,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2407;
-			Match(93);
+			Match(ELEM_LVPosZuord);
 			State = 2408;
 			Match(LVName);
 			State = 2409;
@@ -238,7 +238,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			// tries to repair the stream by deleting or inserting a single token, and throws only
 			// if that fails. On a match, ReportMatch clears recovery mode before the token is
 			// consumed.
-			if ( !(_la==397 || _la==399) ) {
+			if ( !(_la==Menge || _la==MengeProz) ) {
 			ErrorHandler.RecoverInline(this);
 			}
 			else {
@@ -269,7 +269,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2413;
-			Match(94);
+			Match(ELEM_Abhaengigkeit);
 			State = 2414;
 			Match(VIdent);
 			State = 2415;
@@ -315,7 +315,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2423;
-			Match(95);
+			Match(ELEM_Restriktion);
 			State = 2424;
 			Match(RTyp);
 			State = 2425;
@@ -353,7 +353,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2431;
-			Match(96);
+			Match(ELEM_ZusatzInfo);
 			State = 2432;
 			Match(Name);
 			State = 2433;
@@ -384,7 +384,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2436;
-			Match(97);
+			Match(ELEM_Bestellung);
 			State = 2437;
 			Match(DP);
 			State = 2438;
@@ -447,7 +447,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2453;
-			Match(98);
+			Match(ELEM_BestInfo);
 			State = 2454;
 			Match(AnfrArt);
 			State = 2456;
@@ -602,11 +602,11 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			// test already limits the lookahead to those two, so the inner check always takes the
 			// consume branch here. It is kept in the same shape as the set match used in
 			// element_LVPosZuord.
-			if (_la==103 || _la==AbgabeWoche) {
+			if (_la==AbgabeDatum || _la==AbgabeWoche) {
 				{
 				State = 2495;
 				_la = TokenStream.LA(1);
-				if ( !(_la==103 || _la==AbgabeWoche) ) {
+				if ( !(_la==AbgabeDatum || _la==AbgabeWoche) ) {
 				ErrorHandler.RecoverInline(this);
 				}
 				else {
@@ -642,7 +642,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2500;
-			Match(99);
+			Match(ELEM_BestLieferant);
 			State = 2502;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -679,7 +679,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2507;
-			Match(100);
+			Match(ELEM_BestKunde);
 			State = 2509;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -716,7 +716,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2514;
-			Match(101);
+			Match(ELEM_BestLieferort);
 			State = 2516;
 			ErrorHandler.Sync(this);
 			_la = TokenStream.LA(1);
@@ -755,7 +755,7 @@ public partial class GAEB2000_ElementOrderValidatorParser : Parser {
 			EnterOuterAlt(_localctx, 1);
 			{
 			State = 2521;
-			Match(102);
+			Match(ELEM_BestPosition);
 			State = 2522;
 			Match(LfdNr);
 			State = 2524;
