@@ -185,7 +185,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 
             RootElementNames.Sort((KeyA, KeyB) => KeyA.Key.CompareTo(KeyB.Key));
 
-            if(!ElementOrderValidator.ValidateElement(RootElementNames.Aggregate((string)"", (string Current, KeyValuePair<int, string> KeyPair) => Current + KeyPair.Value), "RahmVertInfo"))
+            if(!ElementOrderValidator.ValidateElement(RootElementNames.Aggregate("", (string Current, KeyValuePair<int, string> KeyPair) => Current + KeyPair.Value), "RahmVertInfo"))
             {
                 return false;
             }

@@ -78,7 +78,7 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 
             RootElementNames.Sort((KeyA, KeyB) => KeyA.Key.CompareTo(KeyB.Key));
 
-            if(!ElementOrderValidator.ValidateElement(RootElementNames.Aggregate((string)"", (string Current, KeyValuePair<int, string> KeyPair) => Current + KeyPair.Value), "Raumbuch"))
+            if(!ElementOrderValidator.ValidateElement(RootElementNames.Aggregate("", (string Current, KeyValuePair<int, string> KeyPair) => Current + KeyPair.Value), "Raumbuch"))
             {
                 return false;
             }

@@ -243,12 +243,12 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
 
             if (this.ZusText != null)
             {
-                KeyList.AddRange(System.Linq.Enumerable.Cast<ZusText_Element>(this.ZusText).Select(CurrentElementToCheck => new System.Collections.Generic.KeyValuePair<int, string>(CurrentElementToCheck.Order, "ZusText")));
+                KeyList.AddRange(this.ZusText.Select(CurrentElementToCheck => new System.Collections.Generic.KeyValuePair<int, string>(CurrentElementToCheck.Order, "ZusText")));
             }
 
             KeyList.Sort((System.Collections.Generic.KeyValuePair<int, string> KeyA, System.Collections.Generic.KeyValuePair<int, string> KeyB) => KeyA.Key.CompareTo(KeyB.Key));
 
-            if(!Dravitia.GAEB.ANTLR.ElementOrderValidator.ValidateElement(KeyList.Aggregate("", (System.Func<string, System.Collections.Generic.KeyValuePair<int, string>, string>)((string Current, System.Collections.Generic.KeyValuePair<int, string> KeyPair) => Current + KeyPair.Value)), "VorgangInfo"))
+            if(!Dravitia.GAEB.ANTLR.ElementOrderValidator.ValidateElement(KeyList.Aggregate("", (string Current, System.Collections.Generic.KeyValuePair<int, string> KeyPair) => Current + KeyPair.Value), "VorgangInfo"))
             {
                 return false;
             }

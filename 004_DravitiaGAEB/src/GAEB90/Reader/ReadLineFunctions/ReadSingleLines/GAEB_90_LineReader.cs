@@ -1051,7 +1051,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     // A filled MENGEMIN marks the quantity as negative, and multiplying by box
                     // (-1) flips the sign. For example, a MENGE of 12.5 with the marker becomes
                     // -12.5. If MENGE is absent, the marker has no effect.
-                    tempPosition.Amount = (decimal)box * mengeValue;
+                    tempPosition.Amount = box * mengeValue;
                 }
                 else
                 {
@@ -1187,14 +1187,14 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     }
                     if (hasMinUnitPrice)
                     {
-                        tempPosition.AssumedPrice = tempPosition.AssumedPrice * (decimal)box;
+                        tempPosition.AssumedPrice = tempPosition.AssumedPrice * box;
                     }
                 }
                 if (totalPrice != null)
                 {
                     if (hasMinTotalPrice)
                     {
-                        tempPosition.AssumedTotalPrice = (decimal)box * totalPrice;
+                        tempPosition.AssumedTotalPrice = box * totalPrice;
                     }
                     else
                     {
@@ -1205,7 +1205,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinFreeAmount)
                     {
-                        tempPosition.AssumedAmount = (decimal)box * freeAmount;
+                        tempPosition.AssumedAmount = box * freeAmount;
                     }
                     else
                     {
@@ -1216,7 +1216,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinSurchargePercentage)
                     {
-                        tempPosition.AssumedAgioRate = (decimal)box * surchargePercentage;
+                        tempPosition.AssumedAgioRate = box * surchargePercentage;
                     }
                     else
                     {
@@ -1227,7 +1227,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinTotalSurcharge)
                     {
-                        tempPosition.AssumedTotalAgio = (decimal)box * totalSurcharge;
+                        tempPosition.AssumedTotalAgio = box * totalSurcharge;
                     }
                     else
                     {
@@ -1375,7 +1375,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     {
                         // The sign flip applies to the combined price, not to each part
                         // separately.
-                        tempPosition.OfferedPrice *= (decimal)box;
+                        tempPosition.OfferedPrice *= box;
                     }
                 }
                 if (totalPrice != null)
@@ -1384,7 +1384,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     {
                         // Each minus marker flips only the value it belongs to. For example, GB
                         // 250 with GBMIN set gives -250.
-                        tempPosition.OfferedTotalPrice = (decimal)box * totalPrice;
+                        tempPosition.OfferedTotalPrice = box * totalPrice;
                     }
                     else
                     {
@@ -1395,7 +1395,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinFreeAmount)
                     {
-                        tempPosition.OfferedAmount = (decimal)box * freeAmount;
+                        tempPosition.OfferedAmount = box * freeAmount;
                     }
                     else
                     {
@@ -1406,7 +1406,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinAgioPercentage)
                     {
-                        tempPosition.OfferedAgioRate = (decimal)box * assuAgioPerc;
+                        tempPosition.OfferedAgioRate = box * assuAgioPerc;
                     }
                     else
                     {
@@ -1417,7 +1417,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinTotalAgio)
                     {
-                        tempPosition.OfferedTotalAgio = (decimal)box * totalAgio;
+                        tempPosition.OfferedTotalAgio = box * totalAgio;
                     }
                     else
                     {
@@ -1516,7 +1516,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
             // order. If no amount was read, the product stays null.
             if (hasMinAmount)
             {
-                tempSubDescription.Amount = tempSubDescription.Amount * (decimal)box;
+                tempSubDescription.Amount = tempSubDescription.Amount * box;
             }
         }
 
@@ -1813,7 +1813,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
             // read. If TEILMENG is empty, the result stays null.
             if (hasMinAmount)
             {
-                tempQuantityAssignment.Amount = tempQuantityAssignment.Amount * (decimal)box;
+                tempQuantityAssignment.Amount = tempQuantityAssignment.Amount * box;
             }
         }
 
@@ -2075,7 +2075,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     {
                         if (tempServSpecGroup.TotalNetSum != 0)
                         {
-                            tempServSpecGroup.TotalNetSum = tempServSpecGroup.TotalNetSum * (decimal)box;
+                            tempServSpecGroup.TotalNetSum = tempServSpecGroup.TotalNetSum * box;
                         }
                     }
                 }
@@ -2085,7 +2085,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     {
                         if (tempServSpecGroup.DeductionSum != 0)
                         {
-                            tempServSpecGroup.DeductionSum = tempServSpecGroup.DeductionSum * (decimal)box;
+                            tempServSpecGroup.DeductionSum = tempServSpecGroup.DeductionSum * box;
                         }
                     }
                 }
@@ -2095,7 +2095,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     {
                         if (tempServSpecGroup.NetFlatSum != 0)
                         {
-                            tempServSpecGroup.NetFlatSum = tempServSpecGroup.NetFlatSum * (decimal)box;
+                            tempServSpecGroup.NetFlatSum = tempServSpecGroup.NetFlatSum * box;
                         }
                     }
                 }
@@ -2197,14 +2197,14 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (tempBatch.DeductionSum != null)
                     {
-                        tempBatch.DeductionSum = tempBatch.DeductionSum * (decimal)box;
+                        tempBatch.DeductionSum = tempBatch.DeductionSum * box;
                     }
                 }
                 if (flatSumMin)
                 {
                     if (tempBatch.NetFlatSum != null)
                     {
-                        tempBatch.NetFlatSum = tempBatch.NetFlatSum * (decimal)box;
+                        tempBatch.NetFlatSum = tempBatch.NetFlatSum * box;
                     }
                 }
             }
@@ -2299,7 +2299,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (tempBatchGroup.DeductionSum != 0)
                     {
-                        tempBatchGroup.DeductionSum = tempBatchGroup.DeductionSum * (decimal)box;
+                        tempBatchGroup.DeductionSum = tempBatchGroup.DeductionSum * box;
                     }
                 }
             }
@@ -2309,7 +2309,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (tempBatchGroup.NetFlatSum != 0)
                     {
-                        tempBatchGroup.NetFlatSum = tempBatchGroup.NetFlatSum * (decimal)box;
+                        tempBatchGroup.NetFlatSum = tempBatchGroup.NetFlatSum * box;
                     }
                 }
             }
@@ -2747,7 +2747,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (fileToReturn.ProjectInformation.FinishingDescription.DeductionSum != 0)
                     {
-                        fileToReturn.ProjectInformation.FinishingDescription.DeductionSum = fileToReturn.ProjectInformation.FinishingDescription.DeductionSum * (decimal)box;
+                        fileToReturn.ProjectInformation.FinishingDescription.DeductionSum = fileToReturn.ProjectInformation.FinishingDescription.DeductionSum * box;
                     }
                 }
             }
@@ -2757,7 +2757,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (fileToReturn.ProjectInformation.FinishingDescription.NetFlatSum != 0)
                     {
-                        fileToReturn.ProjectInformation.FinishingDescription.NetFlatSum = fileToReturn.ProjectInformation.FinishingDescription.NetFlatSum * (decimal)box;
+                        fileToReturn.ProjectInformation.FinishingDescription.NetFlatSum = fileToReturn.ProjectInformation.FinishingDescription.NetFlatSum * box;
                     }
                 }
             }

@@ -2377,7 +2377,7 @@ namespace Dravitia.GAEB.GAEB90.Writer.WriterClasses.WriteElements
                     if (content is bool)
                     {
                         return
-                        ((bool)(bool)content == true) ? "L" : "K";
+                        ((bool)content == true) ? "L" : "K";
                     }
                     throw new ArgumentException(string.Format(Resources.Write_UtilityClass_ReturnASCIIGAEB90LineElement_Wrong_type_given_for_GAEB90_line_data_element, "KURZLANG"));
 
