@@ -75,13 +75,11 @@ namespace Dravitia.GAEB.GAEB2000.GAEB.Elements
         /// </summary>
         public int HighestOrder()
         {
-            var existingChildrenCount = ContentsList().Any();
-            if (!existingChildrenCount)
+            if (!ContentsList().Any())
             {
                 return 0;
             }
-            var highestOrder = ContentsList().Max(CurrentElement => CurrentElement.Order);
-            return highestOrder;
+            return ContentsList().Max(CurrentElement => CurrentElement.Order);
         }
 
         public override List<GAEB_Root> ContentsList()
