@@ -829,8 +829,8 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
         /// <param name="tempPosition"></param>
         internal static void ReadLineType_21(GAEB90_Line lineToRead, Position tempPosition)
         {
-            // box is the -1 factor used for every minus marker in this method.
-            int box = -1;
+            // minusFactor is the -1 factor used for every minus marker in this method.
+            int minusFactor = -1;
             if (lineToRead.LineType != LineTypeDefinitions.LineType_21)
             {
                 throw new ArgumentException(string.Format(Resources.GAEB90Reader_InvalidLineType_Expected_Actual,
@@ -1048,10 +1048,10 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
             {
                 if (hasMinAmount)
                 {
-                    // A filled MENGEMIN marks the quantity as negative, and multiplying by box
+                    // A filled MENGEMIN marks the quantity as negative, and multiplying by minusFactor
                     // (-1) flips the sign. For example, a MENGE of 12.5 with the marker becomes
                     // -12.5. If MENGE is absent, the marker has no effect.
-                    tempPosition.Amount = box * mengeValue;
+                    tempPosition.Amount = minusFactor * mengeValue;
                 }
                 else
                 {
@@ -1067,7 +1067,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
         /// <param name="tempPosition"></param>
         internal static void ReadLineType_22(GAEB90_Line lineToRead, Position tempPosition)
         {
-            int box = -1;
+            int minusFactor = -1;
             if (lineToRead.LineType != LineTypeDefinitions.LineType_22)
             {
                 throw new ArgumentException(string.Format(Resources.GAEB90Reader_InvalidLineType_Expected_Actual,
@@ -1187,14 +1187,14 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     }
                     if (hasMinUnitPrice)
                     {
-                        tempPosition.AssumedPrice = tempPosition.AssumedPrice * box;
+                        tempPosition.AssumedPrice = tempPosition.AssumedPrice * minusFactor;
                     }
                 }
                 if (totalPrice != null)
                 {
                     if (hasMinTotalPrice)
                     {
-                        tempPosition.AssumedTotalPrice = box * totalPrice;
+                        tempPosition.AssumedTotalPrice = minusFactor * totalPrice;
                     }
                     else
                     {
@@ -1205,7 +1205,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinFreeAmount)
                     {
-                        tempPosition.AssumedAmount = box * freeAmount;
+                        tempPosition.AssumedAmount = minusFactor * freeAmount;
                     }
                     else
                     {
@@ -1216,7 +1216,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinSurchargePercentage)
                     {
-                        tempPosition.AssumedAgioRate = box * surchargePercentage;
+                        tempPosition.AssumedAgioRate = minusFactor * surchargePercentage;
                     }
                     else
                     {
@@ -1227,7 +1227,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinTotalSurcharge)
                     {
-                        tempPosition.AssumedTotalAgio = box * totalSurcharge;
+                        tempPosition.AssumedTotalAgio = minusFactor * totalSurcharge;
                     }
                     else
                     {
@@ -1244,7 +1244,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
         /// <param name="tempPosition"></param>
         internal static void ReadLineType_23(GAEB90_Line lineToRead, Position tempPosition)
         {
-            int box = -1;
+            int minusFactor = -1;
             if (lineToRead.LineType != LineTypeDefinitions.LineType_23)
             {
                 throw new ArgumentException(string.Format(Resources.GAEB90Reader_InvalidLineType_Expected_Actual,
@@ -1375,7 +1375,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     {
                         // The sign flip applies to the combined price, not to each part
                         // separately.
-                        tempPosition.OfferedPrice *= box;
+                        tempPosition.OfferedPrice *= minusFactor;
                     }
                 }
                 if (totalPrice != null)
@@ -1384,7 +1384,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     {
                         // Each minus marker flips only the value it belongs to. For example, GB
                         // 250 with GBMIN set gives -250.
-                        tempPosition.OfferedTotalPrice = box * totalPrice;
+                        tempPosition.OfferedTotalPrice = minusFactor * totalPrice;
                     }
                     else
                     {
@@ -1395,7 +1395,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinFreeAmount)
                     {
-                        tempPosition.OfferedAmount = box * freeAmount;
+                        tempPosition.OfferedAmount = minusFactor * freeAmount;
                     }
                     else
                     {
@@ -1406,7 +1406,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinAgioPercentage)
                     {
-                        tempPosition.OfferedAgioRate = box * assuAgioPerc;
+                        tempPosition.OfferedAgioRate = minusFactor * assuAgioPerc;
                     }
                     else
                     {
@@ -1417,7 +1417,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (hasMinTotalAgio)
                     {
-                        tempPosition.OfferedTotalAgio = box * totalAgio;
+                        tempPosition.OfferedTotalAgio = minusFactor * totalAgio;
                     }
                     else
                     {
@@ -1434,7 +1434,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
         /// <param name="tempSubDescription"></param>
         internal static void ReadLineType_24(GAEB90_Line lineToRead, SubDescription tempSubDescription)
         {
-            var box = -1;
+            var minusFactor = -1;
             if (lineToRead.LineType != LineTypeDefinitions.LineType_24)
             {
                 throw new ArgumentException(string.Format(Resources.GAEB90Reader_InvalidLineType_Expected_Actual,
@@ -1516,7 +1516,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
             // order. If no amount was read, the product stays null.
             if (hasMinAmount)
             {
-                tempSubDescription.Amount = tempSubDescription.Amount * box;
+                tempSubDescription.Amount = tempSubDescription.Amount * minusFactor;
             }
         }
 
@@ -1754,7 +1754,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
         /// <param name="tempQuantityAssignment"></param>
         internal static void ReadLineType_27(GAEB90_Line lineToRead, QuantityAssignment tempQuantityAssignment)
         {
-            var box = -1;
+            var minusFactor = -1;
             if (lineToRead.LineType != LineTypeDefinitions.LineType_27)
             {
                 throw new ArgumentException(string.Format(Resources.GAEB90Reader_InvalidLineType_Expected_Actual,
@@ -1813,7 +1813,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
             // read. If TEILMENG is empty, the result stays null.
             if (hasMinAmount)
             {
-                tempQuantityAssignment.Amount = tempQuantityAssignment.Amount * box;
+                tempQuantityAssignment.Amount = tempQuantityAssignment.Amount * minusFactor;
             }
         }
 
@@ -1985,7 +1985,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
         /// <param name="tempServSpecGroup"></param>
         internal static void ReadLineType_32(GAEB90_Line lineToRead, ServiceSpecGroup tempServSpecGroup)
         {
-            int box = -1;
+            int minusFactor = -1;
             if (lineToRead.LineType != LineTypeDefinitions.LineType_32)
             {
                 throw new ArgumentException(string.Format(Resources.GAEB90Reader_InvalidLineType_Expected_Actual,
@@ -2075,7 +2075,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     {
                         if (tempServSpecGroup.TotalNetSum != 0)
                         {
-                            tempServSpecGroup.TotalNetSum = tempServSpecGroup.TotalNetSum * box;
+                            tempServSpecGroup.TotalNetSum = tempServSpecGroup.TotalNetSum * minusFactor;
                         }
                     }
                 }
@@ -2085,7 +2085,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     {
                         if (tempServSpecGroup.DeductionSum != 0)
                         {
-                            tempServSpecGroup.DeductionSum = tempServSpecGroup.DeductionSum * box;
+                            tempServSpecGroup.DeductionSum = tempServSpecGroup.DeductionSum * minusFactor;
                         }
                     }
                 }
@@ -2095,7 +2095,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                     {
                         if (tempServSpecGroup.NetFlatSum != 0)
                         {
-                            tempServSpecGroup.NetFlatSum = tempServSpecGroup.NetFlatSum * box;
+                            tempServSpecGroup.NetFlatSum = tempServSpecGroup.NetFlatSum * minusFactor;
                         }
                     }
                 }
@@ -2109,7 +2109,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
         /// <param name="tempBatch"></param>
         internal static void ReadLineType_33(GAEB90_Line lineToRead, Batch tempBatch)
         {
-            int box = -1;
+            int minusFactor = -1;
             if (lineToRead.LineType != LineTypeDefinitions.LineType_33)
             {
                 throw new ArgumentException(string.Format(Resources.GAEB90Reader_InvalidLineType_Expected_Actual,
@@ -2197,14 +2197,14 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (tempBatch.DeductionSum != null)
                     {
-                        tempBatch.DeductionSum = tempBatch.DeductionSum * box;
+                        tempBatch.DeductionSum = tempBatch.DeductionSum * minusFactor;
                     }
                 }
                 if (flatSumMin)
                 {
                     if (tempBatch.NetFlatSum != null)
                     {
-                        tempBatch.NetFlatSum = tempBatch.NetFlatSum * box;
+                        tempBatch.NetFlatSum = tempBatch.NetFlatSum * minusFactor;
                     }
                 }
             }
@@ -2217,7 +2217,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
         /// <param name="tempBatchGroup"></param>
         internal static void ReadLineType_34(GAEB90_Line lineToRead, BatchGroup tempBatchGroup)
         {
-            int box = -1;
+            int minusFactor = -1;
             if (lineToRead.LineType != LineTypeDefinitions.LineType_34)
             {
                 throw new ArgumentException(string.Format(Resources.GAEB90Reader_InvalidLineType_Expected_Actual,
@@ -2299,7 +2299,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (tempBatchGroup.DeductionSum != 0)
                     {
-                        tempBatchGroup.DeductionSum = tempBatchGroup.DeductionSum * box;
+                        tempBatchGroup.DeductionSum = tempBatchGroup.DeductionSum * minusFactor;
                     }
                 }
             }
@@ -2309,7 +2309,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (tempBatchGroup.NetFlatSum != 0)
                     {
-                        tempBatchGroup.NetFlatSum = tempBatchGroup.NetFlatSum * box;
+                        tempBatchGroup.NetFlatSum = tempBatchGroup.NetFlatSum * minusFactor;
                     }
                 }
             }
@@ -2664,8 +2664,8 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
         /// <param name="fileToReturn"></param>
         internal static void ReadLineType_99(GAEB90_Line lineToRead, GAEB_File_90 fileToReturn)
         {
-            // box flips the deduction and flat sums that carry a minus marker in the closing line.
-            int box = -1;
+            // minusFactor flips the deduction and flat sums that carry a minus marker in the closing line.
+            int minusFactor = -1;
             if (lineToRead.LineType != LineTypeDefinitions.LineType_99)
             {
                 throw new ArgumentException(string.Format(Resources.GAEB90Reader_InvalidLineType_Expected_Actual,
@@ -2747,7 +2747,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (fileToReturn.ProjectInformation.FinishingDescription.DeductionSum != 0)
                     {
-                        fileToReturn.ProjectInformation.FinishingDescription.DeductionSum = fileToReturn.ProjectInformation.FinishingDescription.DeductionSum * box;
+                        fileToReturn.ProjectInformation.FinishingDescription.DeductionSum = fileToReturn.ProjectInformation.FinishingDescription.DeductionSum * minusFactor;
                     }
                 }
             }
@@ -2757,7 +2757,7 @@ namespace Dravitia.GAEB.GAEB90.Reader.ReadLineFunctions.ReadSingleLines
                 {
                     if (fileToReturn.ProjectInformation.FinishingDescription.NetFlatSum != 0)
                     {
-                        fileToReturn.ProjectInformation.FinishingDescription.NetFlatSum = fileToReturn.ProjectInformation.FinishingDescription.NetFlatSum * box;
+                        fileToReturn.ProjectInformation.FinishingDescription.NetFlatSum = fileToReturn.ProjectInformation.FinishingDescription.NetFlatSum * minusFactor;
                     }
                 }
             }
