@@ -34,8 +34,8 @@ namespace Dravitia.GAEB.ANTLR
             parser.RemoveErrorListeners();
 
             // Custom Verhalten implementieren
-            var myList = new MyErrorListener();
-            parser.AddErrorListener(myList);
+            var myErrorListener = new MyErrorListener();
+            parser.AddErrorListener(myErrorListener);
             // With this strategy the parser does not resynchronise or skip tokens after a
             // mismatch. The first reported error therefore decides the result, and no repaired
             // parse can hide it.
@@ -359,7 +359,7 @@ namespace Dravitia.GAEB.ANTLR
 
             // The result comes only from the parser's error listener. Lexer errors are not
             // counted, because the lexer's listeners are removed and none is added back.
-            return myList.Valid;
+            return myErrorListener.Valid;
         }
 
         // Kein Recovery, Prediction
