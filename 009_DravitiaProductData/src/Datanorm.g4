@@ -1,5 +1,5 @@
-// Datanorm grammar, rebuilt from the rule bodies of the generated DatanormParser pieces (src/DatanormParser*.cs,
-// Grammar/, Parsing/, V5/Parsing/, Datanorm/). Its serialized ATN stands in DatanormParser.VocabularyAndAtn.cs; generated with
+// Datanorm grammar, rebuilt from the rule bodies of the generated DatanormParser pieces (src/DatanormParser*.cs).
+// Its serialized ATN stands in DatanormParser.VocabularyAndAtn.cs; generated with
 // an ANTLR 4.13 tool: antlr4 -Dlanguage=CSharp -visitor -listener Datanorm.g4
 
 grammar Datanorm;
