@@ -9,7 +9,7 @@ public partial class DatanormParser : Parser {
 	[RuleVersion(0)]
 	public V4_LongTextReferenceDimensionRecordContext v4_LongTextReferenceDimensionRecord() {
 		V4_LongTextReferenceDimensionRecordContext _localctx = new V4_LongTextReferenceDimensionRecordContext(Context, State);
-		EnterRule(_localctx, RULE_v4_TextRecord, RULE_v4_LongTextReferenceDimensionRecord);
+		EnterRule(_localctx, 22, RULE_v4_LongTextReferenceDimensionRecord);
 		int _la;
 		int _alt;
 		try {
@@ -306,7 +306,7 @@ public partial class DatanormParser : Parser {
 	[RuleVersion(0)]
 	public V4_MaterialServiceRecordContext v4_MaterialServiceRecord() {
 		V4_MaterialServiceRecordContext _localctx = new V4_MaterialServiceRecordContext(Context, State);
-		EnterRule(_localctx, RULE_v4_VatServiceRecord, RULE_v4_MaterialServiceRecord);
+		EnterRule(_localctx, 24, RULE_v4_MaterialServiceRecord);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);

@@ -11,7 +11,7 @@ public partial class DatanormParser : Parser {
 	[RuleVersion(0)]
 	public V4_StringBasedScaledPricesSurchargeRecordContext v4_StringBasedScaledPricesSurchargeRecord() {
 		V4_StringBasedScaledPricesSurchargeRecordContext _localctx = new V4_StringBasedScaledPricesSurchargeRecordContext(Context, State);
-		EnterRule(_localctx, RULE_v5_GraphicsRecord, RULE_v4_StringBasedScaledPricesSurchargeRecord);
+		EnterRule(_localctx, 42, RULE_v4_StringBasedScaledPricesSurchargeRecord);
 		int _la;
 		try {
 			int _alt;
@@ -308,7 +308,7 @@ public partial class DatanormParser : Parser {
 	[RuleVersion(0)]
 	public V4_TextRecordContext v4_TextRecord() {
 		V4_TextRecordContext _localctx = new V4_TextRecordContext(Context, State);
-		EnterRule(_localctx, RULE_v5_PriceRecord, RULE_v4_TextRecord);
+		EnterRule(_localctx, 44, RULE_v4_TextRecord);
 		int _la;
 		try {
 			int _alt;
@@ -558,7 +558,7 @@ public partial class DatanormParser : Parser {
 	[RuleVersion(0)]
 	public V4_ValidityDateServiceRecordContext v4_ValidityDateServiceRecord() {
 		V4_ValidityDateServiceRecordContext _localctx = new V4_ValidityDateServiceRecordContext(Context, State);
-		EnterRule(_localctx, RULE_v5_QuantityBasedManualSelectionSurchargeRecord, RULE_v4_ValidityDateServiceRecord);
+		EnterRule(_localctx, 46, RULE_v4_ValidityDateServiceRecord);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
@@ -667,7 +667,7 @@ public partial class DatanormParser : Parser {
 	[RuleVersion(0)]
 	public V4_VatServiceRecordContext v4_VatServiceRecord() {
 		V4_VatServiceRecordContext _localctx = new V4_VatServiceRecordContext(Context, State);
-		EnterRule(_localctx, RULE_v5_RawMaterialSurchargeRecord, RULE_v4_VatServiceRecord);
+		EnterRule(_localctx, 48, RULE_v4_VatServiceRecord);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);

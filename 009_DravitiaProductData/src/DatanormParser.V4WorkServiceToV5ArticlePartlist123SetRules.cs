@@ -18,7 +18,7 @@ public partial class DatanormParser : Parser {
 	[RuleVersion(0)]
 	public V4_WorkServiceRecordContext v4_WorkServiceRecord() {
 		V4_WorkServiceRecordContext _localctx = new V4_WorkServiceRecordContext(Context, State);
-		EnterRule(_localctx, RULE_v5_ValidityDateServiceRecord, RULE_v4_WorkServiceRecord);
+		EnterRule(_localctx, 50, RULE_v4_WorkServiceRecord);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
@@ -216,7 +216,7 @@ public partial class DatanormParser : Parser {
 	[RuleVersion(0)]
 	public V5_ArbaServiceRecordContext v5_ArbaServiceRecord() {
 		V5_ArbaServiceRecordContext _localctx = new V5_ArbaServiceRecordContext(Context, State);
-		EnterRule(_localctx, RULE_v5_Wst1ServiceRecord, RULE_v5_ArbaServiceRecord);
+		EnterRule(_localctx, 52, RULE_v5_ArbaServiceRecord);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
@@ -400,7 +400,7 @@ public partial class DatanormParser : Parser {
 	[RuleVersion(0)]
 	public V5_ArbsServiceRecordContext v5_ArbsServiceRecord() {
 		V5_ArbsServiceRecordContext _localctx = new V5_ArbsServiceRecordContext(Context, State);
-		EnterRule(_localctx, RULE_stringWithSemicolon, RULE_v5_ArbsServiceRecord);
+		EnterRule(_localctx, 54, RULE_v5_ArbsServiceRecord);
 		int _la;
 		try {
 			EnterOuterAlt(_localctx, 1);
@@ -613,7 +613,7 @@ public partial class DatanormParser : Parser {
 	[RuleVersion(0)]
 	public V5_ArticlePartlist123SetRecordContext v5_ArticlePartlist123SetRecord() {
 		V5_ArticlePartlist123SetRecordContext _localctx = new V5_ArticlePartlist123SetRecordContext(Context, State);
-		EnterRule(_localctx, RULE_digitorspace, RULE_v5_ArticlePartlist123SetRecord);
+		EnterRule(_localctx, 56, RULE_v5_ArticlePartlist123SetRecord);
 		int _la;
 		try {
 			int _alt;

@@ -172,7 +172,7 @@ public partial class DatanormParser : Parser {
 			// The decision numbers here are rule-index constants reused as numeric decision IDs.
 			// They must stay equal to the decision numbers the serialized ATN expects, whatever
 			// the constant's name says.
-			switch ( Interpreter.AdaptivePredict(TokenStream,RULE_v4_InsertTextReferenceDimensionRecord,Context) ) {
+			switch ( Interpreter.AdaptivePredict(TokenStream,10,Context) ) {
 			case 1:
 				{
 				State = 155;
@@ -203,7 +203,7 @@ public partial class DatanormParser : Parser {
 			Match(2);
 			State = 167;
 			ErrorHandler.Sync(this);
-			switch ( Interpreter.AdaptivePredict(TokenStream,RULE_v4_MaterialServiceRecord,Context) ) {
+			switch ( Interpreter.AdaptivePredict(TokenStream,12,Context) ) {
 			case 1:
 				{
 				State = 163;
@@ -259,7 +259,7 @@ public partial class DatanormParser : Parser {
 			Match(2);
 			State = 183;
 			ErrorHandler.Sync(this);
-			switch ( Interpreter.AdaptivePredict(TokenStream,RULE_v4_QuantityBasedScaledPricesSurchargeRecord,Context) ) {
+			switch ( Interpreter.AdaptivePredict(TokenStream,16,Context) ) {
 			case 1:
 				{
 				State = 179;
@@ -431,7 +431,7 @@ public partial class DatanormParser : Parser {
 			Match(2);
 			State = 228;
 			ErrorHandler.Sync(this);
-			switch ( Interpreter.AdaptivePredict(TokenStream,RULE_v5_ArbsServiceRecord,Context) ) {
+			switch ( Interpreter.AdaptivePredict(TokenStream,27,Context) ) {
 			case 1:
 				{
 				State = 224;
@@ -462,7 +462,7 @@ public partial class DatanormParser : Parser {
 			Match(2);
 			State = 236;
 			ErrorHandler.Sync(this);
-			switch ( Interpreter.AdaptivePredict(TokenStream,RULE_v5_ArticlePartlistLSetRecord,Context) ) {
+			switch ( Interpreter.AdaptivePredict(TokenStream,29,Context) ) {
 			case 1:
 				{
 				State = 232;
@@ -543,7 +543,7 @@ public partial class DatanormParser : Parser {
 			Match(2);
 			State = 260;
 			ErrorHandler.Sync(this);
-			switch ( Interpreter.AdaptivePredict(TokenStream,RULE_v5_DangerousVbfServiceRecord,Context) ) {
+			switch ( Interpreter.AdaptivePredict(TokenStream,35,Context) ) {
 			case 1:
 				{
 				State = 256;
@@ -599,7 +599,7 @@ public partial class DatanormParser : Parser {
 			Match(2);
 			State = 276;
 			ErrorHandler.Sync(this);
-			switch ( Interpreter.AdaptivePredict(TokenStream,RULE_v5_Din4000ServiceRecord,Context) ) {
+			switch ( Interpreter.AdaptivePredict(TokenStream,39,Context) ) {
 			case 1:
 				{
 				State = 272;
@@ -630,7 +630,7 @@ public partial class DatanormParser : Parser {
 			Match(2);
 			State = 284;
 			ErrorHandler.Sync(this);
-			switch ( Interpreter.AdaptivePredict(TokenStream,RULE_v5_FooterRecord,Context) ) {
+			switch ( Interpreter.AdaptivePredict(TokenStream,41,Context) ) {
 			case 1:
 				{
 				State = 280;
