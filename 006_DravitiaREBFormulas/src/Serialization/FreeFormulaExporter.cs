@@ -44,8 +44,7 @@ namespace Dravitia.REB.Formulas.Serialization
             // 38 is the width of the free text area in a row.
             var freeFormulaTextOffset = 38;
 
-            var successful = calculationSuccessfull;
-            if (successful)
+            if (calculationSuccessfull)
             {
                 // A formula of 37 characters or fewer fits on one row together with its "=".
                 if (configuredFormula.Length < freeFormulaTextOffset)
