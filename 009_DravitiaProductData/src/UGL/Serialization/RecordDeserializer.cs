@@ -20,18 +20,18 @@ namespace Dravitia.ProductData.UGL.Serialization
 
             // An unknown key maps to the UglRecordType default, and if that default has no case in
             // the activator the result is null and the line is skipped.
-            var recordType = RecordDeserializationActivator.CreateUglRecord((UglRecordType)EnumDeserializer.GetEnumValue(uglLine.Substring(0, 3), typeof(UglRecordType)));
+            var record = RecordDeserializationActivator.CreateUglRecord((UglRecordType)EnumDeserializer.GetEnumValue(uglLine.Substring(0, 3), typeof(UglRecordType)));
 
-            if (recordType == null)
+            if (record == null)
             {
                 // Empty lines are ignored as termination character
                 return null;
             }
 
             // Properties are filled in place on the new instance.
-            AttributeDeserializer.DeserializeRecordFromAttributes(uglLine, recordType);
+            AttributeDeserializer.DeserializeRecordFromAttributes(uglLine, record);
 
-            return recordType;
+            return record;
         }
     }
 }
