@@ -62,7 +62,6 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             {
                 // We need to make sure there's a "PerfLbl" element, otherwise it won't be
                 // fetchable for a GAEB reader.
-                // See #65
                 output.PerfLbl = " ";
             }
 

@@ -652,7 +652,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
         }
 
         /// <summary>
-        /// Patch for #66 - works with Phase 37 prices sent by Gaeb-Eigen's BAP-46
+        /// Works with Phase 37 prices sent by Gaeb-Eigen's BAP-46
         /// Only reads values that aren't available in Phase 37
         /// </summary>
         /// <returns></returns>
