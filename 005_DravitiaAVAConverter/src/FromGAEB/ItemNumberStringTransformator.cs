@@ -17,7 +17,7 @@ namespace Dravitia.AVA.Converter.FromGAEB
             gaebItemNumberRaw = gaebItemNumberRaw?.Replace(".", "*");
             // True when the last tier is a one-character index. The raw value may then omit that
             // trailing character, which is why it can be one shorter than TotalLength.
-            var isPositionItemNumberNumeric = ((ItemNumberSchemaTierType?)(itemNumberSchema?.Tiers?.LastOrDefault()?.TierType) == ItemNumberSchemaTierType.Index) &&
+            var isPositionItemNumberNumeric = (itemNumberSchema?.Tiers?.LastOrDefault()?.TierType == ItemNumberSchemaTierType.Index) &&
                                               itemNumberSchema.Tiers.Last().Length == 1;
             var positionTierLength = itemNumberSchema?.Tiers?.FirstOrDefault(t => t.TierType == ItemNumberSchemaTierType.Position)?.Length ?? 0;
             if (itemNumberSchema?.SkipNonExistingLevelsInPositionItemNumbers == true

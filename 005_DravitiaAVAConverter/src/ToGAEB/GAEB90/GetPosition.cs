@@ -82,11 +82,11 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             }
 
             // Prices
-            if (gaebExportOptions.IncludePrices && input.PriceComponents.Any(pc => pc.Values.Any() || ((PriceComponent)input.LabourComponents).Values.Any()) && !elementCacheHelper.PositionComplementsOthers(input))
+            if (gaebExportOptions.IncludePrices && input.PriceComponents.Any(pc => pc.Values.Any() || input.LabourComponents.Values.Any()) && !elementCacheHelper.PositionComplementsOthers(input))
             {
                 if (input.PriceCompositionRequired)
                 {
-                    if (((PriceComponent)input.LabourComponents).Values.Any())
+                    if (input.LabourComponents.Values.Any())
                     {
                         returnObject.PriceComponentLabourTime = input.LabourComponents.TotalTime;
                     }
@@ -120,7 +120,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                     }
                 }
                 // Setting the unit price
-                if (input.PriceComponents.Any(comp => comp.Values.Any()) || ((PriceComponent)input.LabourComponents).Values.Any())
+                if (input.PriceComponents.Any(comp => comp.Values.Any()) || input.LabourComponents.Values.Any())
                 {
                     returnObject.OfferedPrice = input.UnitPrice.WithMaxAbsoluteValue(99999999.999M);
                 }
@@ -154,7 +154,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                 // Additions
                 if (gaebExportOptions.IncludePrices)
                 {
-                    if (input.PriceComponents.Any(pc => pc.Values.Any() || ((PriceComponent)input.LabourComponents).Values.Any()))
+                    if (input.PriceComponents.Any(pc => pc.Values.Any() || input.LabourComponents.Values.Any()))
                     {
                         // Positions without a total count toward the base only when they have been
                         // commissioned, so uncommissioned optional items do not inflate the agio
@@ -164,7 +164,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
                                 || cp.ComissionStatus == ComissionStatus.Commissioned)
                             .Sum(p => p.DeductedPrice);
 
-                        if (input.PriceComponents.Any(comp => comp.Values.Any()) || ((PriceComponent)input.LabourComponents).Values.Any())
+                        if (input.PriceComponents.Any(comp => comp.Values.Any()) || input.LabourComponents.Values.Any())
                         {
                             returnObject.OfferedTotalAgio = priceSum;
                             if (input.TotalPrice == 0 || priceSum == 0)
@@ -347,7 +347,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             if (gaebExportOptions.IncludePrices)
             {
                 if (input.PriceType == PriceType.WithTotal
-                    && input.PriceComponents.Any(pc => pc.Values.Any() || ((PriceComponent)input.LabourComponents).Values.Any()))
+                    && input.PriceComponents.Any(pc => pc.Values.Any() || input.LabourComponents.Values.Any()))
                 {
                     returnObject.OfferedTotalPrice = input.TotalPrice.WithMaxAbsoluteValue(9999999999.99M);
                 }

@@ -180,7 +180,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             if (position.PriceType != Interfaces.PriceType.WithoutTotal &&
                 (position.QuantityComponents.Any() &&
                 (position.PriceComponents.Any(curr => curr.Values.Any()) ||
-                ((PriceComponent)position.LabourComponents).Values.Any())))
+                position.LabourComponents.Values.Any())))
             {
                 if (gaebExportOptions.IncludePrices)
                 {
@@ -194,7 +194,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // The unit price is written whenever any price or labour component carries values,
             // whatever the price type.
             if (position.PriceComponents.Any(curr => curr.Values.Any()) ||
-                ((PriceComponent)position.LabourComponents).Values.Any())
+                position.LabourComponents.Values.Any())
             {
                 if (gaebExportOptions.IncludePrices)
                 {

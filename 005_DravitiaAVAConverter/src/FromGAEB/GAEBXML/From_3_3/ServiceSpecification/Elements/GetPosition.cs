@@ -325,7 +325,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             {
                 // VAT is a percentage: 19 becomes 0.19. It is stored only when it differs from the
                 // rate of the first service specification, so equal rates stay inherited.
-                var taxRate = (decimal)_gaebXmlPosition.VAT * 0.01M;
+                var taxRate = _gaebXmlPosition.VAT * 0.01M;
                 if (taxRate != _project.ServiceSpecifications[0].PriceInformation.TaxRate)
                 {
                     _returnPosition.TaxRate = taxRate;
