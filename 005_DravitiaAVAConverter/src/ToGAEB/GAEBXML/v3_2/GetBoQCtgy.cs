@@ -78,8 +78,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
             {
                 groupToReturn.CONo = input.AddendumNumber;
             }
-            // Status value 0 is treated as "no status" and is not written even when present.
-            if (input.AddendumStatus.HasValue && (int)input.AddendumStatus != 0)
+            // Status Unknown is treated as "no status" and is not written even when present.
+            if (input.AddendumStatus.HasValue && input.AddendumStatus != Contents.AddendumStatus.Unknown)
             {
                 groupToReturn.COStatus = AddendumStatusConverter.ToGaebCOStatus(input.AddendumStatus.Value);
             }

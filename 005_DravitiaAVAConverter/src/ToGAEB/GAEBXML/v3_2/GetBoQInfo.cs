@@ -27,7 +27,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_2
                 infoToReturn.CONo = serviceSpecification.AddendumNumber;
             }
 
-            if (serviceSpecification.AddendumStatus.HasValue && (int)serviceSpecification.AddendumStatus != 0)
+            if (serviceSpecification.AddendumStatus.HasValue && serviceSpecification.AddendumStatus != AddendumStatus.Unknown)
             {
                 infoToReturn.COStatus = AddendumStatusConverter.ToGaebCOStatus(serviceSpecification.AddendumStatus.Value);
             }
