@@ -151,7 +151,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
             if (_gaebXmlPosition.Items != null && _gaebXmlPosition.Items.Count > 0)
             {
                 var amountToBeEnteredByBidder = false;
-                var everyItemWasTgYes = false;
+                var hasQuantitySplits = false;
                 foreach (var item in _gaebXmlPosition.Items)
                 {
                     if (item is decimal decimalItem)
@@ -163,10 +163,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                        && !amountToBeEnteredByBidder)
                     {
                         qtySplits.Add(qtySplit);
-                        everyItemWasTgYes = true;
+                        hasQuantitySplits = true;
                     }
                     else if (item is tgYes
-                    && !everyItemWasTgYes)
+                    && !hasQuantitySplits)
                     {
                         amountToBeEnteredByBidder = true;
                     }

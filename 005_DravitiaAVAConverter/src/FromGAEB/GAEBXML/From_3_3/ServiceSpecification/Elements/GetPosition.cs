@@ -159,9 +159,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             qtySplits = new List<tgQtySplit>();
             if (_gaebXmlPosition.Items != null && _gaebXmlPosition.Items.Count > 0)
             {
-                var isOnlyValidForFullAmount = false;
-                var illegalCombinationEncountered = false;
-                // A decimal adds one quantity component. Quantity splits and the full-amount flag
+                var amountToBeEnteredByBidder = false;
+                var hasQuantitySplits = false;
+                // A decimal adds one quantity component. Quantity splits and the bidder flag
                 // exclude each other in either order: a flag after a split, or a split after a
                 // flag, throws. Any other item type also throws.
                 foreach (var positionItem in _gaebXmlPosition.Items)
@@ -171,14 +171,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                         _returnPosition.QuantityComponents.Add(new Calculation());
                         _returnPosition.QuantityComponents[_returnPosition.QuantityComponents.Count - 1].Formula = ((decimal)positionItem).ToString(CultureInfo.InvariantCulture);
                     }
-                    else if (positionItem is tgQtySplit && !isOnlyValidForFullAmount)
+                    else if (positionItem is tgQtySplit && !amountToBeEnteredByBidder)
                     {
                         qtySplits.Add((tgQtySplit)positionItem);
-                        illegalCombinationEncountered = true;
+                        hasQuantitySplits = true;
                     }
-                    else if (positionItem is tgYes && !illegalCombinationEncountered)
+                    else if (positionItem is tgYes && !hasQuantitySplits)
                     {
-                        isOnlyValidForFullAmount = true;
+                        amountToBeEnteredByBidder = true;
                     }
                     else
                     {
@@ -187,7 +187,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 }
                 // The flag is applied only once the whole list has been checked, so a list that
                 // throws never sets it.
-                if (isOnlyValidForFullAmount)
+                if (amountToBeEnteredByBidder)
                 {
                     _returnPosition.AmountToBeEnteredByBidder = true;
                 }
