@@ -103,8 +103,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                 givenServiceSpecification.IgnoreDuplicateElementIds = true;
                 // These dictionaries and the helper are shared across all top-level elements, so
                 // references between elements in different categories can be resolved.
-                var addendumPositionGaebIdsByAvaId = new Dictionary<string, Guid>();
-                var basePositionGaebIdsByAvaId = new Dictionary<string, Guid>();
+                var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repPositionHelper = new RepetitionPositionHelper();
                 foreach (var gaebElement in GaebFileXml.Item.BoQ.BoQBody.Items)
                 {
@@ -115,7 +115,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification
                         gaebElement is gaebXml.tgPerfDescr ||
                         gaebElement is gaebXml.tgRemark)
                     {
-                        var elements = GetElement.Get(gaebElement, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, addendumPositionGaebIdsByAvaId, basePositionGaebIdsByAvaId, repPositionHelper, _gaebHtmlReader, _importOptions);
+                        var elements = GetElement.Get(gaebElement, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGroupIdentifier, baseGroupIdsByGroupIdentifier, repPositionHelper, _gaebHtmlReader, _importOptions);
                         if (elements != null && elements.Count > 0)
                         {
                             foreach (var element in elements)

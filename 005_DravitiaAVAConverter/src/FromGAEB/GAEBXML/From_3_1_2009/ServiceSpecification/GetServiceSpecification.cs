@@ -127,8 +127,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                 givenServiceSpecification.IgnoreDuplicateElementIds = true;
                 // Both maps are shared by all top-level elements so that references across
                 // categories resolve to the same ids.
-                var gaebXmlIdsMappedToAvaIds = new Dictionary<string, Guid>();
-                var gaebXmlGuidsMappedToAvaIds = new Dictionary<string, Guid>();
+                var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repetitionPositionHelper = new RepetitionPositionHelper();
                 foreach (var element in GaebFileXml.Award.BoQ.BoQBody.Items)
                 {
@@ -140,7 +140,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
                     {
                         /// The current element and possible children are added to the internal
                         /// element container
-                        var createdAvaElements = GetElement.Get(element, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, gaebXmlIdsMappedToAvaIds, gaebXmlGuidsMappedToAvaIds, repetitionPositionHelper, _gaebHtmlReader, _importOptions);
+                        var createdAvaElements = GetElement.Get(element, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGroupIdentifier, baseGroupIdsByGroupIdentifier, repetitionPositionHelper, _gaebHtmlReader, _importOptions);
                         if (createdAvaElements != null && createdAvaElements.Count > 0)
                         {
                             foreach (var subElement in createdAvaElements)

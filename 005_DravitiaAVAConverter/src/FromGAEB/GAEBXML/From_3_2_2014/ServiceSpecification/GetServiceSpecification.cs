@@ -120,8 +120,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 givenServiceSpecification.IgnoreDuplicateItemNumbers = true;
                 givenServiceSpecification.IgnoreDuplicateElementIds = true;
 
-                var gaebXmlIdsByServiceSpecificationIds = new Dictionary<string, Guid>();
-                var gaebXmlIdsByElementIds = new Dictionary<string, Guid>();
+                var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var graphicHandlerHolder = new RepetitionPositionHelper();
 
                 foreach (var element in GaebFileXml.Award.BoQ.BoQBody.Items)
@@ -136,7 +136,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                         // Each top-level element starts with an empty parent number and depth 0.
                         // The two id dictionaries and the repetition helper are shared across all
                         // calls so that ids and repetition links are collected for the whole bill.
-                        List<IElement> elements = GetElement.Get(element, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, gaebXmlIdsByServiceSpecificationIds, gaebXmlIdsByElementIds, graphicHandlerHolder, _gaebHtmlReader, _importOptions, 0, null);
+                        List<IElement> elements = GetElement.Get(element, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGroupIdentifier, baseGroupIdsByGroupIdentifier, graphicHandlerHolder, _gaebHtmlReader, _importOptions, 0, null);
 
                         if (elements != null && elements.Count > 0)
                         {

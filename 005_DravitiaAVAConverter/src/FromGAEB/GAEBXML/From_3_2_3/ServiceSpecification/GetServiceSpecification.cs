@@ -123,8 +123,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 givenServiceSpecification.IgnoreDuplicateItemNumbers = true;
                 givenServiceSpecification.IgnoreDuplicateElementIds = true;
 
-                var positionNumbersByLotCounter = new Dictionary<string, Guid>();
-                var positionNumbersById = new Dictionary<string, Guid>();
+                var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
 
                 // Used for to correctly retrieve base positions when using the open normposition format
                 var repetitionPositionHelper = new RepetitionPositionHelper();
@@ -142,7 +142,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                         // top-level items so numbering and base lookups span the whole bill of
                         // quantities. The empty string is passed as the parent number for
                         // top-level elements.
-                        var newElements = Elements.GetElement.Get(currentElement, this.Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, positionNumbersByLotCounter, positionNumbersById, repetitionPositionHelper, _gaebHtmlReader, _importOptions);
+                        var newElements = Elements.GetElement.Get(currentElement, this.Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGroupIdentifier, baseGroupIdsByGroupIdentifier, repetitionPositionHelper, _gaebHtmlReader, _importOptions);
                         if (newElements != null && newElements.Count > 0)
                         {
                             foreach (var addedElement in newElements)

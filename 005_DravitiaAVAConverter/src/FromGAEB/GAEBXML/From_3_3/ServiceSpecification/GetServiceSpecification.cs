@@ -127,8 +127,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
                 givenServiceSpecification.IgnoreDuplicateItemNumbers = true;
                 givenServiceSpecification.IgnoreDuplicateElementIds = true;
 
-                var allCreatedPositionsByGaebXmlId = new Dictionary<string, Guid>();
-                var allCreatedSectionsByGaebXmlId = new Dictionary<string, Guid>();
+                var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repetitionPositions = new RepetitionPositionHelper();
 
                 foreach (var elem in GaebFileXml.Award.BoQ.BoQBody.Items)
@@ -146,7 +146,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
                     // An empty string is passed as the starting item-number prefix for top-level
                     // entries. Both ID dictionaries and the repetition helper are shared across
                     // all calls, so lookups span the whole body.
-                    var elementList = Elements.GetElement.Get(elem, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, allCreatedPositionsByGaebXmlId, allCreatedSectionsByGaebXmlId, repetitionPositions, _gaebHtmlReader, _importOptions);
+                    var elementList = Elements.GetElement.Get(elem, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGroupIdentifier, baseGroupIdsByGroupIdentifier, repetitionPositions, _gaebHtmlReader, _importOptions);
                     if (elementList != null && elementList.Count > 0)
                     {
                         foreach (var elemInList in elementList)

@@ -120,8 +120,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 givenServiceSpecification.IgnoreDuplicateItemNumbers = true;
                 givenServiceSpecification.IgnoreDuplicateElementIds = true;
 
-                var resourceIds = new Dictionary<string, Guid>();
-                var catalogueIds = new Dictionary<string, Guid>();
+                var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
 
                 // Positions that repeat another position are collected here while reading and
                 // resolved only after every element exists, because the base position may come
@@ -138,9 +138,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                         || item is tgRemark)
                     {
                         // The empty string is the parent item-number prefix for top-level
-                        // elements. resourceIds and catalogueIds are shared across all items so
+                        // elements. Both id maps are shared across all items so
                         // ids stay consistent throughout the file.
-                        var elements = GetElement.Get(item, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, resourceIds, catalogueIds, repetitionPositionHelper, _gaebHtmlReader, _importOptions);
+                        var elements = GetElement.Get(item, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGroupIdentifier, baseGroupIdsByGroupIdentifier, repetitionPositionHelper, _gaebHtmlReader, _importOptions);
                         if (elements != null && elements.Count > 0)
                         {
                             foreach (var element in elements)

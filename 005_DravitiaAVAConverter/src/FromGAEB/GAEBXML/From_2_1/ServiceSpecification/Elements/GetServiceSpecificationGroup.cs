@@ -102,8 +102,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 _returnObject.IgnoreChildPriceUpdates = true;
                 _returnObject.IgnoreDuplicateItemNumbers = true;
                 _returnObject.IgnoreDuplicateElementIds = true;
-                var basePositionIdsByGaebXmlId = new Dictionary<string, Guid>();
-                var repetitionPositionReferencesByGaebXmlId = new Dictionary<string, Guid>();
+                var childBasePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var childBaseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repetitionPositionHelper = new RepetitionPositionHelper();
                 foreach (var element in _gaebXmlServSpecGroup.BoQBody.Items)
                 {
@@ -114,7 +114,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                         element is tgPerfDescr ||
                         element is tgRemark)
                     {
-                        var part = GetElement.Get(element, _project, _finalizer, _returnObject.ItemNumber.ToString(), _serviceSpecification, importPlugin, basePositionIdsByGaebXmlId, repetitionPositionReferencesByGaebXmlId, repetitionPositionHelper, _gaebHtmlReader, _importOptions, _hierarchyLevel + 1, taxRate);
+                        var part = GetElement.Get(element, _project, _finalizer, _returnObject.ItemNumber.ToString(), _serviceSpecification, importPlugin, childBasePositionIdsByGroupIdentifier, childBaseGroupIdsByGroupIdentifier, repetitionPositionHelper, _gaebHtmlReader, _importOptions, _hierarchyLevel + 1, taxRate);
 
                         if (part != null && part.Count > 0)
                         {

@@ -143,15 +143,15 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 _returnObject.IgnoreDuplicateElementIds = true;
                 // These dictionaries and the repetition helper are scoped to this group, so
                 // lookups between children never reach into sibling groups.
-                var innerItemDictionaryWithPreviousItems = new Dictionary<string, Guid>();
-                var alternativeDictionaryWithPositiveTotals = new Dictionary<string, Guid>();
+                var childBasePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var childBaseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repetitionPositionHelper = new RepetitionPositionHelper();
                 foreach (var item in _gaebXmlServSpecGroup.BoQBody.Items)
                 {
                     if (item is tgBoQCtgy || item is tgItemlist || item is tgPerfDescr || item is tgRemark)
                     {
                         var foundElements = GetElement.Get(item, _project, _finalizer, _returnObject.ItemNumber.ToString(), _serviceSpecification,
-                            importPlugin, innerItemDictionaryWithPreviousItems, alternativeDictionaryWithPositiveTotals, repetitionPositionHelper, _gaebHtmlReader, _importOptions,
+                            importPlugin, childBasePositionIdsByGroupIdentifier, childBaseGroupIdsByGroupIdentifier, repetitionPositionHelper, _gaebHtmlReader, _importOptions,
                             _hierarchyLevel + 1, childServSpecTaxRate);
                         if (foundElements != null && foundElements.Count > 0)
                         {

@@ -153,8 +153,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                 _returnObject.IgnoreDuplicateElementIds = true;
                 // Shared by all direct children of this group so that alternatives and repetitions
                 // can refer to siblings read earlier in the same loop.
-                var baseAlternativeCatalogueReferencesByName = new Dictionary<string, Guid>();
-                var baseAlternativeRenumerationCatalogueReferencesByName = new Dictionary<string, Guid>();
+                var childBasePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var childBaseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repetitionPositionHelper = new RepetitionPositionHelper();
                 foreach (var item in _gaebXmlServSpecGroup.BoQBody.Items)
                 {
@@ -169,8 +169,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                             _returnObject.ItemNumber.ToString(),
                             _serviceSpecification,
                             importPlugin,
-                            baseAlternativeCatalogueReferencesByName,
-                            baseAlternativeRenumerationCatalogueReferencesByName,
+                            childBasePositionIdsByGroupIdentifier,
+                            childBaseGroupIdsByGroupIdentifier,
                             repetitionPositionHelper,
                             _gaebHtmlReader,
                             _importOptions,

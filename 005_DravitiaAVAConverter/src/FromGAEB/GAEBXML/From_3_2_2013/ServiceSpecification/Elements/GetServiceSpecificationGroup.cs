@@ -117,8 +117,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 _returnObject.IgnoreChildPriceUpdates = true;
                 _returnObject.IgnoreDuplicateItemNumbers = true;
                 _returnObject.IgnoreDuplicateElementIds = true;
-                var repetitionMappings = new Dictionary<string, Guid>();
-                var mappings = new Dictionary<string, Guid>();
+                var childBasePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var childBaseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repPositionHelper = new RepetitionPositionHelper();
                 foreach (var element in _gaebXmlServSpecGroup.BoQBody.Items)
                 {
@@ -131,7 +131,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
 
                     {
                         var createdElements = GetElement.Get(element, _project, _finalizer, _returnObject.ItemNumber.ToString(), _serviceSpecification,
-                            importPlugin, repetitionMappings, mappings, repPositionHelper, _gaebHtmlReader, _importOptions, _hierarchyLevel + 1, positionServSpecTaxRate);
+                            importPlugin, childBasePositionIdsByGroupIdentifier, childBaseGroupIdsByGroupIdentifier, repPositionHelper, _gaebHtmlReader, _importOptions, _hierarchyLevel + 1, positionServSpecTaxRate);
                         if (createdElements != null && createdElements.Count > 0)
                         {
                             foreach (var createdElement in createdElements)

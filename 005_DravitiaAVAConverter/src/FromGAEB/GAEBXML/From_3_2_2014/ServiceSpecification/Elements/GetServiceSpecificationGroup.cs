@@ -127,8 +127,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
 
                 // These three collections are created per group, so repetition references are only
                 // resolved among the elements of this group's body.
-                var basePositionsByRepetitionIdentifier = new Dictionary<string, Guid>();
-                var createdRepetitionPositionsWithGaebXmlIds = new Dictionary<string, Guid>();
+                var childBasePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var childBaseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repetitionPositionHelper = new RepetitionPositionHelper();
                 foreach (var item in _gaebXmlServSpecGroup.BoQBody.Items)
                 {
@@ -147,8 +147,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                                     _returnObject.ItemNumber.ToString(),
                                     _serviceSpecification,
                                     importPlugin,
-                                    basePositionsByRepetitionIdentifier,
-                                    createdRepetitionPositionsWithGaebXmlIds,
+                                    childBasePositionIdsByGroupIdentifier,
+                                    childBaseGroupIdsByGroupIdentifier,
                                     repetitionPositionHelper,
                                     _gaebHtmlReader,
                                     _importOptions,

@@ -128,8 +128,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 _returnObject.IgnoreDuplicateElementIds = true;
                 // These maps are scoped to this group, so position and group id lookups only
                 // resolve among siblings.
-                var importedPositionGaebIdsByPositionObjects = new Dictionary<string, Guid>();
-                var importedGroupGaebIdsByGroupObjects = new Dictionary<string, Guid>();
+                var childBasePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var childBaseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repetitionsHelper = new RepetitionPositionHelper();
                 foreach (var item in _gaebXmlServSpecGroup.BoQBody.Items)
                 {
@@ -138,7 +138,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                         || item is tgPerfDescr
                         || item is tgRemark)
                     {
-                        var avaElements = GetElement.Get(item, _project, _finalizer, _returnObject.ItemNumber.ToString(), _serviceSpecification, importPlugin, importedPositionGaebIdsByPositionObjects, importedGroupGaebIdsByGroupObjects, repetitionsHelper, _gaebHtmlReader, _importOptions, _hierarchyLevel + 1, taxToBeUsed);
+                        var avaElements = GetElement.Get(item, _project, _finalizer, _returnObject.ItemNumber.ToString(), _serviceSpecification, importPlugin, childBasePositionIdsByGroupIdentifier, childBaseGroupIdsByGroupIdentifier, repetitionsHelper, _gaebHtmlReader, _importOptions, _hierarchyLevel + 1, taxToBeUsed);
                         if (avaElements != null && avaElements.Count > 0)
                         {
                             foreach (var avaElement in avaElements)

@@ -122,8 +122,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                 var repetitionPositionHelper = new RepetitionPositionHelper();
                 // Each group gets its own alternative-group lookups, so identifiers are matched
                 // only among direct siblings.
-                var nullableAlternativeGroupIdsByGaebXmlIds = new Dictionary<string, Guid>();
-                var nullableAlternativeGroupIdsByAlternativeGroupIdentifier = new Dictionary<string, Guid>();
+                var childBasePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var childBaseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
 
                 foreach (var item in _gaebXmlServSpecGroup.BoQBody.Items)
                 {
@@ -135,7 +135,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                         || item is GAEBXML.tgRemark)
                     {
                         var element = GetElement.Get(item, _project, _finalizer, _returnObject.ItemNumber.ToString(),
-                            _serviceSpecification, importPlugin, nullableAlternativeGroupIdsByGaebXmlIds, nullableAlternativeGroupIdsByAlternativeGroupIdentifier,
+                            _serviceSpecification, importPlugin, childBasePositionIdsByGroupIdentifier, childBaseGroupIdsByGroupIdentifier,
                             repetitionPositionHelper, _gaebHtmlReader, _importOptions, _hierarchyLevel + 1, serviceSpecTaxRate);
                         if (element != null && element.Count > 0)
                         {

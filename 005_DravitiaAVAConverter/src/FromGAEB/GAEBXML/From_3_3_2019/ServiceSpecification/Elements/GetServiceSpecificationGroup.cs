@@ -130,8 +130,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
 
                 // The identifier maps are new for each group, so base and alternative lookups and
                 // repetition references only resolve among siblings.
+                var childBasePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var childBaseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
-                var childBasePositionIdsByIdentifier = new Dictionary<string, Guid>();
                 var repetitionPositionHelper = new RepetitionPositionHelper();
 
                 foreach (var gaebXmlElement in _gaebXmlServSpecGroup.BoQBody.Items)
@@ -147,8 +147,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                             _returnObject.ItemNumber.ToString(),
                             _serviceSpecification,
                             importPlugin,
+                            childBasePositionIdsByGroupIdentifier,
                             childBaseGroupIdsByGroupIdentifier,
-                            childBasePositionIdsByIdentifier,
                             repetitionPositionHelper,
                             _gaebHtmlReader,
                             _importOptions,
