@@ -136,11 +136,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.ConversionFinalizer
                 // directly before, ReSharper still yields a hint that HoldOutProperties
                 // could be null.
                 // ReSharper disable PossibleNullReferenceException
-                foreach (var gaebXmlIds in gaebXmlIdList)
+                foreach (var gaebXmlId in gaebXmlIdList)
                 {
                     // Ids with no matching position are skipped silently, and the same base id is
                     // added again if it appears twice in the list.
-                    var basePos = positions.FirstOrDefault(p => p.GaebXmlId == gaebXmlIds);
+                    var basePos = positions.FirstOrDefault(p => p.GaebXmlId == gaebXmlId);
                     if (basePos != null)
                     {
                         retentionPos.HoldOutProperties.BasePositionReferences.Add(basePos.Id);

@@ -31,18 +31,18 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
                                 && innerGroup.TotalPriceGross == group.TotalPriceGross
                                 && string.IsNullOrWhiteSpace(innerGroup.ShortText));
 
-            foreach (var levelsToSkip in groupsToFix)
+            foreach (var outerGroup in groupsToFix)
             {
                 // This is the empty group. We'll move all it's sub-elements up one level
-                var emptyGroup = levelsToSkip.Elements[0] as ServiceSpecificationGroup;
+                var emptyGroup = outerGroup.Elements[0] as ServiceSpecificationGroup;
                 // The child list is copied before clearing, since clearing the inner group would
                 // otherwise empty what is being moved.
                 var subElements = emptyGroup.Elements.ToList();
                 emptyGroup.Elements.Clear();
-                levelsToSkip.Elements.Clear();
+                outerGroup.Elements.Clear();
                 foreach (var subElement in subElements)
                 {
-                    levelsToSkip.Elements.Add(subElement);
+                    outerGroup.Elements.Add(subElement);
                 }
             }
         }

@@ -259,14 +259,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Components
             }
             var lines = RegexUtilities.LinebreakRegex.Split(input);
 
-            var goBackResult = new System.Text.StringBuilder();
+            var result = new System.Text.StringBuilder();
             // Only leading blank lines are dropped; every kept line, including the last, gets a
             // line ending from AppendLine.
             foreach (var line in lines.SkipWhile(string.IsNullOrWhiteSpace))
             {
-                goBackResult.AppendLine(line);
+                result.AppendLine(line);
             }
-            return goBackResult.ToString();
+            return result.ToString();
         }
     }
 }

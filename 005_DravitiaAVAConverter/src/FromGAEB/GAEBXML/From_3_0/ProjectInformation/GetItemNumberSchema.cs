@@ -41,10 +41,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
             foreach (var tier in GaebXmlLvInfo.BoQBkdn)
             {
                 // A missing or non-numeric length falls back to a single digit.
-                if (!int.TryParse(tier.Length, out var armDigits))
+                if (!int.TryParse(tier.Length, out var tierLength))
                 {
                     // This fallback might be a bit flawed, but most services will deliver an ItemNumberSchema
-                    armDigits = 1;
+                    tierLength = 1;
                 }
 
                 var numberType = tier.Num == tgYesNo.Yes ? ItemNumberType.Numeric : ItemNumberType.Alphanumeric;
@@ -77,7 +77,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ProjectInformation
                     }
                 }
 
-                itemNumberSchema.Tiers.Add(new ItemNumberSchemaTier(armDigits, numberType, tierType));
+                itemNumberSchema.Tiers.Add(new ItemNumberSchemaTier(tierLength, numberType, tierType));
                 if (tier.ShouldSerializeAlignment()
                     && tier.AlignmentSpecified)
                 {

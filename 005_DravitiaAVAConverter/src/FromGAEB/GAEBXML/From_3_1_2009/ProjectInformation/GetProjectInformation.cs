@@ -46,7 +46,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
             {
                 ItemNumberSchema = new GetItemNumberSchema(GaebFile.Award.BoQ.BoQInfo, _importOptions).Get(),
             };
-            var labourComponentAmount = 0;
+            var priceComponentCount = 0;
 
             // Technical Tests, only execute when data is available
             if (GaebFile.PrjInfo != null)
@@ -173,22 +173,22 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
                     // The number set here is how many LblUPComp labels are read below. Item1 means
                     // two components (labour and material). Each later item adds one more, up to
                     // six for Item5.
-                    labourComponentAmount = 0; // 0>Performance component 
+                    priceComponentCount = 0; // 0>Performance component 
                     break;
                 case tgBoQInfoNoUPComps.Item2:
-                    labourComponentAmount = 2; // 1>Labour component > 2>Material component 
+                    priceComponentCount = 2; // 1>Labour component > 2>Material component 
                     break;
                 case tgBoQInfoNoUPComps.Item3:
-                    labourComponentAmount = 3; // 2>Remuneration component  1> Labour component > 2> Material component > 3> Equipment component
+                    priceComponentCount = 3; // 2>Remuneration component  1> Labour component > 2> Material component > 3> Equipment component
                     break;
                 case tgBoQInfoNoUPComps.Item4:
-                    labourComponentAmount = 4; // 3>Remuneration component   1> Labour component > 2> Material component > 3> Equipment component > 4> Third component
+                    priceComponentCount = 4; // 3>Remuneration component   1> Labour component > 2> Material component > 3> Equipment component > 4> Third component
                     break;
                 case tgBoQInfoNoUPComps.Item5:
-                    labourComponentAmount = 5; // 4>Remuneration component   1> Performance component > 2> Third component > 3> Fourth component > 4> Fifth component
+                    priceComponentCount = 5; // 4>Remuneration component   1> Performance component > 2> Third component > 3> Fourth component > 4> Fifth component
                     break;
                 case tgBoQInfoNoUPComps.Item6:
-                    labourComponentAmount = 6; // 5>Remuneration component   1> Performance component > 2> Third component > 3> Fourth component > 4> Fifth component > 5> Sixth component
+                    priceComponentCount = 6; // 5>Remuneration component   1> Performance component > 2> Third component > 3> Fourth component > 4> Fifth component > 5> Sixth component
                     break;
                 default:
                     // Any NoUPComps value not listed here aborts the whole import.
@@ -203,33 +203,33 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ProjectInformati
 
             // The nested ">= 1" check is always true inside this branch. It keeps the pattern
             // uniform.
-            if (labourComponentAmount > 0)
+            if (priceComponentCount > 0)
             {
                 // Add the amounts
-                if (labourComponentAmount >= 1)
+                if (priceComponentCount >= 1)
                 {
                     // Missing labels become empty strings, so PriceComponents always holds exactly
-                    // labourComponentAmount entries and its positions line up with component
+                    // priceComponentCount entries and its positions line up with component
                     // numbers.
                     Project.ProjectInformation.PriceComponents.Add(GaebFile.Award.BoQ.BoQInfo.LblUPComp1?.Trim() ?? string.Empty);
                 }
-                if (labourComponentAmount >= 2)
+                if (priceComponentCount >= 2)
                 {
                     Project.ProjectInformation.PriceComponents.Add(GaebFile.Award.BoQ.BoQInfo.LblUPComp2?.Trim() ?? string.Empty);
                 }
-                if (labourComponentAmount >= 3)
+                if (priceComponentCount >= 3)
                 {
                     Project.ProjectInformation.PriceComponents.Add(GaebFile.Award.BoQ.BoQInfo.LblUPComp3?.Trim() ?? string.Empty);
                 }
-                if (labourComponentAmount >= 4)
+                if (priceComponentCount >= 4)
                 {
                     Project.ProjectInformation.PriceComponents.Add(GaebFile.Award.BoQ.BoQInfo.LblUPComp4?.Trim() ?? string.Empty);
                 }
-                if (labourComponentAmount >= 5)
+                if (priceComponentCount >= 5)
                 {
                     Project.ProjectInformation.PriceComponents.Add(GaebFile.Award.BoQ.BoQInfo.LblUPComp5?.Trim() ?? string.Empty);
                 }
-                if (labourComponentAmount >= 6)
+                if (priceComponentCount >= 6)
                 {
                     Project.ProjectInformation.PriceComponents.Add(GaebFile.Award.BoQ.BoQInfo.LblUPComp6?.Trim() ?? string.Empty);
                 }

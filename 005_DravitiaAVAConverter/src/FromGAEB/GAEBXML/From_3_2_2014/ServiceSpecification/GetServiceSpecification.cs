@@ -122,7 +122,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
 
                 var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
-                var graphicHandlerHolder = new RepetitionPositionHelper();
+                var repetitionPositionHelper = new RepetitionPositionHelper();
 
                 foreach (var element in GaebFileXml.Award.BoQ.BoQBody.Items)
                 {
@@ -136,7 +136,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                         // Each top-level element starts with an empty parent number and depth 0.
                         // The two id dictionaries and the repetition helper are shared across all
                         // calls so that ids and repetition links are collected for the whole bill.
-                        List<IElement> elements = GetElement.Get(element, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGroupIdentifier, baseGroupIdsByGroupIdentifier, graphicHandlerHolder, _gaebHtmlReader, _importOptions, 0, null);
+                        List<IElement> elements = GetElement.Get(element, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGroupIdentifier, baseGroupIdsByGroupIdentifier, repetitionPositionHelper, _gaebHtmlReader, _importOptions, 0, null);
 
                         if (elements != null && elements.Count > 0)
                         {
@@ -149,7 +149,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 }
 
                 // Repetitions are done in specifications only
-                foreach (var basePositionReference in graphicHandlerHolder.BasePositionGaebXmlIdsByRepetitionPositions)
+                foreach (var basePositionReference in repetitionPositionHelper.BasePositionGaebXmlIdsByRepetitionPositions)
                 {
                     // The repetition link is resolved only after every top-level element has been
                     // read, because a repetition position may refer to a base position that

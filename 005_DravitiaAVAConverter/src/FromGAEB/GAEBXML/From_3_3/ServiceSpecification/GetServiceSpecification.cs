@@ -129,7 +129,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
 
                 var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
-                var repetitionPositions = new RepetitionPositionHelper();
+                var repetitionPositionHelper = new RepetitionPositionHelper();
 
                 foreach (var elem in GaebFileXml.Award.BoQ.BoQBody.Items)
                 {
@@ -146,7 +146,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
                     // An empty string is passed as the starting item-number prefix for top-level
                     // entries. Both ID dictionaries and the repetition helper are shared across
                     // all calls, so lookups span the whole body.
-                    var elementList = Elements.GetElement.Get(elem, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGroupIdentifier, baseGroupIdsByGroupIdentifier, repetitionPositions, _gaebHtmlReader, _importOptions);
+                    var elementList = Elements.GetElement.Get(elem, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGroupIdentifier, baseGroupIdsByGroupIdentifier, repetitionPositionHelper, _gaebHtmlReader, _importOptions);
                     if (elementList != null && elementList.Count > 0)
                     {
                         foreach (var elemInList in elementList)
@@ -159,7 +159,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification
                 // Base items are resolved only after the whole body has been read, so a repetition
                 // item can name a base item that appears later in the file. All created positions
                 // are searched, at any depth, and an item is never linked to itself.
-                foreach (var basePositionReference in repetitionPositions.BasePositionGaebXmlIdsByRepetitionPositions)
+                foreach (var basePositionReference in repetitionPositionHelper.BasePositionGaebXmlIdsByRepetitionPositions)
                 {
                     var basePosition = givenServiceSpecification.RecursiveElements().OfType<Position>().FirstOrDefault(p => p.GaebXmlId == basePositionReference.Value);
                     if (basePosition != null && basePosition != basePositionReference.Key)

@@ -47,7 +47,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ProjectInformati
             foreach (var schemaLevel in SchemaTiers ?? GaebxmllvInfo.BoQBkdn)
             {
                 // Step1: Does the item number of this tier consist only of non-negative numbers?
-                ItemNumberType OnlyNonNegativeNumbersInTier = (schemaLevel.Num == tgYesNo.Yes ? ItemNumberType.Numeric : ItemNumberType.Alphanumeric);
+                ItemNumberType tierNumberType = (schemaLevel.Num == tgYesNo.Yes ? ItemNumberType.Numeric : ItemNumberType.Alphanumeric);
 
                 // Step 2: Get the length of the tier
                 // If it can not be read, the length of the tier is 1 character.
@@ -93,7 +93,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ProjectInformati
                     }
                 }
 
-                resultSchema.Tiers.Add(new ItemNumberSchemaTier(tierLength, OnlyNonNegativeNumbersInTier, tierType));
+                resultSchema.Tiers.Add(new ItemNumberSchemaTier(tierLength, tierNumberType, tierType));
 
                 // Get alignment (both horizontal and vertical)
                 if (schemaLevel.ShouldSerializeAlignment()

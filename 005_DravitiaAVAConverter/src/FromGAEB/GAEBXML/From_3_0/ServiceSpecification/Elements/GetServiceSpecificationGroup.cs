@@ -376,9 +376,9 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                         // If no base group was seen earlier in document order, the group keeps the
                         // Alternative price type but gets no AlternativeTo.
                         _returnObject.AlternativeTo = _baseGroupIdsByGroupIdentifier[alternativeGroupIdentifierFromGaebText];
-                        if (int.TryParse(alternativeIdentifierFromGaebText, out int altendryToIntValue))
+                        if (int.TryParse(alternativeIdentifierFromGaebText, out int parsedAlternativeIdentifier))
                         {
-                            _returnObject.AlternativeIdentifier = altendryToIntValue;
+                            _returnObject.AlternativeIdentifier = parsedAlternativeIdentifier;
                         }
                     }
                 }

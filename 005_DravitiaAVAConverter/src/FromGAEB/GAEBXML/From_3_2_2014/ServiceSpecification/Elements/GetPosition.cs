@@ -644,10 +644,10 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
             {
                 // ITMarkup is divided by 100 and appended as an additional price component. A
                 // value of 12 becomes 0.12.
-                var calculatedQuantity = _gaebXmlAddPosition.ITMarkup / 100;
+                var itMarkup = _gaebXmlAddPosition.ITMarkup / 100;
                 _returnPosition.PriceComponents.Add(new PriceComponent());
                 _returnPosition.PriceComponents[_returnPosition.PriceComponents.Count - 1].Values.Add(new Calculation());
-                _returnPosition.PriceComponents[_returnPosition.PriceComponents.Count - 1].Values[0].Formula = calculatedQuantity.ToString(CultureInfo.InvariantCulture);
+                _returnPosition.PriceComponents[_returnPosition.PriceComponents.Count - 1].Values[0].Formula = itMarkup.ToString(CultureInfo.InvariantCulture);
             }
         }
 

@@ -301,7 +301,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
 
             // Stays null when neither a description nor bidder comments exist, so the text fields
             // keep their defaults.
-            DeserializedDescription additionalCallOffText = null;
+            DeserializedDescription description = null;
             // When a description is given, it most likely is in HTML format
             if (_gaebXmlPosition.ShouldSerializeDescription() && _gaebXmlPosition.Description != null)
             {
@@ -314,26 +314,26 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 // instead of being stored separately.
                 if (_gaebXmlPosition.ShouldSerializeBidComm() && _gaebXmlPosition.BidComm != null)
                 {
-                    additionalCallOffText = _gaebHtmlReader.DeserializeDescription(
+                    description = _gaebHtmlReader.DeserializeDescription(
                                                 _gaebXmlPosition.Description.Serialize(),
                                                 _gaebXmlPosition.BidComm.Select(bidComm => bidComm.Serialize()));
                 }
                 else
                 {
-                    additionalCallOffText = _gaebHtmlReader.DeserializeDescription(_gaebXmlPosition.Description.Serialize(), null);
+                    description = _gaebHtmlReader.DeserializeDescription(_gaebXmlPosition.Description.Serialize(), null);
                 }
             }
             else if (_gaebXmlPosition.BidComm != null && _gaebXmlPosition.BidComm.Count > 0)
             {
-                additionalCallOffText = _gaebHtmlReader.DeserializeDescription(null, _gaebXmlPosition.BidComm.Select(bidComm => bidComm.Serialize()));
+                description = _gaebHtmlReader.DeserializeDescription(null, _gaebXmlPosition.BidComm.Select(bidComm => bidComm.Serialize()));
             }
 
-            if (additionalCallOffText != null)
+            if (description != null)
             {
 
-                _returnPosition.HtmlLongText = additionalCallOffText.HtmlLongText;
-                _returnPosition.HtmlShortText = additionalCallOffText.HtmlShortText;
-                _returnPosition.AdditionType = additionalCallOffText.AdditionType;
+                _returnPosition.HtmlLongText = description.HtmlLongText;
+                _returnPosition.HtmlShortText = description.HtmlShortText;
+                _returnPosition.AdditionType = description.AdditionType;
             }
 
             // ----------------------------------- RNo and RNoIndex (Estimate Item Number)
@@ -423,12 +423,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                     // When an item had a 100% deduction, the cumulated reduction already reduces the totalprice to 0.
                     // This means the unit price was not actually calculated in the first place.
                     // To avoid any errors, in this case the unit price is _not_ corrected, but instead used as-is.
-                    var correctedUnitPrice = _returnPosition.DeductionFactor == 1
+                    var quantity = _returnPosition.DeductionFactor == 1
                         ? _gaebXmlPosition.IT / _returnPosition.UnitPrice
                         : _gaebXmlPosition.IT / _returnPosition.UnitPrice / (1 - _returnPosition.DeductionFactor);
                     _returnPosition.QuantityComponents.Add(new Calculation
                     {
-                        Formula = correctedUnitPrice.ToString(CultureInfo.InvariantCulture)
+                        Formula = quantity.ToString(CultureInfo.InvariantCulture)
                     });
                 }
                 else if(_gaebXmlAddPosition == null

@@ -742,19 +742,19 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
             if (_gaebXmlAddPosition.MarkupSpecified)
             {
                 // Is it a complement? 12 == 12%
-                var taxRate = _gaebXmlAddPosition.Markup;
+                var markup = _gaebXmlAddPosition.Markup;
                 _returnPosition.QuantityComponents.Add(new Calculation());
-                _returnPosition.QuantityComponents[_returnPosition.QuantityComponents.Count - 1].Formula = taxRate.ToString(CultureInfo.InvariantCulture);
+                _returnPosition.QuantityComponents[_returnPosition.QuantityComponents.Count - 1].Formula = markup.ToString(CultureInfo.InvariantCulture);
                 _returnPosition.UnitTag = "%";
             }
 
             if (_gaebXmlAddPosition.ITMarkupSpecified)
             {
                 // Is it an assurance? 6 == 0.06 (6%)
-                var assuranceDeductionFactor = _gaebXmlAddPosition.ITMarkup / 100;
+                var itMarkup = _gaebXmlAddPosition.ITMarkup / 100;
                 _returnPosition.PriceComponents.Add(new PriceComponent());
                 _returnPosition.PriceComponents[_returnPosition.PriceComponents.Count - 1].Values.Add(new Calculation());
-                _returnPosition.PriceComponents[_returnPosition.PriceComponents.Count - 1].Values[0].Formula = assuranceDeductionFactor.ToString(CultureInfo.InvariantCulture);
+                _returnPosition.PriceComponents[_returnPosition.PriceComponents.Count - 1].Values[0].Formula = itMarkup.ToString(CultureInfo.InvariantCulture);
             }
         }
 
