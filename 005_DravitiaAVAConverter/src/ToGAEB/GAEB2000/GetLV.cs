@@ -119,8 +119,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             // header numbering without gaps.
             if (input.CatalogueReferences.Any())
             {
-                var verticalCatalogue = GetKatZuord.GetCatalogueReferences(input, ref fieldCounter);
-                if (verticalCatalogue.Any()) lvInfo.KatZuord = verticalCatalogue;
+                var catalogueReferences = GetKatZuord.GetCatalogueReferences(input, ref fieldCounter);
+                if (catalogueReferences.Any()) lvInfo.KatZuord = catalogueReferences;
             }
 
             if (gaebExportOptions.IncludePrices)

@@ -99,8 +99,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB90
             {
                 // Single throws if an element appears twice or not at all in the snapshot, so both
                 // lists must come from the same element set.
-                var orderedElementsBackup = originalItemNumbers.Single(tuple => tuple.Item1 == element).Item2;
-                var shrinkedStringRepresentation = GetShrinkedStringRepresentation(orderedElementsBackup, dropTierIndex, element.ItemNumber.GetUsedSeparator());
+                var originalItemNumber = originalItemNumbers.Single(tuple => tuple.Item1 == element).Item2;
+                var shrinkedStringRepresentation = GetShrinkedStringRepresentation(originalItemNumber, dropTierIndex, element.ItemNumber.GetUsedSeparator());
                 element.ItemNumber.StringRepresentation = shrinkedStringRepresentation;
             }
         }

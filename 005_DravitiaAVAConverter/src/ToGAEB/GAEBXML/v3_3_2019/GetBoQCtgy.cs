@@ -105,7 +105,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     returnObject.LblTx = new tgMLText();
                 }
             }
-            var altElementApplied = false;
+            var rNoPartSet = false;
             if (itemNumberLevel == 0)
             {
                 // This means that this is the first group below the OZ level
@@ -121,10 +121,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     itemNumberLevel = numberOfGroupTiers - 1;
                     var associatedGaebString = input.ItemNumber.Identifiers.Take(numberOfGroupTiers).Aggregate((c, n) => c + n);
                     returnObject.RNoPart = associatedGaebString;
-                    altElementApplied = true;
+                    rNoPartSet = true;
                 }
             }
-            if (!altElementApplied)
+            if (!rNoPartSet)
             {
                 // Otherwise the deepest non-empty identifier, together with its tier index,
                 // supplies the part.

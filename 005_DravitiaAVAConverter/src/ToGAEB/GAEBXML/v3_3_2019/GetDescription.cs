@@ -181,9 +181,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             }
             else if (avaSd.STLBReference != null)
             {
-                var tgSql = new tgSTLBBau();
+                var stlbBau = new tgSTLBBau();
                 var tgCtlg = new tgSTLBBauCtlg();
-                tgSql.STLBBauCtlg = tgCtlg;
+                stlbBau.STLBBauCtlg = tgCtlg;
                 if (!string.IsNullOrWhiteSpace(avaSd.STLBReference.Group))
                 {
                     tgCtlg.Group = avaSd.STLBReference.Group;
@@ -211,7 +211,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 // carry a key collection, even an empty one.
                 if (avaSd.STLBReference.Keys.Any())
                 {
-                    tgSql.STLBBauID = avaSd.STLBReference.Keys.Select(key =>
+                    stlbBau.STLBBauID = avaSd.STLBReference.Keys.Select(key =>
                     {
                         var tID = new tgSTLBBauID();
                         tID.ArtChrIdent = string.Format("{0}", key.ArtIdentifier);
@@ -226,7 +226,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                         return tID;
                     }).ToList();
                 }
-                return tgSql;
+                return stlbBau;
             }
 
             return null;

@@ -75,9 +75,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019_Commerce
                             // code.
                             if (!string.IsNullOrWhiteSpace(cat.CatalogueTypeDetail) &&
                                 cat.CatalogueTypeDetail.Contains("276") &&
-                                Enum.TryParse<tgCtlgType>(cat.CatalogueTypeDetail, out tgCtlgType odpType))
+                                Enum.TryParse<tgCtlgType>(cat.CatalogueTypeDetail, out tgCtlgType catalogueType))
                             {
-                                newCtlg.CtlgType = odpType;
+                                newCtlg.CtlgType = catalogueType;
                             }
                             else
                             {

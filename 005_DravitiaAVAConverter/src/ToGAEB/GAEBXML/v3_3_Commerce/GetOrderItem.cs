@@ -127,12 +127,12 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_Commerce
 
             // Some commerce features don't have this obligatory, but its easier to add it anyway to avoid
             // different structures in position conversion methods
-            var ausschreibungsBkdn = GetDescription.Get(position, gaebExportOptions);
-            if (ausschreibungsBkdn != null)
+            var description = GetDescription.Get(position, gaebExportOptions);
+            if (description != null)
             {
                 result.Description = new tgDescription()
                 {
-                    Item1 = ausschreibungsBkdn
+                    Item1 = description
                 };
             }
 
