@@ -111,10 +111,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             // Catalogue references
             if (input.CatalogueReferences.Any())
             {
-                var result1 = GetKatZuord.GetCatalogueReferences(input, ref currentOrder);
-                if (result1.Any())
+                var catalogueReferences = GetKatZuord.GetCatalogueReferences(input, ref currentOrder);
+                if (catalogueReferences.Any())
                 {
-                    result.KatZuord = result1;
+                    result.KatZuord = catalogueReferences;
                 }
             }
 
@@ -161,8 +161,8 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEB2000
             {
                 // A base group writes its own index with running number 0, which marks it as the
                 // base rather than an alternative.
-                var myIndex = elementCacheHelper.GetBaseGroupIndex(input.Id);
-                returnObject.ZZVGruppeNr = new LVBereich.ZZVGruppeNr_Field(currentOrder++) { Value = myIndex };
+                var baseGroupIndex = elementCacheHelper.GetBaseGroupIndex(input.Id);
+                returnObject.ZZVGruppeNr = new LVBereich.ZZVGruppeNr_Field(currentOrder++) { Value = baseGroupIndex };
                 returnObject.ZZVLfdNr = new LVBereich.ZZVLfdNr_Field(currentOrder++) { Value = 0 };
             }
             else

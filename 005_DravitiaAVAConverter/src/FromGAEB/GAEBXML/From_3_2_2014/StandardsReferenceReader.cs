@@ -95,17 +95,17 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014
                             // A key is added for every ID entry, even when none of its parts parse
                             // as int. Unparsed fields keep their defaults.
                             var key = new STLBKey();
-                            if (stlbid.ShouldSerializeArtChrIdent() && int.TryParse(stlbid.ArtChrIdent, out int key1))
+                            if (stlbid.ShouldSerializeArtChrIdent() && int.TryParse(stlbid.ArtChrIdent, out int artIdentifier))
                             {
-                                key.ArtIdentifier = key1;
+                                key.ArtIdentifier = artIdentifier;
                             }
-                            if (stlbid.ShouldSerializeArtChIdx() && int.TryParse(stlbid.ArtChIdx, out int key2))
+                            if (stlbid.ShouldSerializeArtChIdx() && int.TryParse(stlbid.ArtChIdx, out int artIndex))
                             {
-                                key.ArtIndex = key2;
+                                key.ArtIndex = artIndex;
                             }
-                            if (stlbid.ShouldSerializeChVIdent() && int.TryParse(stlbid.ChVIdent, out int key3))
+                            if (stlbid.ShouldSerializeChVIdent() && int.TryParse(stlbid.ChVIdent, out int kindIdentifier))
                             {
-                                key.KindIdentifier = key3;
+                                key.KindIdentifier = kindIdentifier;
                             }
                             stlbRef.Keys.Add(key);
                         }

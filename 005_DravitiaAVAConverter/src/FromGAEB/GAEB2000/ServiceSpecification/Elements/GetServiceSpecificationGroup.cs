@@ -108,12 +108,12 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
                     || child is Position_Element
                     || child is ZuschlPosition_Element)
                 {
-                    var child2 = GetElement.Get((GAEB_Element_Root)child, Project, Finalizer, ElementContainer, ServiceSpecification,
+                    var element = GetElement.Get((GAEB_Element_Root)child, Project, Finalizer, ElementContainer, ServiceSpecification,
                         baseGroupBaseIdsByGroupIdentifier, alternativeGroupBaseIdsByGroupIdentifier, repetitionHelper, _importOptions, importPlugin,
                         _hierarchyLevel + 1);
-                    if (child2 != null)
+                    if (element != null)
                     {
-                        ReturnObject.Elements.Add(child2);
+                        ReturnObject.Elements.Add(element);
                     }
                 }
             }

@@ -877,15 +877,15 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
             {
                 if (!_returnPosition.AlternativeIdentifier.HasValue)
                 {
-                    if (int.TryParse(_gaebXmlPosition.ALNSerNo, out var alternativeIdentifier2))
+                    if (int.TryParse(_gaebXmlPosition.ALNSerNo, out var parsedSerialNumber))
                     {
                         // The number should be positive, be simple otherwise converting back would not be possible
-                        if (alternativeIdentifier2 < 0)
+                        if (parsedSerialNumber < 0)
                         {
-                            alternativeIdentifier2 *= -1;
+                            parsedSerialNumber *= -1;
                         }
 
-                        _returnPosition.AlternativeIdentifier = alternativeIdentifier2;
+                        _returnPosition.AlternativeIdentifier = parsedSerialNumber;
                     }
                 }
             }
