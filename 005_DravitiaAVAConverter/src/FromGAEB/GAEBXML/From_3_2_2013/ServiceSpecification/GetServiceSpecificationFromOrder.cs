@@ -223,7 +223,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                         int deadlineDays;
                         // The first day count that does not parse ends the whole method. Discounts
                         // after it are not added, while the ones before it remain.
-                        if (!int.TryParse(((tgCashDiscDays)(currCashDiscount.Item as tgCashDiscountCashDiscDays)).Days, out deadlineDays))
+                        if (!int.TryParse((currCashDiscount.Item as tgCashDiscountCashDiscDays).Days, out deadlineDays))
                         {
                             return;
                         }

@@ -23,7 +23,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
                 {
                     // A day count that is not an integer stops the whole loop. Discounts already
                     // added are kept, and the later ones are dropped.
-                    if (!int.TryParse(((tgCashDiscDays)((tgCashDiscountCashDiscDays)tgCashDiscount.Item)).Days, out int cashDiscountDays))
+                    if (!int.TryParse(((tgCashDiscountCashDiscDays)tgCashDiscount.Item).Days, out int cashDiscountDays))
                     {
                         return;
                     }

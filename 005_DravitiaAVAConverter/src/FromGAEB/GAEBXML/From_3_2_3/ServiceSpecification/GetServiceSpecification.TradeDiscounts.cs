@@ -19,7 +19,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 {
                     // The first entry whose day count is not an integer stops all further discount
                     // parsing, while the discounts already added stay in the list.
-                    if (!int.TryParse(((tgCashDiscDays)(tgCashDiscountCashDiscDays)curr.Item).Days, out var days))
+                    if (!int.TryParse(((tgCashDiscountCashDiscDays)curr.Item).Days, out var days))
                     {
                         return;
                     }

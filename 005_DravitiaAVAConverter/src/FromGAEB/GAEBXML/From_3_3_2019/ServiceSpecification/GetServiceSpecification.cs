@@ -278,7 +278,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                     // The first Days value that is not an integer ends the method, so the
                     // discounts after it are not read either. Discounts already added stay in
                     // place.
-                    if (!int.TryParse(((tgCashDiscDays)(tgCashDiscountCashDiscDays)tradeDiscount.Item).Days, out var discountDays))
+                    if (!int.TryParse(((tgCashDiscountCashDiscDays)tradeDiscount.Item).Days, out var discountDays))
                     {
                         return;
                     }

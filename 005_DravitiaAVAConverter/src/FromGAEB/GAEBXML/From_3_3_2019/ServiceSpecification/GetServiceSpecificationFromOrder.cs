@@ -225,7 +225,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                 {
                     // If one Days value does not parse, the whole method returns. Discounts
                     // already added stay, and all later ones are lost.
-                    if (!int.TryParse(((tgCashDiscDays)(tgCashDiscountCashDiscDays)cashDiscount.Item).Days, out var tmpDays))
+                    if (!int.TryParse(((tgCashDiscountCashDiscDays)cashDiscount.Item).Days, out var tmpDays))
                     {
                         return;
                     }
