@@ -196,7 +196,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                         qtySplits.Add(qtySplit);
                         hasQuantitySplits = true;
                     }
-                    else if (item is tgYes freeAlloqu && hasQuantitySplits == false)
+                    else if (item is tgYes && hasQuantitySplits == false)
                     {
                         hasFreeQuantity = true;
                     }
