@@ -528,9 +528,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 img.hspace = content.Value;
             }
 
-            // The attribute is looked up by the property name Name, compared without regard to
-            // case, so an html name attribute fills it.
-            var name = imageNode.Attributes.FirstOrDefault(attribute => string.Equals(attribute.Name, nameof(tgImage.Name), StringComparison.OrdinalIgnoreCase));
+            // The attribute "Name" is compared without regard to case, so an html name attribute
+            // fills it.
+            var name = imageNode.Attributes.FirstOrDefault(attribute => string.Equals(attribute.Name, "Name", StringComparison.OrdinalIgnoreCase));
             if (name != null)
             {
                 img.Name = name.Value;
