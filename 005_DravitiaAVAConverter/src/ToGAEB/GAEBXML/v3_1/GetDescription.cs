@@ -882,10 +882,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
             {
                 tableResult.border = borderAttribute.Value;
             }
-            var cellspacingAttribute = tableNode.Attributes.FirstOrDefault(attribute => string.Equals(attribute.Name, "cellpadding", StringComparison.OrdinalIgnoreCase));
-            if (cellspacingAttribute != null)
+            var cellpaddingAttribute = tableNode.Attributes.FirstOrDefault(attribute => string.Equals(attribute.Name, "cellpadding", StringComparison.OrdinalIgnoreCase));
+            if (cellpaddingAttribute != null)
             {
-                tableResult.cellpadding = cellspacingAttribute.Value;
+                tableResult.cellpadding = cellpaddingAttribute.Value;
             }
             var heightAttribute = tableNode.Attributes.FirstOrDefault(attribute => string.Equals(attribute.Name, "height", StringComparison.OrdinalIgnoreCase));
             if (heightAttribute != null)

@@ -522,10 +522,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             }
 
             // Get Hspace
-            var content = imageNode.Attributes.FirstOrDefault(attribute => string.Equals(attribute.Name, "hspace", StringComparison.OrdinalIgnoreCase));
-            if (content != null)
+            var hspace = imageNode.Attributes.FirstOrDefault(attribute => string.Equals(attribute.Name, "hspace", StringComparison.OrdinalIgnoreCase));
+            if (hspace != null)
             {
-                img.hspace = content.Value;
+                img.hspace = hspace.Value;
             }
 
             // The attribute "Name" is compared without regard to case, so an html name attribute
