@@ -60,18 +60,18 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                     // The elements have to be cloned and then renamed before de-serialization
                     // cause the elements in service specification are not namespaced, but should be
                     // deserialized as tg-classes
-                    var orderItem = new XElement(indirectOrderItem);
+                    var remarkCopy = new XElement(indirectOrderItem);
                     // Renames the clone so the root element matches what tgRemark.Deserialize
                     // expects; the source document itself stays unchanged.
-                    orderItem.Name = "tgRemark";
-                    foreach (var element in orderItem.Descendants())
+                    remarkCopy.Name = "tgRemark";
+                    foreach (var element in remarkCopy.Descendants())
                     {
                         // Assigning a plain string drops the namespace, which the deserializer
                         // needs to match the unnamespaced schema classes.
                         element.Name = element.Name.LocalName;
                     }
 
-                    var remark = tgRemark.Deserialize(orderItem.ToString());
+                    var remark = tgRemark.Deserialize(remarkCopy.ToString());
                     var ava30NoteText = new Elements.GetNoteText(remark, _gaebHtmlReader).Get(_converterPlugin);
 
                     if (numberOfIndirectOrderItems == 0)

@@ -54,15 +54,15 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                 {
                     // The remark is copied, renamed and stripped of namespaces so the schema
                     // deserializer accepts it. The source document stays untouched.
-                    var addendumDescription = new XElement(remark);
-                    addendumDescription.Name = nameof(tgRemark);
+                    var remarkCopy = new XElement(remark);
+                    remarkCopy.Name = nameof(tgRemark);
 
-                    foreach (var element in addendumDescription.Descendants())
+                    foreach (var element in remarkCopy.Descendants())
                     {
                         element.Name = element.Name.LocalName;
                     }
 
-                    var gaebData = tgRemark.Deserialize(addendumDescription.ToString());
+                    var gaebData = tgRemark.Deserialize(remarkCopy.ToString());
                     var gaebRemarkParser = new GetNoteText(gaebData, _gaebHtmlReader);
                     var uiNoteText = gaebRemarkParser.Get(_converterPlugin);
 

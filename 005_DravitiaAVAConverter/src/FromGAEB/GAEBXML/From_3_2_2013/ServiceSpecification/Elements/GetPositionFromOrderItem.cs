@@ -152,16 +152,16 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
             }
             else if (_gaebXmlPosition.NetPriceSpecified)
             {
-                var quantity = _gaebXmlPosition.NetPrice;
+                var netPrice = _gaebXmlPosition.NetPrice;
                 if (_returnPosition.CommerceProperties?.PriceBasis != null && _returnPosition.CommerceProperties.PriceBasis != 0)
                 {
-                    quantity /= _returnPosition.CommerceProperties.PriceBasis.Value;
+                    netPrice /= _returnPosition.CommerceProperties.PriceBasis.Value;
                 }
                 if (_returnPosition.PriceComponents.Count < 1)
                 {
                     _returnPosition.PriceComponents.Add(new Contents.ServiceSpecificationContents.PriceComponent());
                 }
-                _returnPosition.PriceComponents.First().Values.Add(new Calculation { Formula = quantity.ToString(CultureInfo.InvariantCulture) });
+                _returnPosition.PriceComponents.First().Values.Add(new Calculation { Formula = netPrice.ToString(CultureInfo.InvariantCulture) });
             }
             #endregion
             #region TaxRate

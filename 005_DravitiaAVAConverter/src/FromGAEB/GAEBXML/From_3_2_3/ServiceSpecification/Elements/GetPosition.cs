@@ -194,14 +194,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             // check further down.
             if(_gaebXmlAddPosition != null && _options.ReadOriginalComplementingPositionDataIntoCatalogues)
             {
-                var unitPrice = _gaebXmlAddPosition.IT;
+                var it = _gaebXmlAddPosition.IT;
                 var itMarkup = _gaebXmlAddPosition.ITMarkup;
                 var markup = _gaebXmlAddPosition.Markup;
 
                 GaebComplementingPositionCatalogueUtility.AddComplementingPositionDataCatalogue(
                     _returnPosition,
                     _finalizer,
-                    unitPrice,
+                    it,
                     itMarkup,
                     markup);
             }

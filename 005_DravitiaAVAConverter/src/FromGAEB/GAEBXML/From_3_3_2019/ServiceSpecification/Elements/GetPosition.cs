@@ -433,7 +433,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                         totalPricePreCorrection = _gaebXmlPosition.IT;
                     }
 
-                    var labourPricePreCorrection = _returnPosition.LabourComponents.TotalTime;
+                    var labourTimePreCorrection = _returnPosition.LabourComponents.TotalTime;
 
                     _returnPosition.SetQuantity(1);
                     if (totalPricePreCorrection != 0)
@@ -443,11 +443,11 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3_2019.ServiceSpecifica
                     // If forcing the quantity to 1 changed the total labour time, the previous
                     // time is re-added as its own row. The hourly wage is reset so that the
                     // re-added time does not carry the old wage.
-                    if (labourPricePreCorrection != 0 && _returnPosition.LabourComponents.TotalTime != labourPricePreCorrection)
+                    if (labourTimePreCorrection != 0 && _returnPosition.LabourComponents.TotalTime != labourTimePreCorrection)
                     {
                         _returnPosition.LabourComponents.HourlyWage = 0;
                         _returnPosition.LabourComponents.UseOwnHourlyWage = false;
-                        _returnPosition.LabourComponents.Values.Add(new Calculation() { Formula = labourPricePreCorrection.ToString(CultureInfo.InvariantCulture) });
+                        _returnPosition.LabourComponents.Values.Add(new Calculation() { Formula = labourTimePreCorrection.ToString(CultureInfo.InvariantCulture) });
                     }
                 }
             }
