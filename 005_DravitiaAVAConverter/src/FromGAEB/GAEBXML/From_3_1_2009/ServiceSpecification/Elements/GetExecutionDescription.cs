@@ -83,8 +83,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
 
             // The description is serialized back to a string and handed to the HTML reader, which
             // yields the long, short and addition-type values copied below.
-            string fastCSerializedString = _gaebXmlExecDescr.Description[index].Serialize();
-            var deserializedDescription = _gaebHtmlReader.DeserializeDescription(fastCSerializedString, null);
+            string serializedDescription = _gaebXmlExecDescr.Description[index].Serialize();
+            var deserializedDescription = _gaebHtmlReader.DeserializeDescription(serializedDescription, null);
 
             newBlock.HtmlLongText = deserializedDescription.HtmlLongText;
             newBlock.HtmlShortText = deserializedDescription.HtmlShortText;

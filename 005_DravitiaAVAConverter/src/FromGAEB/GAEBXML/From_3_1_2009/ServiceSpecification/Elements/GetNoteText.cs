@@ -35,8 +35,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
 
             // Description is serialized without a null check here, while the standards references
             // below are read only when ShouldSerializeDescription is true.
-            string fastCSerializedString = _gaebXmlNoteText.Description.Serialize();
-            var deserializedDescription = _gaebHtmlReader.DeserializeDescription(fastCSerializedString, null);
+            string serializedDescription = _gaebXmlNoteText.Description.Serialize();
+            var deserializedDescription = _gaebHtmlReader.DeserializeDescription(serializedDescription, null);
 
             _returnNoteText.HtmlLongText = deserializedDescription.HtmlLongText;
             _returnNoteText.HtmlShortText = deserializedDescription.HtmlShortText;
