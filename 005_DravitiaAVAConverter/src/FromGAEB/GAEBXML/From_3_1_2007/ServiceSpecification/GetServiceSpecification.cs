@@ -131,9 +131,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
 
                 // Both dictionaries and the helper are shared across all top-level elements so
                 // references can resolve across categories.
-                var basePositionReferences = new Dictionary<string, Guid>();
-                // Die Id von Repetitionpositionen wird als Key gespeichert
-                var repetitionPositionReferences = new Dictionary<string, Guid>();
+                var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repPositionHelper = new RepetitionPositionHelper();
 
                 foreach (var element in GaebFileXml.Award.BoQ.BoQBody.Items)
@@ -151,8 +150,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2007.ServiceSpecifica
                                                                       string.Empty,
                                                                       givenServiceSpecification,
                                                                       importPlugin,
-                                                                      basePositionReferences,
-                                                                      repetitionPositionReferences,
+                                                                      basePositionIdsByGroupIdentifier,
+                                                                      baseGroupIdsByGroupIdentifier,
                                                                       repPositionHelper,
                                                                       _gaebHtmlReader,
                                                                       _importOptions);
