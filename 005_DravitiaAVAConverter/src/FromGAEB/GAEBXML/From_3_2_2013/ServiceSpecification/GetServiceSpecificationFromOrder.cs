@@ -106,7 +106,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                 // These dictionaries and the repetition helper are shared by all order items, so
                 // base positions and groups can be looked up across the whole order, not only
                 // within one item.
-                var basePositionIdsOfLvBookIdentifiers = new Dictionary<string, Guid>();
+                var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repetitionPositionHelper = new RepetitionPositionHelper();
                 foreach (var tradePositionOrGroup in gaebOrder.OrderItem)
@@ -117,7 +117,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2013.ServiceSpecifica
                                                   string.Empty,
                                                   givenServiceSpecification,
                                                   importPlugin,
-                                                  basePositionIdsOfLvBookIdentifiers,
+                                                  basePositionIdsByGroupIdentifier,
                                                   baseGroupIdsByGroupIdentifier,
                                                   repetitionPositionHelper,
                                                   _gaebHtmlReader,

@@ -97,14 +97,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_2014.ServiceSpecifica
 
                 // These maps and the helper are shared across all order items, so repeated or
                 // referenced elements can find their base element in an earlier item.
-                var basePositionIdsByGaebId = new Dictionary<string, Guid>();
-                var baseGroupIdsByGaebId = new Dictionary<string, Guid>();
+                var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repetitionPositionHelper = new RepetitionPositionHelper();
                 foreach (var currentOrderItem in gaebXmlOrder.OrderItem)
                 {
                     // Top-level items start with an empty preceding item number and hierarchy
                     // level 0.
-                    var currentElements = GetElement.Get(currentOrderItem, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGaebId, baseGroupIdsByGaebId, repetitionPositionHelper, _gaebHtmlReader, _importOptions, 0);
+                    var currentElements = GetElement.Get(currentOrderItem, Project, Finalizer, string.Empty, givenServiceSpecification, importPlugin, basePositionIdsByGroupIdentifier, baseGroupIdsByGroupIdentifier, repetitionPositionHelper, _gaebHtmlReader, _importOptions, 0);
                     if (currentElements != null && currentElements.Count > 0)
                     {
                         foreach (var currentElement in currentElements)

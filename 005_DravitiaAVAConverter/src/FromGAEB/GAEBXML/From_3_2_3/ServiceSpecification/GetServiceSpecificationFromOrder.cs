@@ -97,8 +97,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
 
                 // These lookups and the repetition helper are shared across every item of the
                 // order, so links between items can resolve no matter which item comes first.
-                var dependableBaseElements = new Dictionary<string, Guid>();
-                var baseGroupsByGroupIdentifier = new Dictionary<string, Guid>();
+                var basePositionIdsByGroupIdentifier = new Dictionary<string, Guid>();
+                var baseGroupIdsByGroupIdentifier = new Dictionary<string, Guid>();
                 var repetitionPositionHelper = new RepetitionPositionHelper();
 
                 foreach (tgOrderItem currentItem in gaebOrder.OrderItem)
@@ -111,8 +111,8 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
                         string.Empty,
                         givenServiceSpecification,
                         importPlugin,
-                        dependableBaseElements,
-                        baseGroupsByGroupIdentifier,
+                        basePositionIdsByGroupIdentifier,
+                        baseGroupIdsByGroupIdentifier,
                         repetitionPositionHelper,
                         _gaebHtmlReader,
                         _importOptions);
