@@ -301,10 +301,10 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             // such as "1000.5;200;5"; otherwise nothing is changed.
             if (gaebExportOptions.WriteOriginalComplementingPositionDataIntoCatalogues)
             {
-                var catalogs = position.CatalogueReferences.FirstOrDefault(catRef => catRef.Catalogue?.Name == $"Dravitia.AVA.Zuschlagspositionsdaten")?.CatalogueReferenceKey;
-                if (!string.IsNullOrWhiteSpace(catalogs))
+                var referenceKey = position.CatalogueReferences.FirstOrDefault(catRef => catRef.Catalogue?.Name == $"Dravitia.AVA.Zuschlagspositionsdaten")?.CatalogueReferenceKey;
+                if (!string.IsNullOrWhiteSpace(referenceKey))
                 {
-                    var split = catalogs.Split(';');
+                    var split = referenceKey.Split(';');
                     if (split.Length == 3
                         && decimal.TryParse(split[0], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var itTotal)
                         && decimal.TryParse(split[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var itLumpSum)
