@@ -415,8 +415,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
 				return null;
 			}
 
-			var foundNodes = childNodes.Select(FindBidderCommentRoot).FirstOrDefault(childAsRoot => childAsRoot != null);
-			return foundNodes;
+			return childNodes.Select(FindBidderCommentRoot).FirstOrDefault(childAsRoot => childAsRoot != null);
 		}
 
 		private static HtmlNode FindLongTextRoot(HtmlNode htmlNode)
@@ -432,8 +431,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
 				return null;
 			}
 
-			var foundNodes = childNodes.Select(FindLongTextRoot).FirstOrDefault(childAsRoot => childAsRoot != null);
-			return foundNodes;
+			return childNodes.Select(FindLongTextRoot).FirstOrDefault(childAsRoot => childAsRoot != null);
 		}
 
 		private static AdditionType ReadAdditionType(HtmlDocument htmlDocument)
@@ -486,8 +484,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML
 				return null;
 			}
 
-			var foundNodes = childNodes.Select(FindShortTextRoot).FirstOrDefault(childAsRoot => childAsRoot != null);
-			return foundNodes;
+			return childNodes.Select(FindShortTextRoot).FirstOrDefault(childAsRoot => childAsRoot != null);
 		}
 
 		private static void ReadNode(HtmlNode node, StringBuilder stringBuilder)
