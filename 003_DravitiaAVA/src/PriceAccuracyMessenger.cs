@@ -14,7 +14,7 @@ namespace Dravitia.AVA
         /// <summary>
         /// Three decimal places by default, matching Project.DEFAULT_PRICE_ACCURACY.
         /// </summary>
-        private int _priceAccuracy = 3;
+        private int _priceAccuracy = Project.DEFAULT_PRICE_ACCURACY;
         public int PriceAccuracy { get => _priceAccuracy; set => SetProperty(ref _priceAccuracy, value); }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Dravitia.AVA.Internal
             }
             // Without a PriceAccuracyMessenger, both accuracies are 3 decimals and rounding is
             // Normal.
-            int defaultAccuracy = position.PriceAccuracyMessenger?.PriceAccuracy ?? 3;
+            int defaultAccuracy = position.PriceAccuracyMessenger?.PriceAccuracy ?? Project.DEFAULT_PRICE_ACCURACY;
             int unitPriceAccuracy = position.PriceAccuracyMessenger?.UnitPriceAccuracy ?? defaultAccuracy;
             PriceRoundingMode roundingMode = position.PriceAccuracyMessenger?.RoundingMode ?? PriceRoundingMode.Normal;
 
