@@ -170,8 +170,6 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
             if (source == null) return null;
             var target = MapFromDto(source);
             referenceHandler.AddReference(source, target);
-            // Values is cast to Collection of Calculation so items can be added even though the
-            // property exposes another type.
             var tmp0 = source.Values;
             if (tmp0 != null && System.Linq.Enumerable.Any(tmp0))
             {
@@ -181,12 +179,12 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
                     // instance.
                     if (referenceHandler.TryGetRetReference<global::Dravitia.AVA.Contents.ServiceSpecificationContents.Calculation>(item, out var existingMappedItem))
                     {
-                        ((global::System.Collections.ObjectModel.Collection<global::Dravitia.AVA.Contents.ServiceSpecificationContents.Calculation>)target!.Values).Add(existingMappedItem!);
+                        target!.Values.Add(existingMappedItem!);
                     }
                     else
                     {
                         var tmp1 = CalculationDtoExtensions.ConvertFromDto(item, referenceHandler);
-                        ((global::System.Collections.ObjectModel.Collection<global::Dravitia.AVA.Contents.ServiceSpecificationContents.Calculation>)target!.Values).Add(tmp1!);
+                        target!.Values.Add(tmp1!);
                     }
                 }
             }
