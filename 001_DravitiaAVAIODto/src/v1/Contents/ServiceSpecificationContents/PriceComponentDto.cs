@@ -80,8 +80,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
                 target.Values = new global::System.Collections.Generic.List<global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.CalculationDto>();
             }
 
-            var tmp0 = source.Values;
-            if (tmp0 != null && System.Linq.Enumerable.Any(tmp0))
+            if (source.Values != null && System.Linq.Enumerable.Any(source.Values))
             {
                 foreach (var item in source.Values!)
                 {
@@ -93,8 +92,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
                     }
                     else
                     {
-                        var tmp1 = CalculationDtoExtensions.ConvertToDto(item, referenceHandler);
-                        target.Values.Add(tmp1!);
+                        target.Values.Add(CalculationDtoExtensions.ConvertToDto(item, referenceHandler)!);
                     }
                 }
             }
@@ -105,8 +103,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
                 target.ProjectCatalogues = new global::System.Collections.Generic.List<global::Dravitia.AVA.IO.Dto.v1.Contents.CatalogueDto>();
             }
 
-            var tmp2 = source.ProjectCatalogues;
-            if (tmp2 != null && System.Linq.Enumerable.Any(tmp2))
+            if (source.ProjectCatalogues != null && System.Linq.Enumerable.Any(source.ProjectCatalogues))
             {
                 foreach (var item in source.ProjectCatalogues!)
                 {
@@ -118,8 +115,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
                     }
                     else
                     {
-                        var tmp3 = CatalogueDtoExtensions.ConvertToDto(item, referenceHandler);
-                        target.ProjectCatalogues.Add(tmp3!);
+                        target.ProjectCatalogues.Add(CatalogueDtoExtensions.ConvertToDto(item, referenceHandler)!);
                     }
                 }
             }
@@ -170,8 +166,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
             if (source == null) return null;
             var target = MapFromDto(source);
             referenceHandler.AddReference(source, target);
-            var tmp0 = source.Values;
-            if (tmp0 != null && System.Linq.Enumerable.Any(tmp0))
+            if (source.Values != null && System.Linq.Enumerable.Any(source.Values))
             {
                 foreach (var item in source.Values!)
                 {
@@ -183,14 +178,12 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
                     }
                     else
                     {
-                        var tmp1 = CalculationDtoExtensions.ConvertFromDto(item, referenceHandler);
-                        target!.Values.Add(tmp1!);
+                        target!.Values.Add(CalculationDtoExtensions.ConvertFromDto(item, referenceHandler)!);
                     }
                 }
             }
 
-            var tmp2 = source.ProjectCatalogues;
-            if (tmp2 != null && System.Linq.Enumerable.Any(tmp2))
+            if (source.ProjectCatalogues != null && System.Linq.Enumerable.Any(source.ProjectCatalogues))
             {
                 foreach (var item in source.ProjectCatalogues!)
                 {
@@ -201,8 +194,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
                     }
                     else
                     {
-                        var tmp3 = CatalogueDtoExtensions.ConvertFromDto(item, referenceHandler);
-                        target!.ProjectCatalogues.Add(tmp3!);
+                        target!.ProjectCatalogues.Add(CatalogueDtoExtensions.ConvertFromDto(item, referenceHandler)!);
                     }
                 }
             }

@@ -83,8 +83,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
                 target.TradeDiscounts = new global::System.Collections.Generic.List<global::Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents.TradeDiscountDto>();
             }
 
-            var tmp0 = source.TradeDiscounts;
-            if (tmp0 != null && System.Linq.Enumerable.Any(tmp0))
+            if (source.TradeDiscounts != null && System.Linq.Enumerable.Any(source.TradeDiscounts))
             {
                 foreach (var item in source.TradeDiscounts!)
                 {
@@ -96,8 +95,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
                     }
                     else
                     {
-                        var tmp1 = TradeDiscountDtoExtensions.ConvertToDto(item, referenceHandler);
-                        target.TradeDiscounts.Add(tmp1!);
+                        target.TradeDiscounts.Add(TradeDiscountDtoExtensions.ConvertToDto(item, referenceHandler)!);
                     }
                 }
             }
@@ -152,8 +150,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
             if (source == null) return null;
             var target = MapFromDto(source);
             referenceHandler.AddReference(source, target);
-            var tmp0 = source.TradeDiscounts;
-            if (tmp0 != null && System.Linq.Enumerable.Any(tmp0))
+            if (source.TradeDiscounts != null && System.Linq.Enumerable.Any(source.TradeDiscounts))
             {
                 foreach (var item in source.TradeDiscounts!)
                 {
@@ -164,8 +161,7 @@ namespace Dravitia.AVA.IO.Dto.v1.Contents.ServiceSpecificationContents
                     }
                     else
                     {
-                        var tmp1 = TradeDiscountDtoExtensions.ConvertFromDto(item, referenceHandler);
-                        target!.TradeDiscounts.Add(tmp1!);
+                        target!.TradeDiscounts.Add(TradeDiscountDtoExtensions.ConvertFromDto(item, referenceHandler)!);
                     }
                 }
             }
