@@ -195,9 +195,9 @@ namespace Dravitia.AVA.IO.Dto.v1
         {
             if (source.ServiceSpecifications != null)
             {
-                foreach (var serviceSpecification in source.ServiceSpecifications.Where(s => s?.Elements != null).SelectMany(s => s.Elements!.RecursiveElements()))
+                foreach (var element in source.ServiceSpecifications.Where(s => s?.Elements != null).SelectMany(s => s.Elements!.RecursiveElements()))
                 {
-                    yield return serviceSpecification;
+                    yield return element;
                 }
             }
         }
