@@ -69,8 +69,8 @@ namespace Dravitia.TextConverter.Html
 			{
 				// Renaming the header to p changes the caller's document, as the summary warns.
 				header.Name = "p";
-				var br = HtmlToText.ConvertHtmlToPlaintext(header.InnerHtml, true);
-				output.Add(br?.Trim());
+				var headerText = HtmlToText.ConvertHtmlToPlaintext(header.InnerHtml, true);
+				output.Add(headerText?.Trim());
 				AppendEmptyCellsFromColumnspanWhenNecessary(output, header);
 			}
 			return output;

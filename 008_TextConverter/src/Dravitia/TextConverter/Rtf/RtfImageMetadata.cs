@@ -58,12 +58,12 @@ namespace Dravitia.TextConverter.Rtf
 
         private int? GetInteger(string controlName)
         {
-            var picwControlString = _controls.FirstOrDefault(c => c.StartsWith(controlName, StringComparison.OrdinalIgnoreCase));
-            if (picwControlString != null
-                && picwControlString.Length > controlName.Length
-                && int.TryParse(picwControlString.Substring(controlName.Length), out int width))
+            var controlString = _controls.FirstOrDefault(c => c.StartsWith(controlName, StringComparison.OrdinalIgnoreCase));
+            if (controlString != null
+                && controlString.Length > controlName.Length
+                && int.TryParse(controlString.Substring(controlName.Length), out int value))
             {
-                return width;
+                return value;
             }
 
             return null;

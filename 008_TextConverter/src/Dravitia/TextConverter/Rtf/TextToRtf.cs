@@ -70,13 +70,13 @@ namespace Dravitia.TextConverter.Rtf
 
 			// When the first piece starts with a space or a digit, the space after \rtf1 is kept so that
 			// the text is neither swallowed as the control word delimiter nor merged into its parameter.
-			string firstLinebreak = rtfContent.Any() && (rtfContent.First().StartsWith(" ") || char.IsDigit(rtfContent.First().FirstOrDefault()))
+			string rtfStart = rtfContent.Any() && (rtfContent.First().StartsWith(" ") || char.IsDigit(rtfContent.First().FirstOrDefault()))
 				? "{\\rtf1 "
 				: "{\\rtf1";
 
 			// DefaultIfEmpty keeps Aggregate from throwing when every segment was filtered out,
 			// giving an empty "{\rtf1}" document.
-			return firstLinebreak + rtfContent.DefaultIfEmpty(String.Empty)
+			return rtfStart + rtfContent.DefaultIfEmpty(String.Empty)
 				.Aggregate((c, n) => c + n)
 				+ "}";
 		}
