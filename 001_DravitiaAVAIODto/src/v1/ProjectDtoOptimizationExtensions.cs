@@ -45,13 +45,14 @@ namespace Dravitia.AVA.IO.Dto.v1
                 position.HtmlLongText = optimizationOptions.RemoveHtmlLongTexts
                     ? null
                     : position.HtmlLongText;
-                // The plain-text long-text flag also clears the plain short text, so one flag
-                // removes both plain variants.
-                position.ShortText = optimizationOptions.RemovePlainTextLongTexts
+                // The plain-text long-text flag also clears the plain short text, but only while the
+                // HTML short text, from which it is derived again, is kept.
+                position.ShortText = optimizationOptions.RemovePlainTextLongTexts && !optimizationOptions.RemoveHtmlLongTexts
                     ? null
                     : position.ShortText;
-                // Likewise the HTML long-text flag also clears the HTML short text.
-                position.HtmlShortText = optimizationOptions.RemoveHtmlLongTexts
+                // Likewise the HTML long-text flag also clears the HTML short text while the plain one
+                // is kept.
+                position.HtmlShortText = optimizationOptions.RemoveHtmlLongTexts && !optimizationOptions.RemovePlainTextLongTexts
                     ? null
                     : position.HtmlShortText;
                 // A null or empty sub-description list is skipped without error.
@@ -65,10 +66,10 @@ namespace Dravitia.AVA.IO.Dto.v1
                         subDescription.HtmlLongText = optimizationOptions.RemoveHtmlLongTexts
                             ? null
                             : subDescription.HtmlLongText;
-                        subDescription.ShortText = optimizationOptions.RemovePlainTextLongTexts
+                        subDescription.ShortText = optimizationOptions.RemovePlainTextLongTexts && !optimizationOptions.RemoveHtmlLongTexts
                             ? null
                             : subDescription.ShortText;
-                        subDescription.HtmlShortText = optimizationOptions.RemoveHtmlLongTexts
+                        subDescription.HtmlShortText = optimizationOptions.RemoveHtmlLongTexts && !optimizationOptions.RemovePlainTextLongTexts
                             ? null
                             : subDescription.HtmlShortText;
                     }
@@ -82,10 +83,10 @@ namespace Dravitia.AVA.IO.Dto.v1
                 note.HtmlLongText = optimizationOptions.RemoveHtmlLongTexts
                     ? null
                     : note.HtmlLongText;
-                note.ShortText = optimizationOptions.RemovePlainTextLongTexts
+                note.ShortText = optimizationOptions.RemovePlainTextLongTexts && !optimizationOptions.RemoveHtmlLongTexts
                     ? null
                     : note.ShortText;
-                note.HtmlShortText = optimizationOptions.RemoveHtmlLongTexts
+                note.HtmlShortText = optimizationOptions.RemoveHtmlLongTexts && !optimizationOptions.RemovePlainTextLongTexts
                     ? null
                     : note.HtmlShortText;
             }
@@ -103,10 +104,10 @@ namespace Dravitia.AVA.IO.Dto.v1
                         block.HtmlLongText = optimizationOptions.RemoveHtmlLongTexts
                             ? null
                             : block.HtmlLongText;
-                        block.ShortText = optimizationOptions.RemovePlainTextLongTexts
+                        block.ShortText = optimizationOptions.RemovePlainTextLongTexts && !optimizationOptions.RemoveHtmlLongTexts
                             ? null
                             : block.ShortText;
-                        block.HtmlShortText = optimizationOptions.RemoveHtmlLongTexts
+                        block.HtmlShortText = optimizationOptions.RemoveHtmlLongTexts && !optimizationOptions.RemovePlainTextLongTexts
                             ? null
                             : block.HtmlShortText;
                     }
