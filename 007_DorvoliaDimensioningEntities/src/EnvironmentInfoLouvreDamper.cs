@@ -28,13 +28,13 @@ namespace Dorvolia.Dimensioning.Entities
             get => mArrangementPreset;
             set
             {
-                // Unsubscribing happens before the equality check, so assigning the same grid
-                // again leaves it detached.
-                if (mArrangementPreset != null)
-                    mArrangementPreset.PropertyChanged -= Arrangement_Changed;
-
+                // The equality check comes before unsubscribing, so assigning the same grid
+                // again keeps it attached.
                 if (Equals(value, mArrangementPreset))
                     return;
+
+                if (mArrangementPreset != null)
+                    mArrangementPreset.PropertyChanged -= Arrangement_Changed;
 
                 mArrangementPreset = value;
                 if (mArrangementPreset != null)
