@@ -41,14 +41,13 @@ namespace Dorvolia.Dimensioning.Entities
             get => room;
             set
             {
-                // Unsubscribing before the equality check means assigning the same room again
-                // detaches the handler and returns early, so later room changes are no longer
-                // forwarded.
-                if (room != null)
-                    room.PropertyChanged -= Room_Changed;
-
+                // The equality check comes first, so assigning the same room again keeps its
+                // handler and later room changes are still forwarded.
                 if (Equals(value, room))
                     return;
+
+                if (room != null)
+                    room.PropertyChanged -= Room_Changed;
 
                 room = value;
                 if (room != null)
@@ -72,13 +71,13 @@ namespace Dorvolia.Dimensioning.Entities
             get => mArrangementPreset;
             set
             {
-                // Same unsubscribe-then-compare order as Room: re-assigning the current preset
-                // leaves it without a handler.
-                if (mArrangementPreset != null)
-                    mArrangementPreset.PropertyChanged -= Arrangement_Changed;
-
+                // Same compare-then-unsubscribe order as Room: re-assigning the current preset
+                // keeps its handler.
                 if (Equals(value, mArrangementPreset))
                     return;
+
+                if (mArrangementPreset != null)
+                    mArrangementPreset.PropertyChanged -= Arrangement_Changed;
 
                 mArrangementPreset = value;
                 if (mArrangementPreset != null)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Dorvolia.Dimensioning.Entities;
 using Xunit;
@@ -41,6 +42,29 @@ namespace Dorvolia.Dimensioning.Entities.Tests
             Assert.Equal(expected, Positions(arrangement.Copy(), room.Copy()));
             Assert.Equal(35_000_000, room.Copy().Area);
             Assert.Equal("5000x2500x7000", room.Copy().ToString());
+        }
+
+        [Fact]
+        public void ReassigningTheSameRoomOrGridKeepsForwardingItsChanges()
+        {
+            var airOutlet = new EnvironmentInfoAirOutlet();
+            var louvreDamper = new EnvironmentInfoLouvreDamper();
+            var names = new List<string>();
+            airOutlet.PropertyChanged += (_, e) => names.Add(e.PropertyName);
+            louvreDamper.PropertyChanged += (_, e) => names.Add("LouvreDamper." + e.PropertyName);
+
+            airOutlet.Room = airOutlet.Room;
+            airOutlet.ArrangementPreset = airOutlet.ArrangementPreset;
+            louvreDamper.ArrangementPreset = louvreDamper.ArrangementPreset;
+            airOutlet.Room.Width = 4;
+            airOutlet.Room.Depth = 3;
+            airOutlet.ArrangementPreset.Rows = 2;
+            louvreDamper.ArrangementPreset.Rows = 2;
+
+            Assert.Contains("Room.Area", names);
+            Assert.Contains("ArrangementPreset", names);
+            Assert.Contains("LouvreDamper.ArrangementPreset", names);
+            Assert.False(airOutlet.IgnoreRange);
         }
     }
 }
