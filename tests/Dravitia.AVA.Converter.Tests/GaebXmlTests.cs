@@ -327,5 +327,24 @@ namespace Dravitia.AVA.Converter.Tests
             var order = destinationType.ToString().EndsWith("Commerce");
             Assert.Equal(order ? "HRB 42" : "DE", order ? bidder?.RegistrationNumber : bidder?.CountryCode);
         }
+
+        // Group 02 as the alternative to group 01: the commissioned base is written as accepted and
+        // the removed alternative as not accepted, and both read back so.
+        [Theory]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_1)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_2)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3_2019)]
+        public void CommissionedBaseGroupIsWrittenAsAcceptedAndRemovedAlternativeAsNotAccepted(DestinationGAEBType destinationType)
+        {
+            var project = Import("Hall_3_3.X83");
+            var groups = project.ServiceSpecifications[0].Elements.OfType<ServiceSpecificationGroup>().ToList();
+            groups[1].AlternativeTo = groups[0].Id;
+            groups[0].ComissionStatus = ComissionStatus.Commissioned;
+            groups[1].ComissionStatus = ComissionStatus.Removed;
+
+            var readBack = Import(Export(project, destinationType)).ServiceSpecifications[0].Elements.OfType<ServiceSpecificationGroup>();
+            Assert.Equal(new[] { ComissionStatus.Commissioned, ComissionStatus.Removed }, readBack.Select(g => g.ComissionStatus));
+        }
     }
 }

@@ -58,17 +58,17 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
             }
 
             // Alternative and base groups express their commission state through the acceptance
-            // flag. Commissioned becomes not accepted and removed becomes accepted. Other groups
+            // flag. Commissioned becomes accepted and removed becomes not accepted. Other groups
             // only mark removal as not applicable.
             if (input.AlternativeTo != null || elementCacheHelper.IsBaseGroup(input.Id))
             {
                 if (input.ComissionStatus == ComissionStatus.Commissioned)
                 {
-                    returnObject.Accepted = tgAccepted.NotAccepted;
+                    returnObject.Accepted = tgAccepted.Accepted;
                 }
                 else if (input.ComissionStatus == ComissionStatus.Removed)
                 {
-                    returnObject.Accepted = tgAccepted.Accepted;
+                    returnObject.Accepted = tgAccepted.NotAccepted;
                 }
             }
             else
