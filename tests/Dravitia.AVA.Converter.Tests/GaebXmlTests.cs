@@ -346,5 +346,24 @@ namespace Dravitia.AVA.Converter.Tests
             var readBack = Import(Export(project, destinationType)).ServiceSpecifications[0].Elements.OfType<ServiceSpecificationGroup>();
             Assert.Equal(new[] { ComissionStatus.Commissioned, ComissionStatus.Removed }, readBack.Select(g => g.ComissionStatus));
         }
+
+        // 01.0020 complements 01.0010, so it is written as a markup item; being hourly work, it
+        // reads back as hourly work.
+        [Theory]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_1)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_2)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3)]
+        [InlineData(DestinationGAEBType.GAEBXML_V3_3_2019)]
+        public void HourlyMarkupItemIsWrittenAsHourlyWork(DestinationGAEBType destinationType)
+        {
+            var project = Import("Hall_3_3.X83");
+            var positions = Positions(project);
+            positions[0].ComplementedBy.Add(positions[1].Id);
+            positions[1].ServiceType = ServiceType.HourlyPaidWork;
+
+            var written = new StreamReader(Export(project, destinationType)).ReadToEnd();
+            Assert.Contains("<HourIt>Yes</HourIt>", written);
+            Assert.Equal(ServiceType.HourlyPaidWork, Positions(ImportText(written))[1].ServiceType);
+        }
     }
 }

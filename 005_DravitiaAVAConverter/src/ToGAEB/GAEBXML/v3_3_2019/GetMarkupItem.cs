@@ -138,8 +138,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             // Service Type
             if (position.ServiceType == ServiceType.HourlyPaidWork)
             {
-                // An hourly service still writes HourIt as No. This is kept as the code has it.
-                returnValue.HourIt = tgYesNo.No;
+                returnValue.HourIt = tgYesNo.Yes;
             }
 
             // DeductionFactor
