@@ -276,17 +276,16 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.AirFlowController.ViewModels.Filter
 
 		private void OnSelectedVolumeFlowMaxChanged()
 		{
-			// In constant mode a change to the maximum is not pushed to the product instances and
-			// no dependent properties are re-initialised; the minimum handler is the one that
-			// copies its value into the maximum.
-			if (AirFlowControllerFilter.ConstantOperatingMode)
+			// In constant mode a cleared maximum (InitRanges drops it when no product offers one) is
+			// not pushed to the product instances and not copied into the minimum, so the minimum
+			// the user set is kept.
+			if (AirFlowControllerFilter.ConstantOperatingMode && AirFlowControllerFilter.EnvironmentInfo.VolumeFlowMax == null)
 			{
 				return;
 			}
 
-			// ConstantOperatingMode already returned above, so only the else-if branch below can
-			// run; VolumeFlowMin is pulled to one below the new maximum, e.g. max 400 and min 450
-			// gives min 399.
+			// In constant mode the minimum follows the maximum; otherwise VolumeFlowMin is pulled to
+			// one below the new maximum, e.g. max 400 and min 450 gives min 399.
 			if (AirFlowControllerFilter.ConstantOperatingMode)
 			{
 				AirFlowControllerFilter.EnvironmentInfo.VolumeFlowMin = AirFlowControllerFilter.EnvironmentInfo.VolumeFlowMax;
@@ -311,8 +310,9 @@ namespace Dorvolia.Wpf.Dimensioning.Modules.AirFlowController.ViewModels.Filter
 			if (AirFlowControllerFilter.ConstantOperatingMode)
 			{
 				// In constant mode minimum and maximum hold the same value. Setting the maximum
-				// raises its own change event, and that handler returns at once in constant mode,
-				// so the two handlers do not call each other back and forth.
+				// raises its own change event, and that handler copies the same value back (a
+				// cleared value it leaves alone); the maximum's setter then sees no change, so the
+				// two handlers stop there.
 				AirFlowControllerFilter.EnvironmentInfo.VolumeFlowMax = AirFlowControllerFilter.EnvironmentInfo.VolumeFlowMin;
 			}
 			else if (AirFlowControllerFilter.EnvironmentInfo.VolumeFlowMax < AirFlowControllerFilter.EnvironmentInfo.VolumeFlowMin)
