@@ -76,10 +76,11 @@ public class AccessoryItemViewModel : BaseViewModel, IBaseEntityViewModel
       get { return AccessoryItem?.Accessory?.AccessoryType.Value; }
       set
       {
-        // oldValue is kept so the change message reports both previous and new instance.
+        // oldValue keeps a copy of the item's previous accessory, as the item itself is changed in
+        // place, so the change message reports both previous and new accessory.
         if (AccessoryItem == null) return;
 
-        oldValue = AccessoryItem;
+        oldValue = new AccessoryInstance(AccessoryItem.ModuleContext, AccessoryItem.Accessory, AccessoryItem.ProductEntity);
 
         // An empty or null id clears the accessory; an id not offered for the product also yields
         // null.
