@@ -178,6 +178,17 @@ namespace Dravitia.GAEB.Tests
             Assert.Equal(2, award.Descendants().Count(e => e.Name.LocalName == "Item"));
         }
 
+        [Fact]
+        public void AllowedTextComplementStaysInItsParagraphWhileANestedOneIsHoisted()
+        {
+            var file = Read("V3_3.X83", text => text.Replace("<span>Excavate soil and store it beside the pit.</span>",
+                "<span>Depth </span><TextComplement Kind=\"Owner\"><ComplBody><span>2 m</span></ComplBody></TextComplement></p>"
+                + "<p><span><TextComplement Kind=\"Bidder\"><ComplBody><span>5</span></ComplBody></TextComplement></span>"));
+
+            var complements = Award(SerializeModel(file)).Descendants().Where(e => e.Name.LocalName == "TextComplement");
+            Assert.Equal(new[] { "p", "DetailTxt" }, complements.Select(c => c.Parent.Name.LocalName));
+        }
+
         [Theory]
         [InlineData("V3_3_Repair.X83")]
         [InlineData("V3_3_2019_Repair.X83")]

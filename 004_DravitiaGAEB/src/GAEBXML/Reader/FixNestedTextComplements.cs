@@ -147,16 +147,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader
                 }
 
                 // Recapture the "nested text complements" collection, there might be more invalid nesting levels left
-                nestedTextComplements = xDocument
-                    // Get all descendants
-                    .Descendants()
-                    // Grab the details
-                    .Where(d => d.Name.LocalName == "DetailTxt")
-                    .SelectMany(d => d.Descendants())
-                    .Where(d => d.Name.LocalName == "TextComplement"
-                                // Checks if the parent isn't the DetailTxt
-                                && d.Parent.Name.LocalName != "DetailTxt")
-                    .ToList();
+                nestedTextComplements = InvalidTextComplements.ToList();
             }
 
             // True even if a guard stopped the loops with complements still nested.
