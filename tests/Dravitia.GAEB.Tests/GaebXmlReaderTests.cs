@@ -189,6 +189,15 @@ namespace Dravitia.GAEB.Tests
             Assert.Equal(new[] { "p", "DetailTxt" }, complements.Select(c => c.Parent.Name.LocalName));
         }
 
+        [Fact]
+        public void TextBesideAHoistedComplementIsKept()
+        {
+            var file = Read("V3_3.X83", text => text.Replace("<span>Excavate soil and store it beside the pit.</span>",
+                "<span>Class <TextComplement Kind=\"Bidder\"><ComplBody><span>5</span></ComplBody></TextComplement> soil</span>"));
+
+            Assert.Equal("Class 5 soil", Award(SerializeModel(file)).Descendants().First(e => e.Name.LocalName == "DetailTxt").Value);
+        }
+
         [Theory]
         [InlineData("V3_3_Repair.X83")]
         [InlineData("V3_3_2019_Repair.X83")]

@@ -96,7 +96,7 @@ namespace Dravitia.GAEB.GAEBXML.Reader
                        && parentGuard < 100)
                 {
                     parentGuard++;
-                    var parentNodeChildren = currentNode.Elements().ToList();
+                    var parentNodeChildren = currentNode.Nodes().ToList();
 
                     // Siblings before and after the complement are split so the parent can be cut
                     // in two around it; both lists exclude the complement itself.
