@@ -98,6 +98,20 @@ namespace Dravitia.GAEB.Tests
         }
 
         [Fact]
+        public void OfferD84GroupsWithPaddedItemNumbersTakeTheirPositions()
+        {
+            var file = new GAEB_File_90 { ProjectInformation = new ProjectInformations { ExchangePhase = DataExchangePhase.D84 } };
+            file.Elements.AddRange(new GAEB90_File_Element[]
+            {
+                new Position { ItemNumber = "010010" }, new ServiceSpecGroup { ItemNumber = "01  " },
+                new Position { ItemNumber = "020010" }, new ServiceSpecGroup { ItemNumber = "02  " },
+            });
+
+            var groups = GAEB_90_Reader.RestoreElementsHierarchy(file).Elements.Cast<ServiceSpecGroup>().ToList();
+            Assert.Equal(new[] { "010010", "020010" }, groups.Select(g => Assert.IsType<Position>(Assert.Single(g.Elements)).ItemNumber));
+        }
+
+        [Fact]
         public void LineWithUnknownRecordTypeIsReportedAndSkipped()
         {
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);

@@ -276,7 +276,7 @@ namespace Dravitia.GAEB.GAEB90.Reader
                 {
                     // If we already found a ServSpecGroup on the highest level, we reassign all following elements until we reach the next ServSpecGroup on the highest level
                     var currentHighestLevelServSpec = inputElement as ServiceSpecGroup;
-                    if (currentHighestLevelServSpec != null && currentHighestLevelServSpec.ItemNumber.Length == lengthOfHighestLevelServSpecGroupItemNumber)
+                    if (currentHighestLevelServSpec != null && currentHighestLevelServSpec.ItemNumber.TrimEnd().Length == lengthOfHighestLevelServSpecGroupItemNumber)
                     {
                         currentHighestLevelServSpec.Elements = GetHighestLevelContainers(currentTempElements).ToList();
                         currentTempElements = new List<GAEB90_File_Element>();
