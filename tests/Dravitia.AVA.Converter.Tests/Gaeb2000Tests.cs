@@ -203,5 +203,17 @@ namespace Dravitia.AVA.Converter.Tests
             return ReadText("Gaeb2000/Kindergarten.P83").Replace("[DP]83", "[DP]84")
                 .Replace("[OZ]010010[end]", "[OZ]010010[end]\r\n     [GB]1255[end]\r\n     " + field);
         }
+
+        // An EP field left blank beside the shares 6 and 4: the unit price is their sum, 10, and
+        // no gap is booked against the blank EP.
+        [Fact]
+        public void BlankUnitPriceKeepsThePriceOfItsShares()
+        {
+            var text = ReadText("Gaeb2000/Kindergarten.P83").Replace("[DP]83", "[DP]84")
+                .Replace("[OZ]010010[end]", "[OZ]010010[end]\r\n     [EP] [end]\r\n     [EPAnteil1]6[end]\r\n     [EPAnteil2]4[end]");
+
+            var position = Import("Gaeb2000/Kindergarten.P84", text).ServiceSpecifications[0].RecursiveElements().OfType<Position>().First();
+            Assert.Equal(10m, position.UnitPrice);
+        }
     }
 }

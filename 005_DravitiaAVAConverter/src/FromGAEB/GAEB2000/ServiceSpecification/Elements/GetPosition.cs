@@ -268,7 +268,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB2000.ServiceSpecification.Elements
             // booked either as an hourly wage or as an extra unlabelled share. An explicit EP of
             // zero with no formulas at all is also booked, so the position keeps an explicit zero
             // price.
-            if ((_gaeb2000Position?.EP != null // GAEB 2000 allows empty EP values while the position is status reporting EP
+            if ((_gaeb2000Position?.EP?.Value != null // GAEB 2000 allows empty EP values while the position is status reporting EP
                     && _returnPosition.UnitPrice != (_gaeb2000Position?.EP?.Value ?? decimal.Zero))
                 || (_returnPosition.UnitPrice == decimal.Zero
                     && _gaeb2000Position?.EP?.Value != null
