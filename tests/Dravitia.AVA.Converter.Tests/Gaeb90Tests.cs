@@ -63,5 +63,18 @@ namespace Dravitia.AVA.Converter.Tests
             var written = Write(Converter.ConvertToGaeb(project, destinationType: DestinationGAEBType.GAEB90));
             Assert.Contains("21010010   " + kinds, written);
         }
+
+        // Record 41 opens execution description 0001, record 42 a block with the StLB number
+        // 0123456789ABCDEFG and no text: the block is kept with its number.
+        [Fact]
+        public void ExecutionDescriptionBlockWithOnlyAStandardNumberIsKept()
+        {
+            var lines = ReadText("Gaeb90/Kindergarten.D83").Split("\r\n", System.StringSplitOptions.RemoveEmptyEntries).Select(l => l.Substring(0, 74)).ToList();
+            lines.InsertRange(5, new[] { "410001Ausfuehrung A".PadRight(74), "42  10123456789ABCDEFG".PadRight(74) });
+            var text = string.Concat(lines.Select((l, i) => l + (i + 1).ToString("000000") + "\r\n"));
+
+            var description = Assert.IsType<ExecutionDescription>(Import("Gaeb90/Kindergarten.D83", text).ServiceSpecifications[0].Elements[0]);
+            Assert.Equal("0123456789ABCDEFG", Assert.Single(description.Blocks).StandardizedDescription?.StandardReference);
+        }
     }
 }

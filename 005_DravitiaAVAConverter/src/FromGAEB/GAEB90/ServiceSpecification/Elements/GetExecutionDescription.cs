@@ -25,6 +25,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                 {
                     var convertedNoteText = new NoteText();
                     new GetIDescription(convertedNoteText, currentExecDescrBlock).Get();
+                    ReadStandardizedDescription(currentExecDescrBlock, convertedNoteText);
                     // A block is kept if it has an addition type, text or a standardized
                     // description. The same test decides in GetNoteText whether a note is dropped.
                     if (convertedNoteText.AdditionType != Contents.ServiceSpecificationContents.AdditionType.None
@@ -33,9 +34,6 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEB90.ServiceSpecification.Elements
                         || convertedNoteText.StandardizedDescription != null)
                     {
                         returnExecDescription.Blocks.Add(convertedNoteText);
-                        // Runs after the content check, so a block with only a reference number
-                        // and no text is still dropped.
-                        ReadStandardizedDescription(currentExecDescrBlock, convertedNoteText);
                     }
                 }
             }
