@@ -257,9 +257,9 @@ namespace Dravitia.AVA.Converter.Tests
         }
 
         [Theory]
-        [InlineData("<NotAppl>Yes</NotAppl>", ComissionStatus.Commissioned)]
+        [InlineData("<NotAppl>Yes</NotAppl>", ComissionStatus.Removed)]
         [InlineData("<NotAppl>No</NotAppl>", ComissionStatus.Undefined)]
-        public void NotApplicableItemIsReadAsCommissioned(string flag, ComissionStatus status)
+        public void NotApplicableItemIsReadAsRemoved(string flag, ComissionStatus status)
         {
             var gaebXml = File.ReadAllText(DataFile("Hall_3_3.X83"))
                 .Replace("<Item RNoPart=\"0020\">", $"<Item RNoPart=\"0020\">{flag}");
@@ -364,6 +364,26 @@ namespace Dravitia.AVA.Converter.Tests
             var written = new StreamReader(Export(project, destinationType)).ReadToEnd();
             Assert.Contains("<HourIt>Yes</HourIt>", written);
             Assert.Equal(ServiceType.HourlyPaidWork, Positions(ImportText(written))[1].ServiceType);
+        }
+
+        // NotAppl yes: the item is not carried out and reads as Removed, as a Removed item is
+        // written; for the 2.1, 3.0 (beta), 3.2 (2012-01) and 3.3 readers.
+        [Theory]
+        [InlineData("Hall_2_1.X83", null)]
+        [InlineData("Hall_3_0.X83", null)]
+        [InlineData("Hall_3_2.X83", "2012-01")]
+        [InlineData("Hall_3_3.X83", null)]
+        public void NotApplicableItemIsReadAsRemovedInEachVersion(string fileName, string versionDate)
+        {
+            var gaebXml = File.ReadAllText(DataFile(fileName))
+                .Replace("GAEB_DA_XML/30\"", "GAEB_DA_XML/30Beta\"").Replace("<Version>3.0</Version>", "<Version>3.0 Beta</Version>")
+                .Replace("<Item RNoPart=\"0020\">", "<Item RNoPart=\"0020\"><NotAppl>Yes</NotAppl>");
+            if (versionDate != null)
+            {
+                gaebXml = Regex.Replace(gaebXml, "<VersDate>.*</VersDate>", $"<VersDate>{versionDate}</VersDate>");
+            }
+
+            Assert.Equal(ComissionStatus.Removed, Positions(ImportText(gaebXml))[1].ComissionStatus);
         }
     }
 }

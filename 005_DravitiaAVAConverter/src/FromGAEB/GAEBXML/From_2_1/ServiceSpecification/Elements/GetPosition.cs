@@ -237,14 +237,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_2_1.ServiceSpecification.
                 }
             }
 
-            // Runs after Accepted, so a NotAppl of Yes overrides a Removed status set
-            // above.
+            // Runs after Accepted, so a not-applicable item ends up Removed even when it was
+            // accepted.
             if (this._gaebXmlPosition.NotApplSpecified)
             {
                 switch (this._gaebXmlPosition.NotAppl)
                 {
                     case tgYesNo.Yes:
-                        this._returnPosition.ComissionStatus = ComissionStatus.Commissioned;
+                        this._returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                     case tgYesNo.No:
                         break;

@@ -225,13 +225,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_0.ServiceSpecification.
                 }
             }
 
-            // Runs after Accepted, so NotAppl = Yes wins and sets Commissioned whatever Accepted said.
+            // Runs after Accepted, so NotAppl = Yes wins and sets Removed whatever Accepted said.
             if (_gaebXmlPosition.NotApplSpecified)
             {
                 switch (_gaebXmlPosition.NotAppl)
                 {
                     case tgYesNo.Yes:
-                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
             }

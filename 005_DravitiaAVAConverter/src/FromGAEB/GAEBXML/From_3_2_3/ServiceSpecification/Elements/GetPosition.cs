@@ -280,13 +280,13 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_2_3.ServiceSpecificatio
             }
 
             // Only "yes" is mapped; "no" leaves any status set from Accepted unchanged, and a
-            // "yes" here overrides a Removed status from Accepted.
+            // "yes" here overrides a status from Accepted.
             if (_gaebXmlPosition.NotApplSpecified)
             {
                 switch (_gaebXmlPosition.NotAppl)
                 {
                     case tgYesNo.Yes:
-                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                 }
             }

@@ -213,14 +213,14 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_3.ServiceSpecification.
                         break;
                 }
             }
-            // NotAppl is read after Accepted, so NotAppl Yes overrides a Removed status
-            // taken from Accepted. NotAppl No leaves the status unchanged.
+            // NotAppl is read after Accepted, so NotAppl Yes overrides a status taken from
+            // Accepted. NotAppl No leaves the status unchanged.
             if (_gaebXmlPosition.NotApplSpecified)
             {
                 switch (_gaebXmlPosition.NotAppl)
                 {
                     case tgYesNo.Yes:
-                        _returnPosition.ComissionStatus = ComissionStatus.Commissioned;
+                        _returnPosition.ComissionStatus = ComissionStatus.Removed;
                         break;
                     case tgYesNo.No:
                         break;
