@@ -42,7 +42,7 @@ namespace Dravitia.AVA.Converter.FromGAEB.GAEBXML.From_3_1_2009.ServiceSpecifica
             if (_gaebXmlSubDescription.ShouldSerializeItemElementName()
                 && _gaebXmlSubDescription.ItemElementName == ItemChoiceType2.QtyTBD)
             {
-                // AlternQty marks a quantity the bidder enters.
+                // QtyTBD marks a quantity the bidder enters.
                 subDescription.AmountToBeEnteredByBidder = true;
             }
 
