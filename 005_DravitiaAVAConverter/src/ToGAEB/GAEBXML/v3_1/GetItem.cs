@@ -104,7 +104,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                     // Position is none of the above
                     if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
-                        returnObject.NotAppl = tgYesNo.Yes;
+                        returnObject.NotAppl = tgYesNo.No;
                     }
                 }
             }

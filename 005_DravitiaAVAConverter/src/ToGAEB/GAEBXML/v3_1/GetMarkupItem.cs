@@ -83,7 +83,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 if (position.ComissionStatus == ComissionStatus.Commissioned)
                 {
                     returnObject.Accepted = tgAccepted.AltAccept;
-                    returnObject.NotAppl = tgYesNo.Yes;
+                    returnObject.NotAppl = tgYesNo.No;
                 }
                 else if (position.ComissionStatus == ComissionStatus.Removed)
                 {

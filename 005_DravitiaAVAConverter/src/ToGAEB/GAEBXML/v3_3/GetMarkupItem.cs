@@ -102,7 +102,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3
                 if (position.ComissionStatus == ComissionStatus.Commissioned)
                 {
                     markupItem.Accepted = tgAccepted.AltAccept;
-                    markupItem.NotAppl = tgYesNo.Yes;
+                    markupItem.NotAppl = tgYesNo.No;
                 }
                 else if (position.ComissionStatus == ComissionStatus.Removed)
                 {

@@ -110,7 +110,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                     // "Normal" positions use the NotAppl value
                     if (position.ComissionStatus == ComissionStatus.Commissioned)
                     {
-                        returnObject.NotAppl = tgYesNo.Yes;
+                        returnObject.NotAppl = tgYesNo.No;
                     }
                 }
             }
