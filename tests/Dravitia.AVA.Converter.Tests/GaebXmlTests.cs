@@ -367,12 +367,11 @@ namespace Dravitia.AVA.Converter.Tests
         }
 
         // NotAppl yes: the item is not carried out and reads as Removed, as a Removed item is
-        // written; for the 2.1, 3.0 (beta), 3.2 (2012-01) and 3.3 readers.
+        // written; for the 2.1, 3.0 (beta) and 3.2 (2012-01) readers (3.3: NotApplicableItemIsReadAsRemoved).
         [Theory]
         [InlineData("Hall_2_1.X83", null)]
         [InlineData("Hall_3_0.X83", null)]
         [InlineData("Hall_3_2.X83", "2012-01")]
-        [InlineData("Hall_3_3.X83", null)]
         public void NotApplicableItemIsReadAsRemovedInEachVersion(string fileName, string versionDate)
         {
             var gaebXml = File.ReadAllText(DataFile(fileName))
