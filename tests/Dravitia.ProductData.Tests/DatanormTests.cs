@@ -96,6 +96,14 @@ namespace Dravitia.ProductData.Tests
         }
 
         [Fact]
+        public void V5TileRecordOfTheThirdSortingGradeIsReadAsThird()
+        {
+            var record = (V5.BaufServiceRecord)RecordDeserializerV5.DeserializeDatanormRecord("C;N;BAUF;TILE-3;300;300;8;3S");
+
+            Assert.Equal(Dravitia.ProductData.Datanorm.V5.Enums.BaufCollation.Third, record.BaufCollation);
+        }
+
+        [Fact]
         public void MalformedLinesAreSkippedOrLeaveTheirFieldsUnset()
         {
             Assert.Null(RecordDeserializerV5.DeserializeDatanormRecord("X;1;2"));

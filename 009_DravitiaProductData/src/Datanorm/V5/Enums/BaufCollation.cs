@@ -19,7 +19,7 @@ namespace Dravitia.ProductData.Datanorm.V5.Enums
         First = 1,
         [EnumMapping(Value = "2S")]
         Second = 2,
-        [EnumMapping(Value = "3D")]
+        [EnumMapping(Value = "3S")]
         Third = 3,
         [EnumMapping(Value = "MS")]
         MinimumSorting = 4,
