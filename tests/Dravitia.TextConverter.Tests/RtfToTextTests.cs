@@ -36,6 +36,16 @@ namespace Dravitia.TextConverter.Tests
             Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, image.Content);
         }
 
+        [Fact]
+        public void SegmentedTextKeepsABookmarkWithoutAName()
+        {
+            var segments = RtfToText.ConvertRtfToSegmentedText(@"{\rtf1 Vor {\bkmkstart}Wert{\bkmkend} nach}").Segments;
+
+            Assert.Equal("", ((RtfBookmarkStartSegment)segments[1]).Identifier);
+            Assert.Equal("Wert", ((RtfTextSegment)segments[2]).Text);
+            Assert.Equal("", ((RtfBookmarkEndSegment)segments[3]).Identifier);
+        }
+
         [Theory]
         [InlineData(@"{\rtf1 a\{b\}c\\d}", @"a{b}c\d")]
         [InlineData(@"{\rtf1 M\'e4rz}", "März")]

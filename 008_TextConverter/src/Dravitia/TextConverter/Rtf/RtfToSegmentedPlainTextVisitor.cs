@@ -56,11 +56,11 @@ namespace Dravitia.TextConverter.Rtf
             if (firstGroupChild.Equals(@"\bkmkstart", StringComparison.OrdinalIgnoreCase))
             {
                 var identifier = context.group._rtfComponents
-                                    .Select(c => c.GetText())
-                                    .Aggregate((f, n) => f + n);
+                                    .Select(c => c.GetText());
+                var identifierString = identifier.Any() ? identifier.Aggregate((f, n) => f + n) : string.Empty;
                 _segmentedRtf.Segments.Add(new RtfBookmarkStartSegment
                 {
-                    Identifier = identifier
+                    Identifier = identifierString
                 });
             }
             else if (firstGroupChild.Equals(@"\bkmkend", StringComparison.OrdinalIgnoreCase))
