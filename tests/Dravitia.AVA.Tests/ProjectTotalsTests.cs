@@ -145,5 +145,15 @@ namespace Dravitia.AVA.Tests
             servSpec.IgnoreDuplicateItemNumbers = true;
             Assert.False(servSpec.ContainsDuplicateItemNumbers);
         }
+
+        [Fact]
+        public void EqualItemNumbersWithOtherIdsAreFoundInAHashSet()
+        {
+            var first = new ItemNumber { StringRepresentation = "01.10" };
+            var second = new ItemNumber { StringRepresentation = "01.10" };
+
+            Assert.Equal(first, second);
+            Assert.Contains(second, new System.Collections.Generic.HashSet<ItemNumber> { first });
+        }
     }
 }

@@ -922,12 +922,12 @@ namespace Dravitia.AVA.Contents
         }
 
         /// <summary>
-        /// The hash uses Id, but Equals compares content. Two equal item numbers with different Ids
-        /// get different hash codes, which matters in hashed collections.
+        /// The hash uses the string representation, which Equals compares, so equal item numbers
+        /// with different Ids get the same hash code.
         /// </summary>
         public override int GetHashCode()
         {
-            return Id.GetHashCode();
+            return StringRepresentation?.GetHashCode() ?? 0;
         }
 
         /// <summary>
