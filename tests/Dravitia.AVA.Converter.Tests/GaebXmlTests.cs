@@ -386,23 +386,26 @@ namespace Dravitia.AVA.Converter.Tests
         }
 
         // A commissioned item and a commissioned markup item (01.0020 complements 01.0010) are
-        // not written as not applicable, and the markup item reads back as commissioned.
+        // not written as not applicable, and the markup item reads back as commissioned. A removed
+        // plain item is written as not applicable and reads back as removed.
         [Theory]
         [InlineData(DestinationGAEBType.GAEBXML_V3_1)]
         [InlineData(DestinationGAEBType.GAEBXML_V3_2)]
         [InlineData(DestinationGAEBType.GAEBXML_V3_3)]
         [InlineData(DestinationGAEBType.GAEBXML_V3_3_2019)]
-        public void CommissionedItemsAreNotWrittenAsNotApplicable(DestinationGAEBType destinationType)
+        public void OnlyRemovedItemsAreWrittenAsNotApplicable(DestinationGAEBType destinationType)
         {
             var project = Import("Hall_3_3.X83");
             var positions = Positions(project);
             positions[0].ComplementedBy.Add(positions[1].Id);
             positions[0].ComissionStatus = ComissionStatus.Commissioned;
             positions[1].ComissionStatus = ComissionStatus.Commissioned;
+            positions[2].ComissionStatus = ComissionStatus.Removed;
 
             var written = new StreamReader(Export(project, destinationType)).ReadToEnd();
-            Assert.DoesNotContain("<NotAppl>Yes</NotAppl>", written);
+            Assert.Single(Regex.Matches(written, "<NotAppl>Yes</NotAppl>"));
             Assert.Equal(ComissionStatus.Commissioned, Positions(ImportText(written))[1].ComissionStatus);
+            Assert.Equal(ComissionStatus.Removed, Positions(ImportText(written))[2].ComissionStatus);
         }
     }
 }

@@ -83,7 +83,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
 
             // Alternative, optional and base positions report the commission decision through
             // Accepted, both for accept and reject. All other positions only carry NotAppl on
-            // accept; a rejected plain position writes nothing.
+            // reject; an accepted plain position writes nothing.
             if (gaebExportOptions.GaebxmlV32Options.IncludeCommissionStatus)
             {
                 // GAEB 3.0 stuff for 3.1+: Commission status
@@ -102,9 +102,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_1
                 else
                 {
                     // Position is none of the above
-                    if (position.ComissionStatus == ComissionStatus.Commissioned)
+                    if (position.ComissionStatus == ComissionStatus.Removed)
                     {
-                        returnObject.NotAppl = tgYesNo.No;
+                        returnObject.NotAppl = tgYesNo.Yes;
                     }
                 }
             }

@@ -90,7 +90,7 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
             if (gaebExportOptions.GaebxmlV32Options.IncludeCommissionStatus)
             {
                 // Base and alternative positions report the commission status through Accepted.
-                // All other positions use NotAppl and set it only for Included.
+                // All other positions use NotAppl and set it only for Removed.
                 if (position.AlternativeTo != null ||
                     position.PositionType == PositionType.Alternative ||
                     elementCacheHelper.IsBasePosition(position.Id))
@@ -108,9 +108,9 @@ namespace Dravitia.AVA.Converter.ToGAEB.GAEBXML.v3_3_2019
                 else
                 {
                     // "Normal" positions use the NotAppl value
-                    if (position.ComissionStatus == ComissionStatus.Commissioned)
+                    if (position.ComissionStatus == ComissionStatus.Removed)
                     {
-                        returnObject.NotAppl = tgYesNo.No;
+                        returnObject.NotAppl = tgYesNo.Yes;
                     }
                 }
             }
